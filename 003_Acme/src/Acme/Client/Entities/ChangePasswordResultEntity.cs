@@ -1,0 +1,9 @@
+using Acme.Client.Rich.Def;
+
+namespace Acme.Client.Entities
+{
+    public class ChangePasswordResultEntity
+    {
+
+    }
+}

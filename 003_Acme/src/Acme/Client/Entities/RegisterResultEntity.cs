@@ -1,0 +1,8 @@
+using Acme.Client.Rich.Def;
+
+namespace Acme.Client.Entities
+{
+    public class RegisterResultEntity
+    {
+    }
+}

@@ -1,0 +1,175 @@
+using Acme.Server.Common;
+using Acme.Client.FightModel;
+using Acme.Configs.Rich;
+using Acme.Client.Rich.Def;
+using Acme.Configs.Rich.Mgr;
+using Acme.Protoes;
+using MapPageData = UIData.MapPageData;
+using UnityEngine;
+using VirtualPlayer;
+
+namespace ClientCmd
+{
+	/// <summary>
+	/// Applies a server HP update. The reason decides the animation, and each branch must clear
+	/// IsExecuting exactly once.
+	/// </summary>
+	class CmdHealth : Command<Acme.Protoes.FC_Fight_HpChanged>
+	{
+		public CmdHealth(Acme.Protoes.FC_Fight_HpChanged op)
+			: base(op)
+		{
+		}
+
+		public override void ExecuteModel()
+		{
+			var player = Singleton<Acme.Client.Svc.FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(CommandData.SeatId);
+			// An unknown seat leaves the model unchanged, but the view still runs.
+			if(null != player)
+			{
+				player.CurHp = CommandData.CurHp;
+				player.MaxHp = CommandData.MaxHp;
+				player.AdditionalHp = CommandData.AddiHp;
+			}
+		}
+
+		public override void ExecuteView()
+		{
+			Singleton<FightNotificationCenter>.Instance.Dispatch(EFightEventId.UpDataHealth,
+				new UpDataHealthEventData()
+				{
+					SeatId = CommandData.SeatId
+				});
+
+			MapView map = Fight3DWorldMgr.Instance.GetMap();
+			BattleMapView battleMap = Fight3DWorldMgr.Instance.GetBattleMap();
+			FightPlayerView playerView = map.GetPlayer(CommandData.SeatId);
+			switch(CommandData.Reason)
+			{
+				case Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason.HpChangedReason_Normal:
+					// PreHp below CurHp means healing, for example 80 to 100 gives -20. A positive
+					// difference means damage, and zero only refreshes.
+					if (CommandData.PreHp - CommandData.CurHp < 0)
+					{//加血
+						// In a status other than InMonopoly or InBattle this branch never clears
+						// IsExecuting.
+						if(Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == EGameStatus.InMonopoly)
+						{
+							map.CamreaAimsAtPlayer(CommandData.SeatId);
+							if (playerView != null)
+							{
+								playerView.AddHp(0, () =>
+								{
+									map.CamreaAimsAtPlayer(Singleton<Acme.Client.Svc.FightSvc>.Instance.GetCurWaitOpPlayerSeatId());
+									FightLoop.Instance.IsExecuting = false;
+								});
+							}
+						}
+						else if (Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == EGameStatus.InBattle)
+						{
+						    battleMap.PlayerAddHp(CommandData, () =>
+						    {
+						        FightLoop.Instance.IsExecuting = false;
+						    });
+						}
+					}
+					else if(CommandData.PreHp - CommandData.CurHp > 0)
+					{//失血
+						if (Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == EGameStatus.InMonopoly)
+						{
+
+							map.CamreaAimsAtPlayer(CommandData.SeatId);
+							if (playerView != null)
+							{
+								playerView.ModleBeHurt(true, () =>
+								{
+									map.CamreaAimsAtPlayer(Singleton<Acme.Client.Svc.FightSvc>.Instance.GetCurWaitOpPlayerSeatId());
+									FightLoop.Instance.IsExecuting = false;
+								});
+							}
+						}
+						else if (Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == EGameStatus.InBattle)
+						{
+						    // Damage is written into the message before it is handed to the battle
+						    // map. For example PreHp 100 and CurHp 70 give HurtAtt 30.
+						    CommandData.HurtAtt = CommandData.PreHp - CommandData.CurHp;
+						    battleMap.PlayerBattleBeHurt(CommandData, () =>
+						    {
+						        FightLoop.Instance.IsExecuting = false;
+						    });
+						}
+					}
+					else
+					{
+						if (Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == EGameStatus.InBattle)
+						{
+							battleMap.RefreshHp(CommandData.SeatId);
+						}
+						FightLoop.Instance.IsExecuting = false;
+					}
+					break;
+				case Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason.HpChangedReason_Battle:	
+					battleMap.PlayerBattleBeHurt(CommandData, () =>
+					{
+					    FightLoop.Instance.IsExecuting = false;
+					});
+					break;
+				case Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason.HpChangedReason_BombSorb:	
+					map.CamreaAimsAtPlayer(CommandData.SeatId);
+					if (playerView != null)
+					{
+						playerView.ModleBeHurt(true, () =>
+						{
+							map.CamreaAimsAtPlayer(Singleton<Acme.Client.Svc.FightSvc>.Instance.GetCurWaitOpPlayerSeatId());
+							FightLoop.Instance.IsExecuting = false;
+						});
+					}
+                    // Runs even when playerView is null, and also queries the building on the
+                    // player's area, apart from the hurt animation.
+                    AreaView area = map.GetArea(playerView.GetFightPlayerModel().Loc);
+					BuildingView building  = area.GetBuilding();
+					building.Work();
+					break;
+				case Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason.HpChangedReason_Bless:
+					map.CamreaAimsAtPlayer(CommandData.SeatId);
+					if (playerView != null)
+					{
+						playerView.AddHp(0, () =>
+						{
+							map.CamreaAimsAtPlayer(Singleton<Acme.Client.Svc.FightSvc>.Instance.GetCurWaitOpPlayerSeatId());
+						});
+					}
+					// Released at once, so the heal animation and the camera return run alongside
+					// later commands.
+					FightLoop.Instance.IsExecuting = false;
+					break;
+				case Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason.HpChangedReason_Zhouyu:
+					battleMap.PlayerBattleBeHurt(CommandData, () =>
+					{
+					    FightLoop.Instance.IsExecuting = false;
+					});
+					break;
+				case Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason.HpChangedReason_ZhouyuSkill:
+				    map.CamreaAimsAtPlayer(CommandData.SeatId);
+				    if (playerView != null)
+				    {
+				        playerView.ModleBeHurt(true, () =>
+				        {
+				            map.CamreaAimsAtPlayer(Singleton<Acme.Client.Svc.FightSvc>.Instance.GetCurWaitOpPlayerSeatId());
+				            FightLoop.Instance.IsExecuting = false;
+				        });
+                        // The overlay is shown only when playerView exists, and it runs beside the
+                        // hurt animation.
+                        FightPageMgr.Instance.Show<ShowPrefabPage>(new UIData.ShowPrefabData() {
+                            Path = "Effects/Prefab/ZhouyuSkill",
+                            WaitTime = 2
+                        }, FightPageMgr.EPageContent.Top);
+				    }
+                    break;
+				default:
+					FightLoop.Instance.IsExecuting = false;
+					break;
+			}
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using Acme.Client.Rich.Common;
+using Acme.Client.Svc;
+using Acme.Configs.Rich.Mgr;
+using Acme.Rich.UI;
+using Acme.Server.Common;
+using Acme.Server.Common.Err;
+using Acme.Server.Protoes.Cmt;
+using Spine.Unity;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Upgrade panel that can only destroy its own object.
+/// </summary>
+public class CmtEquipCardUpGrade : MonoBehaviour,IDirectedDestroyAble
+{
+    public void DestrySelf()
+    {
+        GameObject.Destroy(this.gameObject);
+    }
+
+    public void DirectedDestroy()
+    {
+        DestrySelf();
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+using Acme.Configs.Rich;
+using Acme.Client.Entities;
+using Acme.Client.Svc;
+using UnityEngine.EventSystems;
+
+using DG.Tweening;
+using Fight;
+using Fight.CheckUseCard;
+using Acme.Client.FightModel;
+using InitalizationProject.Manager;
+using global::UseCard;
+class FadeOutCard : CardBase
+{
+    [SerializeField]
+    Animator _Animator;
+
+    [SerializeField]
+    Text _DefAddSpeedText;
+
+
+    Action Cb;
+    public void SetData(CardModel model, Action cb)
+    {
+        base.SetData(model);
+        _DefAddSpeedText.text = string.Empty;
+
+        Cb = cb;
+    }
+
+    //动画事件
+    public void OnFadeOutFinished()
+    {
+        if (null != Cb)
+        {
+            Cb();
+            Cb = null;
+        }
+
+        Destroy(this.gameObject);
+    }
+
+    public void FadeOut()
+    {
+        _Animator.SetTrigger("FadeOutCard");
+    }
+
+    /// <summary>
+    /// The green variant first shows the speed plus one. The sound is started by method name after
+    /// 0.15 s, so renaming PlayWinSound silences it.
+    /// </summary>
+    public void BattleWin(bool isDefAddSpeed = false)
+    {
+        if(isDefAddSpeed)
+        {
+            this.SameSpeedAddOneSpeed();
+
+            _Animator.SetTrigger("FadeOutCardBattleWinGreen");
+        }
+        else
+        {
+            _Animator.SetTrigger("FadeOutCardBattleWin");
+        }
+
+        this.Invoke("PlayWinSound", 0.15f);
+    }
+
+    public void PlayWinSound()
+    {
+        AudioManager.Instance.PlaySound("CardBattleWin", this.transform);
+    }
+}

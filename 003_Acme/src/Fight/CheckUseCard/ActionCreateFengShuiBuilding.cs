@@ -1,0 +1,39 @@
+using Acme.Client.Rich.Def;
+using Acme.Client.Svc;
+using Acme.Configs.Rich.Enums;
+using Acme.Configs.Rich.Mgr;
+using Acme.Server.Common;
+namespace Fight.CheckUseCard
+{
+	/// <summary>
+	/// Lets the card be used only when at least one empty feng shui area exists to build on.
+	/// </summary>
+	internal class ActionCreateFengShuiBuilding : CheckUseCard
+	{
+		public ActionCreateFengShuiBuilding()
+		{
+		}
+
+		public override int Check()
+		{
+			int num = base.Check();
+			bool flag = num != 0;
+			int result;
+			if (flag)
+			{
+				result = num;
+			}
+			else
+			{
+				// If no empty area is left, the result is NoFSAreaCanBuilding.
+				bool flag2 = !Singleton<FightSvc>.Instance.GetFSAreaMgr().IsHaveFsEmptyArea();
+				if (flag2)
+				{
+					num = ClientError.NoFSAreaCanBuilding;
+				}
+				result = num;
+			}
+			return result;
+		}
+	}
+}

@@ -1,0 +1,33 @@
+using Acme.Client.Rich.Def;
+using Acme.Client.Svc;
+using Acme.Configs.Rich.Enums;
+using Acme.Configs.Rich.Mgr;
+using Acme.Server.Common;
+namespace Fight.CheckUseCard
+{
+	/// <summary>
+	/// Adds no rule of its own; the result is whatever the base check returns.
+	/// </summary>
+	internal class ActionOneArea : CheckUseCard
+	{
+		public ActionOneArea()
+		{
+		}
+
+		public override int Check()
+		{
+			int num = base.Check();
+			bool flag = num != 0;
+			int result;
+			if (flag)
+			{
+				result = num;
+			}
+			else
+			{
+				result = num;
+			}
+			return result;
+		}
+	}
+}

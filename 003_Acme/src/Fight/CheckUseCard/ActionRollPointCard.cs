@@ -1,0 +1,42 @@
+using Acme.Client.FightModel;
+using Acme.Client.Rich.Def;
+using Acme.Client.Svc;
+using Acme.Configs.Rich.Enums;
+using Acme.Server.Common;
+namespace Fight.CheckUseCard
+{
+	/// <summary>
+	/// Refuses the card while the local player holds the PoDanNuHou buff.
+	/// </summary>
+	internal class ActionRollPointCard : CheckUseCard
+	{
+		public ActionRollPointCard()
+		{
+		}
+
+		public override int Check()
+		{
+			int num = base.Check();
+			bool flag = num != 0;
+			int result;
+			if (flag)
+			{
+				result = num;
+			}
+			else
+			{
+				int selfSeatId = Singleton<FightSvc>.Instance.GetSelfSeatId();
+				FightPlayerModel fightPlayerModel = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(selfSeatId);
+				// Only the local seat's buffs are checked; other players' buffs do not matter
+				// here.
+				bool flag2 = fightPlayerModel.BuffMgr.IsHaveBuff(EBuffEffect.PoDanNuHou);
+				if (flag2)
+				{
+					num = ClientError.PoDanNuHouBuffCanUse;
+				}
+				result = num;
+			}
+			return result;
+		}
+	}
+}

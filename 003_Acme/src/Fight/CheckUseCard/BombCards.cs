@@ -1,0 +1,53 @@
+namespace Fight.CheckUseCard
+{
+	/// <summary>
+	/// Adds no rule of its own; the result is whatever CheckUseBombCard returns.
+	/// </summary>
+	internal class BombNone : CheckUseBombCard
+	{
+		public BombNone()
+		{
+		}
+
+		public override int Check()
+		{
+			int num = base.Check();
+			bool flag = num != 0;
+			int result;
+			if (flag)
+			{
+				result = num;
+			}
+			else
+			{
+				result = num;
+			}
+			return result;
+		}
+	}
+	/// <summary>
+	/// Adds no rule of its own; the result is whatever CheckUseBombCard returns.
+	/// </summary>
+	internal class BombTowPlayer : CheckUseBombCard
+	{
+		public BombTowPlayer()
+		{
+		}
+
+		public override int Check()
+		{
+			int num = base.Check();
+			bool flag = num != 0;
+			int result;
+			if (flag)
+			{
+				result = num;
+			}
+			else
+			{
+				result = num;
+			}
+			return result;
+		}
+	}
+}

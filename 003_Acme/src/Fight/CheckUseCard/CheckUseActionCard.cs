@@ -1,0 +1,42 @@
+using Acme.Client.FightModel;
+using Acme.Client.Rich.Def;
+using Acme.Client.Svc;
+using Acme.Configs.Rich.Enums;
+using Acme.Server.Common;
+namespace Fight.CheckUseCard
+{
+	/// <summary>
+	/// Refuses every action card while the local player holds the NotUseActionCard buff.
+	/// </summary>
+	internal class CheckUseActionCard : CheckUseCard
+	{
+		public CheckUseActionCard()
+		{
+		}
+
+		public override int Check()
+		{
+			int num = base.Check();
+			bool flag = num != 0;
+			int result;
+			if (flag)
+			{
+				result = num;
+			}
+			else
+			{
+				int selfSeatId = Singleton<FightSvc>.Instance.GetSelfSeatId();
+				FightPlayerModel fightPlayerModel = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(selfSeatId);
+				bool flag2 = fightPlayerModel.BuffMgr.IsHaveBuff(EBuffEffect.NotUseActionCard);
+				if (flag2)
+				{
+					// This error is returned in place of a generic failure so the player sees
+					// which buff is blocking.
+					num = ClientError.Buff_NotUseActionCard_ZhiMang;
+				}
+				result = num;
+			}
+			return result;
+		}
+	}
+}

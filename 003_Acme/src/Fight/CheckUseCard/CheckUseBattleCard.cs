@@ -1,0 +1,161 @@
+using System;
+using Acme.Client.FightModel;
+using Acme.Client.Svc;
+using Acme.Configs.Rich.Enums;
+using Acme.Server.Common;
+using System.Collections.Generic;
+using Acme.Client.Rich.Def;
+namespace Fight.CheckUseCard
+{
+	/// <summary>
+	/// Passes only during a duel in which the opponent has more than one battle card.
+	/// </summary>
+	internal class BattleBrokeCard : CheckUseBattleCard
+	{
+		public BattleBrokeCard()
+		{
+		}
+
+		public override int Check()
+		{
+			int num = base.Check();
+			bool flag = num != 0;
+			int result;
+			if (flag)
+			{
+				result = num;
+			}
+			else
+			{
+				BattleManager battleMgr = Singleton<FightSvc>.Instance.GetBattleMgr();
+				bool flag2 = battleMgr == null;
+				if (flag2)
+				{
+					// With no battle manager there is no duel in progress, so -1 is returned
+					// instead of a ClientError code.
+					result = -1;
+				}
+				else
+				{
+					int num2 = 0;
+					num2 = battleMgr.GetEnemySeatId(Singleton<FightSvc>.Instance.GetSelfSeatId());
+					// A seat id of 0 means no opponent was found; this also returns -1.
+					bool flag3 = num2 == 0;
+					if (flag3)
+					{
+						result = -1;
+					}
+					else
+					{
+						List<CardModel> battleCardList = battleMgr.GetBattleCardList(num2);
+						// A hand of 0 or 1 card is refused; at least 2 cards are needed.
+						bool flag4 = battleCardList.Count <= 1;
+						if (flag4)
+						{
+							num = ClientError.NoCardCanBeBroken;
+						}
+						result = num;
+					}
+				}
+			}
+			return result;
+		}
+	}
+	internal class BattleNone : CheckUseBattleCard
+	{
+		public BattleNone()
+		{
+		}
+
+		public override int Check()
+		{
+			int num = base.Check();
+			bool flag = num != 0;
+			int result;
+			if (flag)
+			{
+				result = num;
+			}
+			else
+			{
+				result = num;
+			}
+			return result;
+		}
+	}
+	/// <summary>
+	/// Same rules as BattleBrokeCard, but a short hand returns NoCardCanBeSteal.
+	/// </summary>
+	internal class BattleStealCard : CheckUseBattleCard
+	{
+		public BattleStealCard()
+		{
+		}
+
+		public override int Check()
+		{
+			int num = base.Check();
+			bool flag = num != 0;
+			int result;
+			if (flag)
+			{
+				result = num;
+			}
+			else
+			{
+				BattleManager battleMgr = Singleton<FightSvc>.Instance.GetBattleMgr();
+				bool flag2 = battleMgr == null;
+				if (flag2)
+				{
+					result = -1;
+				}
+				else
+				{
+					int num2 = 0;
+					num2 = battleMgr.GetEnemySeatId(Singleton<FightSvc>.Instance.GetSelfSeatId());
+					bool flag3 = num2 == 0;
+					if (flag3)
+					{
+						result = -1;
+					}
+					else
+					{
+						List<CardModel> battleCardList = battleMgr.GetBattleCardList(num2);
+						bool flag4 = battleCardList.Count <= 1;
+						if (flag4)
+						{
+							num = ClientError.NoCardCanBeSteal;
+						}
+						result = num;
+					}
+				}
+			}
+			return result;
+		}
+	}
+	/// <summary>
+	/// Base class for duel cards; it adds nothing beyond CheckUseCard.
+	/// </summary>
+	internal class CheckUseBattleCard : CheckUseCard
+	{
+		public CheckUseBattleCard()
+		{
+		}
+
+		public override int Check()
+		{
+			int num = base.Check();
+			bool flag = num != 0;
+			int result;
+			if (flag)
+			{
+				result = num;
+			}
+			else
+			{
+				result = num;
+			}
+			return result;
+		}
+	}
+}

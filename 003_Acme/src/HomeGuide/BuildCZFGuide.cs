@@ -1,0 +1,31 @@
+using Acme.Client.Rich;
+using Acme.Client.Svc;
+using Acme.Protoes.Rich.FromClient;
+using Acme.Server.Common;
+using System.Collections.Generic;
+
+namespace HomeGuide
+{
+    /// <summary>
+    /// Triggers while the player's own home map has no CZF.
+    /// </summary>
+    class BuildCZFGuide : HomeGuideBase
+    {
+        public BuildCZFGuide(List<Acme.Configs.Rich.ClientHomeGuideInfo> list)
+            : base(list)
+        {
+
+        }
+
+        public override bool IsTargger()
+        {
+            bool flag = false;
+            if (!Singleton<HomeSvc>.Instance.GetSelfHomeMapMgr().IsHaveCZF())
+            {
+                flag = true;
+            }
+
+            return flag;
+        }
+    }
+}

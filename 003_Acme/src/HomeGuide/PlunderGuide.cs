@@ -1,0 +1,36 @@
+using Acme.Client.Rich;
+using Acme.Client.Svc;
+using Acme.Protoes.Rich.FromClient;
+using Acme.Server.Common;
+using System.Collections.Generic;
+
+namespace HomeGuide
+{
+    /// <summary>
+    /// Triggers until a local pass flag is saved; SignPass saves that flag once every step is done.
+    /// </summary>
+    class PlunderGuide : HomeGuideBase
+    {
+        public PlunderGuide(List<Acme.Configs.Rich.ClientHomeGuideInfo> list)
+            : base(list)
+        {
+
+        }
+
+        public override bool IsTargger()
+        {
+            bool flag = false;
+            if (string.IsNullOrEmpty(Singleton<LocalSvc>.Instance.GetIsPassPlunderGuide()))
+            {
+                flag = true;
+            }
+
+            return flag;
+        }
+
+        public override void SignPass()
+        {
+            Singleton<LocalSvc>.Instance.SetIsPassPlunderGuide();
+        }
+    }
+}

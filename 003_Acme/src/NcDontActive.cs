@@ -1,0 +1,14 @@
+using UnityEngine;
+
+
+public class NcDontActive : NcEffectBehaviour
+{
+	void Awake()
+	{
+		Object.Destroy(gameObject);
+	}
+	void OnEnable()
+	{
+		
+	}
+}

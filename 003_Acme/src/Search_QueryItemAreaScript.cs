@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+class Search_QueryItemAreaScript : MonoBehaviour
+{
+	void Start()
+	{
+
+	}
+
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+
+namespace Acme.Protoes
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CS_Lobby_SendVoice")]
+	public class CS_Lobby_SendVoice : global::ProtoBuf.IExtensible
+	{
+		public CS_Lobby_SendVoice() {}
+
+		private string _VoiceFileName = "";
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"VoiceFileName", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string VoiceFileName
+		{
+			get { return _VoiceFileName; }
+			set { _VoiceFileName = value; }
+		}
+
+		#region IExtensible
+
+		private global::ProtoBuf.IExtension extensionObject;
+
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+		#endregion
+	}
+}

@@ -1,0 +1,45 @@
+using System;
+using System.Collections.Generic;
+
+namespace Acme.Protoes
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ECR")]
+	public class ECR : global::ProtoBuf.IExtensible
+	{
+		public ECR() {}
+
+		private long _Eid;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"Eid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public long Eid
+		{
+			get { return _Eid; }
+			set { _Eid = value; }
+		}
+
+		private int _Cnt;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"Cnt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int Cnt
+		{
+			get { return _Cnt; }
+			set { _Cnt = value; }
+		}
+
+		private string _Reason = "";
+		[global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"Reason", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string Reason
+		{
+			get { return _Reason; }
+			set { _Reason = value; }
+		}
+
+		#region IExtensible
+
+		private global::ProtoBuf.IExtension extensionObject;
+
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+		#endregion
+	}
+}

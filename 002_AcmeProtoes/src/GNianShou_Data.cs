@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+
+namespace Acme.Protoes
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GNianShou_Data")]
+	public class GNianShou_Data : global::ProtoBuf.IExtensible
+	{
+		public GNianShou_Data() {}
+
+		private int _Hp;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"Hp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int Hp
+		{
+			get { return _Hp; }
+			set { _Hp = value; }
+		}
+
+		private int _MaxHp;
+		[global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"MaxHp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int MaxHp
+		{
+			get { return _MaxHp; }
+			set { _MaxHp = value; }
+		}
+
+		private long _FromTime;
+		[global::ProtoBuf.ProtoMember(3, IsRequired = true, Name=@"FromTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public long FromTime
+		{
+			get { return _FromTime; }
+			set { _FromTime = value; }
+		}
+
+		private long _ToTime;
+		[global::ProtoBuf.ProtoMember(4, IsRequired = true, Name=@"ToTime", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public long ToTime
+		{
+			get { return _ToTime; }
+			set { _ToTime = value; }
+		}
+
+		private int _MyHurt;
+		[global::ProtoBuf.ProtoMember(5, IsRequired = true, Name=@"MyHurt", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int MyHurt
+		{
+			get { return _MyHurt; }
+			set { _MyHurt = value; }
+		}
+
+		private readonly global::System.Collections.Generic.List<GNianShou_PlayerData> _HurterRank = new global::System.Collections.Generic.List<GNianShou_PlayerData>();
+		[global::ProtoBuf.ProtoMember(6, Name=@"HurterRank", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<GNianShou_PlayerData> HurterRank
+		{
+			get { return _HurterRank; }
+		}
+
+		#region IExtensible
+
+		private global::ProtoBuf.IExtension extensionObject;
+
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+		#endregion
+	}
+}

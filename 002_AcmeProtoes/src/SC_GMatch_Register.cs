@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+
+namespace Acme.Protoes
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SC_GMatch_Register")]
+	public class SC_GMatch_Register : global::ProtoBuf.IExtensible
+	{
+		public SC_GMatch_Register() {}
+
+		private int _ErrCode;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"ErrCode", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int ErrCode
+		{
+			get { return _ErrCode; }
+			set { _ErrCode = value; }
+		}
+
+		#region IExtensible
+
+		private global::ProtoBuf.IExtension extensionObject;
+
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+		#endregion
+	}
+}

@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Generic;
+
+namespace Acme.Protoes
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SC_Lobby_ChangeDeskMemo")]
+	public class SC_Lobby_ChangeDeskMemo : global::ProtoBuf.IExtensible
+	{
+		public SC_Lobby_ChangeDeskMemo() {}
+
+		private int _ErrCode;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"ErrCode", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int ErrCode
+		{
+			get { return _ErrCode; }
+			set { _ErrCode = value; }
+		}
+
+		private string _NewMemo = "";
+		[global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"NewMemo", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string NewMemo
+		{
+			get { return _NewMemo; }
+			set { _NewMemo = value; }
+		}
+
+		#region IExtensible
+
+		private global::ProtoBuf.IExtension extensionObject;
+
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+		#endregion
+	}
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Collections.Generic;
+
+namespace Acme.Protoes
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SC_Vip_PickupVipAwards")]
+	public class SC_Vip_PickupVipAwards : global::ProtoBuf.IExtensible
+	{
+		public SC_Vip_PickupVipAwards() {}
+
+		private int _ErrCode;
+		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"ErrCode", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+		public int ErrCode
+		{
+			get { return _ErrCode; }
+			set { _ErrCode = value; }
+		}
+
+		private readonly global::System.Collections.Generic.List<TC> _Awards = new global::System.Collections.Generic.List<TC>();
+		[global::ProtoBuf.ProtoMember(2, Name=@"Awards", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<TC> Awards
+		{
+			get { return _Awards; }
+		}
+
+		#region IExtensible
+
+		private global::ProtoBuf.IExtension extensionObject;
+
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+
+		#endregion
+	}
+}

@@ -18,7 +18,7 @@ namespace Acme.Client
             // ErrCode is written even when it is zero, so field 1 is always present. Field 1 as a
             // varint gives the tag byte (1 << 3) | 0 = 0x08.
             int errCode = value.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             // Negative codes are sign-extended to 64 bits, so -1 takes ten bytes on the wire while
             // 1 takes one.
             global::ProtoBuf.ProtoWriter.WriteInt32(errCode, writer);
@@ -112,7 +112,7 @@ namespace Acme.Client
             }
 
             int errCode = value.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(errCode, writer);
 
             string mailId = value.MailId;
@@ -339,7 +339,7 @@ namespace Acme.Client
             // Ticks is always written as a signed varint, even when zero. A negative value takes
             // ten bytes.
             long ticks = value.Ticks;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64(ticks, writer);
 
 
@@ -389,7 +389,7 @@ namespace Acme.Client
             }
 
             int errCode = value.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(errCode, writer);
 
 
@@ -443,7 +443,7 @@ namespace Acme.Client
             }
 
             int errCode = value.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(errCode, writer);
 
 
@@ -492,7 +492,7 @@ namespace Acme.Client
             }
 
             int errCode = value.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(errCode, writer);
 
 
@@ -541,7 +541,7 @@ namespace Acme.Client
             }
 
             int errCode = value.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(errCode, writer);
 
 
@@ -591,7 +591,7 @@ namespace Acme.Client
             }
 
             int errCode = value.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(errCode, writer);
 
             global::Acme.Protoes.PGroup_PGroupData pGroup = value.PGroup;
@@ -670,7 +670,7 @@ namespace Acme.Client
             }
 
             int errCode = value.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(errCode, writer);
 
 
@@ -779,7 +779,7 @@ namespace Acme.Client
             }
 
             int errCode = value.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(errCode, writer);
 
 

@@ -89,7 +89,7 @@ namespace Acme.Client {
             if (((object)value).GetType() != typeof( Acme.Protoes.CS_Carbon_PickupAwardsOfTianJiTa)) TypeModel.ThrowUnexpectedSubtype(typeof( Acme.Protoes.CS_Carbon_PickupAwardsOfTianJiTa), ((object)value).GetType());
             // CarbonId is written even when it is 0. The field is therefore always present on the
             // wire, and default-value omission does not apply here.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(value.CarbonId, dest);
             ProtoWriter.AppendExtensionData(value, dest);
         }
@@ -129,7 +129,7 @@ namespace Acme.Client {
         /// </summary>
         private static void Write(Acme.Protoes.CS_Carbon_SaoDangMoWang value, ProtoWriter dest) {
             if (((object)value).GetType() != typeof( Acme.Protoes.CS_Carbon_SaoDangMoWang)) TypeModel.ThrowUnexpectedSubtype(typeof( Acme.Protoes.CS_Carbon_SaoDangMoWang), ((object)value).GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(value.CarbonId, dest);
             ProtoWriter.AppendExtensionData(value, dest);
         }
@@ -168,7 +168,7 @@ namespace Acme.Client {
         /// </summary>
         private static void Write(Acme.Protoes.CS_Character_Comp value, ProtoWriter dest) {
             if (((object)value).GetType() != typeof( Acme.Protoes.CS_Character_Comp)) TypeModel.ThrowUnexpectedSubtype(typeof( Acme.Protoes.CS_Character_Comp), ((object)value).GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(value.ChaId, dest);
             ProtoWriter.AppendExtensionData(value, dest);
         }
@@ -208,7 +208,7 @@ namespace Acme.Client {
         /// </summary>
         private static void Write(Acme.Protoes.CS_Character_CopyPartSmrs value, ProtoWriter dest) {
             if (((object)value).GetType() != typeof( Acme.Protoes.CS_Character_CopyPartSmrs)) TypeModel.ThrowUnexpectedSubtype(typeof( Acme.Protoes.CS_Character_CopyPartSmrs), ((object)value).GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(value.ChaId, dest);
             ProtoWriter.AppendExtensionData(value, dest);
         }
@@ -244,7 +244,7 @@ namespace Acme.Client {
         
         private static void Write(Acme.Protoes.CS_Character_GetCha value, ProtoWriter dest) {
             if (((object)value).GetType() != typeof( Acme.Protoes.CS_Character_GetCha)) TypeModel.ThrowUnexpectedSubtype(typeof( Acme.Protoes.CS_Character_GetCha), ((object)value).GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(value.ChaId, dest);
             ProtoWriter.AppendExtensionData(value, dest);
         }
@@ -309,11 +309,11 @@ namespace Acme.Client {
         /// </summary>
         private static void Write(Acme.Protoes.CS_Character_SetSmrHideState value, ProtoWriter dest) {
             if (((object)value).GetType() != typeof( Acme.Protoes.CS_Character_SetSmrHideState)) TypeModel.ThrowUnexpectedSubtype(typeof( Acme.Protoes.CS_Character_SetSmrHideState), ((object)value).GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(value.ChaId, dest);
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(value.Part, dest);
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             // The Boolean is encoded as a varint 0 or 1. The matching Read accepts any varint and
             // treats a nonzero value as true.
             ProtoWriter.WriteBoolean(value.IsHide, dest);
@@ -375,9 +375,9 @@ namespace Acme.Client {
         /// </summary>
         private static void Write(Acme.Protoes.CS_Character_UnwearPartSmr value, ProtoWriter dest) {
             if (((object)value).GetType() != typeof( Acme.Protoes.CS_Character_UnwearPartSmr)) TypeModel.ThrowUnexpectedSubtype(typeof( Acme.Protoes.CS_Character_UnwearPartSmr), ((object)value).GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(value.ChaId, dest);
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(value.Part, dest);
             ProtoWriter.AppendExtensionData(value, dest);
         }
@@ -426,9 +426,9 @@ namespace Acme.Client {
         /// </summary>
         private static void Write(Acme.Protoes.CS_Character_Upgrade value, ProtoWriter dest) {
             if (((object)value).GetType() != typeof( Acme.Protoes.CS_Character_Upgrade)) TypeModel.ThrowUnexpectedSubtype(typeof( Acme.Protoes.CS_Character_Upgrade), ((object)value).GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(value.ChaId, dest);
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(value.ToLv, dest);
             ProtoWriter.AppendExtensionData(value, dest);
         }
@@ -477,9 +477,9 @@ namespace Acme.Client {
         /// </summary>
         private static void Write(Acme.Protoes.CS_Character_WearPartSmr value, ProtoWriter dest) {
             if (((object)value).GetType() != typeof( Acme.Protoes.CS_Character_WearPartSmr)) TypeModel.ThrowUnexpectedSubtype(typeof( Acme.Protoes.CS_Character_WearPartSmr), ((object)value).GetType());
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(value.ChaId, dest);
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             // This uses the Int64 varint encoding. For example, 5000000000 takes five bytes and
             // does not fit in the Int32 used by ChaId.
             ProtoWriter.WriteInt64(value.PartSmrId, dest);

@@ -19,7 +19,7 @@ namespace Acme.Client
             // extra members of a subclass would be silently lost, and the call throws instead.
             if (obj.GetType()!= typeof(global::Acme.Protoes.FC_Fight_AnsForChenMoShiJinOp)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.FC_Fight_AnsForChenMoShiJinOp), obj.GetType());
             int val = obj.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             // Unknown fields kept from an earlier read are written back after the known fields, so
             // they round-trip unchanged.
@@ -69,7 +69,7 @@ namespace Acme.Client
         {
             if (obj.GetType()!= typeof(global::Acme.Protoes.FC_Fight_AnsForDestroyCraftOp)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.FC_Fight_AnsForDestroyCraftOp), obj.GetType());
             int val = obj.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -154,7 +154,7 @@ namespace Acme.Client
         {
             if (obj.GetType()!= typeof(global::Acme.Protoes.FC_Fight_AnsForOp_FengShuiDaShi)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.FC_Fight_AnsForOp_FengShuiDaShi), obj.GetType());
             int val = obj.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -191,7 +191,7 @@ namespace Acme.Client
         {
             if (obj.GetType()!= typeof(global::Acme.Protoes.FC_Fight_AnsForOp_MoveBuilding)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.FC_Fight_AnsForOp_MoveBuilding), obj.GetType());
             int val = obj.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -229,7 +229,7 @@ namespace Acme.Client
         {
             if (obj.GetType()!= typeof(global::Acme.Protoes.FC_Fight_AnsForOp_PoDanNuHou)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.FC_Fight_AnsForOp_PoDanNuHou), obj.GetType());
             int val = obj.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -266,7 +266,7 @@ namespace Acme.Client
         {
             if (obj.GetType()!= typeof(global::Acme.Protoes.FC_Fight_AnsForOp_ShenBingTianJiang)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.FC_Fight_AnsForOp_ShenBingTianJiang), obj.GetType());
             int val = obj.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -302,7 +302,7 @@ namespace Acme.Client
         {
             if (obj.GetType()!= typeof(global::Acme.Protoes.FC_Fight_AnsForOp_WuQiDaShi)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.FC_Fight_AnsForOp_WuQiDaShi), obj.GetType());
             int val = obj.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -338,7 +338,7 @@ namespace Acme.Client
         {
             if (obj.GetType()!= typeof(global::Acme.Protoes.FC_Fight_AnsForOp_YiDongBuDong)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.FC_Fight_AnsForOp_YiDongBuDong), obj.GetType());
             int val = obj.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -376,12 +376,12 @@ namespace Acme.Client
         {
             if (obj.GetType()!= typeof(global::Acme.Protoes.FC_Fight_AnsForPK)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.FC_Fight_AnsForPK), obj.GetType());
             int val = obj.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             // The boolean is always written, even when false. Readers therefore always see field
             // 2.
             bool val2 = obj.IsPKOrNot;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteBoolean(val2, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -424,7 +424,7 @@ namespace Acme.Client
         {
             if (obj.GetType()!= typeof(global::Acme.Protoes.FC_Fight_AnsForRerollOp)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.FC_Fight_AnsForRerollOp), obj.GetType());
             int val = obj.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -461,7 +461,7 @@ namespace Acme.Client
         {
             if (obj.GetType()!= typeof(global::Acme.Protoes.FC_Fight_AnsForSheMingYiJiOp)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.FC_Fight_AnsForSheMingYiJiOp), obj.GetType());
             int val = obj.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -499,14 +499,14 @@ namespace Acme.Client
         {
             if (obj.GetType()!= typeof(global::Acme.Protoes.FC_Fight_AnsForTransPos)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.FC_Fight_AnsForTransPos), obj.GetType());
             bool val = obj.IsTransPosOrNot;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             // Seat ids are written as plain int32. A negative id takes 10 payload bytes.
             int val2 = obj.FromSeatId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val2, dest);
             int val3 = obj.ToSeatId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val3, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -554,7 +554,7 @@ namespace Acme.Client
         {
             if (obj.GetType()!= typeof(global::Acme.Protoes.FC_Fight_AnsForWanLiuOp)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.FC_Fight_AnsForWanLiuOp), obj.GetType());
             int val = obj.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }

@@ -201,137 +201,137 @@ namespace Acme.Client
             // 21–22, 31–35, 37–39 and 51–60. 36 and 40–50 are gaps.
             switch (num5)
             {
-                case global::Acme.Protoes.Fight_PayReason.MonthCard:
+                case global::Acme.Protoes.Fight_PayReason.Pay_Unkown:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.Acivity_LogIn:
+                case global::Acme.Protoes.Fight_PayReason.Pay_LuckyCard:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(11, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.Acivity_Max_Wealth_Level:
+                case global::Acme.Protoes.Fight_PayReason.Pay_BigLuckyCard:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(12, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.Acivity_Max_Military_Level:
+                case global::Acme.Protoes.Fight_PayReason.Pay_UnluckyCard:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(13, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.Activity_Month_Card:
+                case global::Acme.Protoes.Fight_PayReason.Pay_BigUnluckyCard:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(14, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.Activity_Login:
+                case global::Acme.Protoes.Fight_PayReason.Pay_LueDuoCard:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(15, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.Activity_CountDown:
+                case global::Acme.Protoes.Fight_PayReason.Pay_JiaoShuiCard:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(16, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.Activity_Consume_500:
+                case global::Acme.Protoes.Fight_PayReason.Pay_PassStartBuilding:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(21, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.Activity_Consume_1000:
+                case global::Acme.Protoes.Fight_PayReason.Pay_ExploreBuilding:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(22, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.Set_City_Awards:
+                case global::Acme.Protoes.Fight_PayReason.Pay_RoadToll:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(31, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.Pay:
+                case global::Acme.Protoes.Fight_PayReason.Pay_BuyArea:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(32, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.CompleteQuest:
+                case global::Acme.Protoes.Fight_PayReason.Pay_BuyBuildings:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(33, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.Rebel:
+                case global::Acme.Protoes.Fight_PayReason.Pay_SellAreasAndBuildings:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(34, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.Team_Move:
+                case global::Acme.Protoes.Fight_PayReason.Pay_Broken:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(35, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.Produce:
+                case global::Acme.Protoes.Fight_PayReason.Pay_Steel:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(37, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.Expel_SupplyTroops:
+                case global::Acme.Protoes.Fight_PayReason.Pay_MedicalFee:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(38, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.SupplyTroops:
+                case global::Acme.Protoes.Fight_PayReason.Pay_PKDegree:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(39, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.IncomeTax:
+                case global::Acme.Protoes.Fight_PayReason.Pay_IncomeTax:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(51, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.Return:
+                case global::Acme.Protoes.Fight_PayReason.Pay_LandTax:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(52, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.UnitUpgrade:
+                case global::Acme.Protoes.Fight_PayReason.Pay_Steel_ZhenJi:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(53, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.NotifyUnitUpgrade:
+                case global::Acme.Protoes.Fight_PayReason.Pay_AirBoxBuilding_Gold:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(54, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.ChangeWayPoint:
+                case global::Acme.Protoes.Fight_PayReason.Pay_Steel_TuTanShengLing:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(55, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.Crazy_Method:
+                case global::Acme.Protoes.Fight_PayReason.Pay_Empty_56:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(56, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.Militay_Sequence:
+                case global::Acme.Protoes.Fight_PayReason.Pay_Empty_57:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(57, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.Destory:
+                case global::Acme.Protoes.Fight_PayReason.Pay_Empty_58:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(58, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.GM:
+                case global::Acme.Protoes.Fight_PayReason.Pay_Empty_59:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(59, dest);
                     break;
                 }
-                case global::Acme.Protoes.Fight_PayReason.BonusPoint:
+                case global::Acme.Protoes.Fight_PayReason.Pay_Empty_60:
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(60, dest);
                     break;
@@ -419,142 +419,142 @@ namespace Acme.Client
                         int num5 = source.ReadInt32();
                         // This maps wire numbers to enum members by explicit table, not by cast.
                         // The enum's own numeric values need not match. For example, wire 37
-                        // becomes Produce, and wire 36 has no entry and throws.
+                        // becomes Pay_Steel, and wire 36 has no entry and throws.
                         switch (num5)
                         {
                             case 0:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.MonthCard;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_Unkown;
                                 break;
                             }
                             case 11:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.Acivity_LogIn;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_LuckyCard;
                                 break;
                             }
                             case 12:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.Acivity_Max_Wealth_Level;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_BigLuckyCard;
                                 break;
                             }
                             case 13:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.Acivity_Max_Military_Level;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_UnluckyCard;
                                 break;
                             }
                             case 14:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.Activity_Month_Card;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_BigUnluckyCard;
                                 break;
                             }
                             case 15:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.Activity_Login;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_LueDuoCard;
                                 break;
                             }
                             case 16:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.Activity_CountDown;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_JiaoShuiCard;
                                 break;
                             }
                             case 21:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.Activity_Consume_500;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_PassStartBuilding;
                                 break;
                             }
                             case 22:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.Activity_Consume_1000;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_ExploreBuilding;
                                 break;
                             }
                             case 31:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.Set_City_Awards;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_RoadToll;
                                 break;
                             }
                             case 32:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.Pay;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_BuyArea;
                                 break;
                             }
                             case 33:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.CompleteQuest;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_BuyBuildings;
                                 break;
                             }
                             case 34:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.Rebel;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_SellAreasAndBuildings;
                                 break;
                             }
                             case 35:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.Team_Move;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_Broken;
                                 break;
                             }
                             case 37:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.Produce;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_Steel;
                                 break;
                             }
                             case 38:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.Expel_SupplyTroops;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_MedicalFee;
                                 break;
                             }
                             case 39:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.SupplyTroops;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_PKDegree;
                                 break;
                             }
                             case 51:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.IncomeTax;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_IncomeTax;
                                 break;
                             }
                             case 52:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.Return;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_LandTax;
                                 break;
                             }
                             case 53:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.UnitUpgrade;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_Steel_ZhenJi;
                                 break;
                             }
                             case 54:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.NotifyUnitUpgrade;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_AirBoxBuilding_Gold;
                                 break;
                             }
                             case 55:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.ChangeWayPoint;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_Steel_TuTanShengLing;
                                 break;
                             }
                             case 56:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.Crazy_Method;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_Empty_56;
                                 break;
                             }
                             case 57:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.Militay_Sequence;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_Empty_57;
                                 break;
                             }
                             case 58:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.Destory;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_Empty_58;
                                 break;
                             }
                             case 59:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.GM;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_Empty_59;
                                 break;
                             }
                             case 60:
                             {
-                                payType = global::Acme.Protoes.Fight_PayReason.BonusPoint;
+                                payType = global::Acme.Protoes.Fight_PayReason.Pay_Empty_60;
                                 break;
                             }
                             default:

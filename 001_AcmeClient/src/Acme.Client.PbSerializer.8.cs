@@ -656,23 +656,23 @@ private static void Write(global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey valu
 		// The header for field 1 is written before the value is checked, so an unmapped value
 		// throws after the header has already gone to the writer.
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-		if (value != global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.INGAME_MAX_FUND)
+		if (value != global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.WalkStep)
 		{
-			if (value != global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.INGAME_MAX_CASH)
+			if (value != global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.PKWinCnt)
 			{
-				if (value != global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.INGAME_MAX_INCOM)
+				if (value != global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.BarWinCnt)
 				{
-					if (value != global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.INGAME_MAX_GODDNESSCARD_CNT)
+					if (value != global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.MakeOppBrokenCnt)
 					{
-						if (value != global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.TURN_Duration)
+						if (value != global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.MakeMonopolyCnt)
 						{
-							if (value != global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.MAX_PERSONAL_INCOME)
+							if (value != global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.ChangeDirectCnt)
 							{
-								if (value != global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.MAX_PERSONAL_CASH)
+								if (value != global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.MakeCraftCnt)
 								{
-									if (value != global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.MAX_PERSONAL_FUND)
+									if (value != global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.WinInBar)
 									{
-										if (value != global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.MAX_RESIDENT_FOREIGN_COUNT)
+										if (value != global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.Win5InBar)
 										{
 											// Any enum value outside the mapped set throws instead
 											// of writing a number.
@@ -755,47 +755,47 @@ private static global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey Read(global::Ac
 										}
 										else
 										{
-											result = global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.MAX_RESIDENT_FOREIGN_COUNT;
+											result = global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.Win5InBar;
 										}
 									}
 									else
 									{
-										result = global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.MAX_PERSONAL_FUND;
+										result = global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.WinInBar;
 									}
 								}
 								else
 								{
-									result = global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.MAX_PERSONAL_CASH;
+									result = global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.MakeCraftCnt;
 								}
 							}
 							else
 							{
-								result = global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.MAX_PERSONAL_INCOME;
+								result = global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.ChangeDirectCnt;
 							}
 						}
 						else
 						{
-							result = global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.TURN_Duration;
+							result = global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.MakeMonopolyCnt;
 						}
 					}
 					else
 					{
-						result = global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.INGAME_MAX_GODDNESSCARD_CNT;
+						result = global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.MakeOppBrokenCnt;
 					}
 				}
 				else
 				{
-					result = global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.INGAME_MAX_INCOM;
+					result = global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.BarWinCnt;
 				}
 			}
 			else
 			{
-				result = global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.INGAME_MAX_CASH;
+				result = global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.PKWinCnt;
 			}
 		}
 		else
 		{
-			result = global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.INGAME_MAX_FUND;
+			result = global::Acme.Protoes.Lobby_FSeatStast.BasicAnaKey.WalkStep;
 		}
 		return result;
 }
@@ -883,29 +883,29 @@ private static global::Acme.Protoes.Lobby_FSeatStast.IdTimes Read(global::Acme.P
 		return result;
 }
 /// <summary>
-/// Maps Lobby_LobbyPattern to wire numbers 1 to 9, from PVPVAI through TEAMPVP_360. Reordering
+/// Maps Lobby_LobbyPattern to wire numbers 1 to 9, from SoloStory through NianShou. Reordering
 /// these branches would change the numbers stored on the wire.
 /// </summary>
 private static void Write(global::Acme.Protoes.Lobby_LobbyPattern value, ProtoWriter dest)
 {
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-		if (value != global::Acme.Protoes.Lobby_LobbyPattern.PVPVAI)
+		if (value != global::Acme.Protoes.Lobby_LobbyPattern.SoloStory)
 		{
-			if (value != global::Acme.Protoes.Lobby_LobbyPattern.PVAI)
+			if (value != global::Acme.Protoes.Lobby_LobbyPattern.Freedom)
 			{
-				if (value != global::Acme.Protoes.Lobby_LobbyPattern.PVPVPVAI)
+				if (value != global::Acme.Protoes.Lobby_LobbyPattern.Group)
 				{
-					if (value != global::Acme.Protoes.Lobby_LobbyPattern.TEAMPVP)
+					if (value != global::Acme.Protoes.Lobby_LobbyPattern.Arena)
 					{
-						if (value != global::Acme.Protoes.Lobby_LobbyPattern.TEAM_POINT_MODE)
+						if (value != global::Acme.Protoes.Lobby_LobbyPattern.JiDou)
 						{
-							if (value != global::Acme.Protoes.Lobby_LobbyPattern.FOREIGN_COUNTRY_TEAMPVP)
+							if (value != global::Acme.Protoes.Lobby_LobbyPattern.MoWang)
 							{
-								if (value != global::Acme.Protoes.Lobby_LobbyPattern.TEAMPVP_BonusProperty)
+								if (value != global::Acme.Protoes.Lobby_LobbyPattern.XiuXian)
 								{
-									if (value != global::Acme.Protoes.Lobby_LobbyPattern.TEAMPVP_Border)
+									if (value != global::Acme.Protoes.Lobby_LobbyPattern.TianJiTa)
 									{
-										if (value != global::Acme.Protoes.Lobby_LobbyPattern.TEAMPVP_360)
+										if (value != global::Acme.Protoes.Lobby_LobbyPattern.NianShou)
 										{
 											// Unmapped values throw instead of writing a number.
 											ProtoWriter.ThrowEnumException(dest, value);
@@ -988,47 +988,47 @@ private static global::Acme.Protoes.Lobby_LobbyPattern Read(global::Acme.Protoes
 										}
 										else
 										{
-											result = global::Acme.Protoes.Lobby_LobbyPattern.TEAMPVP_360;
+											result = global::Acme.Protoes.Lobby_LobbyPattern.NianShou;
 										}
 									}
 									else
 									{
-										result = global::Acme.Protoes.Lobby_LobbyPattern.TEAMPVP_Border;
+										result = global::Acme.Protoes.Lobby_LobbyPattern.TianJiTa;
 									}
 								}
 								else
 								{
-									result = global::Acme.Protoes.Lobby_LobbyPattern.TEAMPVP_BonusProperty;
+									result = global::Acme.Protoes.Lobby_LobbyPattern.XiuXian;
 								}
 							}
 							else
 							{
-								result = global::Acme.Protoes.Lobby_LobbyPattern.FOREIGN_COUNTRY_TEAMPVP;
+								result = global::Acme.Protoes.Lobby_LobbyPattern.MoWang;
 							}
 						}
 						else
 						{
-							result = global::Acme.Protoes.Lobby_LobbyPattern.TEAM_POINT_MODE;
+							result = global::Acme.Protoes.Lobby_LobbyPattern.JiDou;
 						}
 					}
 					else
 					{
-						result = global::Acme.Protoes.Lobby_LobbyPattern.TEAMPVP;
+						result = global::Acme.Protoes.Lobby_LobbyPattern.Arena;
 					}
 				}
 				else
 				{
-					result = global::Acme.Protoes.Lobby_LobbyPattern.PVPVPVAI;
+					result = global::Acme.Protoes.Lobby_LobbyPattern.Group;
 				}
 			}
 			else
 			{
-				result = global::Acme.Protoes.Lobby_LobbyPattern.PVAI;
+				result = global::Acme.Protoes.Lobby_LobbyPattern.Freedom;
 			}
 		}
 		else
 		{
-			result = global::Acme.Protoes.Lobby_LobbyPattern.PVPVAI;
+			result = global::Acme.Protoes.Lobby_LobbyPattern.SoloStory;
 		}
 		return result;
 }

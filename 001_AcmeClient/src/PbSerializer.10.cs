@@ -102,7 +102,7 @@ namespace Acme.Client
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             global::Acme.Protoes.AILevel valAILevel = obj.AILevel;
-            // Field 3 is always written, including for AILevel.Null, which goes out as 0 rather
+            // Field 3 is always written, including for AILevel.AILevel_None, which goes out as 0 rather
             // than being skipped.
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             // The wire numbers are not contiguous (0-4, 11-13, 21, 31, 98-102), so each enum
@@ -110,49 +110,49 @@ namespace Acme.Client
             // will change meaning across the wire.
             switch (valAILevel)
             {
-                case global::Acme.Protoes.AILevel.Null:
+                case global::Acme.Protoes.AILevel.AILevel_None:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
                     break;
-                case global::Acme.Protoes.AILevel.Easy:
+                case global::Acme.Protoes.AILevel.AILevel_Simple:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
                     break;
-                case global::Acme.Protoes.AILevel.Normal:
+                case global::Acme.Protoes.AILevel.AILevel_Medium:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
                     break;
-                case global::Acme.Protoes.AILevel.Cup:
+                case global::Acme.Protoes.AILevel.AILevel_Difficulty:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)3, writer);
                     break;
-                case global::Acme.Protoes.AILevel.Silver:
+                case global::Acme.Protoes.AILevel.AILevel_Crazy:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)4, writer);
                     break;
-                case global::Acme.Protoes.AILevel.TuHao:
+                case global::Acme.Protoes.AILevel.AILevel_Human_Simple1:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)11, writer);
                     break;
-                case global::Acme.Protoes.AILevel.TianHeng:
+                case global::Acme.Protoes.AILevel.AILevel_Human_Simple2:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)12, writer);
                     break;
-                case global::Acme.Protoes.AILevel.HengYu:
+                case global::Acme.Protoes.AILevel.AILevel_Human_Simple3:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)13, writer);
                     break;
-                case global::Acme.Protoes.AILevel.Shark:
+                case global::Acme.Protoes.AILevel.AILevel_Human_Medium:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)21, writer);
                     break;
-                case global::Acme.Protoes.AILevel.God:
+                case global::Acme.Protoes.AILevel.AILevel_Human_Difficulty:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)31, writer);
                     break;
-                case global::Acme.Protoes.AILevel.YWH4:
+                case global::Acme.Protoes.AILevel.AILevel_Host:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)98, writer);
                     break;
-                case global::Acme.Protoes.AILevel.YWH3:
+                case global::Acme.Protoes.AILevel.AILevel_Guide:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)99, writer);
                     break;
-                case global::Acme.Protoes.AILevel.YWH2:
+                case global::Acme.Protoes.AILevel.AILevel_NianShou:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)100, writer);
                     break;
-                case global::Acme.Protoes.AILevel.YWH1:
+                case global::Acme.Protoes.AILevel.AILevel_101:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)101, writer);
                     break;
-                case global::Acme.Protoes.AILevel.YWH0:
+                case global::Acme.Protoes.AILevel.AILevel_102:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)102, writer);
                     break;
                 // An AILevel value outside this table throws instead of writing a number the
@@ -194,49 +194,49 @@ namespace Acme.Client
                         switch (tmp0 = reader.ReadInt32())
                         {
                             case 0:
-                                tmp1int32 = global::Acme.Protoes.AILevel.Null;
+                                tmp1int32 = global::Acme.Protoes.AILevel.AILevel_None;
                                 break;
                             case 1:
-                                tmp1int32 = global::Acme.Protoes.AILevel.Easy;
+                                tmp1int32 = global::Acme.Protoes.AILevel.AILevel_Simple;
                                 break;
                             case 2:
-                                tmp1int32 = global::Acme.Protoes.AILevel.Normal;
+                                tmp1int32 = global::Acme.Protoes.AILevel.AILevel_Medium;
                                 break;
                             case 3:
-                                tmp1int32 = global::Acme.Protoes.AILevel.Cup;
+                                tmp1int32 = global::Acme.Protoes.AILevel.AILevel_Difficulty;
                                 break;
                             case 4:
-                                tmp1int32 = global::Acme.Protoes.AILevel.Silver;
+                                tmp1int32 = global::Acme.Protoes.AILevel.AILevel_Crazy;
                                 break;
                             case 11:
-                                tmp1int32 = global::Acme.Protoes.AILevel.TuHao;
+                                tmp1int32 = global::Acme.Protoes.AILevel.AILevel_Human_Simple1;
                                 break;
                             case 12:
-                                tmp1int32 = global::Acme.Protoes.AILevel.TianHeng;
+                                tmp1int32 = global::Acme.Protoes.AILevel.AILevel_Human_Simple2;
                                 break;
                             case 13:
-                                tmp1int32 = global::Acme.Protoes.AILevel.HengYu;
+                                tmp1int32 = global::Acme.Protoes.AILevel.AILevel_Human_Simple3;
                                 break;
                             case 21:
-                                tmp1int32 = global::Acme.Protoes.AILevel.Shark;
+                                tmp1int32 = global::Acme.Protoes.AILevel.AILevel_Human_Medium;
                                 break;
                             case 31:
-                                tmp1int32 = global::Acme.Protoes.AILevel.God;
+                                tmp1int32 = global::Acme.Protoes.AILevel.AILevel_Human_Difficulty;
                                 break;
                             case 98:
-                                tmp1int32 = global::Acme.Protoes.AILevel.YWH4;
+                                tmp1int32 = global::Acme.Protoes.AILevel.AILevel_Host;
                                 break;
                             case 99:
-                                tmp1int32 = global::Acme.Protoes.AILevel.YWH3;
+                                tmp1int32 = global::Acme.Protoes.AILevel.AILevel_Guide;
                                 break;
                             case 100:
-                                tmp1int32 = global::Acme.Protoes.AILevel.YWH2;
+                                tmp1int32 = global::Acme.Protoes.AILevel.AILevel_NianShou;
                                 break;
                             case 101:
-                                tmp1int32 = global::Acme.Protoes.AILevel.YWH1;
+                                tmp1int32 = global::Acme.Protoes.AILevel.AILevel_101;
                                 break;
                             case 102:
-                                tmp1int32 = global::Acme.Protoes.AILevel.YWH0;
+                                tmp1int32 = global::Acme.Protoes.AILevel.AILevel_102;
                                 break;
                             // An unknown level throws, so the message fails as a whole; it is not
                             // stored as extension data like unknown fields are. A peer sending a

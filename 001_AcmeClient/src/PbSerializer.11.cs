@@ -80,10 +80,10 @@ namespace Acme.Client {
 			// DeskId and ChaId are written even when they are zero, so the encoded message always
 			// contains fields 1 and 2.
 			ulong deskId = value.DeskId;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteUInt64(deskId, dest);
 			int chaId = value.ChaId;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(chaId, dest);
 			string pwd = value.Pwd;
 			// Pwd is left out of the output when it is null or "". Both cases therefore produce
@@ -164,7 +164,7 @@ namespace Acme.Client {
 				TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.CS_Lobby_EnterDesk4Watch), value.GetType());
 			}
 			ulong deskId = value.DeskId;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteUInt64(deskId, dest);
 			ProtoWriter.AppendExtensionData(value, dest);
 		}
@@ -212,7 +212,7 @@ namespace Acme.Client {
 				TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.CS_Lobby_EnterJJLobby), value.GetType());
 			}
 			global::Acme.Protoes.Lobby_LobbyPattern pattern = value.Pattern;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			switch (pattern) {
 			// Any value without a named mapping, such as default(Lobby_LobbyPattern) when it is
 			// not one of the listed members, throws here after the field header has already been
@@ -220,31 +220,31 @@ namespace Acme.Client {
 			default:
 				ProtoWriter.ThrowEnumException(dest, pattern);
 				break;
-			case global::Acme.Protoes.Lobby_LobbyPattern.LOBBYPATTERN_Normal:
+			case global::Acme.Protoes.Lobby_LobbyPattern.SoloStory:
 				ProtoWriter.WriteInt32(1, dest);
 				break;
-			case global::Acme.Protoes.Lobby_LobbyPattern.LOBBYPATTERN_360we8:
+			case global::Acme.Protoes.Lobby_LobbyPattern.Freedom:
 				ProtoWriter.WriteInt32(2, dest);
 				break;
-			case global::Acme.Protoes.Lobby_LobbyPattern.LOBBYPATTERN_360we19:
+			case global::Acme.Protoes.Lobby_LobbyPattern.Group:
 				ProtoWriter.WriteInt32(3, dest);
 				break;
-			case global::Acme.Protoes.Lobby_LobbyPattern.LOBBYPATTERN_BankerRotation:
+			case global::Acme.Protoes.Lobby_LobbyPattern.Arena:
 				ProtoWriter.WriteInt32(4, dest);
 				break;
-			case global::Acme.Protoes.Lobby_LobbyPattern.LOBBYPATTERN_Push:
+			case global::Acme.Protoes.Lobby_LobbyPattern.JiDou:
 				ProtoWriter.WriteInt32(5, dest);
 				break;
-			case global::Acme.Protoes.Lobby_LobbyPattern.LOBBYPATTERN_GaoDi:
+			case global::Acme.Protoes.Lobby_LobbyPattern.MoWang:
 				ProtoWriter.WriteInt32(6, dest);
 				break;
-			case global::Acme.Protoes.Lobby_LobbyPattern.LOBBYPATTERN_Pair:
+			case global::Acme.Protoes.Lobby_LobbyPattern.XiuXian:
 				ProtoWriter.WriteInt32(7, dest);
 				break;
-			case global::Acme.Protoes.Lobby_LobbyPattern.LOBBYPATTERN_TingBao:
+			case global::Acme.Protoes.Lobby_LobbyPattern.TianJiTa:
 				ProtoWriter.WriteInt32(8, dest);
 				break;
-			case global::Acme.Protoes.Lobby_LobbyPattern.LOBBYPATTERN_RandomDealer:
+			case global::Acme.Protoes.Lobby_LobbyPattern.NianShou:
 				ProtoWriter.WriteInt32(9, dest);
 				break;
 			}
@@ -280,31 +280,31 @@ namespace Acme.Client {
 						int rawPattern = source.ReadInt32();
 						switch (rawPattern) {
 						case 1:
-							pattern = global::Acme.Protoes.Lobby_LobbyPattern.LOBBYPATTERN_Normal;
+							pattern = global::Acme.Protoes.Lobby_LobbyPattern.SoloStory;
 							break;
 						case 2:
-							pattern = global::Acme.Protoes.Lobby_LobbyPattern.LOBBYPATTERN_360we8;
+							pattern = global::Acme.Protoes.Lobby_LobbyPattern.Freedom;
 							break;
 						case 3:
-							pattern = global::Acme.Protoes.Lobby_LobbyPattern.LOBBYPATTERN_360we19;
+							pattern = global::Acme.Protoes.Lobby_LobbyPattern.Group;
 							break;
 						case 4:
-							pattern = global::Acme.Protoes.Lobby_LobbyPattern.LOBBYPATTERN_BankerRotation;
+							pattern = global::Acme.Protoes.Lobby_LobbyPattern.Arena;
 							break;
 						case 5:
-							pattern = global::Acme.Protoes.Lobby_LobbyPattern.LOBBYPATTERN_Push;
+							pattern = global::Acme.Protoes.Lobby_LobbyPattern.JiDou;
 							break;
 						case 6:
-							pattern = global::Acme.Protoes.Lobby_LobbyPattern.LOBBYPATTERN_GaoDi;
+							pattern = global::Acme.Protoes.Lobby_LobbyPattern.MoWang;
 							break;
 						case 7:
-							pattern = global::Acme.Protoes.Lobby_LobbyPattern.LOBBYPATTERN_Pair;
+							pattern = global::Acme.Protoes.Lobby_LobbyPattern.XiuXian;
 							break;
 						case 8:
-							pattern = global::Acme.Protoes.Lobby_LobbyPattern.LOBBYPATTERN_TingBao;
+							pattern = global::Acme.Protoes.Lobby_LobbyPattern.TianJiTa;
 							break;
 						case 9:
-							pattern = global::Acme.Protoes.Lobby_LobbyPattern.LOBBYPATTERN_RandomDealer;
+							pattern = global::Acme.Protoes.Lobby_LobbyPattern.NianShou;
 							break;
 						// A wire value outside 1 to 9 throws, so an unknown mode fails the whole
 						// read instead of being stored as extension data.
@@ -392,7 +392,7 @@ namespace Acme.Client {
 				TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.CS_Lobby_ForbidCha), value.GetType());
 			}
 			int chaId = value.ChaId;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(chaId, dest);
 			ProtoWriter.AppendExtensionData(value, dest);
 		}
@@ -439,7 +439,7 @@ namespace Acme.Client {
 				TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.CS_Lobby_ForceExitFight), value.GetType());
 			}
 			bool isSurrender = value.IsSurrender;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteBoolean(isSurrender, dest);
 			ProtoWriter.AppendExtensionData(value, dest);
 		}
@@ -538,7 +538,7 @@ namespace Acme.Client {
 				TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.CS_Lobby_GetDeskForbidChas), value.GetType());
 			}
 			ulong deskId = value.DeskId;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteUInt64(deskId, dest);
 			ProtoWriter.AppendExtensionData(value, dest);
 		}
@@ -610,7 +610,7 @@ namespace Acme.Client {
 				TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.CS_Lobby_GetSeaterInfo), value.GetType());
 			}
 			int seatId = value.SeatId;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(seatId, dest);
 			ProtoWriter.AppendExtensionData(value, dest);
 		}

@@ -19,7 +19,7 @@ namespace Acme.Client
             ulong tmp2 = obj.DeskId;
             // Scalar fields are always written, even when zero. This costs a byte or two but makes
             // every field present on the wire.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt64((ulong)tmp2, writer);
             // Fields this build did not recognise when reading are written back out here. They are
             // appended after the known fields, so a round trip keeps them.
@@ -66,7 +66,7 @@ namespace Acme.Client
         {
             if (obj.GetType() != typeof(global::Acme.Protoes.CS_Lobby_QuickEnterDesk)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.CS_Lobby_QuickEnterDesk), obj.GetType());
             int tmp1 = obj.ChaId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             // A negative ChaId is encoded as a 10-byte varint, because WriteInt32 sign-extends to
             // 64 bits. Zero and positive values stay short.
             global::ProtoBuf.ProtoWriter.WriteInt32((int)tmp1, writer);
@@ -298,7 +298,7 @@ namespace Acme.Client
             // Eid is written as a plain varint, not zigzag. A negative value therefore takes 10
             // bytes, and Read must use ReadInt64 to get it back.
             long tmp1 = obj.Eid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64((long)tmp1, writer);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -416,22 +416,22 @@ namespace Acme.Client
         {
             if (obj.GetType() != typeof(global::Acme.Protoes.CS_Mail_GetMailList)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.CS_Mail_GetMailList), obj.GetType());
             global::Acme.Protoes.Mail_MailType tmp1 = obj.MailType;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             // The mail type is not written as its enum number but as one of four fixed integers,
             // and Read maps the same four integers back. Both switches must stay in step: a value
             // added or changed on one side only will fail on the other.
             switch ((global::Acme.Protoes.Mail_MailType)tmp1)
             {
-                case global::Acme.Protoes.Mail_MailType.Mail_MailType_Common:
+                case global::Acme.Protoes.Mail_MailType.MailType_GM:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)65537, writer);
                     break;
-                case global::Acme.Protoes.Mail_MailType.Mail_MailType_System:
+                case global::Acme.Protoes.Mail_MailType.MailType_Sys:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)131071, writer);
                     break;
-                case global::Acme.Protoes.Mail_MailType.Mail_MailType_Channels:
+                case global::Acme.Protoes.Mail_MailType.MailType_Friend:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)196607, writer);
                     break;
-                case global::Acme.Protoes.Mail_MailType.Mail_MailType_Private:
+                case global::Acme.Protoes.Mail_MailType.MailType_All:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)268435455, writer);
                     break;
                 default:
@@ -444,12 +444,12 @@ namespace Acme.Client
             // The timestamp is always written, so 0 goes out explicitly rather than being left
             // absent.
             long tmp2 = obj.NewestTimestamp;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt64((long)tmp2, writer);
             // Cnt is written as a signed varint, so a negative count costs 10 bytes and still
             // round-trips through ReadInt32.
             int tmp3 = obj.Cnt;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32((int)tmp3, writer);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -471,10 +471,10 @@ namespace Acme.Client
                         // message fail to read; it is not kept as extension data.
                         switch (tmp2)
                         {
-                            case 65537: tmp1 = global::Acme.Protoes.Mail_MailType.Mail_MailType_Common; break;
-                            case 131071: tmp1 = global::Acme.Protoes.Mail_MailType.Mail_MailType_System; break;
-                            case 196607: tmp1 = global::Acme.Protoes.Mail_MailType.Mail_MailType_Channels; break;
-                            case 268435455: tmp1 = global::Acme.Protoes.Mail_MailType.Mail_MailType_Private; break;
+                            case 65537: tmp1 = global::Acme.Protoes.Mail_MailType.MailType_GM; break;
+                            case 131071: tmp1 = global::Acme.Protoes.Mail_MailType.MailType_Sys; break;
+                            case 196607: tmp1 = global::Acme.Protoes.Mail_MailType.MailType_Friend; break;
+                            case 268435455: tmp1 = global::Acme.Protoes.Mail_MailType.MailType_All; break;
                             default: reader.ThrowEnumException(typeof(global::Acme.Protoes.Mail_MailType), tmp2); break;
                         }
                         // This is assigned only after a value has matched, so a thrown enum error

@@ -112,7 +112,7 @@ namespace Acme.Client
             long chengHaoItemId = message.ChengHaoItemId;
             // The item id is always written, even at 0, so field 1 is present in every encoded
             // message of this type.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             // Encoded as a plain varint: a negative id takes ten bytes, since no zigzag encoding
             // is used here.
             ProtoBuf.ProtoWriter.WriteInt64(chengHaoItemId, writer);
@@ -158,7 +158,7 @@ namespace Acme.Client
         {
             if (message.GetType() != typeof(Acme.Protoes.CS_Player_ChangeHead)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.CS_Player_ChangeHead), message.GetType());
             int headItemTid = message.HeadItemTid;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             // Plain varint int32: a negative tid is sign-extended and costs ten bytes on the wire.
             ProtoBuf.ProtoWriter.WriteInt32(headItemTid, writer);
             ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(message), writer);
@@ -212,7 +212,7 @@ namespace Acme.Client
             int gender = message.Gender;
             if (gender != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(gender, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(message), writer);
@@ -275,10 +275,10 @@ namespace Acme.Client
             int uId = message.UId;
             // UId and HeadId are written even when zero, unlike Gender below; the receiver always
             // sees fields 2 and 3 for this message.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(uId, writer);
             int headId = message.HeadId;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(headId, writer);
             string nickName = message.NickName;
             if (nickName != null)
@@ -291,7 +291,7 @@ namespace Acme.Client
             // cannot tell an explicit 0 from an absent field.
             if (gender != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(gender, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(message), writer);
@@ -527,7 +527,7 @@ namespace Acme.Client
             int hours = message.Hours;
             // Hours goes out as field 2, not 1, and Read matches case 2; any field 1 on the wire
             // falls to the default branch and is kept as extension data rather than read as hours.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(hours, writer);
             ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(message), writer);
         }
@@ -680,7 +680,7 @@ namespace Acme.Client
             int uId = message.UId;
             // UId is always written, even when zero, while ChannelId below is skipped at zero, so
             // only UId is guaranteed present on the wire.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(uId, writer);
             string playerId = message.PlayerId;
             if (playerId != null)
@@ -700,7 +700,7 @@ namespace Acme.Client
             // Zero ChannelId is omitted; a reader relying on field presence will see it as unset.
             if (channelId != default(int))
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(channelId, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)(message), writer);

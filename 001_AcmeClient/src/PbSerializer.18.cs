@@ -24,7 +24,7 @@ namespace Acme.Client
             num = obj.SeatId;
             // Header byte is (1 << 3) | 0 = 0x08, so a seatId of 3 goes out as 08 03. A negative
             // seatId takes ten bytes, because varint int32 is sign-extended to 64 bits.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
 
             //field name: cardDataList
@@ -52,53 +52,53 @@ namespace Acme.Client
             var val = obj.SourceType;
             // Written even for the zero value, so a reader always sees field 3. The header byte is
             // (3 << 3) | 0 = 0x18.
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             // The numbers here are the wire values and must match both Read methods and the
             // standalone enum Write. Renumbering breaks exchange with any peer using the old
-            // mapping. For example, Fight_SourceType_for_steal goes out as 18 04.
+            // mapping. For example, ExploreBuilding goes out as 18 04.
             switch (val)
             {
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_gc:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.None:
                     ProtoWriter.WriteInt32(0, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_occu:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.StarBuilding:
                     ProtoWriter.WriteInt32(1, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_jjc:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.HeavenBuilding:
                     ProtoWriter.WriteInt32(2, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_wepon:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.EquipBuilding:
                     ProtoWriter.WriteInt32(3, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_steal:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.ExploreBuilding:
                     ProtoWriter.WriteInt32(4, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_throw:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.TickCardBuilding:
                     ProtoWriter.WriteInt32(5, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_collector:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.BarBuilding:
                     ProtoWriter.WriteInt32(6, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_wakening:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Broken:
                     ProtoWriter.WriteInt32(7, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_rage:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.ChangeCardOwner:
                     ProtoWriter.WriteInt32(8, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_searchPublicUnknown:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.GM:
                     ProtoWriter.WriteInt32(9, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_invincible:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.ZhengFuSkill:
                     ProtoWriter.WriteInt32(10, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_event:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.AirBoxBuilding_TCard:
                     ProtoWriter.WriteInt32(11, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_learning:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.AirBoxBuilding_FCard:
                     ProtoWriter.WriteInt32(12, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_res:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.SheHunJiMingSkill:
                     ProtoWriter.WriteInt32(13, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_spire:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_14:
                     ProtoWriter.WriteInt32(14, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_pocket:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_15:
                     ProtoWriter.WriteInt32(15, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_debug:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_16:
                     ProtoWriter.WriteInt32(16, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_papi:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_17:
                     ProtoWriter.WriteInt32(17, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_jsbf:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_18:
                     ProtoWriter.WriteInt32(18, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_share:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_19:
                     ProtoWriter.WriteInt32(19, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_chase:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_20:
                     ProtoWriter.WriteInt32(20, dest); break;
                 default:
                     // An enum value outside the 21 mapped members stops the write with an
@@ -112,7 +112,7 @@ namespace Acme.Client
             // so 0 and absent cannot be told apart.
             if (num != default(int))
             {
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num, dest);
             }
 
@@ -189,67 +189,67 @@ namespace Acme.Client
                     switch (num)
                     {
                     case 0:
-                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_gc;
+                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.None;
                         break;
                     case 1:
-                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_occu;
+                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.StarBuilding;
                         break;
                     case 2:
-                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_jjc;
+                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.HeavenBuilding;
                         break;
                     case 3:
-                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_wepon;
+                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.EquipBuilding;
                         break;
                     case 4:
-                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_steal;
+                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.ExploreBuilding;
                         break;
                     case 5:
-                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_throw;
+                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.TickCardBuilding;
                         break;
                     case 6:
-                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_collector;
+                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.BarBuilding;
                         break;
                     case 7:
-                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_wakening;
+                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Broken;
                         break;
                     case 8:
-                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_rage;
+                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.ChangeCardOwner;
                         break;
                     case 9:
-                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_searchPublicUnknown;
+                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.GM;
                         break;
                     case 10:
-                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_invincible;
+                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.ZhengFuSkill;
                         break;
                     case 11:
-                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_event;
+                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.AirBoxBuilding_TCard;
                         break;
                     case 12:
-                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_learning;
+                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.AirBoxBuilding_FCard;
                         break;
                     case 13:
-                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_res;
+                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.SheHunJiMingSkill;
                         break;
                     case 14:
-                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_spire;
+                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_14;
                         break;
                     case 15:
-                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_pocket;
+                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_15;
                         break;
                     case 16:
-                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_debug;
+                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_16;
                         break;
                     case 17:
-                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_papi;
+                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_17;
                         break;
                     case 18:
-                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_jsbf;
+                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_18;
                         break;
                     case 19:
-                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_share;
+                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_19;
                         break;
                     case 20:
-                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_chase;
+                        val = global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_20;
                         break;
                     default:
                         // A number outside 0 to 20 stops the read with an exception, so the whole
@@ -302,50 +302,50 @@ namespace Acme.Client
         /// </summary>
         private static void Write(global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType val, ProtoWriter dest)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             switch (val)
             {
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_gc:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.None:
                     ProtoWriter.WriteInt32(0, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_occu:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.StarBuilding:
                     ProtoWriter.WriteInt32(1, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_jjc:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.HeavenBuilding:
                     ProtoWriter.WriteInt32(2, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_wepon:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.EquipBuilding:
                     ProtoWriter.WriteInt32(3, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_steal:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.ExploreBuilding:
                     ProtoWriter.WriteInt32(4, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_throw:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.TickCardBuilding:
                     ProtoWriter.WriteInt32(5, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_collector:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.BarBuilding:
                     ProtoWriter.WriteInt32(6, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_wakening:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Broken:
                     ProtoWriter.WriteInt32(7, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_rage:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.ChangeCardOwner:
                     ProtoWriter.WriteInt32(8, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_searchPublicUnknown:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.GM:
                     ProtoWriter.WriteInt32(9, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_invincible:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.ZhengFuSkill:
                     ProtoWriter.WriteInt32(10, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_event:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.AirBoxBuilding_TCard:
                     ProtoWriter.WriteInt32(11, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_learning:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.AirBoxBuilding_FCard:
                     ProtoWriter.WriteInt32(12, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_res:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.SheHunJiMingSkill:
                     ProtoWriter.WriteInt32(13, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_spire:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_14:
                     ProtoWriter.WriteInt32(14, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_pocket:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_15:
                     ProtoWriter.WriteInt32(15, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_debug:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_16:
                     ProtoWriter.WriteInt32(16, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_papi:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_17:
                     ProtoWriter.WriteInt32(17, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_jsbf:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_18:
                     ProtoWriter.WriteInt32(18, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_share:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_19:
                     ProtoWriter.WriteInt32(19, dest); break;
-                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_chase:
+                case global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_20:
                     ProtoWriter.WriteInt32(20, dest); break;
                 default:
                     ProtoWriter.ThrowEnumException(dest, val); break;
@@ -361,47 +361,47 @@ namespace Acme.Client
             switch (num)
             {
             case 0:
-                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_gc;
+                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.None;
             case 1:
-                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_occu;
+                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.StarBuilding;
             case 2:
-                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_jjc;
+                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.HeavenBuilding;
             case 3:
-                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_wepon;
+                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.EquipBuilding;
             case 4:
-                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_steal;
+                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.ExploreBuilding;
             case 5:
-                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_throw;
+                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.TickCardBuilding;
             case 6:
-                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_collector;
+                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.BarBuilding;
             case 7:
-                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_wakening;
+                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Broken;
             case 8:
-                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_rage;
+                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.ChangeCardOwner;
             case 9:
-                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_searchPublicUnknown;
+                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.GM;
             case 10:
-                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_invincible;
+                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.ZhengFuSkill;
             case 11:
-                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_event;
+                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.AirBoxBuilding_TCard;
             case 12:
-                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_learning;
+                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.AirBoxBuilding_FCard;
             case 13:
-                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_res;
+                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.SheHunJiMingSkill;
             case 14:
-                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_spire;
+                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_14;
             case 15:
-                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_pocket;
+                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_15;
             case 16:
-                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_debug;
+                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_16;
             case 17:
-                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_papi;
+                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_17;
             case 18:
-                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_jsbf;
+                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_18;
             case 19:
-                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_share;
+                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_19;
             case 20:
-                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_for_chase;
+                return global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Empty_20;
             }
             source.ThrowEnumException(typeof(global::Acme.Protoes.FC_Fight_GainCards.Fight_SourceType), num);
             // The compiler cannot see that ThrowEnumException does not return, so this path still
@@ -432,12 +432,12 @@ namespace Acme.Client
             //field name: price
 
             num = obj.Price;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
             //field name: buildingId
 
             num = obj.BuildingId;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
 
             ProtoWriter.AppendExtensionData(obj, dest);
@@ -613,7 +613,7 @@ namespace Acme.Client
             //field name: seatId
 
             num = obj.SeatId;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num, dest);
 
             //field name: fCardList

@@ -93,10 +93,10 @@ namespace Acme.Client
             }
 
             int seatId = obj.SeatId;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(seatId, writer);
             int step = obj.Step;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(step, writer);
             string toAreaId = obj.ToAreaId;
             // A null ToAreaId is omitted entirely. An empty string is still written as a
@@ -206,10 +206,10 @@ namespace Acme.Client
             }
 
             int seatId = obj.SeatId;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(seatId, writer);
             int total = obj.Total;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(total, writer);
             ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -287,7 +287,7 @@ namespace Acme.Client
             }
 
             int seatId = obj.SeatId;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(seatId, writer);
             string loc = obj.Loc;
             if (loc != null)
@@ -404,10 +404,10 @@ namespace Acme.Client
             }
 
             int seatId = obj.SeatId;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(seatId, writer);
             int skillId = obj.SkillId;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(skillId, writer);
             List<string> paraList = obj.ParaList;
             if (paraList != null)
@@ -523,7 +523,7 @@ namespace Acme.Client
             }
 
             int curTurn = obj.CurTurn;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(curTurn, writer);
             ProtoWriter.AppendExtensionData(obj, writer);
         }
@@ -665,7 +665,7 @@ namespace Acme.Client
             }
 
             int seatId = obj.SeatId;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(seatId, writer);
             string cardEntityId = obj.CardEntityId;
             if (cardEntityId != null)
@@ -798,10 +798,10 @@ namespace Acme.Client
             }
 
             int errCode = obj.ErrCode;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteInt32(errCode, writer);
             int seatId = obj.SeatId;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(seatId, writer);
             string cardEntityId = obj.CardEntityId;
             if (cardEntityId != null)
@@ -958,7 +958,7 @@ namespace Acme.Client
                 List<int> seatIds = seatIdList;
                 foreach (int seatId in seatIds)
                 {
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
                     ProtoWriter.WriteInt32(seatId, writer);
                 }
             }
@@ -984,7 +984,7 @@ namespace Acme.Client
             // Zero is still written, so "no expiry given" is not distinguishable from a timestamp
             // of zero on the wire.
             long expireTimestamp = obj.ExpireTimestamp;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt64(expireTimestamp, writer);
             // Any number of the option fields may be set together. Nothing here enforces that only
             // one of them is present.

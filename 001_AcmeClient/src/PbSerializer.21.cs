@@ -456,113 +456,113 @@ namespace Acme.Client {
     private static void Write(Acme.Protoes.Fight_PayReason a, ProtoBuf.ProtoWriter b) {
       ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
       switch (a) {
-        case Acme.Protoes.Fight_PayReason.FightPayReason_FightInit: {
+        case Acme.Protoes.Fight_PayReason.Pay_Unkown: {
           // The wire numbers here must match the ones in the reader below; changing one side alone
           // breaks the round trip.
           ProtoBuf.ProtoWriter.WriteInt32(0, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingSkinBody: {
+        case Acme.Protoes.Fight_PayReason.Pay_LuckyCard: {
           ProtoBuf.ProtoWriter.WriteInt32(11, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingSkinHead: {
+        case Acme.Protoes.Fight_PayReason.Pay_BigLuckyCard: {
           ProtoBuf.ProtoWriter.WriteInt32(12, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingSkinPic: {
+        case Acme.Protoes.Fight_PayReason.Pay_UnluckyCard: {
           ProtoBuf.ProtoWriter.WriteInt32(13, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingSkinOutFit: {
+        case Acme.Protoes.Fight_PayReason.Pay_BigUnluckyCard: {
           ProtoBuf.ProtoWriter.WriteInt32(14, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingSkinAudioA: {
+        case Acme.Protoes.Fight_PayReason.Pay_LueDuoCard: {
           ProtoBuf.ProtoWriter.WriteInt32(15, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingSkinAudioB: {
+        case Acme.Protoes.Fight_PayReason.Pay_JiaoShuiCard: {
           ProtoBuf.ProtoWriter.WriteInt32(16, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingAvatarHead: {
+        case Acme.Protoes.Fight_PayReason.Pay_PassStartBuilding: {
           ProtoBuf.ProtoWriter.WriteInt32(21, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingAvatarClothes: {
+        case Acme.Protoes.Fight_PayReason.Pay_ExploreBuilding: {
           ProtoBuf.ProtoWriter.WriteInt32(22, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingMonthCard: {
+        case Acme.Protoes.Fight_PayReason.Pay_RoadToll: {
           ProtoBuf.ProtoWriter.WriteInt32(31, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingLifeCard: {
+        case Acme.Protoes.Fight_PayReason.Pay_BuyArea: {
           ProtoBuf.ProtoWriter.WriteInt32(32, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingFirstReward: {
+        case Acme.Protoes.Fight_PayReason.Pay_BuyBuildings: {
           ProtoBuf.ProtoWriter.WriteInt32(33, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingBuyToy: {
+        case Acme.Protoes.Fight_PayReason.Pay_SellAreasAndBuildings: {
           ProtoBuf.ProtoWriter.WriteInt32(34, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingBuyChest: {
+        case Acme.Protoes.Fight_PayReason.Pay_Broken: {
           ProtoBuf.ProtoWriter.WriteInt32(35, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingSecondReward: {
+        case Acme.Protoes.Fight_PayReason.Pay_Steel: {
           ProtoBuf.ProtoWriter.WriteInt32(37, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingThirdReward: {
+        case Acme.Protoes.Fight_PayReason.Pay_MedicalFee: {
           ProtoBuf.ProtoWriter.WriteInt32(38, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingFourReward: {
+        case Acme.Protoes.Fight_PayReason.Pay_PKDegree: {
           ProtoBuf.ProtoWriter.WriteInt32(39, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_UseFlower: {
+        case Acme.Protoes.Fight_PayReason.Pay_IncomeTax: {
           ProtoBuf.ProtoWriter.WriteInt32(51, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_UseMusicBox: {
+        case Acme.Protoes.Fight_PayReason.Pay_LandTax: {
           ProtoBuf.ProtoWriter.WriteInt32(52, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_UseAlarmClock: {
+        case Acme.Protoes.Fight_PayReason.Pay_Steel_ZhenJi: {
           ProtoBuf.ProtoWriter.WriteInt32(53, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_UsePic: {
+        case Acme.Protoes.Fight_PayReason.Pay_AirBoxBuilding_Gold: {
           ProtoBuf.ProtoWriter.WriteInt32(54, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_UseVideo: {
+        case Acme.Protoes.Fight_PayReason.Pay_Steel_TuTanShengLing: {
           ProtoBuf.ProtoWriter.WriteInt32(55, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_UseInvite: {
+        case Acme.Protoes.Fight_PayReason.Pay_Empty_56: {
           ProtoBuf.ProtoWriter.WriteInt32(56, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_MakeRickshaw: {
+        case Acme.Protoes.Fight_PayReason.Pay_Empty_57: {
           ProtoBuf.ProtoWriter.WriteInt32(57, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_UpgradeEvent: {
+        case Acme.Protoes.Fight_PayReason.Pay_Empty_58: {
           ProtoBuf.ProtoWriter.WriteInt32(58, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_UpgradeToken: {
+        case Acme.Protoes.Fight_PayReason.Pay_Empty_59: {
           ProtoBuf.ProtoWriter.WriteInt32(59, b);
           break;
         }
-        case Acme.Protoes.Fight_PayReason.FightPayReason_UseLanguage: {
+        case Acme.Protoes.Fight_PayReason.Pay_Empty_60: {
           ProtoBuf.ProtoWriter.WriteInt32(60, b);
           break;
         }
@@ -583,111 +583,111 @@ namespace Acme.Client {
       int num = b.ReadInt32();
       switch (num) {
         case 0: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_FightInit;
+          result = Acme.Protoes.Fight_PayReason.Pay_Unkown;
           break;
         }
         case 11: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingSkinBody;
+          result = Acme.Protoes.Fight_PayReason.Pay_LuckyCard;
           break;
         }
         case 12: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingSkinHead;
+          result = Acme.Protoes.Fight_PayReason.Pay_BigLuckyCard;
           break;
         }
         case 13: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingSkinPic;
+          result = Acme.Protoes.Fight_PayReason.Pay_UnluckyCard;
           break;
         }
         case 14: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingSkinOutFit;
+          result = Acme.Protoes.Fight_PayReason.Pay_BigUnluckyCard;
           break;
         }
         case 15: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingSkinAudioA;
+          result = Acme.Protoes.Fight_PayReason.Pay_LueDuoCard;
           break;
         }
         case 16: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingSkinAudioB;
+          result = Acme.Protoes.Fight_PayReason.Pay_JiaoShuiCard;
           break;
         }
         case 21: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingAvatarHead;
+          result = Acme.Protoes.Fight_PayReason.Pay_PassStartBuilding;
           break;
         }
         case 22: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingAvatarClothes;
+          result = Acme.Protoes.Fight_PayReason.Pay_ExploreBuilding;
           break;
         }
         case 31: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingMonthCard;
+          result = Acme.Protoes.Fight_PayReason.Pay_RoadToll;
           break;
         }
         case 32: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingLifeCard;
+          result = Acme.Protoes.Fight_PayReason.Pay_BuyArea;
           break;
         }
         case 33: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingFirstReward;
+          result = Acme.Protoes.Fight_PayReason.Pay_BuyBuildings;
           break;
         }
         case 34: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingBuyToy;
+          result = Acme.Protoes.Fight_PayReason.Pay_SellAreasAndBuildings;
           break;
         }
         case 35: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingBuyChest;
+          result = Acme.Protoes.Fight_PayReason.Pay_Broken;
           break;
         }
         case 37: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingSecondReward;
+          result = Acme.Protoes.Fight_PayReason.Pay_Steel;
           break;
         }
         case 38: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingThirdReward;
+          result = Acme.Protoes.Fight_PayReason.Pay_MedicalFee;
           break;
         }
         case 39: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_ShoppingFourReward;
+          result = Acme.Protoes.Fight_PayReason.Pay_PKDegree;
           break;
         }
         case 51: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_UseFlower;
+          result = Acme.Protoes.Fight_PayReason.Pay_IncomeTax;
           break;
         }
         case 52: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_UseMusicBox;
+          result = Acme.Protoes.Fight_PayReason.Pay_LandTax;
           break;
         }
         case 53: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_UseAlarmClock;
+          result = Acme.Protoes.Fight_PayReason.Pay_Steel_ZhenJi;
           break;
         }
         case 54: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_UsePic;
+          result = Acme.Protoes.Fight_PayReason.Pay_AirBoxBuilding_Gold;
           break;
         }
         case 55: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_UseVideo;
+          result = Acme.Protoes.Fight_PayReason.Pay_Steel_TuTanShengLing;
           break;
         }
         case 56: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_UseInvite;
+          result = Acme.Protoes.Fight_PayReason.Pay_Empty_56;
           break;
         }
         case 57: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_MakeRickshaw;
+          result = Acme.Protoes.Fight_PayReason.Pay_Empty_57;
           break;
         }
         case 58: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_UpgradeEvent;
+          result = Acme.Protoes.Fight_PayReason.Pay_Empty_58;
           break;
         }
         case 59: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_UpgradeToken;
+          result = Acme.Protoes.Fight_PayReason.Pay_Empty_59;
           break;
         }
         case 60: {
-          result = Acme.Protoes.Fight_PayReason.FightPayReason_UseLanguage;
+          result = Acme.Protoes.Fight_PayReason.Pay_Empty_60;
           break;
         }
         default: {

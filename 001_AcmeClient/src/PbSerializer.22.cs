@@ -112,7 +112,7 @@ namespace Acme.Client
             if ((object)((object)instance).GetType() != (object)typeof(global::Acme.Protoes.Fight_PKRoomData.Fight_PKRoomData_ChaPKData)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.Fight_PKRoomData.Fight_PKRoomData_ChaPKData), ((object)instance).GetType()); }
             int val0 = instance.SeaterId;
             // SeaterId is always written, even when it is 0.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val0, dest);
             // A null string writes no field. The reader then leaves HandedFCardEid as the target
             // instance already had it.
@@ -213,17 +213,17 @@ namespace Acme.Client
         /// </summary>
         private static void Write(global::Acme.Protoes.Fight_RoomType instance, ProtoWriter dest)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             switch (instance)
             {
-                case global::Acme.Protoes.Fight_RoomType.Fight_ARENA:
-                    ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_RoomType.Fight_ARENA, dest);
+                case global::Acme.Protoes.Fight_RoomType.MapRoom:
+                    ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_RoomType.MapRoom, dest);
                     break;
-                case global::Acme.Protoes.Fight_RoomType.Fight_HAND_WAR:
-                    ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_RoomType.Fight_HAND_WAR, dest);
+                case global::Acme.Protoes.Fight_RoomType.PKRoom:
+                    ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_RoomType.PKRoom, dest);
                     break;
-                case global::Acme.Protoes.Fight_RoomType.Fight_PVE:
-                    ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_RoomType.Fight_PVE, dest);
+                case global::Acme.Protoes.Fight_RoomType.BarRoom:
+                    ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_RoomType.BarRoom, dest);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(dest, instance);
@@ -242,13 +242,13 @@ namespace Acme.Client
             switch (raiseValue)
             {
                 case 1:
-                    result = global::Acme.Protoes.Fight_RoomType.Fight_ARENA;
+                    result = global::Acme.Protoes.Fight_RoomType.MapRoom;
                     break;
                 case 2:
-                    result = global::Acme.Protoes.Fight_RoomType.Fight_HAND_WAR;
+                    result = global::Acme.Protoes.Fight_RoomType.PKRoom;
                     break;
                 case 3:
-                    result = global::Acme.Protoes.Fight_RoomType.Fight_PVE;
+                    result = global::Acme.Protoes.Fight_RoomType.BarRoom;
                     break;
                 default:
                     source.ThrowEnumException(typeof(global::Acme.Protoes.Fight_RoomType), raiseValue);
@@ -266,7 +266,7 @@ namespace Acme.Client
             // Only the exact type is accepted, for the same reason as in the ChaPKData writer.
             if ((object)((object)instance).GetType() != (object)typeof(global::Acme.Protoes.Fight_SeaterData)) { TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.Fight_SeaterData), ((object)instance).GetType()); }
             int val = instance.SeatId;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val, dest);
             global::Acme.Protoes.Fight_Wealth val0 = instance.Wealth;
             if (val0 != null)
@@ -314,7 +314,7 @@ namespace Acme.Client
                     var item = enumerator.Current;
                     // Buff ids are written unpacked, one varint per id, while the reader also
                     // accepts the packed form.
-                    ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(item, dest);
                 }
             }
@@ -327,31 +327,31 @@ namespace Acme.Client
             int val4 = instance.CurHp;
             // Fields 7 to 15 are always written, zero included, so a reader always overwrites
             // them.
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val4, dest);
             int val5 = instance.MaxHp;
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val5, dest);
             int val6 = instance.AddiHp;
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val6, dest);
             bool val7 = instance.IsBroken;
-            ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(val7, dest);
             bool val8 = instance.IsBorn;
-            ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(val8, dest);
             int val9 = instance.ChaId;
-            ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val9, dest);
             int val10 = instance.GroupId;
-            ProtoWriter.WriteFieldHeader(13, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val10, dest);
             int val11 = instance.MaxActionCardCnt;
-            ProtoWriter.WriteFieldHeader(14, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val11, dest);
             int val12 = instance.MaxFCardCnt;
-            ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val12, dest);
             global::Acme.Protoes.Fight_CardData val13 = instance.SelfEquipCard;
             if (val13 != null)
@@ -366,30 +366,30 @@ namespace Acme.Client
             bool val14 = instance.IsHost;
             if (val14 != false)
             {
-                ProtoWriter.WriteFieldHeader(17, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(17, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(val14, dest);
             }
             global::Acme.Protoes.Fight_SeaterLineState val15 = instance.LineState;
-            // LineState is omitted when it is Fight_OnLine, so the Fight_OnLine case below is
+            // LineState is omitted when it is LineState_Normal, so the LineState_Normal case below is
             // never reached from here. When field 18 is absent, the reader leaves LineState
             // unchanged.
-            if (val15 != global::Acme.Protoes.Fight_SeaterLineState.Fight_OnLine)
+            if (val15 != global::Acme.Protoes.Fight_SeaterLineState.LineState_Normal)
             {
-                ProtoWriter.WriteFieldHeader(18, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(18, WireType.Variant, dest);
                 global::Acme.Protoes.Fight_SeaterLineState subValue = val15;
                 switch (subValue)
                 {
-                    case global::Acme.Protoes.Fight_SeaterLineState.Fight_OnLine:
-                        ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_SeaterLineState.Fight_OnLine, dest);
+                    case global::Acme.Protoes.Fight_SeaterLineState.LineState_Normal:
+                        ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_SeaterLineState.LineState_Normal, dest);
                         break;
-                    case global::Acme.Protoes.Fight_SeaterLineState.Fight_OffLine:
-                        ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_SeaterLineState.Fight_OffLine, dest);
+                    case global::Acme.Protoes.Fight_SeaterLineState.LineState_OffLine:
+                        ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_SeaterLineState.LineState_OffLine, dest);
                         break;
-                    case global::Acme.Protoes.Fight_SeaterLineState.Fight_Trusteeship:
-                        ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_SeaterLineState.Fight_Trusteeship, dest);
+                    case global::Acme.Protoes.Fight_SeaterLineState.LineState_Surrender:
+                        ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_SeaterLineState.LineState_Surrender, dest);
                         break;
-                    case global::Acme.Protoes.Fight_SeaterLineState.Fight_Rejoin:
-                        ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_SeaterLineState.Fight_Rejoin, dest);
+                    case global::Acme.Protoes.Fight_SeaterLineState.LineState_IsEscape:
+                        ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_SeaterLineState.LineState_IsEscape, dest);
                         break;
                     default:
                         ProtoWriter.ThrowEnumException(dest, subValue);
@@ -507,7 +507,7 @@ namespace Acme.Client
                             SubItemToken token = ProtoReader.StartSubItem(source);
                             // HasSubValue stays true until the packed block's length is used up,
                             // so an empty packed block adds nothing.
-                            while (ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (ProtoReader.HasSubValue(WireType.Variant, source))
                             {
                                 var3.Add(source.ReadInt32());
                             }
@@ -635,16 +635,16 @@ namespace Acme.Client
                         switch (raiseValue)
                         {
                             case 0:
-                                val0 = global::Acme.Protoes.Fight_SeaterLineState.Fight_OnLine;
+                                val0 = global::Acme.Protoes.Fight_SeaterLineState.LineState_Normal;
                                 break;
                             case 1:
-                                val0 = global::Acme.Protoes.Fight_SeaterLineState.Fight_OffLine;
+                                val0 = global::Acme.Protoes.Fight_SeaterLineState.LineState_OffLine;
                                 break;
                             case 2:
-                                val0 = global::Acme.Protoes.Fight_SeaterLineState.Fight_Trusteeship;
+                                val0 = global::Acme.Protoes.Fight_SeaterLineState.LineState_Surrender;
                                 break;
                             case 3:
-                                val0 = global::Acme.Protoes.Fight_SeaterLineState.Fight_Rejoin;
+                                val0 = global::Acme.Protoes.Fight_SeaterLineState.LineState_IsEscape;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(global::Acme.Protoes.Fight_SeaterLineState), raiseValue);
@@ -672,24 +672,24 @@ namespace Acme.Client
         
         /// <summary>
         /// Standalone writer for the line state, wrapped in field 1. Unlike the field inside
-        /// Fight_SeaterData, Fight_OnLine is written here too.
+        /// Fight_SeaterData, LineState_Normal is written here too.
         /// </summary>
         private static void Write(global::Acme.Protoes.Fight_SeaterLineState instance, ProtoWriter dest)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             switch (instance)
             {
-                case global::Acme.Protoes.Fight_SeaterLineState.Fight_OnLine:
-                    ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_SeaterLineState.Fight_OnLine, dest);
+                case global::Acme.Protoes.Fight_SeaterLineState.LineState_Normal:
+                    ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_SeaterLineState.LineState_Normal, dest);
                     break;
-                case global::Acme.Protoes.Fight_SeaterLineState.Fight_OffLine:
-                    ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_SeaterLineState.Fight_OffLine, dest);
+                case global::Acme.Protoes.Fight_SeaterLineState.LineState_OffLine:
+                    ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_SeaterLineState.LineState_OffLine, dest);
                     break;
-                case global::Acme.Protoes.Fight_SeaterLineState.Fight_Trusteeship:
-                    ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_SeaterLineState.Fight_Trusteeship, dest);
+                case global::Acme.Protoes.Fight_SeaterLineState.LineState_Surrender:
+                    ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_SeaterLineState.LineState_Surrender, dest);
                     break;
-                case global::Acme.Protoes.Fight_SeaterLineState.Fight_Rejoin:
-                    ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_SeaterLineState.Fight_Rejoin, dest);
+                case global::Acme.Protoes.Fight_SeaterLineState.LineState_IsEscape:
+                    ProtoWriter.WriteInt32((int)global::Acme.Protoes.Fight_SeaterLineState.LineState_IsEscape, dest);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(dest, instance);
@@ -708,16 +708,16 @@ namespace Acme.Client
             switch (raiseValue)
             {
                 case 0:
-                    result = global::Acme.Protoes.Fight_SeaterLineState.Fight_OnLine;
+                    result = global::Acme.Protoes.Fight_SeaterLineState.LineState_Normal;
                     break;
                 case 1:
-                    result = global::Acme.Protoes.Fight_SeaterLineState.Fight_OffLine;
+                    result = global::Acme.Protoes.Fight_SeaterLineState.LineState_OffLine;
                     break;
                 case 2:
-                    result = global::Acme.Protoes.Fight_SeaterLineState.Fight_Trusteeship;
+                    result = global::Acme.Protoes.Fight_SeaterLineState.LineState_Surrender;
                     break;
                 case 3:
-                    result = global::Acme.Protoes.Fight_SeaterLineState.Fight_Rejoin;
+                    result = global::Acme.Protoes.Fight_SeaterLineState.LineState_IsEscape;
                     break;
                 default:
                     source.ThrowEnumException(typeof(global::Acme.Protoes.Fight_SeaterLineState), raiseValue);
@@ -742,13 +742,13 @@ namespace Acme.Client
                 while(enumerator.MoveNext())
                 {
                     var item = enumerator.Current;
-                    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(item, dest);
                 }
             }
             // PKReason is always written, even when it is 0.
             int val15 = instance.PKReason;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val15, dest);
             ProtoWriter.AppendExtensionData((IExtensible)instance, dest);
         }
@@ -784,7 +784,7 @@ namespace Acme.Client
                         else
                         {
                             SubItemToken token = ProtoReader.StartSubItem(source);
-                            while (ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (ProtoReader.HasSubValue(WireType.Variant, source))
                             {
                                 var0.Add(source.ReadInt32());
                             }

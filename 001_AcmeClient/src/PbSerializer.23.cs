@@ -26,7 +26,7 @@ namespace Acme.Client
 				System.Collections.Generic.List<int> list2 = list1;
 				foreach(int val in list2)
 				{
-					ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+					ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 					ProtoBuf.ProtoWriter.WriteInt32((int)val, writer);
 				}
 			}
@@ -65,7 +65,7 @@ namespace Acme.Client
  						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
 						// Varints are read until the length-delimited block is exhausted. An empty
 						// block adds nothing.
-						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+						while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
 						{
 							list1.Add(reader.ReadInt32());
 						}
@@ -92,7 +92,7 @@ namespace Acme.Client
 			int val1 = obj.LastPoint;
 			// LastPoint is always written, zero included, so the field is present on every encoded
 			// message.
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32((int)val1, writer);
 			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 		}
@@ -125,91 +125,91 @@ namespace Acme.Client
 		{
 			if ((object)obj.GetType() != (object)typeof(Acme.Protoes.Fight_WaitOption_SellAreasAndBuildingsOp)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.Fight_WaitOption_SellAreasAndBuildingsOp), obj.GetType());
 			Acme.Protoes.Fight_PayReason val1 = obj.PayReason;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			// The enum is written as fixed wire numbers per member, not as its own integer value.
 			// The numbering has gaps (36, 40 to 50). A value with no case throws, and the field
 			// header has already been written when it does.
 			switch (val1)
 			{
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_None:
+				case Acme.Protoes.Fight_PayReason.Pay_Unkown:
 					ProtoBuf.ProtoWriter.WriteInt32((int)0, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_Gift:
+				case Acme.Protoes.Fight_PayReason.Pay_LuckyCard:
 					ProtoBuf.ProtoWriter.WriteInt32((int)11, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_GiftInsurance:
+				case Acme.Protoes.Fight_PayReason.Pay_BigLuckyCard:
 					ProtoBuf.ProtoWriter.WriteInt32((int)12, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_GiftBrokenFeeOver:
+				case Acme.Protoes.Fight_PayReason.Pay_UnluckyCard:
 					ProtoBuf.ProtoWriter.WriteInt32((int)13, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_GiftBrokenFeeNormal:
+				case Acme.Protoes.Fight_PayReason.Pay_BigUnluckyCard:
 					ProtoBuf.ProtoWriter.WriteInt32((int)14, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_GiftBrokenFeeUnder:
+				case Acme.Protoes.Fight_PayReason.Pay_LueDuoCard:
 					ProtoBuf.ProtoWriter.WriteInt32((int)15, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_GiftAddAssets:
+				case Acme.Protoes.Fight_PayReason.Pay_JiaoShuiCard:
 					ProtoBuf.ProtoWriter.WriteInt32((int)16, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_FirstGift:
+				case Acme.Protoes.Fight_PayReason.Pay_PassStartBuilding:
 					ProtoBuf.ProtoWriter.WriteInt32((int)21, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_FirstGiftEffect:
+				case Acme.Protoes.Fight_PayReason.Pay_ExploreBuilding:
 					ProtoBuf.ProtoWriter.WriteInt32((int)22, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_Pay:
+				case Acme.Protoes.Fight_PayReason.Pay_RoadToll:
 					ProtoBuf.ProtoWriter.WriteInt32((int)31, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_Broken:
+				case Acme.Protoes.Fight_PayReason.Pay_BuyArea:
 					ProtoBuf.ProtoWriter.WriteInt32((int)32, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_Ride:
+				case Acme.Protoes.Fight_PayReason.Pay_BuyBuildings:
 					ProtoBuf.ProtoWriter.WriteInt32((int)33, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_FireKill:
+				case Acme.Protoes.Fight_PayReason.Pay_SellAreasAndBuildings:
 					ProtoBuf.ProtoWriter.WriteInt32((int)34, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_Jail:
+				case Acme.Protoes.Fight_PayReason.Pay_Broken:
 					ProtoBuf.ProtoWriter.WriteInt32((int)35, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_LevelDown:
+				case Acme.Protoes.Fight_PayReason.Pay_Steel:
 					ProtoBuf.ProtoWriter.WriteInt32((int)37, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_InsuranceSubBankrupcyMoney:
+				case Acme.Protoes.Fight_PayReason.Pay_MedicalFee:
 					ProtoBuf.ProtoWriter.WriteInt32((int)38, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_WuXingFaQiEffect:
+				case Acme.Protoes.Fight_PayReason.Pay_PKDegree:
 					ProtoBuf.ProtoWriter.WriteInt32((int)39, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_Upgrade:
+				case Acme.Protoes.Fight_PayReason.Pay_IncomeTax:
 					ProtoBuf.ProtoWriter.WriteInt32((int)51, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_Display:
+				case Acme.Protoes.Fight_PayReason.Pay_LandTax:
 					ProtoBuf.ProtoWriter.WriteInt32((int)52, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_LoseDice:
+				case Acme.Protoes.Fight_PayReason.Pay_Steel_ZhenJi:
 					ProtoBuf.ProtoWriter.WriteInt32((int)53, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_SkillPoints:
+				case Acme.Protoes.Fight_PayReason.Pay_AirBoxBuilding_Gold:
 					ProtoBuf.ProtoWriter.WriteInt32((int)54, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_FcardWuGuWinEffectSellAreaAndBuilding:
+				case Acme.Protoes.Fight_PayReason.Pay_Steel_TuTanShengLing:
 					ProtoBuf.ProtoWriter.WriteInt32((int)55, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_FcardLvJiaoShanYinSellAreaAndBuilding:
+				case Acme.Protoes.Fight_PayReason.Pay_Empty_56:
 					ProtoBuf.ProtoWriter.WriteInt32((int)56, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_Transless:
+				case Acme.Protoes.Fight_PayReason.Pay_Empty_57:
 					ProtoBuf.ProtoWriter.WriteInt32((int)57, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_EndBuySkill:
+				case Acme.Protoes.Fight_PayReason.Pay_Empty_58:
 					ProtoBuf.ProtoWriter.WriteInt32((int)58, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_EndBuySkillNotSell:
+				case Acme.Protoes.Fight_PayReason.Pay_Empty_59:
 					ProtoBuf.ProtoWriter.WriteInt32((int)59, writer);
 					break;
-				case Acme.Protoes.Fight_PayReason.Fight_PayReason_EndGiveGiftNotSell:
+				case Acme.Protoes.Fight_PayReason.Pay_Empty_60:
 					ProtoBuf.ProtoWriter.WriteInt32((int)60, writer);
 					break;
 				default:
@@ -217,14 +217,14 @@ namespace Acme.Client
 					break;
 			}
 			int val2 = obj.NeedCash;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32((int)val2, writer);
 			bool val3 = obj.CanUnSell;
 			// False is not written. On read, an absent field 3 leaves CanUnSell as it was on the
 			// target object, whether that is a new instance or a merged one.
 			if((val3 != default(bool)))
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteBoolean((bool)val3, writer);
 			}
 			System.Collections.Generic.List<string> list1 = obj.CantSellAreaIdList;
@@ -255,91 +255,91 @@ namespace Acme.Client
 							if (obj == null) ProtoBuf.ProtoReader.NoteObject(obj = new Acme.Protoes.Fight_WaitOption_SellAreasAndBuildingsOp(), reader);
 							int val = reader.ReadInt32();
 							// Wire numbers map back by name, so wire 11 becomes whatever integer
-							// Fight_PayReason_Gift holds. Any number not listed here, such as 36
+							// Pay_LuckyCard holds. Any number not listed here, such as 36
 							// or 40, throws instead of being kept as an unknown field. This table
 							// must stay in step with the one in Write.
 							switch (val)
 							{
 								case 0:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_None);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_Unkown);
 									break;
 								case 11:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_Gift);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_LuckyCard);
 									break;
 								case 12:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_GiftInsurance);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_BigLuckyCard);
 									break;
 								case 13:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_GiftBrokenFeeOver);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_UnluckyCard);
 									break;
 								case 14:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_GiftBrokenFeeNormal);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_BigUnluckyCard);
 									break;
 								case 15:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_GiftBrokenFeeUnder);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_LueDuoCard);
 									break;
 								case 16:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_GiftAddAssets);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_JiaoShuiCard);
 									break;
 								case 21:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_FirstGift);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_PassStartBuilding);
 									break;
 								case 22:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_FirstGiftEffect);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_ExploreBuilding);
 									break;
 								case 31:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_Pay);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_RoadToll);
 									break;
 								case 32:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_Broken);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_BuyArea);
 									break;
 								case 33:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_Ride);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_BuyBuildings);
 									break;
 								case 34:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_FireKill);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_SellAreasAndBuildings);
 									break;
 								case 35:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_Jail);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_Broken);
 									break;
 								case 37:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_LevelDown);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_Steel);
 									break;
 								case 38:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_InsuranceSubBankrupcyMoney);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_MedicalFee);
 									break;
 								case 39:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_WuXingFaQiEffect);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_PKDegree);
 									break;
 								case 51:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_Upgrade);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_IncomeTax);
 									break;
 								case 52:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_Display);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_LandTax);
 									break;
 								case 53:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_LoseDice);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_Steel_ZhenJi);
 									break;
 								case 54:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_SkillPoints);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_AirBoxBuilding_Gold);
 									break;
 								case 55:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_FcardWuGuWinEffectSellAreaAndBuilding);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_Steel_TuTanShengLing);
 									break;
 								case 56:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_FcardLvJiaoShanYinSellAreaAndBuilding);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_Empty_56);
 									break;
 								case 57:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_Transless);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_Empty_57);
 									break;
 								case 58:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_EndBuySkill);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_Empty_58);
 									break;
 								case 59:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_EndBuySkillNotSell);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_Empty_59);
 									break;
 								case 60:
-									val = (int)(Acme.Protoes.Fight_PayReason.Fight_PayReason_EndGiveGiftNotSell);
+									val = (int)(Acme.Protoes.Fight_PayReason.Pay_Empty_60);
 									break;
 								default:
 									reader.ThrowEnumException(typeof(Acme.Protoes.Fight_PayReason), val);
@@ -399,7 +399,7 @@ namespace Acme.Client
 		{
 			if ((object)obj.GetType() != (object)typeof(Acme.Protoes.Fight_Wealth)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.Fight_Wealth), obj.GetType());
 			int val1 = obj.Cash;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32((int)val1, writer);
 			System.Collections.Generic.List<string> list1 = obj.BuildingAreaList;
 			if (list1 != null)
@@ -415,7 +415,7 @@ namespace Acme.Client
 			// A zero Total is skipped, unlike Cash, which is always written even when zero.
 			if((val2 != default(int)))
 			{
-				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 				ProtoBuf.ProtoWriter.WriteInt32((int)val2, writer);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
@@ -489,15 +489,15 @@ namespace Acme.Client
 				ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 			}
 			Acme.Protoes.Friend_FriendGroup val2 = obj.FriendGroup;
-			// Field 2 is always written, so FriendGroup must be FG_Offline or FG_Friend at write
+			// Field 2 is always written, so FriendGroup must be Applying or Approved at write
 			// time or the whole write throws.
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
 			switch (val2)
 			{
-				case Acme.Protoes.Friend_FriendGroup.FG_Offline:
+				case Acme.Protoes.Friend_FriendGroup.Applying:
 					ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
 					break;
-				case Acme.Protoes.Friend_FriendGroup.FG_Friend:
+				case Acme.Protoes.Friend_FriendGroup.Approved:
 					ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
 					break;
 				default:
@@ -505,13 +505,13 @@ namespace Acme.Client
 					break;
 			}
 			int val3 = obj.Lv_ChengZhuFu;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32((int)val3, writer);
 			int val4 = obj.BingLi;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32((int)val4, writer);
 			int val5 = obj.League;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32((int)val5, writer);
 			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 		}
@@ -546,10 +546,10 @@ namespace Acme.Client
 							switch (val)
 							{
 								case 1:
-									val = (int)(Acme.Protoes.Friend_FriendGroup.FG_Offline);
+									val = (int)(Acme.Protoes.Friend_FriendGroup.Applying);
 									break;
 								case 2:
-									val = (int)(Acme.Protoes.Friend_FriendGroup.FG_Friend);
+									val = (int)(Acme.Protoes.Friend_FriendGroup.Approved);
 									break;
 								default:
 									reader.ThrowEnumException(typeof(Acme.Protoes.Friend_FriendGroup), val);
@@ -600,13 +600,13 @@ namespace Acme.Client
 		/// </summary>
 		private static void Write(Acme.Protoes.Friend_FriendGroup val, ProtoBuf.ProtoWriter writer)
 		{
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			switch (val)
 			{
-				case Acme.Protoes.Friend_FriendGroup.FG_Offline:
+				case Acme.Protoes.Friend_FriendGroup.Applying:
 					ProtoBuf.ProtoWriter.WriteInt32((int)1, writer);
 					break;
-				case Acme.Protoes.Friend_FriendGroup.FG_Friend:
+				case Acme.Protoes.Friend_FriendGroup.Approved:
 					ProtoBuf.ProtoWriter.WriteInt32((int)2, writer);
 					break;
 				default:
@@ -625,10 +625,10 @@ namespace Acme.Client
 			switch (num)
 			{
 				case 1:
-					result = (Acme.Protoes.Friend_FriendGroup.FG_Offline);
+					result = (Acme.Protoes.Friend_FriendGroup.Applying);
 					return result;
 				case 2:
-					result = (Acme.Protoes.Friend_FriendGroup.FG_Friend);
+					result = (Acme.Protoes.Friend_FriendGroup.Approved);
 					return result;
 				default:
 					reader.ThrowEnumException(typeof(Acme.Protoes.Friend_FriendGroup), num);
@@ -687,7 +687,7 @@ namespace Acme.Client
 		{
 			if ((object)obj.GetType() != (object)typeof(Acme.Protoes.GC_Sys_ReadyToDisconnectClient)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.GC_Sys_ReadyToDisconnectClient), obj.GetType());
 			int val1 = obj.DisconnectReason;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			ProtoBuf.ProtoWriter.WriteInt32((int)val1, writer);
 			ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)obj, writer);
 		}

@@ -55,7 +55,7 @@ namespace Acme.Client
                         global::Acme.Protoes.Hometown_AreaData val;
                         // Each element starts from null, so every list entry is a fresh instance
                         // and never merges into an earlier one.
-                        val = Read(null, reader);
+                        val = Read((global::Acme.Protoes.Hometown_AreaData)null, reader);
                         global::ProtoBuf.ProtoReader.EndSubItem(token2, reader);
                         // Entries are added to whatever list the property already holds and are
                         // never cleared first. Reading into a populated object therefore
@@ -302,7 +302,7 @@ namespace Acme.Client
                         List<global::Acme.Protoes.Hometown_Walk> list3 = list;
                         global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                         global::Acme.Protoes.Hometown_Walk val;
-                        val = Read(null, reader);
+                        val = Read((global::Acme.Protoes.Hometown_Walk)null, reader);
                         global::ProtoBuf.ProtoReader.EndSubItem(token2, reader);
                         list3.Add(val);
                         continue;
@@ -394,7 +394,7 @@ namespace Acme.Client
                         List<global::Acme.Protoes.TC> list3 = list;
                         global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                         global::Acme.Protoes.TC val;
-                        val = Read(null, reader);
+                        val = Read((global::Acme.Protoes.TC)null, reader);
                         global::ProtoBuf.ProtoReader.EndSubItem(token2, reader);
                         list3.Add(val);
                         continue;
@@ -636,7 +636,7 @@ namespace Acme.Client
                         List<global::Acme.Protoes.TC> list3 = list;
                         global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                         global::Acme.Protoes.TC val;
-                        val = Read(null, reader);
+                        val = Read((global::Acme.Protoes.TC)null, reader);
                         global::ProtoBuf.ProtoReader.EndSubItem(token2, reader);
                         list3.Add(val);
                         continue;

@@ -49,31 +49,31 @@ namespace Acme.Client
                         switch (enumValue)
                         {
                             case 1:
-                                tmp = Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_purecash;
+                                tmp = Acme.Protoes.Lobby_LobbyPattern.SoloStory;
                                 break;
                             case 2:
-                                tmp = Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_cuppink;
+                                tmp = Acme.Protoes.Lobby_LobbyPattern.Freedom;
                                 break;
                             case 3:
-                                tmp = Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_singlepink;
+                                tmp = Acme.Protoes.Lobby_LobbyPattern.Group;
                                 break;
                             case 4:
-                                tmp = Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_cashjoin;
+                                tmp = Acme.Protoes.Lobby_LobbyPattern.Arena;
                                 break;
                             case 5:
-                                tmp = Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_stagecash;
+                                tmp = Acme.Protoes.Lobby_LobbyPattern.JiDou;
                                 break;
                             case 6:
-                                tmp = Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_propup;
+                                tmp = Acme.Protoes.Lobby_LobbyPattern.MoWang;
                                 break;
                             case 7:
-                                tmp = Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_majiang;
+                                tmp = Acme.Protoes.Lobby_LobbyPattern.XiuXian;
                                 break;
                             case 8:
-                                tmp = Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_niuniu;
+                                tmp = Acme.Protoes.Lobby_LobbyPattern.TianJiTa;
                                 break;
                             case 9:
-                                tmp = Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_redpack;
+                                tmp = Acme.Protoes.Lobby_LobbyPattern.NianShou;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(Acme.Protoes.Lobby_LobbyPattern), enumValue);
@@ -526,32 +526,32 @@ namespace Acme.Client
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             switch (tmp_1)
             {
-                case Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_purecash:
-                    ProtoWriter.WriteInt32((int)Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_purecash, dest);
+                case Acme.Protoes.Lobby_LobbyPattern.SoloStory:
+                    ProtoWriter.WriteInt32((int)Acme.Protoes.Lobby_LobbyPattern.SoloStory, dest);
                     break;
-                case Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_cuppink:
-                    ProtoWriter.WriteInt32((int)Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_cuppink, dest);
+                case Acme.Protoes.Lobby_LobbyPattern.Freedom:
+                    ProtoWriter.WriteInt32((int)Acme.Protoes.Lobby_LobbyPattern.Freedom, dest);
                     break;
-                case Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_singlepink:
-                    ProtoWriter.WriteInt32((int)Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_singlepink, dest);
+                case Acme.Protoes.Lobby_LobbyPattern.Group:
+                    ProtoWriter.WriteInt32((int)Acme.Protoes.Lobby_LobbyPattern.Group, dest);
                     break;
-                case Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_cashjoin:
-                    ProtoWriter.WriteInt32((int)Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_cashjoin, dest);
+                case Acme.Protoes.Lobby_LobbyPattern.Arena:
+                    ProtoWriter.WriteInt32((int)Acme.Protoes.Lobby_LobbyPattern.Arena, dest);
                     break;
-                case Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_stagecash:
-                    ProtoWriter.WriteInt32((int)Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_stagecash, dest);
+                case Acme.Protoes.Lobby_LobbyPattern.JiDou:
+                    ProtoWriter.WriteInt32((int)Acme.Protoes.Lobby_LobbyPattern.JiDou, dest);
                     break;
-                case Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_propup:
-                    ProtoWriter.WriteInt32((int)Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_propup, dest);
+                case Acme.Protoes.Lobby_LobbyPattern.MoWang:
+                    ProtoWriter.WriteInt32((int)Acme.Protoes.Lobby_LobbyPattern.MoWang, dest);
                     break;
-                case Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_majiang:
-                    ProtoWriter.WriteInt32((int)Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_majiang, dest);
+                case Acme.Protoes.Lobby_LobbyPattern.XiuXian:
+                    ProtoWriter.WriteInt32((int)Acme.Protoes.Lobby_LobbyPattern.XiuXian, dest);
                     break;
-                case Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_niuniu:
-                    ProtoWriter.WriteInt32((int)Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_niuniu, dest);
+                case Acme.Protoes.Lobby_LobbyPattern.TianJiTa:
+                    ProtoWriter.WriteInt32((int)Acme.Protoes.Lobby_LobbyPattern.TianJiTa, dest);
                     break;
-                case Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_redpack:
-                    ProtoWriter.WriteInt32((int)Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_redpack, dest);
+                case Acme.Protoes.Lobby_LobbyPattern.NianShou:
+                    ProtoWriter.WriteInt32((int)Acme.Protoes.Lobby_LobbyPattern.NianShou, dest);
                     break;
                 default:
                     ProtoWriter.ThrowEnumException(dest, tmp_1);
@@ -594,31 +594,31 @@ namespace Acme.Client
                         switch (enumValue)
                         {
                             case 1:
-                                tmp_1 = Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_purecash;
+                                tmp_1 = Acme.Protoes.Lobby_LobbyPattern.SoloStory;
                                 break;
                             case 2:
-                                tmp_1 = Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_cuppink;
+                                tmp_1 = Acme.Protoes.Lobby_LobbyPattern.Freedom;
                                 break;
                             case 3:
-                                tmp_1 = Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_singlepink;
+                                tmp_1 = Acme.Protoes.Lobby_LobbyPattern.Group;
                                 break;
                             case 4:
-                                tmp_1 = Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_cashjoin;
+                                tmp_1 = Acme.Protoes.Lobby_LobbyPattern.Arena;
                                 break;
                             case 5:
-                                tmp_1 = Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_stagecash;
+                                tmp_1 = Acme.Protoes.Lobby_LobbyPattern.JiDou;
                                 break;
                             case 6:
-                                tmp_1 = Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_propup;
+                                tmp_1 = Acme.Protoes.Lobby_LobbyPattern.MoWang;
                                 break;
                             case 7:
-                                tmp_1 = Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_majiang;
+                                tmp_1 = Acme.Protoes.Lobby_LobbyPattern.XiuXian;
                                 break;
                             case 8:
-                                tmp_1 = Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_niuniu;
+                                tmp_1 = Acme.Protoes.Lobby_LobbyPattern.TianJiTa;
                                 break;
                             case 9:
-                                tmp_1 = Acme.Protoes.Lobby_LobbyPattern.Lobby_pattern_redpack;
+                                tmp_1 = Acme.Protoes.Lobby_LobbyPattern.NianShou;
                                 break;
                             default:
                                 source.ThrowEnumException(typeof(Acme.Protoes.Lobby_LobbyPattern), enumValue);

@@ -33,12 +33,12 @@ namespace Acme.Client
                 // Int32 fields without a zero check are always written, even when 0. A negative
                 // value is written as a 10-byte varint: -1 becomes nine 0xFF bytes and then 0x01.
                 global::System.Int32 tmp = obj.PlayerLv;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
             }
             {
                 global::System.Int32 tmp = obj.ArenaLv;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
             }
             // Unknown fields captured on read are emitted last, after the known ones. A message
@@ -140,12 +140,12 @@ namespace Acme.Client
             }
             {
                 global::System.Int32 tmp = obj.HeadId;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
             }
             {
                 global::System.Int32 tmp = obj.Level;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -213,38 +213,38 @@ namespace Acme.Client
                 // only 1 to 9, so a value outside that set, including an unassigned 0, hits the
                 // default branch and throws instead of producing bytes.
                 global::Acme.Protoes.Lobby_LobbyPattern tmp = obj.Pattern;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 switch(tmp)
                 {
-                    case global::Acme.Protoes.Lobby_LobbyPattern.LP_Daibiang:
+                    case global::Acme.Protoes.Lobby_LobbyPattern.SoloStory:
                         // The numeric constant is written rather than relying on the cast alone.
                         // The wire value for each member is fixed at the number shown, and an enum
                         // value that is not listed never reaches the stream.
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Lobby_LobbyPattern.LP_Daibiang /* 1 */, dest);
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Lobby_LobbyPattern.SoloStory /* 1 */, dest);
                         break;
-                    case global::Acme.Protoes.Lobby_LobbyPattern.LP_HappyDouble:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Lobby_LobbyPattern.LP_HappyDouble /* 2 */, dest);
+                    case global::Acme.Protoes.Lobby_LobbyPattern.Freedom:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Lobby_LobbyPattern.Freedom /* 2 */, dest);
                         break;
-                    case global::Acme.Protoes.Lobby_LobbyPattern.LP_3V3:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Lobby_LobbyPattern.LP_3V3 /* 3 */, dest);
+                    case global::Acme.Protoes.Lobby_LobbyPattern.Group:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Lobby_LobbyPattern.Group /* 3 */, dest);
                         break;
-                    case global::Acme.Protoes.Lobby_LobbyPattern.LP_4V4:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Lobby_LobbyPattern.LP_4V4 /* 4 */, dest);
+                    case global::Acme.Protoes.Lobby_LobbyPattern.Arena:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Lobby_LobbyPattern.Arena /* 4 */, dest);
                         break;
-                    case global::Acme.Protoes.Lobby_LobbyPattern.LP_RealHappy:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Lobby_LobbyPattern.LP_RealHappy /* 5 */, dest);
+                    case global::Acme.Protoes.Lobby_LobbyPattern.JiDou:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Lobby_LobbyPattern.JiDou /* 5 */, dest);
                         break;
-                    case global::Acme.Protoes.Lobby_LobbyPattern.LP_MiniDouble:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Lobby_LobbyPattern.LP_MiniDouble /* 6 */, dest);
+                    case global::Acme.Protoes.Lobby_LobbyPattern.MoWang:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Lobby_LobbyPattern.MoWang /* 6 */, dest);
                         break;
-                    case global::Acme.Protoes.Lobby_LobbyPattern.LP_MiniTeam:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Lobby_LobbyPattern.LP_MiniTeam /* 7 */, dest);
+                    case global::Acme.Protoes.Lobby_LobbyPattern.XiuXian:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Lobby_LobbyPattern.XiuXian /* 7 */, dest);
                         break;
-                    case global::Acme.Protoes.Lobby_LobbyPattern.LP_QuickTeam:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Lobby_LobbyPattern.LP_QuickTeam /* 8 */, dest);
+                    case global::Acme.Protoes.Lobby_LobbyPattern.TianJiTa:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Lobby_LobbyPattern.TianJiTa /* 8 */, dest);
                         break;
-                    case global::Acme.Protoes.Lobby_LobbyPattern.LP_LaizhiHappy:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Lobby_LobbyPattern.LP_LaizhiHappy /* 9 */, dest);
+                    case global::Acme.Protoes.Lobby_LobbyPattern.NianShou:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Lobby_LobbyPattern.NianShou /* 9 */, dest);
                         break;
                     default:
                         // The exception is raised after the field header for 1 has already gone
@@ -298,31 +298,31 @@ namespace Acme.Client
                             switch(value)
                             {
                                 case 1:
-                                    tmp = global::Acme.Protoes.Lobby_LobbyPattern.LP_Daibiang;
+                                    tmp = global::Acme.Protoes.Lobby_LobbyPattern.SoloStory;
                                     break;
                                 case 2:
-                                    tmp = global::Acme.Protoes.Lobby_LobbyPattern.LP_HappyDouble;
+                                    tmp = global::Acme.Protoes.Lobby_LobbyPattern.Freedom;
                                     break;
                                 case 3:
-                                    tmp = global::Acme.Protoes.Lobby_LobbyPattern.LP_3V3;
+                                    tmp = global::Acme.Protoes.Lobby_LobbyPattern.Group;
                                     break;
                                 case 4:
-                                    tmp = global::Acme.Protoes.Lobby_LobbyPattern.LP_4V4;
+                                    tmp = global::Acme.Protoes.Lobby_LobbyPattern.Arena;
                                     break;
                                 case 5:
-                                    tmp = global::Acme.Protoes.Lobby_LobbyPattern.LP_RealHappy;
+                                    tmp = global::Acme.Protoes.Lobby_LobbyPattern.JiDou;
                                     break;
                                 case 6:
-                                    tmp = global::Acme.Protoes.Lobby_LobbyPattern.LP_MiniDouble;
+                                    tmp = global::Acme.Protoes.Lobby_LobbyPattern.MoWang;
                                     break;
                                 case 7:
-                                    tmp = global::Acme.Protoes.Lobby_LobbyPattern.LP_MiniTeam;
+                                    tmp = global::Acme.Protoes.Lobby_LobbyPattern.XiuXian;
                                     break;
                                 case 8:
-                                    tmp = global::Acme.Protoes.Lobby_LobbyPattern.LP_QuickTeam;
+                                    tmp = global::Acme.Protoes.Lobby_LobbyPattern.TianJiTa;
                                     break;
                                 case 9:
-                                    tmp = global::Acme.Protoes.Lobby_LobbyPattern.LP_LaizhiHappy;
+                                    tmp = global::Acme.Protoes.Lobby_LobbyPattern.NianShou;
                                     break;
                                 default:
                                     // For an unknown pattern number the reader throws instead of
@@ -373,7 +373,7 @@ namespace Acme.Client
             if (obj.GetType() != typeof(global::Acme.Protoes.Lobby_SeaterInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.Lobby_SeaterInfo), obj.GetType());
             {
                 global::System.Int32 tmp = obj.SeatId;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
             }
             {
@@ -401,7 +401,7 @@ namespace Acme.Client
                 // IsDeskOwner and IsRobot are always written, even when false, unlike IsPickedup
                 // in the mail message.
                 global::System.Boolean tmp = obj.IsDeskOwner;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(tmp, dest);
             }
             {
@@ -416,7 +416,7 @@ namespace Acme.Client
             }
             {
                 global::System.Boolean tmp = obj.IsRobot;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(tmp, dest);
             }
             {
@@ -426,7 +426,7 @@ namespace Acme.Client
                 // sent.
                 if(tmp != default(global::System.Int32))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -434,7 +434,7 @@ namespace Acme.Client
                 global::System.Int32 tmp = obj.NetStatus;
                 if(tmp != default(global::System.Int32))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -442,7 +442,7 @@ namespace Acme.Client
                 global::System.Int32 tmp = obj.AccPointCnt;
                 if(tmp != default(global::System.Int32))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
                 }
             }
@@ -590,34 +590,34 @@ namespace Acme.Client
             }
             {
                 global::System.Int32 tmp = obj.SenderHeadId;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
             }
             {
                 // RcvTimestamp is a plain Int64 varint with no zigzag encoding. A positive value
                 // below 2^35 takes at most 5 bytes, and a negative one always takes 10.
                 global::System.Int64 tmp = obj.RcvTimestamp;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt64(tmp, dest);
             }
             {
                 global::Acme.Protoes.Mail_MailType tmp = obj.MailType;
                 // MailType values are large. 65537, 131071 and 196607 each need 3 varint bytes,
                 // and 268435455, which is 2^28 - 1, needs 4 bytes.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
                 switch(tmp)
                 {
-                    case global::Acme.Protoes.Mail_MailType.MAIL_ROOM_INVITATION:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Mail_MailType.MAIL_ROOM_INVITATION /* 65537 */, dest);
+                    case global::Acme.Protoes.Mail_MailType.MailType_GM:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Mail_MailType.MailType_GM /* 65537 */, dest);
                         break;
-                    case global::Acme.Protoes.Mail_MailType.MAIL_TEXT:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Mail_MailType.MAIL_TEXT /* 131071 */, dest);
+                    case global::Acme.Protoes.Mail_MailType.MailType_Sys:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Mail_MailType.MailType_Sys /* 131071 */, dest);
                         break;
-                    case global::Acme.Protoes.Mail_MailType.MAIL_LARGESS:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Mail_MailType.MAIL_LARGESS /* 196607 */, dest);
+                    case global::Acme.Protoes.Mail_MailType.MailType_Friend:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Mail_MailType.MailType_Friend /* 196607 */, dest);
                         break;
-                    case global::Acme.Protoes.Mail_MailType.MAIL_MAX:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Mail_MailType.MAIL_MAX /* 268435455 */, dest);
+                    case global::Acme.Protoes.Mail_MailType.MailType_All:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Mail_MailType.MailType_All /* 268435455 */, dest);
                         break;
                     default:
                         // Any MailType other than the four listed throws after the field 6 header
@@ -636,19 +636,19 @@ namespace Acme.Client
             }
             {
                 global::Acme.Protoes.Mail_MailStatus tmp = obj.MailStatus;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
                 // MailStatus accepts only 1, 2 or 3. An unassigned value of 0 falls into the
                 // default branch and throws.
                 switch(tmp)
                 {
-                    case global::Acme.Protoes.Mail_MailStatus.MAIL_STATUS_NEW_MAIL:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Mail_MailStatus.MAIL_STATUS_NEW_MAIL /* 1 */, dest);
+                    case global::Acme.Protoes.Mail_MailStatus.Status_UnRead:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Mail_MailStatus.Status_UnRead /* 1 */, dest);
                         break;
-                    case global::Acme.Protoes.Mail_MailStatus.MAIL_STATUS_READED:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Mail_MailStatus.MAIL_STATUS_READED /* 2 */, dest);
+                    case global::Acme.Protoes.Mail_MailStatus.Status_Readed:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Mail_MailStatus.Status_Readed /* 2 */, dest);
                         break;
-                    case global::Acme.Protoes.Mail_MailStatus.MAIL_STATUS_PICKED_UP:
-                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Mail_MailStatus.MAIL_STATUS_PICKED_UP /* 3 */, dest);
+                    case global::Acme.Protoes.Mail_MailStatus.Status_Lucked:
+                        global::ProtoBuf.ProtoWriter.WriteInt32((int)global::Acme.Protoes.Mail_MailStatus.Status_Lucked /* 3 */, dest);
                         break;
                     default:
                         global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, tmp);
@@ -667,7 +667,7 @@ namespace Acme.Client
                 // MailTemplateId is always written, so 0 costs two bytes: the header and a zero
                 // varint.
                 global::System.Int32 tmp = obj.MailTemplateId;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(tmp, dest);
             }
             {
@@ -710,7 +710,7 @@ namespace Acme.Client
                 // reader keeps its prior value for the field.
                 if(tmp != default(global::System.Boolean))
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteBoolean(tmp, dest);
                 }
             }

@@ -124,14 +124,14 @@ namespace Acme.Client
                 // explicitly. This table must stay identical to the ones in
                 // Read(Player_PlayerData) and in the PlayerStatus Write and Read methods, or a
                 // status changes meaning on the way through.
-                case PlayerStatus.Online: ProtoWriter.WriteInt32(0, writer); break;
-                case PlayerStatus.Offline: ProtoWriter.WriteInt32(10, writer); break;
-                case PlayerStatus.NotInGame: ProtoWriter.WriteInt32(14, writer); break;
-                case PlayerStatus.InRanking: ProtoWriter.WriteInt32(15, writer); break;
-                case PlayerStatus.InMatching: ProtoWriter.WriteInt32(21, writer); break;
-                case PlayerStatus.InDesk: ProtoWriter.WriteInt32(22, writer); break;
-                case PlayerStatus.InFighting: ProtoWriter.WriteInt32(23, writer); break;
-                case PlayerStatus.InClanHall: ProtoWriter.WriteInt32(30, writer); break;
+                case PlayerStatus.Offline: ProtoWriter.WriteInt32(0, writer); break;
+                case PlayerStatus.OutLobby: ProtoWriter.WriteInt32(10, writer); break;
+                case PlayerStatus.InPGroup: ProtoWriter.WriteInt32(14, writer); break;
+                case PlayerStatus.InJJLobby: ProtoWriter.WriteInt32(15, writer); break;
+                case PlayerStatus.Seated: ProtoWriter.WriteInt32(21, writer); break;
+                case PlayerStatus.Handup: ProtoWriter.WriteInt32(22, writer); break;
+                case PlayerStatus.Watch: ProtoWriter.WriteInt32(23, writer); break;
+                case PlayerStatus.Fighting: ProtoWriter.WriteInt32(30, writer); break;
                 // Any PlayerStatus value not listed, including a value cast from an arbitrary int,
                 // throws rather than writing a number the reader would reject.
                 default: ProtoWriter.ThrowEnumException(writer, obj.PlayerStatus); break;
@@ -349,14 +349,14 @@ namespace Acme.Client
                                     // never holds an unnamed value from the wire.
                                     Int32 value = reader.ReadInt32();
                                     switch (value){
-                                        case 0: obj.PlayerStatus = PlayerStatus.Online; break;
-                                        case 10: obj.PlayerStatus = PlayerStatus.Offline; break;
-                                        case 14: obj.PlayerStatus = PlayerStatus.NotInGame; break;
-                                        case 15: obj.PlayerStatus = PlayerStatus.InRanking; break;
-                                        case 21: obj.PlayerStatus = PlayerStatus.InMatching; break;
-                                        case 22: obj.PlayerStatus = PlayerStatus.InDesk; break;
-                                        case 23: obj.PlayerStatus = PlayerStatus.InFighting; break;
-                                        case 30: obj.PlayerStatus = PlayerStatus.InClanHall; break;
+                                        case 0: obj.PlayerStatus = PlayerStatus.Offline; break;
+                                        case 10: obj.PlayerStatus = PlayerStatus.OutLobby; break;
+                                        case 14: obj.PlayerStatus = PlayerStatus.InPGroup; break;
+                                        case 15: obj.PlayerStatus = PlayerStatus.InJJLobby; break;
+                                        case 21: obj.PlayerStatus = PlayerStatus.Seated; break;
+                                        case 22: obj.PlayerStatus = PlayerStatus.Handup; break;
+                                        case 23: obj.PlayerStatus = PlayerStatus.Watch; break;
+                                        case 30: obj.PlayerStatus = PlayerStatus.Fighting; break;
                                         default: reader.ThrowEnumException(typeof(PlayerStatus), value); break;
                                     } 
                                 }
@@ -512,14 +512,14 @@ namespace Acme.Client
         static void Write(PlayerStatus value, ProtoWriter writer) {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             switch (value){
-                case PlayerStatus.Online: ProtoWriter.WriteInt32(0, writer); break;
-                case PlayerStatus.Offline: ProtoWriter.WriteInt32(10, writer); break;
-                case PlayerStatus.NotInGame: ProtoWriter.WriteInt32(14, writer); break;
-                case PlayerStatus.InRanking: ProtoWriter.WriteInt32(15, writer); break;
-                case PlayerStatus.InMatching: ProtoWriter.WriteInt32(21, writer); break;
-                case PlayerStatus.InDesk: ProtoWriter.WriteInt32(22, writer); break;
-                case PlayerStatus.InFighting: ProtoWriter.WriteInt32(23, writer); break;
-                case PlayerStatus.InClanHall: ProtoWriter.WriteInt32(30, writer); break;
+                case PlayerStatus.Offline: ProtoWriter.WriteInt32(0, writer); break;
+                case PlayerStatus.OutLobby: ProtoWriter.WriteInt32(10, writer); break;
+                case PlayerStatus.InPGroup: ProtoWriter.WriteInt32(14, writer); break;
+                case PlayerStatus.InJJLobby: ProtoWriter.WriteInt32(15, writer); break;
+                case PlayerStatus.Seated: ProtoWriter.WriteInt32(21, writer); break;
+                case PlayerStatus.Handup: ProtoWriter.WriteInt32(22, writer); break;
+                case PlayerStatus.Watch: ProtoWriter.WriteInt32(23, writer); break;
+                case PlayerStatus.Fighting: ProtoWriter.WriteInt32(30, writer); break;
                 default: ProtoWriter.ThrowEnumException(writer, value); break;
             }
         }
@@ -531,14 +531,14 @@ namespace Acme.Client
         static PlayerStatus Read(PlayerStatus value, ProtoReader reader) {
             Int32 raw = reader.ReadInt32();
             switch (raw){
-                case 0: return PlayerStatus.Online;
-                case 10: return PlayerStatus.Offline;
-                case 14: return PlayerStatus.NotInGame;
-                case 15: return PlayerStatus.InRanking;
-                case 21: return PlayerStatus.InMatching;
-                case 22: return PlayerStatus.InDesk;
-                case 23: return PlayerStatus.InFighting;
-                case 30: return PlayerStatus.InClanHall;
+                case 0: return PlayerStatus.Offline;
+                case 10: return PlayerStatus.OutLobby;
+                case 14: return PlayerStatus.InPGroup;
+                case 15: return PlayerStatus.InJJLobby;
+                case 21: return PlayerStatus.Seated;
+                case 22: return PlayerStatus.Handup;
+                case 23: return PlayerStatus.Watch;
+                case 30: return PlayerStatus.Fighting;
                 default: reader.ThrowEnumException(typeof(PlayerStatus), raw); return default(PlayerStatus);
             } 
         }

@@ -97,10 +97,10 @@ namespace Acme.Client {
             // Field 1 with varint wire type gives the key byte (1 << 3) | 0 = 0x08. These field
             // numbers must stay in step with the case labels in the matching Read, or values land
             // in the wrong members.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64(da_StartTime, dest);
             long da_EndTime = instance.EndTime;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64(da_EndTime, dest);
             // Retained unknown fields are written after the known ones. Protobuf readers accept
             // fields in any order, so nothing needs renumbering.
@@ -153,10 +153,10 @@ namespace Acme.Client {
             // ErrCode is an int32 varint. A value of 1 takes one byte, but -1 is sign-extended and
             // takes ten bytes, because negative int32 values are encoded as 64-bit.
             int sc_ErrCode = instance.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(sc_ErrCode, dest);
             long sc_CheckinTimestamp = instance.CheckinTimestamp;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64(sc_CheckinTimestamp, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -208,10 +208,10 @@ namespace Acme.Client {
             if ((object)instance.GetType() != typeof(global::Acme.Protoes.SC_Activity_Checkin_NianShou))
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Activity_Checkin_NianShou), instance.GetType());
             int ns_ErrCode = instance.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(ns_ErrCode, dest);
             long ns_CheckinTimestamp_NianShou = instance.CheckinTimestamp_NianShou;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64(ns_CheckinTimestamp_NianShou, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -262,10 +262,10 @@ namespace Acme.Client {
             if ((object)instance.GetType() != typeof(global::Acme.Protoes.SC_Activity_FinishClientActivity))
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Activity_FinishClientActivity), instance.GetType());
             int act_ErrCode = instance.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(act_ErrCode, dest);
             int act_AcheivId = instance.AcheivId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(act_AcheivId, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -318,7 +318,7 @@ namespace Acme.Client {
             if ((object)instance.GetType() != typeof(global::Acme.Protoes.SC_Activity_FinishQuest))
                 global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Activity_FinishQuest), instance.GetType());
             int fq_ErrCode = instance.ErrCode;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(fq_ErrCode, dest);
             string fq_QuestTag = instance.QuestTag;
             // A null QuestTag writes no field 2 at all. An empty string still writes key 0x12 ((2
@@ -329,7 +329,7 @@ namespace Acme.Client {
                 global::ProtoBuf.ProtoWriter.WriteString(fq_QuestTag, dest);
             }
             int fq_QuestId = instance.QuestId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(fq_QuestId, dest);
             List<global::Acme.Protoes.TC> fq_Awards = instance.Awards;
             // A null list and an empty list both produce no field 4 entries, so a reader cannot
@@ -437,7 +437,7 @@ namespace Acme.Client {
                 List<int>.Enumerator en = gcil_ChaIdList.GetEnumerator();
                 while (en.MoveNext()) {
                     int i = en.Current;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(i, dest);
                 }
             }
@@ -477,7 +477,7 @@ namespace Acme.Client {
                             // HasSubValue returns false at the end of that block, so an empty
                             // packed block adds nothing.
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) gcil_ChaIdList.Add(source.ReadInt32());
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) gcil_ChaIdList.Add(source.ReadInt32());
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                         }
                         break;
@@ -572,7 +572,7 @@ namespace Acme.Client {
                 List<int>.Enumerator en = pal_AcheivIdList.GetEnumerator();
                 while (en.MoveNext()) {
                     int i = en.Current;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(i, dest);
                 }
             }
@@ -605,7 +605,7 @@ namespace Acme.Client {
                         } else {
 
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) pal_AcheivIdList.Add(source.ReadInt32());
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) pal_AcheivIdList.Add(source.ReadInt32());
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                         }
                         break;

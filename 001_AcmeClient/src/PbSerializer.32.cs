@@ -20,7 +20,7 @@ namespace Acme.Client
             // negative value takes the full 10-byte varint, because int32 is sign-extended to 64
             // bits.
             int propValue = obj.ErrCode;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(propValue, writer);
             Acme.Protoes.EquipCard_EquipCardGroupData propValue2 = obj.GroupData;
             // A null GroupData writes nothing, and the field is absent on the wire. On read, the
@@ -87,7 +87,7 @@ return obj;
         {
             if ((object)obj.GetType() != (object)typeof(Acme.Protoes.SC_EquipCard_SaveDefaultKey)) pm.TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.SC_EquipCard_SaveDefaultKey), obj.GetType());
             int propValue = obj.ErrCode;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(propValue, writer);
             // A null DefaultKey is omitted entirely. An empty string is still written as a
             // zero-length field, so null and empty stay distinct on the wire.
@@ -133,7 +133,7 @@ return obj;
         {
             if ((object)obj.GetType() != (object)typeof(Acme.Protoes.SC_Friend_AddFriendByOneSide)) pm.TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.SC_Friend_AddFriendByOneSide), obj.GetType());
             int propValue = obj.ErrCode;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(propValue, writer);
             string propValue2 = obj.FriendId;
             if(null != propValue2)
@@ -171,7 +171,7 @@ return obj;
         {
             if ((object)obj.GetType() != (object)typeof(Acme.Protoes.SC_Friend_ApplyFriend)) pm.TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.SC_Friend_ApplyFriend), obj.GetType());
             int propValue = obj.ErrCode;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(propValue, writer);
             string propValue2 = obj.FriendId;
             if(null != propValue2)
@@ -209,7 +209,7 @@ return obj;
         {
             if ((object)obj.GetType() != (object)typeof(Acme.Protoes.SC_Friend_ApproveApply)) pm.TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.SC_Friend_ApproveApply), obj.GetType());
             int propValue = obj.ErrCode;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(propValue, writer);
             string propValue2 = obj.FriendId;
             if(null != propValue2)
@@ -247,7 +247,7 @@ return obj;
         {
             if ((object)obj.GetType() != (object)typeof(Acme.Protoes.SC_Friend_ApproveInvition)) pm.TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.SC_Friend_ApproveInvition), obj.GetType());
             int propValue = obj.ErrCode;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(propValue, writer);
             // This reply carries only ErrCode, so every other field number goes to the
             // unknown-field store on read.
@@ -340,7 +340,7 @@ return obj;
         {
             if ((object)obj.GetType() != (object)typeof(Acme.Protoes.SC_Friend_GetFriend)) pm.TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.SC_Friend_GetFriend), obj.GetType());
             int propValue = obj.ErrCode;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(propValue, writer);
             Acme.Protoes.Friend_FriendData propValue2 = obj.FirendData;
             if(null != propValue2)
@@ -388,10 +388,10 @@ return obj;
             // page this is and how many there are. Example: CurSeg 2 with MaxSeg 5 is sent as two
             // varint fields before any list entries.
             int propValue = obj.CurSeg;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(propValue, writer);
             int propValue2 = obj.MaxSeg;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(propValue2, writer);
             List<Acme.Protoes.Friend_FriendData> dataList = obj.FirendDataList;
             // A null list writes no field-3 entries at all, which on the wire is the same as an

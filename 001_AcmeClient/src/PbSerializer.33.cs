@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Acme.Protoes.SC_Friend_GetFriendsStatus;
+using static Acme.Protoes.SC_Friend_GetFriendsStatus;
 using Acme.Protoes;
 using ProtoBuf.Meta;
 
@@ -37,28 +37,28 @@ namespace Acme.Client
 			// here throws after the field 2 header has already been written.
 			switch (status)
 			{
-				case PlayerStatus.kLogging:
+				case PlayerStatus.Offline:
 					ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 					break;
-				case PlayerStatus.kYouXi:
+				case PlayerStatus.OutLobby:
 					ProtoBuf.ProtoWriter.WriteInt32(10, writer);
 					break;
-				case PlayerStatus.kGameSit:
+				case PlayerStatus.InPGroup:
 					ProtoBuf.ProtoWriter.WriteInt32(14, writer);
 					break;
-				case PlayerStatus.kGameWatch:
+				case PlayerStatus.InJJLobby:
 					ProtoBuf.ProtoWriter.WriteInt32(15, writer);
 					break;
-				case PlayerStatus.kWangZi:
+				case PlayerStatus.Seated:
 					ProtoBuf.ProtoWriter.WriteInt32(21, writer);
 					break;
-				case PlayerStatus.kQiShi:
+				case PlayerStatus.Handup:
 					ProtoBuf.ProtoWriter.WriteInt32(22, writer);
 					break;
-				case PlayerStatus.kDiZhu:
+				case PlayerStatus.Watch:
 					ProtoBuf.ProtoWriter.WriteInt32(23, writer);
 					break;
-				case PlayerStatus.kSaiLf:
+				case PlayerStatus.Fighting:
 					ProtoBuf.ProtoWriter.WriteInt32(30, writer);
 					break;
 				default:
@@ -123,28 +123,28 @@ namespace Acme.Client
 						switch (value)
 						{
 							case 0:
-								status = PlayerStatus.kLogging;
+								status = PlayerStatus.Offline;
 								break;
 							case 10:
-								status = PlayerStatus.kYouXi;
+								status = PlayerStatus.OutLobby;
 								break;
 							case 14:
-								status = PlayerStatus.kGameSit;
+								status = PlayerStatus.InPGroup;
 								break;
 							case 15:
-								status = PlayerStatus.kGameWatch;
+								status = PlayerStatus.InJJLobby;
 								break;
 							case 21:
-								status = PlayerStatus.kWangZi;
+								status = PlayerStatus.Seated;
 								break;
 							case 22:
-								status = PlayerStatus.kQiShi;
+								status = PlayerStatus.Handup;
 								break;
 							case 23:
-								status = PlayerStatus.kDiZhu;
+								status = PlayerStatus.Watch;
 								break;
 							case 30:
-								status = PlayerStatus.kSaiLf;
+								status = PlayerStatus.Fighting;
 								break;
 							default:
 								reader.ThrowEnumException(typeof(PlayerStatus), value);

@@ -90,9 +90,9 @@ namespace Acme.Client
     private static global::Acme.Protoes.SC_GMatch_GetBaseData Read(global::Acme.Protoes.SC_GMatch_GetBaseData obj, ProtoBuf.ProtoReader reader)
     {
       // Holds the last status decoded. If field 1 never comes, the setter is never called and the
-      // object keeps its constructed value. The PreStart start value is never written to the
+      // object keeps its constructed value. The MachStatus_None start value is never written to the
       // object.
-      global::Acme.Protoes.GMatch_MachStatus val1 = global::Acme.Protoes.GMatch_MachStatus.PreStart;
+      global::Acme.Protoes.GMatch_MachStatus val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_None;
       int num1;
       while((num1 = reader.ReadFieldHeader()) > 0)
       {
@@ -110,40 +110,40 @@ namespace Acme.Client
             switch(num2)
             {
               case 0:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.PreStart;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_None;
                 break;
               case 1:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.Matching;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_Register;
                 break;
               case 2:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.Vote1;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_Bet;
                 break;
               case 3:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.VoteEnd1;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_PreMatch_1;
                 break;
               case 4:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.Vote2;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_Match_1;
                 break;
               case 5:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.VoteEnd2;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_Match_1_Settle;
                 break;
               case 6:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.Vote3;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_PreMatch_2;
                 break;
               case 7:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.VoteEnd3;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_Match_2;
                 break;
               case 8:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.Vote4;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_Match_2_Settle;
                 break;
               case 9:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.End;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_PreMatch_Final;
                 break;
               case 10:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.Rank;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_Match_Final;
                 break;
               case 11:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.Balance;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_End;
                 break;
               default:
                 reader.ThrowEnumException(typeof (global::Acme.Protoes.GMatch_MachStatus), num2);
@@ -497,7 +497,7 @@ namespace Acme.Client
     private static global::Acme.Protoes.SC_GMatch_GetSelfMatchData Read(global::Acme.Protoes.SC_GMatch_GetSelfMatchData obj, ProtoBuf.ProtoReader reader)
     {
       // Same rule as the base-data reader: the status is set only when field 1 is present.
-      global::Acme.Protoes.GMatch_MachStatus val1 = global::Acme.Protoes.GMatch_MachStatus.PreStart;
+      global::Acme.Protoes.GMatch_MachStatus val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_None;
       int num1;
       while((num1 = reader.ReadFieldHeader()) > 0)
       {
@@ -512,40 +512,40 @@ namespace Acme.Client
             switch(num2)
             {
               case 0:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.PreStart;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_None;
                 break;
               case 1:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.Matching;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_Register;
                 break;
               case 2:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.Vote1;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_Bet;
                 break;
               case 3:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.VoteEnd1;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_PreMatch_1;
                 break;
               case 4:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.Vote2;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_Match_1;
                 break;
               case 5:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.VoteEnd2;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_Match_1_Settle;
                 break;
               case 6:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.Vote3;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_PreMatch_2;
                 break;
               case 7:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.VoteEnd3;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_Match_2;
                 break;
               case 8:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.Vote4;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_Match_2_Settle;
                 break;
               case 9:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.End;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_PreMatch_Final;
                 break;
               case 10:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.Rank;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_Match_Final;
                 break;
               case 11:
-                val1 = global::Acme.Protoes.GMatch_MachStatus.Balance;
+                val1 = global::Acme.Protoes.GMatch_MachStatus.MachStatus_End;
                 break;
               default:
                 reader.ThrowEnumException(typeof (global::Acme.Protoes.GMatch_MachStatus), num2);

@@ -197,7 +197,7 @@ namespace Acme.Client
             // know about, so it is rejected before any bytes are written.
             if ((object)obj.GetType() != (object)typeof(global::Acme.Protoes.SC_Hometown_GetPlayerHometownData))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Hometown_GetPlayerHometownData), (object)obj.GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Hometown_GetPlayerHometownData), obj.GetType());
             }
             int errCode = obj.ErrCode;
             // ErrCode is written even when it is 0, so the field is always present on the wire.
@@ -402,7 +402,7 @@ namespace Acme.Client
         {
             if ((object)obj.GetType() != (object)typeof(global::Acme.Protoes.SC_Hometown_GetRecs))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Hometown_GetRecs), (object)obj.GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Hometown_GetRecs), obj.GetType());
             }
             // Plunder entries are all written before gift records. A reader can still accept the
             // two kinds interleaved.
@@ -536,7 +536,7 @@ namespace Acme.Client
         {
             if ((object)obj.GetType() != (object)typeof(global::Acme.Protoes.SC_Hometown_GiveGift))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Hometown_GiveGift), (object)obj.GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Hometown_GiveGift), obj.GetType());
             }
             int errCode = obj.ErrCode;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -621,7 +621,7 @@ namespace Acme.Client
         {
             if ((object)obj.GetType() != (object)typeof(global::Acme.Protoes.SC_Hometown_PaiQian))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Hometown_PaiQian), (object)obj.GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Hometown_PaiQian), obj.GetType());
             }
             int errCode = obj.ErrCode;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -676,7 +676,7 @@ namespace Acme.Client
         {
             if ((object)obj.GetType() != (object)typeof(global::Acme.Protoes.SC_Hometown_RcvGiveGiftRec))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Hometown_RcvGiveGiftRec), (object)obj.GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Hometown_RcvGiveGiftRec), obj.GetType());
             }
             global::Acme.Protoes.Hometown_GiveGiftRec giveGiftRec = obj.GiveGiftRec;
             if (null != giveGiftRec)
@@ -747,7 +747,7 @@ namespace Acme.Client
         {
             if ((object)obj.GetType() != (object)typeof(global::Acme.Protoes.SC_Hometown_RcvPlunderRec))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Hometown_RcvPlunderRec), (object)obj.GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Hometown_RcvPlunderRec), obj.GetType());
             }
             global::Acme.Protoes.Hometown_PlunderData plunder = obj.Plunder;
             if (null != plunder)
@@ -816,7 +816,7 @@ namespace Acme.Client
         {
             if ((object)obj.GetType() != (object)typeof(global::Acme.Protoes.SC_Hometown_SetLeague))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Hometown_SetLeague), (object)obj.GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Hometown_SetLeague), obj.GetType());
             }
             int errCode = obj.ErrCode;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -889,7 +889,7 @@ namespace Acme.Client
         {
             if ((object)obj.GetType() != (object)typeof(global::Acme.Protoes.SC_Hometown_SettlePaiQian))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Hometown_SettlePaiQian), (object)obj.GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Hometown_SettlePaiQian), obj.GetType());
             }
             int errCode = obj.ErrCode;
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);

@@ -113,21 +113,21 @@ private static Acme.Protoes.SC_Hometown_SettlePaiQian Read(Acme.Protoes.SC_Homet
                 // A field header is (field << 3) | wire type, so field 1 as a varint is the byte
                 // 0x08. Scalars are written even at their default, so ErrCode = 0 still costs two
                 // bytes: 08 00.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 // A negative int32 is sign-extended to 64 bits on the wire. ErrCode = -1 therefore
                 // takes ten bytes after the header, while ErrCode = 5 takes one.
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             {
                 var val = obj.AreaId;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             {
                 // Booleans are written as a varint 0 or 1. Field 3 therefore always costs two
                 // bytes: 18 00 or 18 01.
                 var val = obj.IsUseDiamond;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
             }
             // Unknown fields kept by an earlier Read go out after all known fields, so a
@@ -211,7 +211,7 @@ private static Acme.Protoes.SC_Hometown_SettlePaiQian Read(Acme.Protoes.SC_Homet
             }
             {
                 var val = obj.ErrCode;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             // A null MyCode omits field 2 entirely. On reading, MyCode then keeps whatever value
@@ -224,7 +224,7 @@ private static Acme.Protoes.SC_Hometown_SettlePaiQian Read(Acme.Protoes.SC_Homet
             }
             {
                 var val = obj.IsInvitedOthers;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
             }
             // A null ElemList writes nothing for field 11. An empty list also writes nothing, so
@@ -355,7 +355,7 @@ private static Acme.Protoes.SC_Hometown_SettlePaiQian Read(Acme.Protoes.SC_Homet
             }
             {
                 var val = obj.ErrCode;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             // A null TarPlayerId omits field 2. A reader merging into an existing object then
@@ -368,7 +368,7 @@ private static Acme.Protoes.SC_Hometown_SettlePaiQian Read(Acme.Protoes.SC_Homet
             }
             {
                 var val = obj.BoxIndex;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             // Each award is its own field 4 entry. With no awards, nothing is written for field 4.
@@ -489,12 +489,12 @@ private static Acme.Protoes.SC_Hometown_SettlePaiQian Read(Acme.Protoes.SC_Homet
             }
             {
                 var val = obj.ErrCode;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             {
                 var val = obj.IsSendMail;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -564,19 +564,19 @@ private static Acme.Protoes.SC_Hometown_SettlePaiQian Read(Acme.Protoes.SC_Homet
             }
             {
                 var val = obj.ErrCode;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             {
                 // Field numbers jump from 1 to 3 here. A field 2 arriving on the wire has no case
                 // in the matching Read and ends up in extension data.
                 var val = obj.CurSeg;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             {
                 var val = obj.MaxSeg;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             // Each item count entry is its own field 5 message. The order of ItemCntDataList is
@@ -694,7 +694,7 @@ private static Acme.Protoes.SC_Hometown_SettlePaiQian Read(Acme.Protoes.SC_Homet
             }
             {
                 var val = obj.ErrCode;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             // ItemData is written only when present. A reader without field 3 leaves its ItemData
@@ -785,14 +785,14 @@ private static Acme.Protoes.SC_Hometown_SettlePaiQian Read(Acme.Protoes.SC_Homet
             }
             {
                 var val = obj.ErrCode;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             {
                 // As in the other item replies, field 2 is never written, and ItemType is carried
                 // in field 3.
                 var val = obj.ItemType;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             if (obj.ItemCntDataList != null)
@@ -894,7 +894,7 @@ private static Acme.Protoes.SC_Hometown_SettlePaiQian Read(Acme.Protoes.SC_Homet
             }
             {
                 var val = obj.ErrCode;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             {
@@ -902,7 +902,7 @@ private static Acme.Protoes.SC_Hometown_SettlePaiQian Read(Acme.Protoes.SC_Homet
                 // 300 takes two: AC 02. The low seven bits 0x2C get the continuation bit 0x80,
                 // followed by 0x02.
                 var val = obj.GainCoinCnt;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);

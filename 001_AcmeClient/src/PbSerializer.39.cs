@@ -74,15 +74,15 @@ namespace Acme.Client {
       int num = default(int);
       // ErrCode is written even when it is 0, so the field is always present on the wire.
       num = instance.ErrCode;
-      pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, __writer);
+      pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, __writer);
       // WriteInt32 uses a plain varint, not zigzag. A value of 300 takes two bytes (AC 02), but
       // any negative value such as -1 takes ten bytes because it is sign-extended to 64 bits.
       pb::ProtoWriter.WriteInt32(num, __writer);
       num = instance.MapId;
-      pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Varint, __writer);
+      pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, __writer);
       pb::ProtoWriter.WriteInt32(num, __writer);
       num = instance.MaxTurn;
-      pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Varint, __writer);
+      pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Variant, __writer);
       pb::ProtoWriter.WriteInt32(num, __writer);
       // Unknown fields captured on read are re-emitted after the known ones, in the order they
       // were captured.
@@ -139,10 +139,10 @@ namespace Acme.Client {
       if (instance.GetType() != typeof(global::Acme.Protoes.SC_Lobby_ClearSeat)) pb::Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Lobby_ClearSeat), instance.GetType());
       int num = default(int);
       num = instance.ErrCode;
-      pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, __writer);
+      pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, __writer);
       pb::ProtoWriter.WriteInt32(num, __writer);
       num = instance.SeatId;
-      pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Varint, __writer);
+      pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, __writer);
       pb::ProtoWriter.WriteInt32(num, __writer);
       pb::ProtoWriter.AppendExtensionData(instance, __writer);
     }
@@ -190,7 +190,7 @@ namespace Acme.Client {
       int num = default(int);
       global::Acme.Protoes.Lobby_DeskData field = null;
       num = instance.ErrCode;
-      pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, __writer);
+      pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, __writer);
       pb::ProtoWriter.WriteInt32(num, __writer);
       // A null DeskData is simply left out. On read the property then keeps whatever value it
       // already had.
@@ -204,7 +204,7 @@ namespace Acme.Client {
       }
       // Unlike EnterDesk, this SeatId is always written, so a receiver sees an explicit 0.
       num = instance.SeatId;
-      pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Varint, __writer);
+      pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Variant, __writer);
       pb::ProtoWriter.WriteInt32(num, __writer);
       pb::ProtoWriter.AppendExtensionData(instance, __writer);
     }
@@ -317,7 +317,7 @@ namespace Acme.Client {
       if (instance.GetType() != typeof(global::Acme.Protoes.SC_Lobby_DestroyDesk)) pb::Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Lobby_DestroyDesk), instance.GetType());
       ulong field = default(ulong);
       field = instance.DeskId;
-      pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Varint, __writer);
+      pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, __writer);
       // Written as an unsigned 64-bit varint, taking up to ten bytes.
       pb::ProtoWriter.WriteUInt64(field, __writer);
       int num = default(int);
@@ -325,7 +325,7 @@ namespace Acme.Client {
       // A DestroyState of 0 is omitted. On read the property then keeps its existing value, which
       // is 0 for a new object.
       if (num != default(int)) {
-        pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Varint, __writer);
+        pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Variant, __writer);
         pb::ProtoWriter.WriteInt32(num, __writer);
       }
       pb::ProtoWriter.AppendExtensionData(instance, __writer);
@@ -375,7 +375,7 @@ namespace Acme.Client {
       int num = default(int);
       global::Acme.Protoes.Lobby_DeskData field = null;
       num = instance.ErrCode;
-      pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, __writer);
+      pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, __writer);
       pb::ProtoWriter.WriteInt32(num, __writer);
       if ((field = instance.DeskData) != null) {
         pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.String, __writer);
@@ -387,7 +387,7 @@ namespace Acme.Client {
       // Seat 0 is not written. The receiver cannot tell seat 0 apart from a missing seat, so both
       // read back as 0.
       if (num != default(int)) {
-        pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Varint, __writer);
+        pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Variant, __writer);
         pb::ProtoWriter.WriteInt32(num, __writer);
       }
       pb::ProtoWriter.AppendExtensionData(instance, __writer);
@@ -451,7 +451,7 @@ namespace Acme.Client {
       int num = default(int);
       global::Acme.Protoes.Lobby_DeskData field = null;
       num = instance.ErrCode;
-      pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, __writer);
+      pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, __writer);
       pb::ProtoWriter.WriteInt32(num, __writer);
       if ((field = instance.DeskData) != null) {
         pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.String, __writer);
@@ -461,7 +461,7 @@ namespace Acme.Client {
       }
       num = instance.SeatId;
       if (num != default(int)) {
-        pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Varint, __writer);
+        pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Variant, __writer);
         pb::ProtoWriter.WriteInt32(num, __writer);
       }
       pb::ProtoWriter.AppendExtensionData(instance, __writer);
@@ -524,50 +524,50 @@ namespace Acme.Client {
       if (instance.GetType() != typeof(global::Acme.Protoes.SC_Lobby_EnterJJLobby)) pb::Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Lobby_EnterJJLobby), instance.GetType());
       int num = default(int);
       num = instance.ErrCode;
-      pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, __writer);
+      pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, __writer);
       pb::ProtoWriter.WriteInt32(num, __writer);
       Acme.Protoes.Lobby_LobbyPattern field = default(Acme.Protoes.Lobby_LobbyPattern);
       // The header for field 2 is written before the value is checked, so the enum value is
       // emitted immediately after it.
-      pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Varint, __writer);
+      pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, __writer);
       // Each known member is mapped explicitly to its integer. Adding a member to
       // Lobby_LobbyPattern requires a new case here and in the matching Read, or that value will
       // throw.
       switch (field = instance.Pattern) {
-        case Acme.Protoes.Lobby_LobbyPattern.Fugly: {
-          pb::ProtoWriter.WriteInt32(((int)(Acme.Protoes.Lobby_LobbyPattern.Fugly)), __writer);
+        case Acme.Protoes.Lobby_LobbyPattern.SoloStory: {
+          pb::ProtoWriter.WriteInt32(((int)(Acme.Protoes.Lobby_LobbyPattern.SoloStory)), __writer);
           break;
         }
-        case Acme.Protoes.Lobby_LobbyPattern.AllStra: {
-          pb::ProtoWriter.WriteInt32(((int)(Acme.Protoes.Lobby_LobbyPattern.AllStra)), __writer);
+        case Acme.Protoes.Lobby_LobbyPattern.Freedom: {
+          pb::ProtoWriter.WriteInt32(((int)(Acme.Protoes.Lobby_LobbyPattern.Freedom)), __writer);
           break;
         }
-        case Acme.Protoes.Lobby_LobbyPattern.NoHua: {
-          pb::ProtoWriter.WriteInt32(((int)(Acme.Protoes.Lobby_LobbyPattern.NoHua)), __writer);
+        case Acme.Protoes.Lobby_LobbyPattern.Group: {
+          pb::ProtoWriter.WriteInt32(((int)(Acme.Protoes.Lobby_LobbyPattern.Group)), __writer);
           break;
         }
-        case Acme.Protoes.Lobby_LobbyPattern.Magic: {
-          pb::ProtoWriter.WriteInt32(((int)(Acme.Protoes.Lobby_LobbyPattern.Magic)), __writer);
+        case Acme.Protoes.Lobby_LobbyPattern.Arena: {
+          pb::ProtoWriter.WriteInt32(((int)(Acme.Protoes.Lobby_LobbyPattern.Arena)), __writer);
           break;
         }
-        case Acme.Protoes.Lobby_LobbyPattern._3X: {
-          pb::ProtoWriter.WriteInt32(((int)(Acme.Protoes.Lobby_LobbyPattern._3X)), __writer);
+        case Acme.Protoes.Lobby_LobbyPattern.JiDou: {
+          pb::ProtoWriter.WriteInt32(((int)(Acme.Protoes.Lobby_LobbyPattern.JiDou)), __writer);
           break;
         }
-        case Acme.Protoes.Lobby_LobbyPattern._4X: {
-          pb::ProtoWriter.WriteInt32(((int)(Acme.Protoes.Lobby_LobbyPattern._4X)), __writer);
+        case Acme.Protoes.Lobby_LobbyPattern.MoWang: {
+          pb::ProtoWriter.WriteInt32(((int)(Acme.Protoes.Lobby_LobbyPattern.MoWang)), __writer);
           break;
         }
-        case Acme.Protoes.Lobby_LobbyPattern.Superposition: {
-          pb::ProtoWriter.WriteInt32(((int)(Acme.Protoes.Lobby_LobbyPattern.Superposition)), __writer);
+        case Acme.Protoes.Lobby_LobbyPattern.XiuXian: {
+          pb::ProtoWriter.WriteInt32(((int)(Acme.Protoes.Lobby_LobbyPattern.XiuXian)), __writer);
           break;
         }
-        case Acme.Protoes.Lobby_LobbyPattern.Change: {
-          pb::ProtoWriter.WriteInt32(((int)(Acme.Protoes.Lobby_LobbyPattern.Change)), __writer);
+        case Acme.Protoes.Lobby_LobbyPattern.TianJiTa: {
+          pb::ProtoWriter.WriteInt32(((int)(Acme.Protoes.Lobby_LobbyPattern.TianJiTa)), __writer);
           break;
         }
-        case Acme.Protoes.Lobby_LobbyPattern.Combo: {
-          pb::ProtoWriter.WriteInt32(((int)(Acme.Protoes.Lobby_LobbyPattern.Combo)), __writer);
+        case Acme.Protoes.Lobby_LobbyPattern.NianShou: {
+          pb::ProtoWriter.WriteInt32(((int)(Acme.Protoes.Lobby_LobbyPattern.NianShou)), __writer);
           break;
         }
         default: {
@@ -599,40 +599,40 @@ namespace Acme.Client {
             // The enum value is read into num, reusing the loop variable. This does not disturb
             // the loop, because the while condition reloads num from the next field header.
             switch (num = __reader.ReadInt32()) {
-              case (int)Acme.Protoes.Lobby_LobbyPattern.Fugly: {
-                value = Acme.Protoes.Lobby_LobbyPattern.Fugly;
+              case (int)Acme.Protoes.Lobby_LobbyPattern.SoloStory: {
+                value = Acme.Protoes.Lobby_LobbyPattern.SoloStory;
                 break;
               }
-              case (int)Acme.Protoes.Lobby_LobbyPattern.AllStra: {
-                value = global::Acme.Protoes.Lobby_LobbyPattern.AllStra;
+              case (int)Acme.Protoes.Lobby_LobbyPattern.Freedom: {
+                value = global::Acme.Protoes.Lobby_LobbyPattern.Freedom;
                 break;
               }
-              case (int)Acme.Protoes.Lobby_LobbyPattern.NoHua: {
-                value = global::Acme.Protoes.Lobby_LobbyPattern.NoHua;
+              case (int)Acme.Protoes.Lobby_LobbyPattern.Group: {
+                value = global::Acme.Protoes.Lobby_LobbyPattern.Group;
                 break;
               }
-              case (int)Acme.Protoes.Lobby_LobbyPattern.Magic: {
-                value = global::Acme.Protoes.Lobby_LobbyPattern.Magic;
+              case (int)Acme.Protoes.Lobby_LobbyPattern.Arena: {
+                value = global::Acme.Protoes.Lobby_LobbyPattern.Arena;
                 break;
               }
-              case (int)Acme.Protoes.Lobby_LobbyPattern._3X: {
-                value = global::Acme.Protoes.Lobby_LobbyPattern._3X;
+              case (int)Acme.Protoes.Lobby_LobbyPattern.JiDou: {
+                value = global::Acme.Protoes.Lobby_LobbyPattern.JiDou;
                 break;
               }
-              case (int)Acme.Protoes.Lobby_LobbyPattern._4X: {
-                value = global::Acme.Protoes.Lobby_LobbyPattern._4X;
+              case (int)Acme.Protoes.Lobby_LobbyPattern.MoWang: {
+                value = global::Acme.Protoes.Lobby_LobbyPattern.MoWang;
                 break;
               }
-              case (int)Acme.Protoes.Lobby_LobbyPattern.Superposition: {
-                value = global::Acme.Protoes.Lobby_LobbyPattern.Superposition;
+              case (int)Acme.Protoes.Lobby_LobbyPattern.XiuXian: {
+                value = global::Acme.Protoes.Lobby_LobbyPattern.XiuXian;
                 break;
               }
-              case (int)Acme.Protoes.Lobby_LobbyPattern.Change: {
-                value = global::Acme.Protoes.Lobby_LobbyPattern.Change;
+              case (int)Acme.Protoes.Lobby_LobbyPattern.TianJiTa: {
+                value = global::Acme.Protoes.Lobby_LobbyPattern.TianJiTa;
                 break;
               }
-              case (int)Acme.Protoes.Lobby_LobbyPattern.Combo: {
-                value = global::Acme.Protoes.Lobby_LobbyPattern.Combo;
+              case (int)Acme.Protoes.Lobby_LobbyPattern.NianShou: {
+                value = global::Acme.Protoes.Lobby_LobbyPattern.NianShou;
                 break;
               }
               default: {
@@ -674,16 +674,16 @@ namespace Acme.Client {
       if (instance.GetType() != typeof(global::Acme.Protoes.SC_Lobby_ExitDesk)) pb::Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Lobby_ExitDesk), instance.GetType());
       int num = default(int);
       num = instance.ErrCode;
-      pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Varint, __writer);
+      pb::ProtoWriter.WriteFieldHeader(1, pb::WireType.Variant, __writer);
       pb::ProtoWriter.WriteInt32(num, __writer);
       num = instance.SeatId;
       if (num != default(int)) {
-        pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Varint, __writer);
+        pb::ProtoWriter.WriteFieldHeader(2, pb::WireType.Variant, __writer);
         pb::ProtoWriter.WriteInt32(num, __writer);
       }
       num = instance.ReasonId;
       if (num != default(int)) {
-        pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Varint, __writer);
+        pb::ProtoWriter.WriteFieldHeader(3, pb::WireType.Variant, __writer);
         pb::ProtoWriter.WriteInt32(num, __writer);
       }
       pb::ProtoWriter.AppendExtensionData(instance, __writer);

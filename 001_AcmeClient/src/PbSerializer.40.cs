@@ -83,7 +83,7 @@ namespace Acme.Client
 			int errCode = instance.ErrCode;
 			// ErrCode is written even when it is 0. Field 1 as varint gives the tag byte (1 << 3)
 			// | 0 = 8. A negative value such as -1 is sign-extended and takes 10 bytes.
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(errCode, writer);
 			// Kept unknown fields go last, after all known fields, so a read-then-write round trip
 			// preserves them.
@@ -137,18 +137,18 @@ namespace Acme.Client
 				TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.SC_Lobby_FightGG), instance.GetType());
 			}
 			int seatId = instance.SeatId;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(seatId, writer);
 			int groupId = instance.GroupId;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(groupId, writer);
 			int winGroupId = instance.WinGroupId;
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(winGroupId, writer);
 			Acme.Protoes.Lobby_LobbyPattern pattern = instance.Pattern;
 			// The header is written before the value is checked, so an invalid Pattern throws with
 			// the field half-written. The output must then be discarded.
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			// Enum members map to wire numbers 1–9. Changing a number here without the same change
 			// in the reader and the peer breaks decoding.
 			switch (pattern)
@@ -158,36 +158,36 @@ namespace Acme.Client
 			default:
 				ProtoWriter.ThrowEnumException(writer, pattern);
 				break;
-			case Acme.Protoes.Lobby_LobbyPattern.LobbyPattern_Pareto:
+			case Acme.Protoes.Lobby_LobbyPattern.SoloStory:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
-			case Acme.Protoes.Lobby_LobbyPattern.LobbyPattern_KingSong:
+			case Acme.Protoes.Lobby_LobbyPattern.Freedom:
 				ProtoWriter.WriteInt32(2, writer);
 				break;
-			case Acme.Protoes.Lobby_LobbyPattern.LobbyPattern_KingFriend:
+			case Acme.Protoes.Lobby_LobbyPattern.Group:
 				ProtoWriter.WriteInt32(3, writer);
 				break;
-			case Acme.Protoes.Lobby_LobbyPattern.LobbyPattern_KingClass:
+			case Acme.Protoes.Lobby_LobbyPattern.Arena:
 				ProtoWriter.WriteInt32(4, writer);
 				break;
-			case Acme.Protoes.Lobby_LobbyPattern.LobbyPattern_KingInvite:
+			case Acme.Protoes.Lobby_LobbyPattern.JiDou:
 				ProtoWriter.WriteInt32(5, writer);
 				break;
-			case Acme.Protoes.Lobby_LobbyPattern.LobbyPattern_GGThreeLuck:
+			case Acme.Protoes.Lobby_LobbyPattern.MoWang:
 				ProtoWriter.WriteInt32(6, writer);
 				break;
-			case Acme.Protoes.Lobby_LobbyPattern.LobbyPattern_GGThreeFive:
+			case Acme.Protoes.Lobby_LobbyPattern.XiuXian:
 				ProtoWriter.WriteInt32(7, writer);
 				break;
-			case Acme.Protoes.Lobby_LobbyPattern.LobbyPattern_GGFiveLuck:
+			case Acme.Protoes.Lobby_LobbyPattern.TianJiTa:
 				ProtoWriter.WriteInt32(8, writer);
 				break;
-			case Acme.Protoes.Lobby_LobbyPattern.LobbyPattern_GGFiveTen:
+			case Acme.Protoes.Lobby_LobbyPattern.NianShou:
 				ProtoWriter.WriteInt32(9, writer);
 				break;
 			}
 			int ggTurnCnt = instance.GGTurnCnt;
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(ggTurnCnt, writer);
 			{
 				List<Acme.Protoes.Lobby_FightChaResult> chaResultList = instance.ChaResultList;
@@ -222,7 +222,7 @@ namespace Acme.Client
 			if (instance.StarNum != default(int))
 			{
 				int starNum = instance.StarNum;
-				ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(starNum, writer);
 			}
 			{
@@ -233,7 +233,7 @@ namespace Acme.Client
 					{
 						// Ids are written unpacked, one header per id (tag 72). The reader also
 						// accepts the packed form.
-						ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+						ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 						ProtoWriter.WriteInt32(chaId, writer);
 					}
 				}
@@ -298,15 +298,15 @@ namespace Acme.Client
 					default:
 						reader.ThrowEnumException(typeof(Acme.Protoes.Lobby_LobbyPattern), (int)pattern);
 						break;
-					case Acme.Protoes.Lobby_LobbyPattern.LobbyPattern_Pareto:
-					case Acme.Protoes.Lobby_LobbyPattern.LobbyPattern_KingSong:
-					case Acme.Protoes.Lobby_LobbyPattern.LobbyPattern_KingFriend:
-					case Acme.Protoes.Lobby_LobbyPattern.LobbyPattern_KingClass:
-					case Acme.Protoes.Lobby_LobbyPattern.LobbyPattern_KingInvite:
-					case Acme.Protoes.Lobby_LobbyPattern.LobbyPattern_GGThreeLuck:
-					case Acme.Protoes.Lobby_LobbyPattern.LobbyPattern_GGThreeFive:
-					case Acme.Protoes.Lobby_LobbyPattern.LobbyPattern_GGFiveLuck:
-					case Acme.Protoes.Lobby_LobbyPattern.LobbyPattern_GGFiveTen:
+					case Acme.Protoes.Lobby_LobbyPattern.SoloStory:
+					case Acme.Protoes.Lobby_LobbyPattern.Freedom:
+					case Acme.Protoes.Lobby_LobbyPattern.Group:
+					case Acme.Protoes.Lobby_LobbyPattern.Arena:
+					case Acme.Protoes.Lobby_LobbyPattern.JiDou:
+					case Acme.Protoes.Lobby_LobbyPattern.MoWang:
+					case Acme.Protoes.Lobby_LobbyPattern.XiuXian:
+					case Acme.Protoes.Lobby_LobbyPattern.TianJiTa:
+					case Acme.Protoes.Lobby_LobbyPattern.NianShou:
 						break;
 					}
 					instance.Pattern = pattern;
@@ -410,7 +410,7 @@ namespace Acme.Client
 						SubItemToken packedToken = ProtoReader.StartSubItem(reader);
 						// Reads varints until the packed block's length is used up. A zero-length
 						// block adds nothing.
-						while (ProtoReader.HasSubValue(WireType.Varint, reader))
+						while (ProtoReader.HasSubValue(WireType.Variant, reader))
 						{
 							unlockedChaList.Add(reader.ReadInt32());
 						}
@@ -461,7 +461,7 @@ namespace Acme.Client
 				TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.SC_Lobby_ForbidCha), instance.GetType());
 			}
 			int errCode = instance.ErrCode;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(errCode, writer);
 			ProtoWriter.AppendExtensionData(instance, writer);
 		}
@@ -509,12 +509,12 @@ namespace Acme.Client
 				TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.SC_Lobby_ForceExitFight), instance.GetType());
 			}
 			int errCode = instance.ErrCode;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(errCode, writer);
 			// The bool is always written as a varint 0 or 1, so false is explicit on the wire
 			// rather than implied by absence.
 			bool isSurrender = instance.IsSurrender;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(isSurrender, writer);
 			ProtoWriter.AppendExtensionData(instance, writer);
 		}
@@ -645,7 +645,7 @@ namespace Acme.Client
 				TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.SC_Lobby_GetDeskData), instance.GetType());
 			}
 			int errCode = instance.ErrCode;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(errCode, writer);
 			{
 				Acme.Protoes.Lobby_DeskData deskData = instance.DeskData;
@@ -729,13 +729,13 @@ namespace Acme.Client
 				TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.SC_Lobby_GetDeskForbidChas), instance.GetType());
 			}
 			int errCode = instance.ErrCode;
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(errCode, writer);
 			// DeskId is unsigned 64-bit and written as an unsigned varint, so values above
 			// long.MaxValue keep their bits. The reader must use ReadUInt64, not ReadInt64, to get
 			// the same number back.
 			ulong deskId = instance.DeskId;
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteUInt64(deskId, writer);
 			{
 				List<int> forbidChaIdList = instance.ForbidChaIdList;
@@ -746,7 +746,7 @@ namespace Acme.Client
 						// Banned character ids are written unpacked, one varint header per id (tag
 						// (3 << 3) | 0 = 24). Duplicates are written as given; nothing here
 						// removes them.
-						ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+						ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 						ProtoWriter.WriteInt32(chaId, writer);
 					}
 				}

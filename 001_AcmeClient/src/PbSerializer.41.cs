@@ -338,10 +338,10 @@ namespace Acme.Client
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(errCode, writer);
             global::Acme.Protoes.PlayerStatus seaterStatus = instance.SeaterStatus;
-            // IDLE is treated as the default and left off the wire, so a reader that sees no field
-            // 2 keeps its own default. The IDLE case inside the switch is therefore never reached
+            // Offline is treated as the default and left off the wire, so a reader that sees no field
+            // 2 keeps its own default. The Offline case inside the switch is therefore never reached
             // from here.
-            if (seaterStatus != global::Acme.Protoes.PlayerStatus.IDLE)
+            if (seaterStatus != global::Acme.Protoes.PlayerStatus.Offline)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
                 // Enum members are mapped to explicit wire numbers rather than cast, so the wire
@@ -349,28 +349,28 @@ namespace Acme.Client
                 // changes. Both this switch and the one in Read must be updated together.
                 switch (seaterStatus)
                 {
-                    case global::Acme.Protoes.PlayerStatus.IDLE:
+                    case global::Acme.Protoes.PlayerStatus.Offline:
                         ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                         break;
-                    case global::Acme.Protoes.PlayerStatus.HAND_UP:
+                    case global::Acme.Protoes.PlayerStatus.OutLobby:
                         ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                         break;
-                    case global::Acme.Protoes.PlayerStatus.DOWN_OR_OVERDUE:
+                    case global::Acme.Protoes.PlayerStatus.InPGroup:
                         ProtoBuf.ProtoWriter.WriteInt32(14, writer);
                         break;
-                    case global::Acme.Protoes.PlayerStatus.SELF_START_OR_READY:
+                    case global::Acme.Protoes.PlayerStatus.InJJLobby:
                         ProtoBuf.ProtoWriter.WriteInt32(15, writer);
                         break;
-                    case global::Acme.Protoes.PlayerStatus.WAIT_CONFIRM:
+                    case global::Acme.Protoes.PlayerStatus.Seated:
                         ProtoBuf.ProtoWriter.WriteInt32(21, writer);
                         break;
-                    case global::Acme.Protoes.PlayerStatus.READY_SENCONDS:
+                    case global::Acme.Protoes.PlayerStatus.Handup:
                         ProtoBuf.ProtoWriter.WriteInt32(22, writer);
                         break;
-                    case global::Acme.Protoes.PlayerStatus.TOO_RICH_FOR_THIS_DESK:
+                    case global::Acme.Protoes.PlayerStatus.Watch:
                         ProtoBuf.ProtoWriter.WriteInt32(23, writer);
                         break;
-                    case global::Acme.Protoes.PlayerStatus.PLAYING:
+                    case global::Acme.Protoes.PlayerStatus.Fighting:
                         ProtoBuf.ProtoWriter.WriteInt32(30, writer);
                         break;
                     default:
@@ -411,33 +411,33 @@ namespace Acme.Client
                             ProtoBuf.ProtoReader.NoteObject((object)instance, reader);
                         }
                         // Wire numbers are mapped back explicitly; for example, 22 reads as
-                        // READY_SENCONDS. Any number not in the list throws instead of producing
+                        // Handup. Any number not in the list throws instead of producing
                         // an undefined enum value.
                         switch (statusValue = reader.ReadInt32())
                         {
                             case 0:
-                                playerStatus = global::Acme.Protoes.PlayerStatus.IDLE;
+                                playerStatus = global::Acme.Protoes.PlayerStatus.Offline;
                                 break;
                             case 10:
-                                playerStatus = global::Acme.Protoes.PlayerStatus.HAND_UP;
+                                playerStatus = global::Acme.Protoes.PlayerStatus.OutLobby;
                                 break;
                             case 14:
-                                playerStatus = global::Acme.Protoes.PlayerStatus.DOWN_OR_OVERDUE;
+                                playerStatus = global::Acme.Protoes.PlayerStatus.InPGroup;
                                 break;
                             case 15:
-                                playerStatus = global::Acme.Protoes.PlayerStatus.SELF_START_OR_READY;
+                                playerStatus = global::Acme.Protoes.PlayerStatus.InJJLobby;
                                 break;
                             case 21:
-                                playerStatus = global::Acme.Protoes.PlayerStatus.WAIT_CONFIRM;
+                                playerStatus = global::Acme.Protoes.PlayerStatus.Seated;
                                 break;
                             case 22:
-                                playerStatus = global::Acme.Protoes.PlayerStatus.READY_SENCONDS;
+                                playerStatus = global::Acme.Protoes.PlayerStatus.Handup;
                                 break;
                             case 23:
-                                playerStatus = global::Acme.Protoes.PlayerStatus.TOO_RICH_FOR_THIS_DESK;
+                                playerStatus = global::Acme.Protoes.PlayerStatus.Watch;
                                 break;
                             case 30:
-                                playerStatus = global::Acme.Protoes.PlayerStatus.PLAYING;
+                                playerStatus = global::Acme.Protoes.PlayerStatus.Fighting;
                                 break;
                             default:
                                 reader.ThrowEnumException(typeof(global::Acme.Protoes.PlayerStatus), statusValue);

@@ -260,38 +260,38 @@ namespace Acme.Client
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteUInt64(keyvalue2, dest);
             global::Acme.Protoes.Lobby_LobbyPattern keyvalue3 = instance.Pattern;
-            // The tag byte for field 3 varint is (3 << 3) | 0 = 0x18, so Pair goes out as 18 01
-            // and RoysalFlush as 18 09.
+            // The tag byte for field 3 varint is (3 << 3) | 0 = 0x18, so SoloStory goes out as 18 01
+            // and NianShou as 18 09.
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             // Field 3 is always written, whatever the pattern. A value outside the nine named
             // cases throws rather than putting a number on the wire that Read would refuse.
             switch (keyvalue3)
             {
-            case global::Acme.Protoes.Lobby_LobbyPattern.Pair:
+            case global::Acme.Protoes.Lobby_LobbyPattern.SoloStory:
                 ProtoWriter.WriteInt32(1, dest);
                 break;
-            case global::Acme.Protoes.Lobby_LobbyPattern.TwoPairs:
+            case global::Acme.Protoes.Lobby_LobbyPattern.Freedom:
                 ProtoWriter.WriteInt32(2, dest);
                 break;
-            case global::Acme.Protoes.Lobby_LobbyPattern.Trips:
+            case global::Acme.Protoes.Lobby_LobbyPattern.Group:
                 ProtoWriter.WriteInt32(3, dest);
                 break;
-            case global::Acme.Protoes.Lobby_LobbyPattern.Straight:
+            case global::Acme.Protoes.Lobby_LobbyPattern.Arena:
                 ProtoWriter.WriteInt32(4, dest);
                 break;
-            case global::Acme.Protoes.Lobby_LobbyPattern.Flush:
+            case global::Acme.Protoes.Lobby_LobbyPattern.JiDou:
                 ProtoWriter.WriteInt32(5, dest);
                 break;
-            case global::Acme.Protoes.Lobby_LobbyPattern.FullHouse:
+            case global::Acme.Protoes.Lobby_LobbyPattern.MoWang:
                 ProtoWriter.WriteInt32(6, dest);
                 break;
-            case global::Acme.Protoes.Lobby_LobbyPattern.Quads:
+            case global::Acme.Protoes.Lobby_LobbyPattern.XiuXian:
                 ProtoWriter.WriteInt32(7, dest);
                 break;
-            case global::Acme.Protoes.Lobby_LobbyPattern.StraightFlush:
+            case global::Acme.Protoes.Lobby_LobbyPattern.TianJiTa:
                 ProtoWriter.WriteInt32(8, dest);
                 break;
-            case global::Acme.Protoes.Lobby_LobbyPattern.RoysalFlush:
+            case global::Acme.Protoes.Lobby_LobbyPattern.NianShou:
                 ProtoWriter.WriteInt32(9, dest);
                 break;
             default:
@@ -337,31 +337,31 @@ namespace Acme.Client
                         switch (patternValue)
                         {
                         case 1:
-                            instance.Pattern = global::Acme.Protoes.Lobby_LobbyPattern.Pair;
+                            instance.Pattern = global::Acme.Protoes.Lobby_LobbyPattern.SoloStory;
                             break;
                         case 2:
-                            instance.Pattern = global::Acme.Protoes.Lobby_LobbyPattern.TwoPairs;
+                            instance.Pattern = global::Acme.Protoes.Lobby_LobbyPattern.Freedom;
                             break;
                         case 3:
-                            instance.Pattern = global::Acme.Protoes.Lobby_LobbyPattern.Trips;
+                            instance.Pattern = global::Acme.Protoes.Lobby_LobbyPattern.Group;
                             break;
                         case 4:
-                            instance.Pattern = global::Acme.Protoes.Lobby_LobbyPattern.Straight;
+                            instance.Pattern = global::Acme.Protoes.Lobby_LobbyPattern.Arena;
                             break;
                         case 5:
-                            instance.Pattern = global::Acme.Protoes.Lobby_LobbyPattern.Flush;
+                            instance.Pattern = global::Acme.Protoes.Lobby_LobbyPattern.JiDou;
                             break;
                         case 6:
-                            instance.Pattern = global::Acme.Protoes.Lobby_LobbyPattern.FullHouse;
+                            instance.Pattern = global::Acme.Protoes.Lobby_LobbyPattern.MoWang;
                             break;
                         case 7:
-                            instance.Pattern = global::Acme.Protoes.Lobby_LobbyPattern.Quads;
+                            instance.Pattern = global::Acme.Protoes.Lobby_LobbyPattern.XiuXian;
                             break;
                         case 8:
-                            instance.Pattern = global::Acme.Protoes.Lobby_LobbyPattern.StraightFlush;
+                            instance.Pattern = global::Acme.Protoes.Lobby_LobbyPattern.TianJiTa;
                             break;
                         case 9:
-                            instance.Pattern = global::Acme.Protoes.Lobby_LobbyPattern.RoysalFlush;
+                            instance.Pattern = global::Acme.Protoes.Lobby_LobbyPattern.NianShou;
                             break;
                         default:
                             // An unknown pattern number throws from here, so DeskId and

@@ -92,15 +92,15 @@ namespace Acme.Client {
           long newestTimestamp = instance.NewestTimestamp;
           // Varint size grows with magnitude at 7 payload bits per byte. For example,
           // 1,700,000,000,000 needs 41 bits, so it takes 6 bytes.
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
           global::ProtoBuf.ProtoWriter.WriteInt64(newestTimestamp, dest);
           int cnt = instance.Cnt;
           // A negative int32 is sign-extended to 64 bits before varint encoding. So Cnt = -1 costs
           // 10 bytes, while Cnt = 1 costs 1.
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(cnt, dest);
           int totalCnt = instance.TotalCnt;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(totalCnt, dest);
           // A null list and an empty list both write nothing for field 5, so the reader cannot
           // tell them apart.
@@ -216,13 +216,13 @@ namespace Acme.Client {
               global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_ShortMsg_GetGlobalShortMsgList), type);
           }
           long newestTimestamp = instance.NewestTimestamp;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
           global::ProtoBuf.ProtoWriter.WriteInt64(newestTimestamp, dest);
           int cnt = instance.Cnt;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(cnt, dest);
           int totalCnt = instance.TotalCnt;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(totalCnt, dest);
           System.Collections.Generic.List<global::Acme.Protoes.ShortMsg_ShortMsgData> msgList = instance.ShortMsgDataList;
           if ((msgList != null)) {
@@ -314,10 +314,10 @@ namespace Acme.Client {
           // CurSeg and MaxSeg are always written, including zero. A message with only these fields
           // is never empty on the wire.
           int curSeg = instance.CurSeg;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(curSeg, dest);
           int maxSeg = instance.MaxSeg;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(maxSeg, dest);
           System.Collections.Generic.List<global::Acme.Protoes.ShortMsg_ShortMsgData> msgList = instance.ShortMsgDataList;
           if ((msgList != null)) {
@@ -457,7 +457,7 @@ namespace Acme.Client {
               global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_ShortMsg_SendShortMsg), type);
           }
           int errCode = instance.ErrCode;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(errCode, dest);
           string shortMsgId = instance.ShortMsgId;
           if ((shortMsgId != null)) {
@@ -465,7 +465,7 @@ namespace Acme.Client {
               global::ProtoBuf.ProtoWriter.WriteString(shortMsgId, dest);
           }
           int state = instance.State;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(state, dest);
           global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
       }
@@ -524,20 +524,20 @@ namespace Acme.Client {
               global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Store_Buy), type);
           }
           int errCode = instance.ErrCode;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(errCode, dest);
           int goodsId = instance.GoodsId;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(goodsId, dest);
           int cnt = instance.Cnt;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(cnt, dest);
           int price = instance.Price;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(price, dest);
           bool isUseCurrency = instance.IsUseCurrency;
           // Booleans go out as varints, true as 1 and false as 0, one byte each.
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
           global::ProtoBuf.ProtoWriter.WriteBoolean(isUseCurrency, dest);
           System.Collections.Generic.List<global::Acme.Protoes.EC> ecList = instance.ECList;
           if ((ecList != null)) {
@@ -642,7 +642,7 @@ namespace Acme.Client {
               global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.SC_Store_GetCommonGoodsList), type);
           }
           int errCode = instance.ErrCode;
-          global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
           global::ProtoBuf.ProtoWriter.WriteInt32(errCode, dest);
           System.Collections.Generic.List<global::Acme.Protoes.Store_GoodsData> goodsList = instance.GoodsList;
           // A null or empty GoodsList writes no field 2 at all.

@@ -410,22 +410,22 @@ namespace Acme.Client
 
         /// <summary>
         /// This is the standalone enum write: it emits its own field-1 header, then an explicit
-        /// wire number per member (Guild 1, Top 2, Global 3). These literals, not the enum's
+        /// wire number per member (Channel_Personal 1, Channel_Global 2, Channel_Conference 3). These literals, not the enum's
         /// underlying values, define the wire format. Reordering the enum leaves the bytes
         /// unchanged; changing a literal here does not.
         /// </summary>
         private static void Write(Acme.Protoes.ShortMsg_Channel a, ProtoBuf.ProtoWriter b)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
-            if (a == global::Acme.Protoes.ShortMsg_Channel.Guild)
+            if (a == global::Acme.Protoes.ShortMsg_Channel.Channel_Personal)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(1, b);
             }
-            else if (a == global::Acme.Protoes.ShortMsg_Channel.Top)
+            else if (a == global::Acme.Protoes.ShortMsg_Channel.Channel_Global)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(2, b);
             }
-            else if (a == global::Acme.Protoes.ShortMsg_Channel.Global)
+            else if (a == global::Acme.Protoes.ShortMsg_Channel.Channel_Conference)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(3, b);
             }
@@ -447,15 +447,15 @@ namespace Acme.Client
             int num = b.ReadInt32();
             if (num == 1)
             {
-                shortMsgChannel = global::Acme.Protoes.ShortMsg_Channel.Guild;
+                shortMsgChannel = global::Acme.Protoes.ShortMsg_Channel.Channel_Personal;
             }
             else if (num == 2)
             {
-                shortMsgChannel = global::Acme.Protoes.ShortMsg_Channel.Top;
+                shortMsgChannel = global::Acme.Protoes.ShortMsg_Channel.Channel_Global;
             }
             else if (num == 3)
             {
-                shortMsgChannel = global::Acme.Protoes.ShortMsg_Channel.Global;
+                shortMsgChannel = global::Acme.Protoes.ShortMsg_Channel.Channel_Conference;
             }
             else
             {
@@ -533,15 +533,15 @@ namespace Acme.Client
             // ShortMsg_Channel Write above, so the two must change together.
             Acme.Protoes.ShortMsg_Channel channel = a.Channel;
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-            if (channel == global::Acme.Protoes.ShortMsg_Channel.Guild)
+            if (channel == global::Acme.Protoes.ShortMsg_Channel.Channel_Personal)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(1, b);
             }
-            else if (channel == global::Acme.Protoes.ShortMsg_Channel.Top)
+            else if (channel == global::Acme.Protoes.ShortMsg_Channel.Channel_Global)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(2, b);
             }
-            else if (channel == global::Acme.Protoes.ShortMsg_Channel.Global)
+            else if (channel == global::Acme.Protoes.ShortMsg_Channel.Channel_Conference)
             {
                 ProtoBuf.ProtoWriter.WriteInt32(3, b);
             }
@@ -782,15 +782,15 @@ namespace Acme.Client
                         int num1 = b.ReadInt32();
                         if (num1 == 1)
                         {
-                            shortMsgChannel = global::Acme.Protoes.ShortMsg_Channel.Guild;
+                            shortMsgChannel = global::Acme.Protoes.ShortMsg_Channel.Channel_Personal;
                         }
                         else if (num1 == 2)
                         {
-                            shortMsgChannel = global::Acme.Protoes.ShortMsg_Channel.Top;
+                            shortMsgChannel = global::Acme.Protoes.ShortMsg_Channel.Channel_Global;
                         }
                         else if (num1 == 3)
                         {
-                            shortMsgChannel = global::Acme.Protoes.ShortMsg_Channel.Global;
+                            shortMsgChannel = global::Acme.Protoes.ShortMsg_Channel.Channel_Conference;
                         }
                         else
                         {

@@ -13,10 +13,10 @@ namespace Acme.Client
 		/// fieldNumber here is a type index running from 0 through 637 with no gaps. It only picks
 		/// a case: this method writes no tag, length or index of its own, so the index never
 		/// reaches dest through here. Nothing is caught, so exceptions from a cast or from a Write
-		/// go straight to the caller. The class is sealed, so protected internal comes down to
-		/// access from within the assembly.
+		/// go straight to the caller. It overrides TypeModel's abstract Serialize, which the base
+		/// TypeModel calls for every registered type.
 		/// </summary>
-		protected internal void Serialize(int fieldNumber, object model, ProtoWriter dest)
+		protected override void Serialize(int fieldNumber, object model, ProtoWriter dest)
 		{
 			// Each label is tied to exactly one type. The labels follow the case-insensitive order
 			// of the full type names, and a nested type comes right after its outer type.
@@ -33,13 +33,13 @@ namespace Acme.Client
 			// cast is an unbox instead, and a null model throws NullReferenceException.
 			case 0:
 				// Acme.Protoes.Activity_QeustElemData
-				this.Write((Acme.Protoes.Activity_QeustElemData) model, dest);
+				Write((Acme.Protoes.Activity_QeustElemData) model, dest);
 				// C# does not allow one case to fall into the next, so each break keeps a case to
 				// exactly one Write call and one message.
 				break;
 			case 1:
 				// Acme.Protoes.Activity_TanSuoData
-				this.Write((Acme.Protoes.Activity_TanSuoData) model, dest);
+				Write((Acme.Protoes.Activity_TanSuoData) model, dest);
 				break;
 			// AILevel at 2 follows the two Activity_ entries because, ignoring case, "ac" sorts
 			// before "ai". In an ordinal comparison 'I' (0x49) comes before 'c' (0x63) and AILevel
@@ -47,15 +47,15 @@ namespace Acme.Client
 			// order.
 			case 2:
 				// Acme.Protoes.AILevel
-				this.Write((Acme.Protoes.AILevel) model, dest);
+				Write((Acme.Protoes.AILevel) model, dest);
 				break;
 			case 3:
 				// Acme.Protoes.Carbon_CarbonData
-				this.Write((Acme.Protoes.Carbon_CarbonData) model, dest);
+				Write((Acme.Protoes.Carbon_CarbonData) model, dest);
 				break;
 			case 4:
 				// Acme.Protoes.Carbon_CarbonStatus
-				this.Write((Acme.Protoes.Carbon_CarbonStatus) model, dest);
+				Write((Acme.Protoes.Carbon_CarbonStatus) model, dest);
 				break;
 			// Cases 5 through 46 are the 42 CF_Fight_ types. The FC_Fight_ types with the same
 			// suffix sit in 260 through 346, and the gap between partners is not constant.
@@ -64,297 +64,297 @@ namespace Acme.Client
 			// be worked out from the other's.
 			case 5:
 				// Acme.Protoes.CF_Fight_AddWaitTime
-				this.Write((Acme.Protoes.CF_Fight_AddWaitTime) model, dest);
+				Write((Acme.Protoes.CF_Fight_AddWaitTime) model, dest);
 				break;
 			case 6:
 				// Acme.Protoes.CF_Fight_AnsForAssignRoll2Op
-				this.Write((Acme.Protoes.CF_Fight_AnsForAssignRoll2Op) model, dest);
+				Write((Acme.Protoes.CF_Fight_AnsForAssignRoll2Op) model, dest);
 				break;
 			case 7:
 				// Acme.Protoes.CF_Fight_AnsForAssignRollOp
-				this.Write((Acme.Protoes.CF_Fight_AnsForAssignRollOp) model, dest);
+				Write((Acme.Protoes.CF_Fight_AnsForAssignRollOp) model, dest);
 				break;
 			case 8:
 				// Acme.Protoes.CF_Fight_AnsForBarContinue
-				this.Write((Acme.Protoes.CF_Fight_AnsForBarContinue) model, dest);
+				Write((Acme.Protoes.CF_Fight_AnsForBarContinue) model, dest);
 				break;
 			case 9:
 				// Acme.Protoes.CF_Fight_AnsForBuyLuZhangOp
-				this.Write((Acme.Protoes.CF_Fight_AnsForBuyLuZhangOp) model, dest);
+				Write((Acme.Protoes.CF_Fight_AnsForBuyLuZhangOp) model, dest);
 				break;
 			case 10:
 				// Acme.Protoes.CF_Fight_AnsForChenMoShiJinOp
-				this.Write((Acme.Protoes.CF_Fight_AnsForChenMoShiJinOp) model, dest);
+				Write((Acme.Protoes.CF_Fight_AnsForChenMoShiJinOp) model, dest);
 				break;
 			case 11:
 				// Acme.Protoes.CF_Fight_AnsForDestroyCraftOp
-				this.Write((Acme.Protoes.CF_Fight_AnsForDestroyCraftOp) model, dest);
+				Write((Acme.Protoes.CF_Fight_AnsForDestroyCraftOp) model, dest);
 				break;
 			case 12:
 				// Acme.Protoes.CF_Fight_AnsForOp_FengShuiDaShi
-				this.Write((Acme.Protoes.CF_Fight_AnsForOp_FengShuiDaShi) model, dest);
+				Write((Acme.Protoes.CF_Fight_AnsForOp_FengShuiDaShi) model, dest);
 				break;
 			case 13:
 				// Acme.Protoes.CF_Fight_AnsForOp_MoveBuilding
-				this.Write((Acme.Protoes.CF_Fight_AnsForOp_MoveBuilding) model, dest);
+				Write((Acme.Protoes.CF_Fight_AnsForOp_MoveBuilding) model, dest);
 				break;
 			case 14:
 				// Acme.Protoes.CF_Fight_AnsForOp_PoDanNuHou
-				this.Write((Acme.Protoes.CF_Fight_AnsForOp_PoDanNuHou) model, dest);
+				Write((Acme.Protoes.CF_Fight_AnsForOp_PoDanNuHou) model, dest);
 				break;
 			case 15:
 				// Acme.Protoes.CF_Fight_AnsForOp_ShenBingTianJiang
-				this.Write((Acme.Protoes.CF_Fight_AnsForOp_ShenBingTianJiang) model, dest);
+				Write((Acme.Protoes.CF_Fight_AnsForOp_ShenBingTianJiang) model, dest);
 				break;
 			case 16:
 				// Acme.Protoes.CF_Fight_AnsForOp_WuQiDaShi
-				this.Write((Acme.Protoes.CF_Fight_AnsForOp_WuQiDaShi) model, dest);
+				Write((Acme.Protoes.CF_Fight_AnsForOp_WuQiDaShi) model, dest);
 				break;
 			case 17:
 				// Acme.Protoes.CF_Fight_AnsForOp_YiDongBuDong
-				this.Write((Acme.Protoes.CF_Fight_AnsForOp_YiDongBuDong) model, dest);
+				Write((Acme.Protoes.CF_Fight_AnsForOp_YiDongBuDong) model, dest);
 				break;
 			case 18:
 				// Acme.Protoes.CF_Fight_AnsForPK
-				this.Write((Acme.Protoes.CF_Fight_AnsForPK) model, dest);
+				Write((Acme.Protoes.CF_Fight_AnsForPK) model, dest);
 				break;
 			case 19:
 				// Acme.Protoes.CF_Fight_AnsForRerollOp
-				this.Write((Acme.Protoes.CF_Fight_AnsForRerollOp) model, dest);
+				Write((Acme.Protoes.CF_Fight_AnsForRerollOp) model, dest);
 				break;
 			case 20:
 				// Acme.Protoes.CF_Fight_AnsForSheMingYiJiOp
-				this.Write((Acme.Protoes.CF_Fight_AnsForSheMingYiJiOp) model, dest);
+				Write((Acme.Protoes.CF_Fight_AnsForSheMingYiJiOp) model, dest);
 				break;
 			case 21:
 				// Acme.Protoes.CF_Fight_AnsForTransPos
-				this.Write((Acme.Protoes.CF_Fight_AnsForTransPos) model, dest);
+				Write((Acme.Protoes.CF_Fight_AnsForTransPos) model, dest);
 				break;
 			case 22:
 				// Acme.Protoes.CF_Fight_AnsForWanLiuOp
-				this.Write((Acme.Protoes.CF_Fight_AnsForWanLiuOp) model, dest);
+				Write((Acme.Protoes.CF_Fight_AnsForWanLiuOp) model, dest);
 				break;
 			case 23:
 				// Acme.Protoes.CF_Fight_AnsForZhengFuOp
-				this.Write((Acme.Protoes.CF_Fight_AnsForZhengFuOp) model, dest);
+				Write((Acme.Protoes.CF_Fight_AnsForZhengFuOp) model, dest);
 				break;
 			case 24:
 				// Acme.Protoes.CF_Fight_BarGuess
-				this.Write((Acme.Protoes.CF_Fight_BarGuess) model, dest);
+				Write((Acme.Protoes.CF_Fight_BarGuess) model, dest);
 				break;
 			case 25:
 				// Acme.Protoes.CF_Fight_BuyBuilding
-				this.Write((Acme.Protoes.CF_Fight_BuyBuilding) model, dest);
+				Write((Acme.Protoes.CF_Fight_BuyBuilding) model, dest);
 				break;
 			case 26:
 				// Acme.Protoes.CF_Fight_BuyBuildingArea
-				this.Write((Acme.Protoes.CF_Fight_BuyBuildingArea) model, dest);
+				Write((Acme.Protoes.CF_Fight_BuyBuildingArea) model, dest);
 				break;
 			case 27:
 				// Acme.Protoes.CF_Fight_BuyBuildings
-				this.Write((Acme.Protoes.CF_Fight_BuyBuildings) model, dest);
+				Write((Acme.Protoes.CF_Fight_BuyBuildings) model, dest);
 				break;
 			case 28:
 				// Acme.Protoes.CF_Fight_BuyExtendBuilding
-				this.Write((Acme.Protoes.CF_Fight_BuyExtendBuilding) model, dest);
+				Write((Acme.Protoes.CF_Fight_BuyExtendBuilding) model, dest);
 				break;
 			case 29:
 				// Acme.Protoes.CF_Fight_ChangeDirection
-				this.Write((Acme.Protoes.CF_Fight_ChangeDirection) model, dest);
+				Write((Acme.Protoes.CF_Fight_ChangeDirection) model, dest);
 				break;
 			case 30:
 				// Acme.Protoes.CF_Fight_DestoryCraft
-				this.Write((Acme.Protoes.CF_Fight_DestoryCraft) model, dest);
+				Write((Acme.Protoes.CF_Fight_DestoryCraft) model, dest);
 				break;
 			case 31:
 				// Acme.Protoes.CF_Fight_DropActionCards
-				this.Write((Acme.Protoes.CF_Fight_DropActionCards) model, dest);
+				Write((Acme.Protoes.CF_Fight_DropActionCards) model, dest);
 				break;
 			case 32:
 				// Acme.Protoes.CF_Fight_DropFCards
-				this.Write((Acme.Protoes.CF_Fight_DropFCards) model, dest);
+				Write((Acme.Protoes.CF_Fight_DropFCards) model, dest);
 				break;
 			case 33:
 				// Acme.Protoes.CF_Fight_ForceSettleFight
-				this.Write((Acme.Protoes.CF_Fight_ForceSettleFight) model, dest);
+				Write((Acme.Protoes.CF_Fight_ForceSettleFight) model, dest);
 				break;
 			case 34:
 				// Acme.Protoes.CF_Fight_GetAreaInfo
-				this.Write((Acme.Protoes.CF_Fight_GetAreaInfo) model, dest);
+				Write((Acme.Protoes.CF_Fight_GetAreaInfo) model, dest);
 				break;
 			case 35:
 				// Acme.Protoes.CF_Fight_GetFSeatStast
-				this.Write((Acme.Protoes.CF_Fight_GetFSeatStast) model, dest);
+				Write((Acme.Protoes.CF_Fight_GetFSeatStast) model, dest);
 				break;
 			case 36:
 				// Acme.Protoes.CF_Fight_GetPKCandiCardList
-				this.Write((Acme.Protoes.CF_Fight_GetPKCandiCardList) model, dest);
+				Write((Acme.Protoes.CF_Fight_GetPKCandiCardList) model, dest);
 				break;
 			case 37:
 				// Acme.Protoes.CF_Fight_GetSeaterData
-				this.Write((Acme.Protoes.CF_Fight_GetSeaterData) model, dest);
+				Write((Acme.Protoes.CF_Fight_GetSeaterData) model, dest);
 				break;
 			// CF_Fight_GM at 38 has no FC_Fight_ partner in this list, so the CF and FC groups are
 			// not the same size: 42 against 87.
 			case 38:
 				// Acme.Protoes.CF_Fight_GM
-				this.Write((Acme.Protoes.CF_Fight_GM) model, dest);
+				Write((Acme.Protoes.CF_Fight_GM) model, dest);
 				break;
 			case 39:
 				// Acme.Protoes.CF_Fight_HandActionCard
-				this.Write((Acme.Protoes.CF_Fight_HandActionCard) model, dest);
+				Write((Acme.Protoes.CF_Fight_HandActionCard) model, dest);
 				break;
 			case 40:
 				// Acme.Protoes.CF_Fight_HandFCard
-				this.Write((Acme.Protoes.CF_Fight_HandFCard) model, dest);
+				Write((Acme.Protoes.CF_Fight_HandFCard) model, dest);
 				break;
 			case 41:
 				// Acme.Protoes.CF_Fight_Roll
-				this.Write((Acme.Protoes.CF_Fight_Roll) model, dest);
+				Write((Acme.Protoes.CF_Fight_Roll) model, dest);
 				break;
 			case 42:
 				// Acme.Protoes.CF_Fight_SealAreasAndBuildings
-				this.Write((Acme.Protoes.CF_Fight_SealAreasAndBuildings) model, dest);
+				Write((Acme.Protoes.CF_Fight_SealAreasAndBuildings) model, dest);
 				break;
 			case 43:
 				// Acme.Protoes.CF_Fight_SeaterFStatusChanged
-				this.Write((Acme.Protoes.CF_Fight_SeaterFStatusChanged) model, dest);
+				Write((Acme.Protoes.CF_Fight_SeaterFStatusChanged) model, dest);
 				break;
 			case 44:
 				// Acme.Protoes.CF_Fight_SetIsHost
-				this.Write((Acme.Protoes.CF_Fight_SetIsHost) model, dest);
+				Write((Acme.Protoes.CF_Fight_SetIsHost) model, dest);
 				break;
 			case 45:
 				// Acme.Protoes.CF_Fight_Unbuy
-				this.Write((Acme.Protoes.CF_Fight_Unbuy) model, dest);
+				Write((Acme.Protoes.CF_Fight_Unbuy) model, dest);
 				break;
 			case 46:
 				// Acme.Protoes.CF_Fight_WaitOp
-				this.Write((Acme.Protoes.CF_Fight_WaitOp) model, dest);
+				Write((Acme.Protoes.CF_Fight_WaitOp) model, dest);
 				break;
 			// Character_ChaInfo and Character_PartSmr at 47 and 48 sit between the CF_ and CMD_
 			// groups because "cf" sorts before "ch", which sorts before "cm".
 			case 47:
 				// Acme.Protoes.Character_ChaInfo
-				this.Write((Acme.Protoes.Character_ChaInfo) model, dest);
+				Write((Acme.Protoes.Character_ChaInfo) model, dest);
 				break;
 			case 48:
 				// Acme.Protoes.Character_PartSmr
-				this.Write((Acme.Protoes.Character_PartSmr) model, dest);
+				Write((Acme.Protoes.Character_PartSmr) model, dest);
 				break;
 			// Cases 49 through 76 are the 28 CMD_ types, placed between Character_ and CS_ by the
 			// name order.
 			case 49:
 				// Acme.Protoes.CMD_Activity
-				this.Write((Acme.Protoes.CMD_Activity) model, dest);
+				Write((Acme.Protoes.CMD_Activity) model, dest);
 				break;
 			case 50:
 				// Acme.Protoes.CMD_Box
-				this.Write((Acme.Protoes.CMD_Box) model, dest);
+				Write((Acme.Protoes.CMD_Box) model, dest);
 				break;
 			case 51:
 				// Acme.Protoes.CMD_Carbon
-				this.Write((Acme.Protoes.CMD_Carbon) model, dest);
+				Write((Acme.Protoes.CMD_Carbon) model, dest);
 				break;
 			case 52:
 				// Acme.Protoes.CMD_CG
-				this.Write((Acme.Protoes.CMD_CG) model, dest);
+				Write((Acme.Protoes.CMD_CG) model, dest);
 				break;
 			case 53:
 				// Acme.Protoes.CMD_Character
-				this.Write((Acme.Protoes.CMD_Character) model, dest);
+				Write((Acme.Protoes.CMD_Character) model, dest);
 				break;
 			case 54:
 				// Acme.Protoes.CMD_CNS
-				this.Write((Acme.Protoes.CMD_CNS) model, dest);
+				Write((Acme.Protoes.CMD_CNS) model, dest);
 				break;
 			case 55:
 				// Acme.Protoes.CMD_EquipCard
-				this.Write((Acme.Protoes.CMD_EquipCard) model, dest);
+				Write((Acme.Protoes.CMD_EquipCard) model, dest);
 				break;
 			case 56:
 				// Acme.Protoes.CMD_Fight
-				this.Write((Acme.Protoes.CMD_Fight) model, dest);
+				Write((Acme.Protoes.CMD_Fight) model, dest);
 				break;
 			case 57:
 				// Acme.Protoes.CMD_Friend
-				this.Write((Acme.Protoes.CMD_Friend) model, dest);
+				Write((Acme.Protoes.CMD_Friend) model, dest);
 				break;
 			case 58:
 				// Acme.Protoes.CMD_GMatch
-				this.Write((Acme.Protoes.CMD_GMatch) model, dest);
+				Write((Acme.Protoes.CMD_GMatch) model, dest);
 				break;
 			case 59:
 				// Acme.Protoes.CMD_GNianShou
-				this.Write((Acme.Protoes.CMD_GNianShou) model, dest);
+				Write((Acme.Protoes.CMD_GNianShou) model, dest);
 				break;
 			case 60:
 				// Acme.Protoes.CMD_Hometown
-				this.Write((Acme.Protoes.CMD_Hometown) model, dest);
+				Write((Acme.Protoes.CMD_Hometown) model, dest);
 				break;
 			case 61:
 				// Acme.Protoes.CMD_InvitePlayer
-				this.Write((Acme.Protoes.CMD_InvitePlayer) model, dest);
+				Write((Acme.Protoes.CMD_InvitePlayer) model, dest);
 				break;
 			case 62:
 				// Acme.Protoes.CMD_Item
-				this.Write((Acme.Protoes.CMD_Item) model, dest);
+				Write((Acme.Protoes.CMD_Item) model, dest);
 				break;
 			case 63:
 				// Acme.Protoes.CMD_JuBaoPen
-				this.Write((Acme.Protoes.CMD_JuBaoPen) model, dest);
+				Write((Acme.Protoes.CMD_JuBaoPen) model, dest);
 				break;
 			case 64:
 				// Acme.Protoes.CMD_LingHunStore
-				this.Write((Acme.Protoes.CMD_LingHunStore) model, dest);
+				Write((Acme.Protoes.CMD_LingHunStore) model, dest);
 				break;
 			case 65:
 				// Acme.Protoes.CMD_Lobby
-				this.Write((Acme.Protoes.CMD_Lobby) model, dest);
+				Write((Acme.Protoes.CMD_Lobby) model, dest);
 				break;
 			case 66:
 				// Acme.Protoes.CMD_Mail
-				this.Write((Acme.Protoes.CMD_Mail) model, dest);
+				Write((Acme.Protoes.CMD_Mail) model, dest);
 				break;
 			case 67:
 				// Acme.Protoes.CMD_Misc
-				this.Write((Acme.Protoes.CMD_Misc) model, dest);
+				Write((Acme.Protoes.CMD_Misc) model, dest);
 				break;
 			case 68:
 				// Acme.Protoes.CMD_PGroup
-				this.Write((Acme.Protoes.CMD_PGroup) model, dest);
+				Write((Acme.Protoes.CMD_PGroup) model, dest);
 				break;
 			case 69:
 				// Acme.Protoes.CMD_Player
-				this.Write((Acme.Protoes.CMD_Player) model, dest);
+				Write((Acme.Protoes.CMD_Player) model, dest);
 				break;
 			case 70:
 				// Acme.Protoes.CMD_Rank
-				this.Write((Acme.Protoes.CMD_Rank) model, dest);
+				Write((Acme.Protoes.CMD_Rank) model, dest);
 				break;
 			case 71:
 				// Acme.Protoes.CMD_RemoteStorage
-				this.Write((Acme.Protoes.CMD_RemoteStorage) model, dest);
+				Write((Acme.Protoes.CMD_RemoteStorage) model, dest);
 				break;
 			case 72:
 				// Acme.Protoes.CMD_ShortMsg
-				this.Write((Acme.Protoes.CMD_ShortMsg) model, dest);
+				Write((Acme.Protoes.CMD_ShortMsg) model, dest);
 				break;
 			case 73:
 				// Acme.Protoes.CMD_Store
-				this.Write((Acme.Protoes.CMD_Store) model, dest);
+				Write((Acme.Protoes.CMD_Store) model, dest);
 				break;
 			case 74:
 				// Acme.Protoes.CMD_TimeRef
-				this.Write((Acme.Protoes.CMD_TimeRef) model, dest);
+				Write((Acme.Protoes.CMD_TimeRef) model, dest);
 				break;
 			case 75:
 				// Acme.Protoes.CMD_User
-				this.Write((Acme.Protoes.CMD_User) model, dest);
+				Write((Acme.Protoes.CMD_User) model, dest);
 				break;
 			case 76:
 				// Acme.Protoes.CMD_Vip
-				this.Write((Acme.Protoes.CMD_Vip) model, dest);
+				Write((Acme.Protoes.CMD_Vip) model, dest);
 				break;
 			// Cases 77 through 253 are the 177 CS_ types. The SC_ types with matching suffixes sit
 			// in 421 through 625, again at a varying distance. CS_Activity_Checkin is 78 and
@@ -362,960 +362,960 @@ namespace Acme.Client
 			// SC_Vip_GetVipData is 623, a gap of 372.
 			case 77:
 				// Acme.Protoes.CS_Activity_ActivityData_TianJiTa
-				this.Write((Acme.Protoes.CS_Activity_ActivityData_TianJiTa) model, dest);
+				Write((Acme.Protoes.CS_Activity_ActivityData_TianJiTa) model, dest);
 				break;
 			case 78:
 				// Acme.Protoes.CS_Activity_Checkin
-				this.Write((Acme.Protoes.CS_Activity_Checkin) model, dest);
+				Write((Acme.Protoes.CS_Activity_Checkin) model, dest);
 				break;
 			case 79:
 				// Acme.Protoes.CS_Activity_Checkin_NianShou
-				this.Write((Acme.Protoes.CS_Activity_Checkin_NianShou) model, dest);
+				Write((Acme.Protoes.CS_Activity_Checkin_NianShou) model, dest);
 				break;
 			case 80:
 				// Acme.Protoes.CS_Activity_FinishClientActivity
-				this.Write((Acme.Protoes.CS_Activity_FinishClientActivity) model, dest);
+				Write((Acme.Protoes.CS_Activity_FinishClientActivity) model, dest);
 				break;
 			case 81:
 				// Acme.Protoes.CS_Activity_FinishQuest
-				this.Write((Acme.Protoes.CS_Activity_FinishQuest) model, dest);
+				Write((Acme.Protoes.CS_Activity_FinishQuest) model, dest);
 				break;
 			case 82:
 				// Acme.Protoes.CS_Activity_GetFeeChaIdList
-				this.Write((Acme.Protoes.CS_Activity_GetFeeChaIdList) model, dest);
+				Write((Acme.Protoes.CS_Activity_GetFeeChaIdList) model, dest);
 				break;
 			case 83:
 				// Acme.Protoes.CS_Activity_GetHistoryOfWheelOfFortune
-				this.Write((Acme.Protoes.CS_Activity_GetHistoryOfWheelOfFortune) model, dest);
+				Write((Acme.Protoes.CS_Activity_GetHistoryOfWheelOfFortune) model, dest);
 				break;
 			case 84:
 				// Acme.Protoes.CS_Activity_GetPrizedAchievList
-				this.Write((Acme.Protoes.CS_Activity_GetPrizedAchievList) model, dest);
+				Write((Acme.Protoes.CS_Activity_GetPrizedAchievList) model, dest);
 				break;
 			case 85:
 				// Acme.Protoes.CS_Activity_GetQuests
-				this.Write((Acme.Protoes.CS_Activity_GetQuests) model, dest);
+				Write((Acme.Protoes.CS_Activity_GetQuests) model, dest);
 				break;
 			case 86:
 				// Acme.Protoes.CS_Activity_GetTanSuoDataList
-				this.Write((Acme.Protoes.CS_Activity_GetTanSuoDataList) model, dest);
+				Write((Acme.Protoes.CS_Activity_GetTanSuoDataList) model, dest);
 				break;
 			case 87:
 				// Acme.Protoes.CS_Activity_PrizeAchiev
-				this.Write((Acme.Protoes.CS_Activity_PrizeAchiev) model, dest);
+				Write((Acme.Protoes.CS_Activity_PrizeAchiev) model, dest);
 				break;
 			case 88:
 				// Acme.Protoes.CS_Activity_RefreshQuest
-				this.Write((Acme.Protoes.CS_Activity_RefreshQuest) model, dest);
+				Write((Acme.Protoes.CS_Activity_RefreshQuest) model, dest);
 				break;
 			case 89:
 				// Acme.Protoes.CS_Activity_TanSuo
-				this.Write((Acme.Protoes.CS_Activity_TanSuo) model, dest);
+				Write((Acme.Protoes.CS_Activity_TanSuo) model, dest);
 				break;
 			case 90:
 				// Acme.Protoes.CS_Activity_UseCDKey
-				this.Write((Acme.Protoes.CS_Activity_UseCDKey) model, dest);
+				Write((Acme.Protoes.CS_Activity_UseCDKey) model, dest);
 				break;
 			case 91:
 				// Acme.Protoes.CS_Activity_WheelOfFortune
-				this.Write((Acme.Protoes.CS_Activity_WheelOfFortune) model, dest);
+				Write((Acme.Protoes.CS_Activity_WheelOfFortune) model, dest);
 				break;
 			case 92:
 				// Acme.Protoes.CS_Box_OpenBox
-				this.Write((Acme.Protoes.CS_Box_OpenBox) model, dest);
+				Write((Acme.Protoes.CS_Box_OpenBox) model, dest);
 				break;
 			case 93:
 				// Acme.Protoes.CS_Carbon_Challenge
-				this.Write((Acme.Protoes.CS_Carbon_Challenge) model, dest);
+				Write((Acme.Protoes.CS_Carbon_Challenge) model, dest);
 				break;
 			case 94:
 				// Acme.Protoes.CS_Carbon_ChallengeMoWang
-				this.Write((Acme.Protoes.CS_Carbon_ChallengeMoWang) model, dest);
+				Write((Acme.Protoes.CS_Carbon_ChallengeMoWang) model, dest);
 				break;
 			case 95:
 				// Acme.Protoes.CS_Carbon_ChallengeNianShou
-				this.Write((Acme.Protoes.CS_Carbon_ChallengeNianShou) model, dest);
+				Write((Acme.Protoes.CS_Carbon_ChallengeNianShou) model, dest);
 				break;
 			case 96:
 				// Acme.Protoes.CS_Carbon_ChallengeTianJiTa
-				this.Write((Acme.Protoes.CS_Carbon_ChallengeTianJiTa) model, dest);
+				Write((Acme.Protoes.CS_Carbon_ChallengeTianJiTa) model, dest);
 				break;
 			case 97:
 				// Acme.Protoes.CS_Carbon_GetCarbon
-				this.Write((Acme.Protoes.CS_Carbon_GetCarbon) model, dest);
+				Write((Acme.Protoes.CS_Carbon_GetCarbon) model, dest);
 				break;
 			case 98:
 				// Acme.Protoes.CS_Carbon_GetCarbonList
-				this.Write((Acme.Protoes.CS_Carbon_GetCarbonList) model, dest);
+				Write((Acme.Protoes.CS_Carbon_GetCarbonList) model, dest);
 				break;
 			case 99:
 				// Acme.Protoes.CS_Carbon_PickupAwardsOfTianJiTa
-				this.Write((Acme.Protoes.CS_Carbon_PickupAwardsOfTianJiTa) model, dest);
+				Write((Acme.Protoes.CS_Carbon_PickupAwardsOfTianJiTa) model, dest);
 				break;
 			case 100:
 				// Acme.Protoes.CS_Carbon_SaoDangMoWang
-				this.Write((Acme.Protoes.CS_Carbon_SaoDangMoWang) model, dest);
+				Write((Acme.Protoes.CS_Carbon_SaoDangMoWang) model, dest);
 				break;
 			case 101:
 				// Acme.Protoes.CS_Character_Comp
-				this.Write((Acme.Protoes.CS_Character_Comp) model, dest);
+				Write((Acme.Protoes.CS_Character_Comp) model, dest);
 				break;
 			case 102:
 				// Acme.Protoes.CS_Character_CopyPartSmrs
-				this.Write((Acme.Protoes.CS_Character_CopyPartSmrs) model, dest);
+				Write((Acme.Protoes.CS_Character_CopyPartSmrs) model, dest);
 				break;
 			case 103:
 				// Acme.Protoes.CS_Character_GetCha
-				this.Write((Acme.Protoes.CS_Character_GetCha) model, dest);
+				Write((Acme.Protoes.CS_Character_GetCha) model, dest);
 				break;
 			case 104:
 				// Acme.Protoes.CS_Character_GetUnlockedChas
-				this.Write((Acme.Protoes.CS_Character_GetUnlockedChas) model, dest);
+				Write((Acme.Protoes.CS_Character_GetUnlockedChas) model, dest);
 				break;
 			case 105:
 				// Acme.Protoes.CS_Character_SetSmrHideState
-				this.Write((Acme.Protoes.CS_Character_SetSmrHideState) model, dest);
+				Write((Acme.Protoes.CS_Character_SetSmrHideState) model, dest);
 				break;
 			case 106:
 				// Acme.Protoes.CS_Character_UnwearPartSmr
-				this.Write((Acme.Protoes.CS_Character_UnwearPartSmr) model, dest);
+				Write((Acme.Protoes.CS_Character_UnwearPartSmr) model, dest);
 				break;
 			case 107:
 				// Acme.Protoes.CS_Character_Upgrade
-				this.Write((Acme.Protoes.CS_Character_Upgrade) model, dest);
+				Write((Acme.Protoes.CS_Character_Upgrade) model, dest);
 				break;
 			case 108:
 				// Acme.Protoes.CS_Character_WearPartSmr
-				this.Write((Acme.Protoes.CS_Character_WearPartSmr) model, dest);
+				Write((Acme.Protoes.CS_Character_WearPartSmr) model, dest);
 				break;
 			case 109:
 				// Acme.Protoes.CS_EquipCard_GetDefaultKey
-				this.Write((Acme.Protoes.CS_EquipCard_GetDefaultKey) model, dest);
+				Write((Acme.Protoes.CS_EquipCard_GetDefaultKey) model, dest);
 				break;
 			case 110:
 				// Acme.Protoes.CS_EquipCard_GetEquipCardPool
-				this.Write((Acme.Protoes.CS_EquipCard_GetEquipCardPool) model, dest);
+				Write((Acme.Protoes.CS_EquipCard_GetEquipCardPool) model, dest);
 				break;
 			case 111:
 				// Acme.Protoes.CS_EquipCard_Save
-				this.Write((Acme.Protoes.CS_EquipCard_Save) model, dest);
+				Write((Acme.Protoes.CS_EquipCard_Save) model, dest);
 				break;
 			case 112:
 				// Acme.Protoes.CS_EquipCard_SaveDefaultKey
-				this.Write((Acme.Protoes.CS_EquipCard_SaveDefaultKey) model, dest);
+				Write((Acme.Protoes.CS_EquipCard_SaveDefaultKey) model, dest);
 				break;
 			case 113:
 				// Acme.Protoes.CS_Friend_AddFriendByOneSide
-				this.Write((Acme.Protoes.CS_Friend_AddFriendByOneSide) model, dest);
+				Write((Acme.Protoes.CS_Friend_AddFriendByOneSide) model, dest);
 				break;
 			case 114:
 				// Acme.Protoes.CS_Friend_ApplyFriend
-				this.Write((Acme.Protoes.CS_Friend_ApplyFriend) model, dest);
+				Write((Acme.Protoes.CS_Friend_ApplyFriend) model, dest);
 				break;
 			case 115:
 				// Acme.Protoes.CS_Friend_ApproveApply
-				this.Write((Acme.Protoes.CS_Friend_ApproveApply) model, dest);
+				Write((Acme.Protoes.CS_Friend_ApproveApply) model, dest);
 				break;
 			case 116:
 				// Acme.Protoes.CS_Friend_ApproveInvition
-				this.Write((Acme.Protoes.CS_Friend_ApproveInvition) model, dest);
+				Write((Acme.Protoes.CS_Friend_ApproveInvition) model, dest);
 				break;
 			case 117:
 				// Acme.Protoes.CS_Friend_GetFriend
-				this.Write((Acme.Protoes.CS_Friend_GetFriend) model, dest);
+				Write((Acme.Protoes.CS_Friend_GetFriend) model, dest);
 				break;
 			case 118:
 				// Acme.Protoes.CS_Friend_GetFriendList
-				this.Write((Acme.Protoes.CS_Friend_GetFriendList) model, dest);
+				Write((Acme.Protoes.CS_Friend_GetFriendList) model, dest);
 				break;
 			case 119:
 				// Acme.Protoes.CS_Friend_GetFriendsStatus
-				this.Write((Acme.Protoes.CS_Friend_GetFriendsStatus) model, dest);
+				Write((Acme.Protoes.CS_Friend_GetFriendsStatus) model, dest);
 				break;
 			case 120:
 				// Acme.Protoes.CS_Friend_GetRecommendFriends
-				this.Write((Acme.Protoes.CS_Friend_GetRecommendFriends) model, dest);
+				Write((Acme.Protoes.CS_Friend_GetRecommendFriends) model, dest);
 				break;
 			case 121:
 				// Acme.Protoes.CS_Friend_InviteFriendToDesk
-				this.Write((Acme.Protoes.CS_Friend_InviteFriendToDesk) model, dest);
+				Write((Acme.Protoes.CS_Friend_InviteFriendToDesk) model, dest);
 				break;
 			case 122:
 				// Acme.Protoes.CS_Friend_RefuseApply
-				this.Write((Acme.Protoes.CS_Friend_RefuseApply) model, dest);
+				Write((Acme.Protoes.CS_Friend_RefuseApply) model, dest);
 				break;
 			case 123:
 				// Acme.Protoes.CS_Friend_RefuseInvition
-				this.Write((Acme.Protoes.CS_Friend_RefuseInvition) model, dest);
+				Write((Acme.Protoes.CS_Friend_RefuseInvition) model, dest);
 				break;
 			case 124:
 				// Acme.Protoes.CS_Friend_RemoveFriendByDoubleSide
-				this.Write((Acme.Protoes.CS_Friend_RemoveFriendByDoubleSide) model, dest);
+				Write((Acme.Protoes.CS_Friend_RemoveFriendByDoubleSide) model, dest);
 				break;
 			case 125:
 				// Acme.Protoes.CS_Friend_RemoveFriendByOneSide
-				this.Write((Acme.Protoes.CS_Friend_RemoveFriendByOneSide) model, dest);
+				Write((Acme.Protoes.CS_Friend_RemoveFriendByOneSide) model, dest);
 				break;
 			case 126:
 				// Acme.Protoes.CS_GMatch_EnterMyFightingDesk
-				this.Write((Acme.Protoes.CS_GMatch_EnterMyFightingDesk) model, dest);
+				Write((Acme.Protoes.CS_GMatch_EnterMyFightingDesk) model, dest);
 				break;
 			case 127:
 				// Acme.Protoes.CS_GMatch_GetBaseData
-				this.Write((Acme.Protoes.CS_GMatch_GetBaseData) model, dest);
+				Write((Acme.Protoes.CS_GMatch_GetBaseData) model, dest);
 				break;
 			case 128:
 				// Acme.Protoes.CS_GMatch_GetRoomData
-				this.Write((Acme.Protoes.CS_GMatch_GetRoomData) model, dest);
+				Write((Acme.Protoes.CS_GMatch_GetRoomData) model, dest);
 				break;
 			case 129:
 				// Acme.Protoes.CS_GMatch_GetRoomVotes
-				this.Write((Acme.Protoes.CS_GMatch_GetRoomVotes) model, dest);
+				Write((Acme.Protoes.CS_GMatch_GetRoomVotes) model, dest);
 				break;
 			case 130:
 				// Acme.Protoes.CS_GMatch_GetSelfMatchData
-				this.Write((Acme.Protoes.CS_GMatch_GetSelfMatchData) model, dest);
+				Write((Acme.Protoes.CS_GMatch_GetSelfMatchData) model, dest);
 				break;
 			case 131:
 				// Acme.Protoes.CS_GMatch_Register
-				this.Write((Acme.Protoes.CS_GMatch_Register) model, dest);
+				Write((Acme.Protoes.CS_GMatch_Register) model, dest);
 				break;
 			case 132:
 				// Acme.Protoes.CS_GMatch_Vote
-				this.Write((Acme.Protoes.CS_GMatch_Vote) model, dest);
+				Write((Acme.Protoes.CS_GMatch_Vote) model, dest);
 				break;
 			case 133:
 				// Acme.Protoes.CS_GNianShou_GetData
-				this.Write((Acme.Protoes.CS_GNianShou_GetData) model, dest);
+				Write((Acme.Protoes.CS_GNianShou_GetData) model, dest);
 				break;
 			case 134:
 				// Acme.Protoes.CS_Hometown_Collect
-				this.Write((Acme.Protoes.CS_Hometown_Collect) model, dest);
+				Write((Acme.Protoes.CS_Hometown_Collect) model, dest);
 				break;
 			case 135:
 				// Acme.Protoes.CS_Hometown_CreateBuilding
-				this.Write((Acme.Protoes.CS_Hometown_CreateBuilding) model, dest);
+				Write((Acme.Protoes.CS_Hometown_CreateBuilding) model, dest);
 				break;
 			case 136:
 				// Acme.Protoes.CS_Hometown_EnterOther
-				this.Write((Acme.Protoes.CS_Hometown_EnterOther) model, dest);
+				Write((Acme.Protoes.CS_Hometown_EnterOther) model, dest);
 				break;
 			case 137:
 				// Acme.Protoes.CS_Hometown_GetHometownArea
-				this.Write((Acme.Protoes.CS_Hometown_GetHometownArea) model, dest);
+				Write((Acme.Protoes.CS_Hometown_GetHometownArea) model, dest);
 				break;
 			case 138:
 				// Acme.Protoes.CS_Hometown_GetPaiQianChaIdList
-				this.Write((Acme.Protoes.CS_Hometown_GetPaiQianChaIdList) model, dest);
+				Write((Acme.Protoes.CS_Hometown_GetPaiQianChaIdList) model, dest);
 				break;
 			case 139:
 				// Acme.Protoes.CS_Hometown_GetPaiQianData
-				this.Write((Acme.Protoes.CS_Hometown_GetPaiQianData) model, dest);
+				Write((Acme.Protoes.CS_Hometown_GetPaiQianData) model, dest);
 				break;
 			case 140:
 				// Acme.Protoes.CS_Hometown_GetPlayerHometownData
-				this.Write((Acme.Protoes.CS_Hometown_GetPlayerHometownData) model, dest);
+				Write((Acme.Protoes.CS_Hometown_GetPlayerHometownData) model, dest);
 				break;
 			case 141:
 				// Acme.Protoes.CS_Hometown_GetRecs
-				this.Write((Acme.Protoes.CS_Hometown_GetRecs) model, dest);
+				Write((Acme.Protoes.CS_Hometown_GetRecs) model, dest);
 				break;
 			case 142:
 				// Acme.Protoes.CS_Hometown_GiveGift
-				this.Write((Acme.Protoes.CS_Hometown_GiveGift) model, dest);
+				Write((Acme.Protoes.CS_Hometown_GiveGift) model, dest);
 				break;
 			case 143:
 				// Acme.Protoes.CS_Hometown_PaiQian
-				this.Write((Acme.Protoes.CS_Hometown_PaiQian) model, dest);
+				Write((Acme.Protoes.CS_Hometown_PaiQian) model, dest);
 				break;
 			case 144:
 				// Acme.Protoes.CS_Hometown_SetLeague
-				this.Write((Acme.Protoes.CS_Hometown_SetLeague) model, dest);
+				Write((Acme.Protoes.CS_Hometown_SetLeague) model, dest);
 				break;
 			case 145:
 				// Acme.Protoes.CS_Hometown_SettlePaiQian
-				this.Write((Acme.Protoes.CS_Hometown_SettlePaiQian) model, dest);
+				Write((Acme.Protoes.CS_Hometown_SettlePaiQian) model, dest);
 				break;
 			case 146:
 				// Acme.Protoes.CS_Hometown_UpgradeBuilding
-				this.Write((Acme.Protoes.CS_Hometown_UpgradeBuilding) model, dest);
+				Write((Acme.Protoes.CS_Hometown_UpgradeBuilding) model, dest);
 				break;
 			case 147:
 				// Acme.Protoes.CS_InvitePlayer_GetData
-				this.Write((Acme.Protoes.CS_InvitePlayer_GetData) model, dest);
+				Write((Acme.Protoes.CS_InvitePlayer_GetData) model, dest);
 				break;
 			case 148:
 				// Acme.Protoes.CS_InvitePlayer_PickAward
-				this.Write((Acme.Protoes.CS_InvitePlayer_PickAward) model, dest);
+				Write((Acme.Protoes.CS_InvitePlayer_PickAward) model, dest);
 				break;
 			// CS_InvitePlayer_UseInviteCode at 149 belongs to the InvitePlayer group from 147 to
 			// 149, not to the CS_Player_ group, even though its suffix matches
 			// CS_Player_UseInviteCode.
 			case 149:
 				// Acme.Protoes.CS_InvitePlayer_UseInviteCode
-				this.Write((Acme.Protoes.CS_InvitePlayer_UseInviteCode) model, dest);
+				Write((Acme.Protoes.CS_InvitePlayer_UseInviteCode) model, dest);
 				break;
 			case 150:
 				// Acme.Protoes.CS_Item_GetAllItems
-				this.Write((Acme.Protoes.CS_Item_GetAllItems) model, dest);
+				Write((Acme.Protoes.CS_Item_GetAllItems) model, dest);
 				break;
 			case 151:
 				// Acme.Protoes.CS_Item_GetItem
-				this.Write((Acme.Protoes.CS_Item_GetItem) model, dest);
+				Write((Acme.Protoes.CS_Item_GetItem) model, dest);
 				break;
 			case 152:
 				// Acme.Protoes.CS_Item_GetItemsByType
-				this.Write((Acme.Protoes.CS_Item_GetItemsByType) model, dest);
+				Write((Acme.Protoes.CS_Item_GetItemsByType) model, dest);
 				break;
 			case 153:
 				// Acme.Protoes.CS_Item_SellItem
-				this.Write((Acme.Protoes.CS_Item_SellItem) model, dest);
+				Write((Acme.Protoes.CS_Item_SellItem) model, dest);
 				break;
 			case 154:
 				// Acme.Protoes.CS_Item_UseItem
-				this.Write((Acme.Protoes.CS_Item_UseItem) model, dest);
+				Write((Acme.Protoes.CS_Item_UseItem) model, dest);
 				break;
 			case 155:
 				// Acme.Protoes.CS_JuBaoPen_GetData
-				this.Write((Acme.Protoes.CS_JuBaoPen_GetData) model, dest);
+				Write((Acme.Protoes.CS_JuBaoPen_GetData) model, dest);
 				break;
 			case 156:
 				// Acme.Protoes.CS_JuBaoPen_PickAward
-				this.Write((Acme.Protoes.CS_JuBaoPen_PickAward) model, dest);
+				Write((Acme.Protoes.CS_JuBaoPen_PickAward) model, dest);
 				break;
 			case 157:
 				// Acme.Protoes.CS_LingHunStore_Buy
-				this.Write((Acme.Protoes.CS_LingHunStore_Buy) model, dest);
+				Write((Acme.Protoes.CS_LingHunStore_Buy) model, dest);
 				break;
 			case 158:
 				// Acme.Protoes.CS_LingHunStore_DuiHuan
-				this.Write((Acme.Protoes.CS_LingHunStore_DuiHuan) model, dest);
+				Write((Acme.Protoes.CS_LingHunStore_DuiHuan) model, dest);
 				break;
 			case 159:
 				// Acme.Protoes.CS_LingHunStore_GetGoodsData
-				this.Write((Acme.Protoes.CS_LingHunStore_GetGoodsData) model, dest);
+				Write((Acme.Protoes.CS_LingHunStore_GetGoodsData) model, dest);
 				break;
 			case 160:
 				// Acme.Protoes.CS_LingHunStore_GetRefreshedGoodsList
-				this.Write((Acme.Protoes.CS_LingHunStore_GetRefreshedGoodsList) model, dest);
+				Write((Acme.Protoes.CS_LingHunStore_GetRefreshedGoodsList) model, dest);
 				break;
 			case 161:
 				// Acme.Protoes.CS_LingHunStore_MatualRefresh
-				this.Write((Acme.Protoes.CS_LingHunStore_MatualRefresh) model, dest);
+				Write((Acme.Protoes.CS_LingHunStore_MatualRefresh) model, dest);
 				break;
 			case 162:
 				// Acme.Protoes.CS_Lobby_AddRobotToSeat
-				this.Write((Acme.Protoes.CS_Lobby_AddRobotToSeat) model, dest);
+				Write((Acme.Protoes.CS_Lobby_AddRobotToSeat) model, dest);
 				break;
 			case 163:
 				// Acme.Protoes.CS_Lobby_ApproveInvition
-				this.Write((Acme.Protoes.CS_Lobby_ApproveInvition) model, dest);
+				Write((Acme.Protoes.CS_Lobby_ApproveInvition) model, dest);
 				break;
 			case 164:
 				// Acme.Protoes.CS_Lobby_ChangeCha
-				this.Write((Acme.Protoes.CS_Lobby_ChangeCha) model, dest);
+				Write((Acme.Protoes.CS_Lobby_ChangeCha) model, dest);
 				break;
 			case 165:
 				// Acme.Protoes.CS_Lobby_ChangeChaAndDecTicket
-				this.Write((Acme.Protoes.CS_Lobby_ChangeChaAndDecTicket) model, dest);
+				Write((Acme.Protoes.CS_Lobby_ChangeChaAndDecTicket) model, dest);
 				break;
 			case 166:
 				// Acme.Protoes.CS_Lobby_ChangeDeskMemo
-				this.Write((Acme.Protoes.CS_Lobby_ChangeDeskMemo) model, dest);
+				Write((Acme.Protoes.CS_Lobby_ChangeDeskMemo) model, dest);
 				break;
 			case 167:
 				// Acme.Protoes.CS_Lobby_ChangeDeskPwd
-				this.Write((Acme.Protoes.CS_Lobby_ChangeDeskPwd) model, dest);
+				Write((Acme.Protoes.CS_Lobby_ChangeDeskPwd) model, dest);
 				break;
 			case 168:
 				// Acme.Protoes.CS_Lobby_ChangeGroup
-				this.Write((Acme.Protoes.CS_Lobby_ChangeGroup) model, dest);
+				Write((Acme.Protoes.CS_Lobby_ChangeGroup) model, dest);
 				break;
 			case 169:
 				// Acme.Protoes.CS_Lobby_ChangeMapAndMaxTurn
-				this.Write((Acme.Protoes.CS_Lobby_ChangeMapAndMaxTurn) model, dest);
+				Write((Acme.Protoes.CS_Lobby_ChangeMapAndMaxTurn) model, dest);
 				break;
 			case 170:
 				// Acme.Protoes.CS_Lobby_ClearSeat
-				this.Write((Acme.Protoes.CS_Lobby_ClearSeat) model, dest);
+				Write((Acme.Protoes.CS_Lobby_ClearSeat) model, dest);
 				break;
 			case 171:
 				// Acme.Protoes.CS_Lobby_CreateDesk
-				this.Write((Acme.Protoes.CS_Lobby_CreateDesk) model, dest);
+				Write((Acme.Protoes.CS_Lobby_CreateDesk) model, dest);
 				break;
 			case 172:
 				// Acme.Protoes.CS_Lobby_EnterDesk
-				this.Write((Acme.Protoes.CS_Lobby_EnterDesk) model, dest);
+				Write((Acme.Protoes.CS_Lobby_EnterDesk) model, dest);
 				break;
 			case 173:
 				// Acme.Protoes.CS_Lobby_EnterDesk4Watch
-				this.Write((Acme.Protoes.CS_Lobby_EnterDesk4Watch) model, dest);
+				Write((Acme.Protoes.CS_Lobby_EnterDesk4Watch) model, dest);
 				break;
 			case 174:
 				// Acme.Protoes.CS_Lobby_EnterJJLobby
-				this.Write((Acme.Protoes.CS_Lobby_EnterJJLobby) model, dest);
+				Write((Acme.Protoes.CS_Lobby_EnterJJLobby) model, dest);
 				break;
 			case 175:
 				// Acme.Protoes.CS_Lobby_ExitDesk
-				this.Write((Acme.Protoes.CS_Lobby_ExitDesk) model, dest);
+				Write((Acme.Protoes.CS_Lobby_ExitDesk) model, dest);
 				break;
 			case 176:
 				// Acme.Protoes.CS_Lobby_ExitJJLobby
-				this.Write((Acme.Protoes.CS_Lobby_ExitJJLobby) model, dest);
+				Write((Acme.Protoes.CS_Lobby_ExitJJLobby) model, dest);
 				break;
 			case 177:
 				// Acme.Protoes.CS_Lobby_ForbidCha
-				this.Write((Acme.Protoes.CS_Lobby_ForbidCha) model, dest);
+				Write((Acme.Protoes.CS_Lobby_ForbidCha) model, dest);
 				break;
 			case 178:
 				// Acme.Protoes.CS_Lobby_ForceExitFight
-				this.Write((Acme.Protoes.CS_Lobby_ForceExitFight) model, dest);
+				Write((Acme.Protoes.CS_Lobby_ForceExitFight) model, dest);
 				break;
 			case 179:
 				// Acme.Protoes.CS_Lobby_GetCanInvitePlayerList
-				this.Write((Acme.Protoes.CS_Lobby_GetCanInvitePlayerList) model, dest);
+				Write((Acme.Protoes.CS_Lobby_GetCanInvitePlayerList) model, dest);
 				break;
 			case 180:
 				// Acme.Protoes.CS_Lobby_GetDeskData
-				this.Write((Acme.Protoes.CS_Lobby_GetDeskData) model, dest);
+				Write((Acme.Protoes.CS_Lobby_GetDeskData) model, dest);
 				break;
 			case 181:
 				// Acme.Protoes.CS_Lobby_GetDeskForbidChas
-				this.Write((Acme.Protoes.CS_Lobby_GetDeskForbidChas) model, dest);
+				Write((Acme.Protoes.CS_Lobby_GetDeskForbidChas) model, dest);
 				break;
 			case 182:
 				// Acme.Protoes.CS_Lobby_GetMyJJData
-				this.Write((Acme.Protoes.CS_Lobby_GetMyJJData) model, dest);
+				Write((Acme.Protoes.CS_Lobby_GetMyJJData) model, dest);
 				break;
 			case 183:
 				// Acme.Protoes.CS_Lobby_GetSeaterInfo
-				this.Write((Acme.Protoes.CS_Lobby_GetSeaterInfo) model, dest);
+				Write((Acme.Protoes.CS_Lobby_GetSeaterInfo) model, dest);
 				break;
 			case 184:
 				// Acme.Protoes.CS_Lobby_GetSeaterStatus
-				this.Write((Acme.Protoes.CS_Lobby_GetSeaterStatus) model, dest);
+				Write((Acme.Protoes.CS_Lobby_GetSeaterStatus) model, dest);
 				break;
 			case 185:
 				// Acme.Protoes.CS_Lobby_Handdown
-				this.Write((Acme.Protoes.CS_Lobby_Handdown) model, dest);
+				Write((Acme.Protoes.CS_Lobby_Handdown) model, dest);
 				break;
 			case 186:
 				// Acme.Protoes.CS_Lobby_Handup
-				this.Write((Acme.Protoes.CS_Lobby_Handup) model, dest);
+				Write((Acme.Protoes.CS_Lobby_Handup) model, dest);
 				break;
 			case 187:
 				// Acme.Protoes.CS_Lobby_InviteToDesk
-				this.Write((Acme.Protoes.CS_Lobby_InviteToDesk) model, dest);
+				Write((Acme.Protoes.CS_Lobby_InviteToDesk) model, dest);
 				break;
 			case 188:
 				// Acme.Protoes.CS_Lobby_QuickEnterDesk
-				this.Write((Acme.Protoes.CS_Lobby_QuickEnterDesk) model, dest);
+				Write((Acme.Protoes.CS_Lobby_QuickEnterDesk) model, dest);
 				break;
 			case 189:
 				// Acme.Protoes.CS_Lobby_RefuseInvition
-				this.Write((Acme.Protoes.CS_Lobby_RefuseInvition) model, dest);
+				Write((Acme.Protoes.CS_Lobby_RefuseInvition) model, dest);
 				break;
 			case 190:
 				// Acme.Protoes.CS_Lobby_SearchDesks
-				this.Write((Acme.Protoes.CS_Lobby_SearchDesks) model, dest);
+				Write((Acme.Protoes.CS_Lobby_SearchDesks) model, dest);
 				break;
 			case 191:
 				// Acme.Protoes.CS_Lobby_SearchDesksWithPwd
-				this.Write((Acme.Protoes.CS_Lobby_SearchDesksWithPwd) model, dest);
+				Write((Acme.Protoes.CS_Lobby_SearchDesksWithPwd) model, dest);
 				break;
 			case 192:
 				// Acme.Protoes.CS_Lobby_SendDeskShortMsg
-				this.Write((Acme.Protoes.CS_Lobby_SendDeskShortMsg) model, dest);
+				Write((Acme.Protoes.CS_Lobby_SendDeskShortMsg) model, dest);
 				break;
 			case 193:
 				// Acme.Protoes.CS_Lobby_SendVoice
-				this.Write((Acme.Protoes.CS_Lobby_SendVoice) model, dest);
+				Write((Acme.Protoes.CS_Lobby_SendVoice) model, dest);
 				break;
 			case 194:
 				// Acme.Protoes.CS_Lobby_UseCardSack
-				this.Write((Acme.Protoes.CS_Lobby_UseCardSack) model, dest);
+				Write((Acme.Protoes.CS_Lobby_UseCardSack) model, dest);
 				break;
 			case 195:
 				// Acme.Protoes.CS_Mail_ExtractAll
-				this.Write((Acme.Protoes.CS_Mail_ExtractAll) model, dest);
+				Write((Acme.Protoes.CS_Mail_ExtractAll) model, dest);
 				break;
 			case 196:
 				// Acme.Protoes.CS_Mail_ExtractAttachment
-				this.Write((Acme.Protoes.CS_Mail_ExtractAttachment) model, dest);
+				Write((Acme.Protoes.CS_Mail_ExtractAttachment) model, dest);
 				break;
 			case 197:
 				// Acme.Protoes.CS_Mail_GetMailData
-				this.Write((Acme.Protoes.CS_Mail_GetMailData) model, dest);
+				Write((Acme.Protoes.CS_Mail_GetMailData) model, dest);
 				break;
 			case 198:
 				// Acme.Protoes.CS_Mail_GetMailList
-				this.Write((Acme.Protoes.CS_Mail_GetMailList) model, dest);
+				Write((Acme.Protoes.CS_Mail_GetMailList) model, dest);
 				break;
 			case 199:
 				// Acme.Protoes.CS_Mail_GetUnReadMailCnt
-				this.Write((Acme.Protoes.CS_Mail_GetUnReadMailCnt) model, dest);
+				Write((Acme.Protoes.CS_Mail_GetUnReadMailCnt) model, dest);
 				break;
 			case 200:
 				// Acme.Protoes.CS_Mail_LockMail
-				this.Write((Acme.Protoes.CS_Mail_LockMail) model, dest);
+				Write((Acme.Protoes.CS_Mail_LockMail) model, dest);
 				break;
 			case 201:
 				// Acme.Protoes.CS_Mail_Readed
-				this.Write((Acme.Protoes.CS_Mail_Readed) model, dest);
+				Write((Acme.Protoes.CS_Mail_Readed) model, dest);
 				break;
 			case 202:
 				// Acme.Protoes.CS_Mail_RemoveGarbageMails
-				this.Write((Acme.Protoes.CS_Mail_RemoveGarbageMails) model, dest);
+				Write((Acme.Protoes.CS_Mail_RemoveGarbageMails) model, dest);
 				break;
 			case 203:
 				// Acme.Protoes.CS_Mail_RemoveMails
-				this.Write((Acme.Protoes.CS_Mail_RemoveMails) model, dest);
+				Write((Acme.Protoes.CS_Mail_RemoveMails) model, dest);
 				break;
 			case 204:
 				// Acme.Protoes.CS_Mail_SendMail
-				this.Write((Acme.Protoes.CS_Mail_SendMail) model, dest);
+				Write((Acme.Protoes.CS_Mail_SendMail) model, dest);
 				break;
 			case 205:
 				// Acme.Protoes.CS_Mail_UnlockMail
-				this.Write((Acme.Protoes.CS_Mail_UnlockMail) model, dest);
+				Write((Acme.Protoes.CS_Mail_UnlockMail) model, dest);
 				break;
 			case 206:
 				// Acme.Protoes.CS_Misc_GetExtElem
-				this.Write((Acme.Protoes.CS_Misc_GetExtElem) model, dest);
+				Write((Acme.Protoes.CS_Misc_GetExtElem) model, dest);
 				break;
 			case 207:
 				// Acme.Protoes.CS_Misc_GetExtElemList
-				this.Write((Acme.Protoes.CS_Misc_GetExtElemList) model, dest);
+				Write((Acme.Protoes.CS_Misc_GetExtElemList) model, dest);
 				break;
 			case 208:
 				// Acme.Protoes.CS_Misc_GetServerTime
-				this.Write((Acme.Protoes.CS_Misc_GetServerTime) model, dest);
+				Write((Acme.Protoes.CS_Misc_GetServerTime) model, dest);
 				break;
 			// CS_Misc_ReportPlayerAction at 209 has no SC_Misc_ partner here. The SC_Misc_ group
 			// runs only from 574 to 576.
 			case 209:
 				// Acme.Protoes.CS_Misc_ReportPlayerAction
-				this.Write((Acme.Protoes.CS_Misc_ReportPlayerAction) model, dest);
+				Write((Acme.Protoes.CS_Misc_ReportPlayerAction) model, dest);
 				break;
 			case 210:
 				// Acme.Protoes.CS_PGroup_ApproveInvition
-				this.Write((Acme.Protoes.CS_PGroup_ApproveInvition) model, dest);
+				Write((Acme.Protoes.CS_PGroup_ApproveInvition) model, dest);
 				break;
 			case 211:
 				// Acme.Protoes.CS_PGroup_CreatePGroup
-				this.Write((Acme.Protoes.CS_PGroup_CreatePGroup) model, dest);
+				Write((Acme.Protoes.CS_PGroup_CreatePGroup) model, dest);
 				break;
 			case 212:
 				// Acme.Protoes.CS_PGroup_EnterPGroup
-				this.Write((Acme.Protoes.CS_PGroup_EnterPGroup) model, dest);
+				Write((Acme.Protoes.CS_PGroup_EnterPGroup) model, dest);
 				break;
 			case 213:
 				// Acme.Protoes.CS_PGroup_ExitPGroup
-				this.Write((Acme.Protoes.CS_PGroup_ExitPGroup) model, dest);
+				Write((Acme.Protoes.CS_PGroup_ExitPGroup) model, dest);
 				break;
 			case 214:
 				// Acme.Protoes.CS_PGroup_GetPGroup
-				this.Write((Acme.Protoes.CS_PGroup_GetPGroup) model, dest);
+				Write((Acme.Protoes.CS_PGroup_GetPGroup) model, dest);
 				break;
 			case 215:
 				// Acme.Protoes.CS_PGroup_InviteFriendToPGroup
-				this.Write((Acme.Protoes.CS_PGroup_InviteFriendToPGroup) model, dest);
+				Write((Acme.Protoes.CS_PGroup_InviteFriendToPGroup) model, dest);
 				break;
 			case 216:
 				// Acme.Protoes.CS_PGroup_Match
-				this.Write((Acme.Protoes.CS_PGroup_Match) model, dest);
+				Write((Acme.Protoes.CS_PGroup_Match) model, dest);
 				break;
 			case 217:
 				// Acme.Protoes.CS_PGroup_RefuseInvition
-				this.Write((Acme.Protoes.CS_PGroup_RefuseInvition) model, dest);
+				Write((Acme.Protoes.CS_PGroup_RefuseInvition) model, dest);
 				break;
 			case 218:
 				// Acme.Protoes.CS_Player_ChangeChengHao
-				this.Write((Acme.Protoes.CS_Player_ChangeChengHao) model, dest);
+				Write((Acme.Protoes.CS_Player_ChangeChengHao) model, dest);
 				break;
 			case 219:
 				// Acme.Protoes.CS_Player_ChangeHead
-				this.Write((Acme.Protoes.CS_Player_ChangeHead) model, dest);
+				Write((Acme.Protoes.CS_Player_ChangeHead) model, dest);
 				break;
 			case 220:
 				// Acme.Protoes.CS_Player_ChangeNickName
-				this.Write((Acme.Protoes.CS_Player_ChangeNickName) model, dest);
+				Write((Acme.Protoes.CS_Player_ChangeNickName) model, dest);
 				break;
 			case 221:
 				// Acme.Protoes.CS_Player_CreatePlayer
-				this.Write((Acme.Protoes.CS_Player_CreatePlayer) model, dest);
+				Write((Acme.Protoes.CS_Player_CreatePlayer) model, dest);
 				break;
 			case 222:
 				// Acme.Protoes.CS_Player_GetAllData
-				this.Write((Acme.Protoes.CS_Player_GetAllData) model, dest);
+				Write((Acme.Protoes.CS_Player_GetAllData) model, dest);
 				break;
 			case 223:
 				// Acme.Protoes.CS_Player_GetInviteData
-				this.Write((Acme.Protoes.CS_Player_GetInviteData) model, dest);
+				Write((Acme.Protoes.CS_Player_GetInviteData) model, dest);
 				break;
 			case 224:
 				// Acme.Protoes.CS_Player_GetPlayer
-				this.Write((Acme.Protoes.CS_Player_GetPlayer) model, dest);
+				Write((Acme.Protoes.CS_Player_GetPlayer) model, dest);
 				break;
 			case 225:
 				// Acme.Protoes.CS_Player_GetPlayerStatus
-				this.Write((Acme.Protoes.CS_Player_GetPlayerStatus) model, dest);
+				Write((Acme.Protoes.CS_Player_GetPlayerStatus) model, dest);
 				break;
 			case 226:
 				// Acme.Protoes.CS_Player_LockGlobalShortMsg
-				this.Write((Acme.Protoes.CS_Player_LockGlobalShortMsg) model, dest);
+				Write((Acme.Protoes.CS_Player_LockGlobalShortMsg) model, dest);
 				break;
 			case 227:
 				// Acme.Protoes.CS_Player_ModiSigDesc
-				this.Write((Acme.Protoes.CS_Player_ModiSigDesc) model, dest);
+				Write((Acme.Protoes.CS_Player_ModiSigDesc) model, dest);
 				break;
 			case 228:
 				// Acme.Protoes.CS_Player_SearchPlayers
-				this.Write((Acme.Protoes.CS_Player_SearchPlayers) model, dest);
+				Write((Acme.Protoes.CS_Player_SearchPlayers) model, dest);
 				break;
 			case 229:
 				// Acme.Protoes.CS_Player_SelectPlayer
-				this.Write((Acme.Protoes.CS_Player_SelectPlayer) model, dest);
+				Write((Acme.Protoes.CS_Player_SelectPlayer) model, dest);
 				break;
 			case 230:
 				// Acme.Protoes.CS_Player_SelectPlayer4Admin
-				this.Write((Acme.Protoes.CS_Player_SelectPlayer4Admin) model, dest);
+				Write((Acme.Protoes.CS_Player_SelectPlayer4Admin) model, dest);
 				break;
 			// CS_Player_UseInviteCode at 231 and CS_InvitePlayer_UseInviteCode at 149 are separate
 			// types with separate indexes. A model of one cast to the other throws.
 			case 231:
 				// Acme.Protoes.CS_Player_UseInviteCode
-				this.Write((Acme.Protoes.CS_Player_UseInviteCode) model, dest);
+				Write((Acme.Protoes.CS_Player_UseInviteCode) model, dest);
 				break;
 			case 232:
 				// Acme.Protoes.CS_Rank_GetRankList
-				this.Write((Acme.Protoes.CS_Rank_GetRankList) model, dest);
+				Write((Acme.Protoes.CS_Rank_GetRankList) model, dest);
 				break;
 			case 233:
 				// Acme.Protoes.CS_RemoteStorage_GetElem
-				this.Write((Acme.Protoes.CS_RemoteStorage_GetElem) model, dest);
+				Write((Acme.Protoes.CS_RemoteStorage_GetElem) model, dest);
 				break;
 			case 234:
 				// Acme.Protoes.CS_RemoteStorage_GetList
-				this.Write((Acme.Protoes.CS_RemoteStorage_GetList) model, dest);
+				Write((Acme.Protoes.CS_RemoteStorage_GetList) model, dest);
 				break;
 			case 235:
 				// Acme.Protoes.CS_RemoteStorage_SaveElem
-				this.Write((Acme.Protoes.CS_RemoteStorage_SaveElem) model, dest);
+				Write((Acme.Protoes.CS_RemoteStorage_SaveElem) model, dest);
 				break;
 			case 236:
 				// Acme.Protoes.CS_ShortMsg_GetConferenceShortMsgList
-				this.Write((Acme.Protoes.CS_ShortMsg_GetConferenceShortMsgList) model, dest);
+				Write((Acme.Protoes.CS_ShortMsg_GetConferenceShortMsgList) model, dest);
 				break;
 			case 237:
 				// Acme.Protoes.CS_ShortMsg_GetGlobalShortMsgList
-				this.Write((Acme.Protoes.CS_ShortMsg_GetGlobalShortMsgList) model, dest);
+				Write((Acme.Protoes.CS_ShortMsg_GetGlobalShortMsgList) model, dest);
 				break;
 			case 238:
 				// Acme.Protoes.CS_ShortMsg_GetPersonalShortMsgList
-				this.Write((Acme.Protoes.CS_ShortMsg_GetPersonalShortMsgList) model, dest);
+				Write((Acme.Protoes.CS_ShortMsg_GetPersonalShortMsgList) model, dest);
 				break;
 			case 239:
 				// Acme.Protoes.CS_ShortMsg_ReadedShortMsgs
-				this.Write((Acme.Protoes.CS_ShortMsg_ReadedShortMsgs) model, dest);
+				Write((Acme.Protoes.CS_ShortMsg_ReadedShortMsgs) model, dest);
 				break;
 			case 240:
 				// Acme.Protoes.CS_ShortMsg_SendShortMsg
-				this.Write((Acme.Protoes.CS_ShortMsg_SendShortMsg) model, dest);
+				Write((Acme.Protoes.CS_ShortMsg_SendShortMsg) model, dest);
 				break;
 			case 241:
 				// Acme.Protoes.CS_Store_Buy
-				this.Write((Acme.Protoes.CS_Store_Buy) model, dest);
+				Write((Acme.Protoes.CS_Store_Buy) model, dest);
 				break;
 			case 242:
 				// Acme.Protoes.CS_Store_GetCommonGoodsList
-				this.Write((Acme.Protoes.CS_Store_GetCommonGoodsList) model, dest);
+				Write((Acme.Protoes.CS_Store_GetCommonGoodsList) model, dest);
 				break;
 			case 243:
 				// Acme.Protoes.CS_Store_GetGoodsData
-				this.Write((Acme.Protoes.CS_Store_GetGoodsData) model, dest);
+				Write((Acme.Protoes.CS_Store_GetGoodsData) model, dest);
 				break;
 			case 244:
 				// Acme.Protoes.CS_Store_GetOrderId
-				this.Write((Acme.Protoes.CS_Store_GetOrderId) model, dest);
+				Write((Acme.Protoes.CS_Store_GetOrderId) model, dest);
 				break;
 			case 245:
 				// Acme.Protoes.CS_Store_GetRefreshedGoodsList
-				this.Write((Acme.Protoes.CS_Store_GetRefreshedGoodsList) model, dest);
+				Write((Acme.Protoes.CS_Store_GetRefreshedGoodsList) model, dest);
 				break;
 			case 246:
 				// Acme.Protoes.CS_Store_MatualRefresh
-				this.Write((Acme.Protoes.CS_Store_MatualRefresh) model, dest);
+				Write((Acme.Protoes.CS_Store_MatualRefresh) model, dest);
 				break;
 			case 247:
 				// Acme.Protoes.CS_TimeRef_GetTimeRefElem
-				this.Write((Acme.Protoes.CS_TimeRef_GetTimeRefElem) model, dest);
+				Write((Acme.Protoes.CS_TimeRef_GetTimeRefElem) model, dest);
 				break;
 			case 248:
 				// Acme.Protoes.CS_TimeRef_GetTimeRefElemList
-				this.Write((Acme.Protoes.CS_TimeRef_GetTimeRefElemList) model, dest);
+				Write((Acme.Protoes.CS_TimeRef_GetTimeRefElemList) model, dest);
 				break;
 			case 249:
 				// Acme.Protoes.CS_User_ValidateToken
-				this.Write((Acme.Protoes.CS_User_ValidateToken) model, dest);
+				Write((Acme.Protoes.CS_User_ValidateToken) model, dest);
 				break;
 			case 250:
 				// Acme.Protoes.CS_User_ValidateToken4Pressure
-				this.Write((Acme.Protoes.CS_User_ValidateToken4Pressure) model, dest);
+				Write((Acme.Protoes.CS_User_ValidateToken4Pressure) model, dest);
 				break;
 			case 251:
 				// Acme.Protoes.CS_Vip_GetVipData
-				this.Write((Acme.Protoes.CS_Vip_GetVipData) model, dest);
+				Write((Acme.Protoes.CS_Vip_GetVipData) model, dest);
 				break;
 			case 252:
 				// Acme.Protoes.CS_Vip_PickupVipAwards
-				this.Write((Acme.Protoes.CS_Vip_PickupVipAwards) model, dest);
+				Write((Acme.Protoes.CS_Vip_PickupVipAwards) model, dest);
 				break;
 			case 253:
 				// Acme.Protoes.CS_Vip_PickupVipAwards2
-				this.Write((Acme.Protoes.CS_Vip_PickupVipAwards2) model, dest);
+				Write((Acme.Protoes.CS_Vip_PickupVipAwards2) model, dest);
 				break;
 			// Cases 254 through 257 follow the name order like every other type: EC, then ECE, ECO
 			// and ECR. A shorter name that is a prefix of another sorts first.
 			case 254:
 				// Acme.Protoes.EC
-				this.Write((Acme.Protoes.EC) model, dest);
+				Write((Acme.Protoes.EC) model, dest);
 				break;
 			case 255:
 				// Acme.Protoes.ECE
-				this.Write((Acme.Protoes.ECE) model, dest);
+				Write((Acme.Protoes.ECE) model, dest);
 				break;
 			case 256:
 				// Acme.Protoes.ECO
-				this.Write((Acme.Protoes.ECO) model, dest);
+				Write((Acme.Protoes.ECO) model, dest);
 				break;
 			case 257:
 				// Acme.Protoes.ECR
-				this.Write((Acme.Protoes.ECR) model, dest);
+				Write((Acme.Protoes.ECR) model, dest);
 				break;
 			// EquipCard_EquipCardGroupData at 258 comes before EquipCardIdLv at 259 because '_'
 			// (0x5F) sorts before 'i' (0x69). The longer name wins the earlier slot here only
 			// because of the underscore.
 			case 258:
 				// Acme.Protoes.EquipCard_EquipCardGroupData
-				this.Write((Acme.Protoes.EquipCard_EquipCardGroupData) model, dest);
+				Write((Acme.Protoes.EquipCard_EquipCardGroupData) model, dest);
 				break;
 			case 259:
 				// Acme.Protoes.EquipCardIdLv
-				this.Write((Acme.Protoes.EquipCardIdLv) model, dest);
+				Write((Acme.Protoes.EquipCardIdLv) model, dest);
 				break;
 			// Cases 260 through 346 are the 87 FC_Fight_ types. They come after EquipCardIdLv
 			// because "eq" sorts before "fc", and before Fight_ because "fc" sorts before "fi".
 			case 260:
 				// Acme.Protoes.FC_Fight_ActionBegan
-				this.Write((Acme.Protoes.FC_Fight_ActionBegan) model, dest);
+				Write((Acme.Protoes.FC_Fight_ActionBegan) model, dest);
 				break;
 			case 261:
 				// Acme.Protoes.FC_Fight_ActionEnded
-				this.Write((Acme.Protoes.FC_Fight_ActionEnded) model, dest);
+				Write((Acme.Protoes.FC_Fight_ActionEnded) model, dest);
 				break;
 			case 262:
 				// Acme.Protoes.FC_Fight_AddWaitTime
-				this.Write((Acme.Protoes.FC_Fight_AddWaitTime) model, dest);
+				Write((Acme.Protoes.FC_Fight_AddWaitTime) model, dest);
 				break;
 			case 263:
 				// Acme.Protoes.FC_Fight_AirDropExtendBuilding
-				this.Write((Acme.Protoes.FC_Fight_AirDropExtendBuilding) model, dest);
+				Write((Acme.Protoes.FC_Fight_AirDropExtendBuilding) model, dest);
 				break;
 			case 264:
 				// Acme.Protoes.FC_Fight_AllSeatInitOp
-				this.Write((Acme.Protoes.FC_Fight_AllSeatInitOp) model, dest);
+				Write((Acme.Protoes.FC_Fight_AllSeatInitOp) model, dest);
 				break;
 			case 265:
 				// Acme.Protoes.FC_Fight_AnsForAssignRoll2Op
-				this.Write((Acme.Protoes.FC_Fight_AnsForAssignRoll2Op) model, dest);
+				Write((Acme.Protoes.FC_Fight_AnsForAssignRoll2Op) model, dest);
 				break;
 			case 266:
 				// Acme.Protoes.FC_Fight_AnsForAssignRollOp
-				this.Write((Acme.Protoes.FC_Fight_AnsForAssignRollOp) model, dest);
+				Write((Acme.Protoes.FC_Fight_AnsForAssignRollOp) model, dest);
 				break;
 			case 267:
 				// Acme.Protoes.FC_Fight_AnsForBarContinue
-				this.Write((Acme.Protoes.FC_Fight_AnsForBarContinue) model, dest);
+				Write((Acme.Protoes.FC_Fight_AnsForBarContinue) model, dest);
 				break;
 			case 268:
 				// Acme.Protoes.FC_Fight_AnsForBuyLuZhangOp
-				this.Write((Acme.Protoes.FC_Fight_AnsForBuyLuZhangOp) model, dest);
+				Write((Acme.Protoes.FC_Fight_AnsForBuyLuZhangOp) model, dest);
 				break;
 			case 269:
 				// Acme.Protoes.FC_Fight_AnsForChenMoShiJinOp
-				this.Write((Acme.Protoes.FC_Fight_AnsForChenMoShiJinOp) model, dest);
+				Write((Acme.Protoes.FC_Fight_AnsForChenMoShiJinOp) model, dest);
 				break;
 			case 270:
 				// Acme.Protoes.FC_Fight_AnsForDestroyCraftOp
-				this.Write((Acme.Protoes.FC_Fight_AnsForDestroyCraftOp) model, dest);
+				Write((Acme.Protoes.FC_Fight_AnsForDestroyCraftOp) model, dest);
 				break;
 			case 271:
 				// Acme.Protoes.FC_Fight_AnsForOp_DestroyOneBuilding
-				this.Write((Acme.Protoes.FC_Fight_AnsForOp_DestroyOneBuilding) model, dest);
+				Write((Acme.Protoes.FC_Fight_AnsForOp_DestroyOneBuilding) model, dest);
 				break;
 			case 272:
 				// Acme.Protoes.FC_Fight_AnsForOp_FengShuiDaShi
-				this.Write((Acme.Protoes.FC_Fight_AnsForOp_FengShuiDaShi) model, dest);
+				Write((Acme.Protoes.FC_Fight_AnsForOp_FengShuiDaShi) model, dest);
 				break;
 			case 273:
 				// Acme.Protoes.FC_Fight_AnsForOp_MoveBuilding
-				this.Write((Acme.Protoes.FC_Fight_AnsForOp_MoveBuilding) model, dest);
+				Write((Acme.Protoes.FC_Fight_AnsForOp_MoveBuilding) model, dest);
 				break;
 			case 274:
 				// Acme.Protoes.FC_Fight_AnsForOp_PoDanNuHou
-				this.Write((Acme.Protoes.FC_Fight_AnsForOp_PoDanNuHou) model, dest);
+				Write((Acme.Protoes.FC_Fight_AnsForOp_PoDanNuHou) model, dest);
 				break;
 			case 275:
 				// Acme.Protoes.FC_Fight_AnsForOp_ShenBingTianJiang
-				this.Write((Acme.Protoes.FC_Fight_AnsForOp_ShenBingTianJiang) model, dest);
+				Write((Acme.Protoes.FC_Fight_AnsForOp_ShenBingTianJiang) model, dest);
 				break;
 			case 276:
 				// Acme.Protoes.FC_Fight_AnsForOp_WuQiDaShi
-				this.Write((Acme.Protoes.FC_Fight_AnsForOp_WuQiDaShi) model, dest);
+				Write((Acme.Protoes.FC_Fight_AnsForOp_WuQiDaShi) model, dest);
 				break;
 			case 277:
 				// Acme.Protoes.FC_Fight_AnsForOp_YiDongBuDong
-				this.Write((Acme.Protoes.FC_Fight_AnsForOp_YiDongBuDong) model, dest);
+				Write((Acme.Protoes.FC_Fight_AnsForOp_YiDongBuDong) model, dest);
 				break;
 			case 278:
 				// Acme.Protoes.FC_Fight_AnsForPK
-				this.Write((Acme.Protoes.FC_Fight_AnsForPK) model, dest);
+				Write((Acme.Protoes.FC_Fight_AnsForPK) model, dest);
 				break;
 			case 279:
 				// Acme.Protoes.FC_Fight_AnsForRerollOp
-				this.Write((Acme.Protoes.FC_Fight_AnsForRerollOp) model, dest);
+				Write((Acme.Protoes.FC_Fight_AnsForRerollOp) model, dest);
 				break;
 			case 280:
 				// Acme.Protoes.FC_Fight_AnsForSheMingYiJiOp
-				this.Write((Acme.Protoes.FC_Fight_AnsForSheMingYiJiOp) model, dest);
+				Write((Acme.Protoes.FC_Fight_AnsForSheMingYiJiOp) model, dest);
 				break;
 			case 281:
 				// Acme.Protoes.FC_Fight_AnsForTransPos
-				this.Write((Acme.Protoes.FC_Fight_AnsForTransPos) model, dest);
+				Write((Acme.Protoes.FC_Fight_AnsForTransPos) model, dest);
 				break;
 			case 282:
 				// Acme.Protoes.FC_Fight_AnsForWanLiuOp
-				this.Write((Acme.Protoes.FC_Fight_AnsForWanLiuOp) model, dest);
+				Write((Acme.Protoes.FC_Fight_AnsForWanLiuOp) model, dest);
 				break;
 			case 283:
 				// Acme.Protoes.FC_Fight_AnsForZhengFuOp
-				this.Write((Acme.Protoes.FC_Fight_AnsForZhengFuOp) model, dest);
+				Write((Acme.Protoes.FC_Fight_AnsForZhengFuOp) model, dest);
 				break;
 			case 284:
 				// Acme.Protoes.FC_Fight_BarGuessRst
-				this.Write((Acme.Protoes.FC_Fight_BarGuessRst) model, dest);
+				Write((Acme.Protoes.FC_Fight_BarGuessRst) model, dest);
 				break;
 			case 285:
 				// Acme.Protoes.FC_Fight_BarReadyGuess
-				this.Write((Acme.Protoes.FC_Fight_BarReadyGuess) model, dest);
+				Write((Acme.Protoes.FC_Fight_BarReadyGuess) model, dest);
 				break;
 			case 286:
 				// Acme.Protoes.FC_Fight_BornOp
-				this.Write((Acme.Protoes.FC_Fight_BornOp) model, dest);
+				Write((Acme.Protoes.FC_Fight_BornOp) model, dest);
 				break;
 			case 287:
 				// Acme.Protoes.FC_Fight_Broken
-				this.Write((Acme.Protoes.FC_Fight_Broken) model, dest);
+				Write((Acme.Protoes.FC_Fight_Broken) model, dest);
 				break;
 			case 288:
 				// Acme.Protoes.FC_Fight_BuyBuilding
-				this.Write((Acme.Protoes.FC_Fight_BuyBuilding) model, dest);
+				Write((Acme.Protoes.FC_Fight_BuyBuilding) model, dest);
 				break;
 			case 289:
 				// Acme.Protoes.FC_Fight_BuyBuildingArea
-				this.Write((Acme.Protoes.FC_Fight_BuyBuildingArea) model, dest);
+				Write((Acme.Protoes.FC_Fight_BuyBuildingArea) model, dest);
 				break;
 			case 290:
 				// Acme.Protoes.FC_Fight_BuyBuildings
-				this.Write((Acme.Protoes.FC_Fight_BuyBuildings) model, dest);
+				Write((Acme.Protoes.FC_Fight_BuyBuildings) model, dest);
 				break;
 			case 291:
 				// Acme.Protoes.FC_Fight_BuyExtendBuilding
-				this.Write((Acme.Protoes.FC_Fight_BuyExtendBuilding) model, dest);
+				Write((Acme.Protoes.FC_Fight_BuyExtendBuilding) model, dest);
 				break;
 			case 292:
 				// Acme.Protoes.FC_Fight_CancelWaitOp
-				this.Write((Acme.Protoes.FC_Fight_CancelWaitOp) model, dest);
+				Write((Acme.Protoes.FC_Fight_CancelWaitOp) model, dest);
 				break;
 			case 293:
 				// Acme.Protoes.FC_Fight_CashChanged
-				this.Write((Acme.Protoes.FC_Fight_CashChanged) model, dest);
+				Write((Acme.Protoes.FC_Fight_CashChanged) model, dest);
 				break;
 			case 294:
 				// Acme.Protoes.FC_Fight_ChangeDirection
-				this.Write((Acme.Protoes.FC_Fight_ChangeDirection) model, dest);
+				Write((Acme.Protoes.FC_Fight_ChangeDirection) model, dest);
 				break;
 			case 295:
 				// Acme.Protoes.FC_Fight_ConstructCraft
-				this.Write((Acme.Protoes.FC_Fight_ConstructCraft) model, dest);
+				Write((Acme.Protoes.FC_Fight_ConstructCraft) model, dest);
 				break;
 			case 296:
 				// Acme.Protoes.FC_Fight_CritAtt
-				this.Write((Acme.Protoes.FC_Fight_CritAtt) model, dest);
+				Write((Acme.Protoes.FC_Fight_CritAtt) model, dest);
 				break;
 			case 297:
 				// Acme.Protoes.FC_Fight_DestoryCraft
-				this.Write((Acme.Protoes.FC_Fight_DestoryCraft) model, dest);
+				Write((Acme.Protoes.FC_Fight_DestoryCraft) model, dest);
 				break;
 			case 298:
 				// Acme.Protoes.FC_Fight_DestroyExtendBuilding
-				this.Write((Acme.Protoes.FC_Fight_DestroyExtendBuilding) model, dest);
+				Write((Acme.Protoes.FC_Fight_DestroyExtendBuilding) model, dest);
 				break;
 			case 299:
 				// Acme.Protoes.FC_Fight_DistroyBuilding
-				this.Write((Acme.Protoes.FC_Fight_DistroyBuilding) model, dest);
+				Write((Acme.Protoes.FC_Fight_DistroyBuilding) model, dest);
 				break;
 			case 300:
 				// Acme.Protoes.FC_Fight_DrinkBlood
-				this.Write((Acme.Protoes.FC_Fight_DrinkBlood) model, dest);
+				Write((Acme.Protoes.FC_Fight_DrinkBlood) model, dest);
 				break;
 			case 301:
 				// Acme.Protoes.FC_Fight_DropActionCards
-				this.Write((Acme.Protoes.FC_Fight_DropActionCards) model, dest);
+				Write((Acme.Protoes.FC_Fight_DropActionCards) model, dest);
 				break;
 			case 302:
 				// Acme.Protoes.FC_Fight_DropFCards
-				this.Write((Acme.Protoes.FC_Fight_DropFCards) model, dest);
+				Write((Acme.Protoes.FC_Fight_DropFCards) model, dest);
 				break;
 			case 303:
 				// Acme.Protoes.FC_Fight_EndHandFCardInPKTurn
-				this.Write((Acme.Protoes.FC_Fight_EndHandFCardInPKTurn) model, dest);
+				Write((Acme.Protoes.FC_Fight_EndHandFCardInPKTurn) model, dest);
 				break;
 			case 304:
 				// Acme.Protoes.FC_Fight_EnterBar
-				this.Write((Acme.Protoes.FC_Fight_EnterBar) model, dest);
+				Write((Acme.Protoes.FC_Fight_EnterBar) model, dest);
 				break;
 			case 305:
 				// Acme.Protoes.FC_Fight_EnterPK
-				this.Write((Acme.Protoes.FC_Fight_EnterPK) model, dest);
+				Write((Acme.Protoes.FC_Fight_EnterPK) model, dest);
 				break;
 			case 306:
 				// Acme.Protoes.FC_Fight_Err
-				this.Write((Acme.Protoes.FC_Fight_Err) model, dest);
+				Write((Acme.Protoes.FC_Fight_Err) model, dest);
 				break;
 			case 307:
 				// Acme.Protoes.FC_Fight_ExitBar
-				this.Write((Acme.Protoes.FC_Fight_ExitBar) model, dest);
+				Write((Acme.Protoes.FC_Fight_ExitBar) model, dest);
 				break;
 			case 308:
 				// Acme.Protoes.FC_Fight_ExploreCashChanged
-				this.Write((Acme.Protoes.FC_Fight_ExploreCashChanged) model, dest);
+				Write((Acme.Protoes.FC_Fight_ExploreCashChanged) model, dest);
 				break;
 			case 309:
 				// Acme.Protoes.FC_Fight_GainBuff
-				this.Write((Acme.Protoes.FC_Fight_GainBuff) model, dest);
+				Write((Acme.Protoes.FC_Fight_GainBuff) model, dest);
 				break;
 			case 310:
 				// Acme.Protoes.FC_Fight_GainBuildingArea
-				this.Write((Acme.Protoes.FC_Fight_GainBuildingArea) model, dest);
+				Write((Acme.Protoes.FC_Fight_GainBuildingArea) model, dest);
 				break;
 			// FC_Fight_GainCards at 311 is directly followed by its nested type at 312. Anything
 			// inserted between them in the name order would have to come after the nested type to
 			// keep this pairing.
 			case 311:
 				// Acme.Protoes.FC_Fight_GainCards
-				this.Write((Acme.Protoes.FC_Fight_GainCards) model, dest);
+				Write((Acme.Protoes.FC_Fight_GainCards) model, dest);
 				break;
 			// The cast names the nested type FC_Fight_GainCards.Fight_SourceType, which has its
 			// own index and its own Write overload. It shares nothing with case 311 but the prefix
@@ -1323,457 +1323,457 @@ namespace Acme.Client
 			// order.
 			case 312:
 				// Acme.Protoes.FC_Fight_GainCards.Fight_SourceType
-				this.Write((Acme.Protoes.FC_Fight_GainCards.Fight_SourceType) model, dest);
+				Write((Acme.Protoes.FC_Fight_GainCards.Fight_SourceType) model, dest);
 				break;
 			case 313:
 				// Acme.Protoes.FC_Fight_GetAreaInfo
-				this.Write((Acme.Protoes.FC_Fight_GetAreaInfo) model, dest);
+				Write((Acme.Protoes.FC_Fight_GetAreaInfo) model, dest);
 				break;
 			case 314:
 				// Acme.Protoes.FC_Fight_GetFSeatStast
-				this.Write((Acme.Protoes.FC_Fight_GetFSeatStast) model, dest);
+				Write((Acme.Protoes.FC_Fight_GetFSeatStast) model, dest);
 				break;
 			case 315:
 				// Acme.Protoes.FC_Fight_GetPKCandiCardList
-				this.Write((Acme.Protoes.FC_Fight_GetPKCandiCardList) model, dest);
+				Write((Acme.Protoes.FC_Fight_GetPKCandiCardList) model, dest);
 				break;
 			case 316:
 				// Acme.Protoes.FC_Fight_GetSeaterData
-				this.Write((Acme.Protoes.FC_Fight_GetSeaterData) model, dest);
+				Write((Acme.Protoes.FC_Fight_GetSeaterData) model, dest);
 				break;
 			case 317:
 				// Acme.Protoes.FC_Fight_GetSeaterLineState
-				this.Write((Acme.Protoes.FC_Fight_GetSeaterLineState) model, dest);
+				Write((Acme.Protoes.FC_Fight_GetSeaterLineState) model, dest);
 				break;
 			case 318:
 				// Acme.Protoes.FC_Fight_HandFCard
-				this.Write((Acme.Protoes.FC_Fight_HandFCard) model, dest);
+				Write((Acme.Protoes.FC_Fight_HandFCard) model, dest);
 				break;
 			case 319:
 				// Acme.Protoes.FC_Fight_HpChanged
-				this.Write((Acme.Protoes.FC_Fight_HpChanged) model, dest);
+				Write((Acme.Protoes.FC_Fight_HpChanged) model, dest);
 				break;
 			// The nested FC_Fight_HpChanged.Fight_HpChangedReason follows its outer type at 319,
 			// in the same way as 312 follows 311.
 			case 320:
 				// Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason
-				this.Write((Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason) model, dest);
+				Write((Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason) model, dest);
 				break;
 			case 321:
 				// Acme.Protoes.FC_Fight_LoseBuff
-				this.Write((Acme.Protoes.FC_Fight_LoseBuff) model, dest);
+				Write((Acme.Protoes.FC_Fight_LoseBuff) model, dest);
 				break;
 			case 322:
 				// Acme.Protoes.FC_Fight_LoseBuildingArea
-				this.Write((Acme.Protoes.FC_Fight_LoseBuildingArea) model, dest);
+				Write((Acme.Protoes.FC_Fight_LoseBuildingArea) model, dest);
 				break;
 			case 323:
 				// Acme.Protoes.FC_Fight_LoseCards
-				this.Write((Acme.Protoes.FC_Fight_LoseCards) model, dest);
+				Write((Acme.Protoes.FC_Fight_LoseCards) model, dest);
 				break;
 			case 324:
 				// Acme.Protoes.FC_Fight_MaxTurnChanged
-				this.Write((Acme.Protoes.FC_Fight_MaxTurnChanged) model, dest);
+				Write((Acme.Protoes.FC_Fight_MaxTurnChanged) model, dest);
 				break;
 			case 325:
 				// Acme.Protoes.FC_Fight_NothingInBar
-				this.Write((Acme.Protoes.FC_Fight_NothingInBar) model, dest);
+				Write((Acme.Protoes.FC_Fight_NothingInBar) model, dest);
 				break;
 			case 326:
 				// Acme.Protoes.FC_Fight_Noti_Buff
-				this.Write((Acme.Protoes.FC_Fight_Noti_Buff) model, dest);
+				Write((Acme.Protoes.FC_Fight_Noti_Buff) model, dest);
 				break;
 			case 327:
 				// Acme.Protoes.FC_Fight_Noti_Card
-				this.Write((Acme.Protoes.FC_Fight_Noti_Card) model, dest);
+				Write((Acme.Protoes.FC_Fight_Noti_Card) model, dest);
 				break;
 			case 328:
 				// Acme.Protoes.FC_Fight_Noti_NeedPay
-				this.Write((Acme.Protoes.FC_Fight_Noti_NeedPay) model, dest);
+				Write((Acme.Protoes.FC_Fight_Noti_NeedPay) model, dest);
 				break;
 			case 329:
 				// Acme.Protoes.FC_Fight_PassStartBuilding
-				this.Write((Acme.Protoes.FC_Fight_PassStartBuilding) model, dest);
+				Write((Acme.Protoes.FC_Fight_PassStartBuilding) model, dest);
 				break;
 			case 330:
 				// Acme.Protoes.FC_Fight_PKAtt
-				this.Write((Acme.Protoes.FC_Fight_PKAtt) model, dest);
+				Write((Acme.Protoes.FC_Fight_PKAtt) model, dest);
 				break;
 			case 331:
 				// Acme.Protoes.FC_Fight_PKResult
-				this.Write((Acme.Protoes.FC_Fight_PKResult) model, dest);
+				Write((Acme.Protoes.FC_Fight_PKResult) model, dest);
 				break;
 			case 332:
 				// Acme.Protoes.FC_Fight_PKTurnChanged
-				this.Write((Acme.Protoes.FC_Fight_PKTurnChanged) model, dest);
+				Write((Acme.Protoes.FC_Fight_PKTurnChanged) model, dest);
 				break;
 			// FC_Fight_Roll at 333 is a different type from CF_Fight_Roll at 41, with its own
 			// Write overload. Passing an index from one side with a model from the other fails at
 			// the cast.
 			case 333:
 				// Acme.Protoes.FC_Fight_Roll
-				this.Write((Acme.Protoes.FC_Fight_Roll) model, dest);
+				Write((Acme.Protoes.FC_Fight_Roll) model, dest);
 				break;
 			case 334:
 				// Acme.Protoes.FC_Fight_SealAreasAndBuildings
-				this.Write((Acme.Protoes.FC_Fight_SealAreasAndBuildings) model, dest);
+				Write((Acme.Protoes.FC_Fight_SealAreasAndBuildings) model, dest);
 				break;
 			case 335:
 				// Acme.Protoes.FC_Fight_SeaterFStatusChanged
-				this.Write((Acme.Protoes.FC_Fight_SeaterFStatusChanged) model, dest);
+				Write((Acme.Protoes.FC_Fight_SeaterFStatusChanged) model, dest);
 				break;
 			case 336:
 				// Acme.Protoes.FC_Fight_SetIsHost
-				this.Write((Acme.Protoes.FC_Fight_SetIsHost) model, dest);
+				Write((Acme.Protoes.FC_Fight_SetIsHost) model, dest);
 				break;
 			case 337:
 				// Acme.Protoes.FC_Fight_Skip
-				this.Write((Acme.Protoes.FC_Fight_Skip) model, dest);
+				Write((Acme.Protoes.FC_Fight_Skip) model, dest);
 				break;
 			case 338:
 				// Acme.Protoes.FC_Fight_TotalWealthChanged
-				this.Write((Acme.Protoes.FC_Fight_TotalWealthChanged) model, dest);
+				Write((Acme.Protoes.FC_Fight_TotalWealthChanged) model, dest);
 				break;
 			case 339:
 				// Acme.Protoes.FC_Fight_TransToLoc
-				this.Write((Acme.Protoes.FC_Fight_TransToLoc) model, dest);
+				Write((Acme.Protoes.FC_Fight_TransToLoc) model, dest);
 				break;
 			case 340:
 				// Acme.Protoes.FC_Fight_TriggerSkill
-				this.Write((Acme.Protoes.FC_Fight_TriggerSkill) model, dest);
+				Write((Acme.Protoes.FC_Fight_TriggerSkill) model, dest);
 				break;
 			case 341:
 				// Acme.Protoes.FC_Fight_TurnChanged
-				this.Write((Acme.Protoes.FC_Fight_TurnChanged) model, dest);
+				Write((Acme.Protoes.FC_Fight_TurnChanged) model, dest);
 				break;
 			case 342:
 				// Acme.Protoes.FC_Fight_UpdFSeatStast
-				this.Write((Acme.Protoes.FC_Fight_UpdFSeatStast) model, dest);
+				Write((Acme.Protoes.FC_Fight_UpdFSeatStast) model, dest);
 				break;
 			case 343:
 				// Acme.Protoes.FC_Fight_UseFCard
-				this.Write((Acme.Protoes.FC_Fight_UseFCard) model, dest);
+				Write((Acme.Protoes.FC_Fight_UseFCard) model, dest);
 				break;
 			case 344:
 				// Acme.Protoes.FC_Fight_UseTCard
-				this.Write((Acme.Protoes.FC_Fight_UseTCard) model, dest);
+				Write((Acme.Protoes.FC_Fight_UseTCard) model, dest);
 				break;
 			case 345:
 				// Acme.Protoes.FC_Fight_WaitOp
-				this.Write((Acme.Protoes.FC_Fight_WaitOp) model, dest);
+				Write((Acme.Protoes.FC_Fight_WaitOp) model, dest);
 				break;
 			case 346:
 				// Acme.Protoes.FC_Fight_Walk
-				this.Write((Acme.Protoes.FC_Fight_Walk) model, dest);
+				Write((Acme.Protoes.FC_Fight_Walk) model, dest);
 				break;
 			// Cases 347 through 365 are the Fight_ types and their nested types, 19 entries in
 			// all, placed after FC_Fight_ and before Friend_.
 			case 347:
 				// Acme.Protoes.Fight_BarRoomData
-				this.Write((Acme.Protoes.Fight_BarRoomData) model, dest);
+				Write((Acme.Protoes.Fight_BarRoomData) model, dest);
 				break;
 			case 348:
 				// Acme.Protoes.Fight_CardData
-				this.Write((Acme.Protoes.Fight_CardData) model, dest);
+				Write((Acme.Protoes.Fight_CardData) model, dest);
 				break;
 			case 349:
 				// Acme.Protoes.Fight_DirectBuildingData
-				this.Write((Acme.Protoes.Fight_DirectBuildingData) model, dest);
+				Write((Acme.Protoes.Fight_DirectBuildingData) model, dest);
 				break;
 			case 350:
 				// Acme.Protoes.Fight_GameData
-				this.Write((Acme.Protoes.Fight_GameData) model, dest);
+				Write((Acme.Protoes.Fight_GameData) model, dest);
 				break;
 			case 351:
 				// Acme.Protoes.Fight_InitData
-				this.Write((Acme.Protoes.Fight_InitData) model, dest);
+				Write((Acme.Protoes.Fight_InitData) model, dest);
 				break;
 			case 352:
 				// Acme.Protoes.Fight_MapRoomData
-				this.Write((Acme.Protoes.Fight_MapRoomData) model, dest);
+				Write((Acme.Protoes.Fight_MapRoomData) model, dest);
 				break;
 			// Fight_MapRoomData at 352 has two nested types, at 353 and 354. All three move as a
 			// block if the outer name changes.
 			case 353:
 				// Acme.Protoes.Fight_MapRoomData.Fight_MapRoomData_AreaData
-				this.Write((Acme.Protoes.Fight_MapRoomData.Fight_MapRoomData_AreaData) model, dest);
+				Write((Acme.Protoes.Fight_MapRoomData.Fight_MapRoomData_AreaData) model, dest);
 				break;
 			case 354:
 				// Acme.Protoes.Fight_MapRoomData.Fight_MapRoomData_CraftAreaData
-				this.Write((Acme.Protoes.Fight_MapRoomData.Fight_MapRoomData_CraftAreaData) model, dest);
+				Write((Acme.Protoes.Fight_MapRoomData.Fight_MapRoomData_CraftAreaData) model, dest);
 				break;
 			// Fight_PayReason at 355 comes before Fight_PKRoomData at 356 because "pa" sorts
 			// before "pk" when case is ignored. In ordinal order 'K' (0x4B) would come before 'a'
 			// (0x61) and the two indexes would swap.
 			case 355:
 				// Acme.Protoes.Fight_PayReason
-				this.Write((Acme.Protoes.Fight_PayReason) model, dest);
+				Write((Acme.Protoes.Fight_PayReason) model, dest);
 				break;
 			case 356:
 				// Acme.Protoes.Fight_PKRoomData
-				this.Write((Acme.Protoes.Fight_PKRoomData) model, dest);
+				Write((Acme.Protoes.Fight_PKRoomData) model, dest);
 				break;
 			// The nested type of Fight_PKRoomData takes 357, directly after its outer type at 356,
 			// and it is written through its own overload.
 			case 357:
 				// Acme.Protoes.Fight_PKRoomData.Fight_PKRoomData_ChaPKData
-				this.Write((Acme.Protoes.Fight_PKRoomData.Fight_PKRoomData_ChaPKData) model, dest);
+				Write((Acme.Protoes.Fight_PKRoomData.Fight_PKRoomData_ChaPKData) model, dest);
 				break;
 			case 358:
 				// Acme.Protoes.Fight_RoomType
-				this.Write((Acme.Protoes.Fight_RoomType) model, dest);
+				Write((Acme.Protoes.Fight_RoomType) model, dest);
 				break;
 			case 359:
 				// Acme.Protoes.Fight_SeaterData
-				this.Write((Acme.Protoes.Fight_SeaterData) model, dest);
+				Write((Acme.Protoes.Fight_SeaterData) model, dest);
 				break;
 			case 360:
 				// Acme.Protoes.Fight_SeaterLineState
-				this.Write((Acme.Protoes.Fight_SeaterLineState) model, dest);
+				Write((Acme.Protoes.Fight_SeaterLineState) model, dest);
 				break;
 			case 361:
 				// Acme.Protoes.Fight_WaitOption_AnsForPKOp
-				this.Write((Acme.Protoes.Fight_WaitOption_AnsForPKOp) model, dest);
+				Write((Acme.Protoes.Fight_WaitOption_AnsForPKOp) model, dest);
 				break;
 			case 362:
 				// Acme.Protoes.Fight_WaitOption_HandFCard
-				this.Write((Acme.Protoes.Fight_WaitOption_HandFCard) model, dest);
+				Write((Acme.Protoes.Fight_WaitOption_HandFCard) model, dest);
 				break;
 			case 363:
 				// Acme.Protoes.Fight_WaitOption_RerollOp
-				this.Write((Acme.Protoes.Fight_WaitOption_RerollOp) model, dest);
+				Write((Acme.Protoes.Fight_WaitOption_RerollOp) model, dest);
 				break;
 			case 364:
 				// Acme.Protoes.Fight_WaitOption_SellAreasAndBuildingsOp
-				this.Write((Acme.Protoes.Fight_WaitOption_SellAreasAndBuildingsOp) model, dest);
+				Write((Acme.Protoes.Fight_WaitOption_SellAreasAndBuildingsOp) model, dest);
 				break;
 			case 365:
 				// Acme.Protoes.Fight_Wealth
-				this.Write((Acme.Protoes.Fight_Wealth) model, dest);
+				Write((Acme.Protoes.Fight_Wealth) model, dest);
 				break;
 			case 366:
 				// Acme.Protoes.Friend_FriendData
-				this.Write((Acme.Protoes.Friend_FriendData) model, dest);
+				Write((Acme.Protoes.Friend_FriendData) model, dest);
 				break;
 			case 367:
 				// Acme.Protoes.Friend_FriendGroup
-				this.Write((Acme.Protoes.Friend_FriendGroup) model, dest);
+				Write((Acme.Protoes.Friend_FriendGroup) model, dest);
 				break;
 			// GC_Sys_ at 368 and 369 sit between Friend_ and Global_ because "fr" sorts before
 			// "gc", which sorts before "gl".
 			case 368:
 				// Acme.Protoes.GC_Sys_BroadCastToClient
-				this.Write((Acme.Protoes.GC_Sys_BroadCastToClient) model, dest);
+				Write((Acme.Protoes.GC_Sys_BroadCastToClient) model, dest);
 				break;
 			case 369:
 				// Acme.Protoes.GC_Sys_ReadyToDisconnectClient
-				this.Write((Acme.Protoes.GC_Sys_ReadyToDisconnectClient) model, dest);
+				Write((Acme.Protoes.GC_Sys_ReadyToDisconnectClient) model, dest);
 				break;
 			case 370:
 				// Acme.Protoes.Global_Noti_ByteMsgData
-				this.Write((Acme.Protoes.Global_Noti_ByteMsgData) model, dest);
+				Write((Acme.Protoes.Global_Noti_ByteMsgData) model, dest);
 				break;
 			case 371:
 				// Acme.Protoes.Global_Rec_WheelOfFortune
-				this.Write((Acme.Protoes.Global_Rec_WheelOfFortune) model, dest);
+				Write((Acme.Protoes.Global_Rec_WheelOfFortune) model, dest);
 				break;
 			case 372:
 				// Acme.Protoes.Global_SimplePlayerData
-				this.Write((Acme.Protoes.Global_SimplePlayerData) model, dest);
+				Write((Acme.Protoes.Global_SimplePlayerData) model, dest);
 				break;
 			case 373:
 				// Acme.Protoes.Global_TurnAna
-				this.Write((Acme.Protoes.Global_TurnAna) model, dest);
+				Write((Acme.Protoes.Global_TurnAna) model, dest);
 				break;
 			// Global_TurnAna.TurnElem at 374 follows Global_TurnAna at 373. The shorter name sorts
 			// first because it is a prefix of the nested one.
 			case 374:
 				// Acme.Protoes.Global_TurnAna.TurnElem
-				this.Write((Acme.Protoes.Global_TurnAna.TurnElem) model, dest);
+				Write((Acme.Protoes.Global_TurnAna.TurnElem) model, dest);
 				break;
 			case 375:
 				// Acme.Protoes.GMatch_DeskData
-				this.Write((Acme.Protoes.GMatch_DeskData) model, dest);
+				Write((Acme.Protoes.GMatch_DeskData) model, dest);
 				break;
 			// GMatch_GetRoomData at 376 shares its suffix with CS_GMatch_GetRoomData at 128 and
 			// SC_GMatch_GetRoomData at 481. These are three distinct types with three distinct
 			// Write overloads.
 			case 376:
 				// Acme.Protoes.GMatch_GetRoomData
-				this.Write((Acme.Protoes.GMatch_GetRoomData) model, dest);
+				Write((Acme.Protoes.GMatch_GetRoomData) model, dest);
 				break;
 			case 377:
 				// Acme.Protoes.GMatch_MachStatus
-				this.Write((Acme.Protoes.GMatch_MachStatus) model, dest);
+				Write((Acme.Protoes.GMatch_MachStatus) model, dest);
 				break;
 			case 378:
 				// Acme.Protoes.GMatch_PbPlayer
-				this.Write((Acme.Protoes.GMatch_PbPlayer) model, dest);
+				Write((Acme.Protoes.GMatch_PbPlayer) model, dest);
 				break;
 			case 379:
 				// Acme.Protoes.GNianShou_Data
-				this.Write((Acme.Protoes.GNianShou_Data) model, dest);
+				Write((Acme.Protoes.GNianShou_Data) model, dest);
 				break;
 			case 380:
 				// Acme.Protoes.GNianShou_PlayerData
-				this.Write((Acme.Protoes.GNianShou_PlayerData) model, dest);
+				Write((Acme.Protoes.GNianShou_PlayerData) model, dest);
 				break;
 			case 381:
 				// Acme.Protoes.Hometown_AreaData
-				this.Write((Acme.Protoes.Hometown_AreaData) model, dest);
+				Write((Acme.Protoes.Hometown_AreaData) model, dest);
 				break;
 			case 382:
 				// Acme.Protoes.Hometown_BuildingData
-				this.Write((Acme.Protoes.Hometown_BuildingData) model, dest);
+				Write((Acme.Protoes.Hometown_BuildingData) model, dest);
 				break;
 			case 383:
 				// Acme.Protoes.Hometown_GiveGiftRec
-				this.Write((Acme.Protoes.Hometown_GiveGiftRec) model, dest);
+				Write((Acme.Protoes.Hometown_GiveGiftRec) model, dest);
 				break;
 			case 384:
 				// Acme.Protoes.Hometown_HometownData
-				this.Write((Acme.Protoes.Hometown_HometownData) model, dest);
+				Write((Acme.Protoes.Hometown_HometownData) model, dest);
 				break;
 			case 385:
 				// Acme.Protoes.Hometown_PlunderData
-				this.Write((Acme.Protoes.Hometown_PlunderData) model, dest);
+				Write((Acme.Protoes.Hometown_PlunderData) model, dest);
 				break;
 			case 386:
 				// Acme.Protoes.Hometown_Roll
-				this.Write((Acme.Protoes.Hometown_Roll) model, dest);
+				Write((Acme.Protoes.Hometown_Roll) model, dest);
 				break;
 			case 387:
 				// Acme.Protoes.Hometown_Walk
-				this.Write((Acme.Protoes.Hometown_Walk) model, dest);
+				Write((Acme.Protoes.Hometown_Walk) model, dest);
 				break;
 			case 388:
 				// Acme.Protoes.InvitePlayer_ElemData
-				this.Write((Acme.Protoes.InvitePlayer_ElemData) model, dest);
+				Write((Acme.Protoes.InvitePlayer_ElemData) model, dest);
 				break;
 			case 389:
 				// Acme.Protoes.Item_Extend_Buff
-				this.Write((Acme.Protoes.Item_Extend_Buff) model, dest);
+				Write((Acme.Protoes.Item_Extend_Buff) model, dest);
 				break;
 			case 390:
 				// Acme.Protoes.JuBaoPen_ElemData
-				this.Write((Acme.Protoes.JuBaoPen_ElemData) model, dest);
+				Write((Acme.Protoes.JuBaoPen_ElemData) model, dest);
 				break;
 			case 391:
 				// Acme.Protoes.KeyVal
-				this.Write((Acme.Protoes.KeyVal) model, dest);
+				Write((Acme.Protoes.KeyVal) model, dest);
 				break;
 			case 392:
 				// Acme.Protoes.LingHunStore_GoodsData
-				this.Write((Acme.Protoes.LingHunStore_GoodsData) model, dest);
+				Write((Acme.Protoes.LingHunStore_GoodsData) model, dest);
 				break;
 			case 393:
 				// Acme.Protoes.Lobby_CreateDeskOption
-				this.Write((Acme.Protoes.Lobby_CreateDeskOption) model, dest);
+				Write((Acme.Protoes.Lobby_CreateDeskOption) model, dest);
 				break;
 			case 394:
 				// Acme.Protoes.Lobby_DeskBaseData
-				this.Write((Acme.Protoes.Lobby_DeskBaseData) model, dest);
+				Write((Acme.Protoes.Lobby_DeskBaseData) model, dest);
 				break;
 			case 395:
 				// Acme.Protoes.Lobby_DeskData
-				this.Write((Acme.Protoes.Lobby_DeskData) model, dest);
+				Write((Acme.Protoes.Lobby_DeskData) model, dest);
 				break;
 			case 396:
 				// Acme.Protoes.Lobby_DeskSearchOption
-				this.Write((Acme.Protoes.Lobby_DeskSearchOption) model, dest);
+				Write((Acme.Protoes.Lobby_DeskSearchOption) model, dest);
 				break;
 			case 397:
 				// Acme.Protoes.Lobby_FightAwardDetail
-				this.Write((Acme.Protoes.Lobby_FightAwardDetail) model, dest);
+				Write((Acme.Protoes.Lobby_FightAwardDetail) model, dest);
 				break;
 			case 398:
 				// Acme.Protoes.Lobby_FightChaResult
-				this.Write((Acme.Protoes.Lobby_FightChaResult) model, dest);
+				Write((Acme.Protoes.Lobby_FightChaResult) model, dest);
 				break;
 			case 399:
 				// Acme.Protoes.Lobby_FightResult
-				this.Write((Acme.Protoes.Lobby_FightResult) model, dest);
+				Write((Acme.Protoes.Lobby_FightResult) model, dest);
 				break;
 			case 400:
 				// Acme.Protoes.Lobby_FSeatStast
-				this.Write((Acme.Protoes.Lobby_FSeatStast) model, dest);
+				Write((Acme.Protoes.Lobby_FSeatStast) model, dest);
 				break;
 			// Lobby_FSeatStast at 400 is followed by two nested types, at 401 and 402. Under the
 			// name order, BasicAnaKey comes before IdTimes.
 			case 401:
 				// Acme.Protoes.Lobby_FSeatStast.BasicAnaKey
-				this.Write((Acme.Protoes.Lobby_FSeatStast.BasicAnaKey) model, dest);
+				Write((Acme.Protoes.Lobby_FSeatStast.BasicAnaKey) model, dest);
 				break;
 			case 402:
 				// Acme.Protoes.Lobby_FSeatStast.IdTimes
-				this.Write((Acme.Protoes.Lobby_FSeatStast.IdTimes) model, dest);
+				Write((Acme.Protoes.Lobby_FSeatStast.IdTimes) model, dest);
 				break;
 			case 403:
 				// Acme.Protoes.Lobby_LobbyPattern
-				this.Write((Acme.Protoes.Lobby_LobbyPattern) model, dest);
+				Write((Acme.Protoes.Lobby_LobbyPattern) model, dest);
 				break;
 			case 404:
 				// Acme.Protoes.Lobby_PlayerData
-				this.Write((Acme.Protoes.Lobby_PlayerData) model, dest);
+				Write((Acme.Protoes.Lobby_PlayerData) model, dest);
 				break;
 			case 405:
 				// Acme.Protoes.Lobby_PlayerToInvite
-				this.Write((Acme.Protoes.Lobby_PlayerToInvite) model, dest);
+				Write((Acme.Protoes.Lobby_PlayerToInvite) model, dest);
 				break;
 			case 406:
 				// Acme.Protoes.Lobby_SearchDesksOption
-				this.Write((Acme.Protoes.Lobby_SearchDesksOption) model, dest);
+				Write((Acme.Protoes.Lobby_SearchDesksOption) model, dest);
 				break;
 			case 407:
 				// Acme.Protoes.Lobby_SeaterInfo
-				this.Write((Acme.Protoes.Lobby_SeaterInfo) model, dest);
+				Write((Acme.Protoes.Lobby_SeaterInfo) model, dest);
 				break;
 			case 408:
 				// Acme.Protoes.Mail_MailData
-				this.Write((Acme.Protoes.Mail_MailData) model, dest);
+				Write((Acme.Protoes.Mail_MailData) model, dest);
 				break;
 			case 409:
 				// Acme.Protoes.Mail_MailStatus
-				this.Write((Acme.Protoes.Mail_MailStatus) model, dest);
+				Write((Acme.Protoes.Mail_MailStatus) model, dest);
 				break;
 			case 410:
 				// Acme.Protoes.Mail_MailType
-				this.Write((Acme.Protoes.Mail_MailType) model, dest);
+				Write((Acme.Protoes.Mail_MailType) model, dest);
 				break;
 			case 411:
 				// Acme.Protoes.Misc_ExtElemKey
-				this.Write((Acme.Protoes.Misc_ExtElemKey) model, dest);
+				Write((Acme.Protoes.Misc_ExtElemKey) model, dest);
 				break;
 			case 412:
 				// Acme.Protoes.Misc_ExtElemKeyVal
-				this.Write((Acme.Protoes.Misc_ExtElemKeyVal) model, dest);
+				Write((Acme.Protoes.Misc_ExtElemKeyVal) model, dest);
 				break;
 			case 413:
 				// Acme.Protoes.Misc_Extend_TrumpetContent
-				this.Write((Acme.Protoes.Misc_Extend_TrumpetContent) model, dest);
+				Write((Acme.Protoes.Misc_Extend_TrumpetContent) model, dest);
 				break;
 			case 414:
 				// Acme.Protoes.NC_Sys_BroadCastToClient
-				this.Write((Acme.Protoes.NC_Sys_BroadCastToClient) model, dest);
+				Write((Acme.Protoes.NC_Sys_BroadCastToClient) model, dest);
 				break;
 			// NS_Sys_RegisterNotiServer at 415 and SN_Sys_RegisterNotiServer at 630 differ only in
 			// their first two letters, but they are far apart in the order and are not
 			// interchangeable.
 			case 415:
 				// Acme.Protoes.NS_Sys_RegisterNotiServer
-				this.Write((Acme.Protoes.NS_Sys_RegisterNotiServer) model, dest);
+				Write((Acme.Protoes.NS_Sys_RegisterNotiServer) model, dest);
 				break;
 			case 416:
 				// Acme.Protoes.PGroup_PGroupData
-				this.Write((Acme.Protoes.PGroup_PGroupData) model, dest);
+				Write((Acme.Protoes.PGroup_PGroupData) model, dest);
 				break;
 			case 417:
 				// Acme.Protoes.PGroup_PlayerData
-				this.Write((Acme.Protoes.PGroup_PlayerData) model, dest);
+				Write((Acme.Protoes.PGroup_PlayerData) model, dest);
 				break;
 			case 418:
 				// Acme.Protoes.Player_PlayerData
-				this.Write((Acme.Protoes.Player_PlayerData) model, dest);
+				Write((Acme.Protoes.Player_PlayerData) model, dest);
 				break;
 			// PlayerStatus at 419 comes after Player_PlayerData at 418. Once both names are
 			// lower-cased, '_' (0x5F) sorts before 's' (0x73). Upper-casing would reverse them,
@@ -1781,896 +1781,896 @@ namespace Acme.Client
 			// upper-cased or ordinal sort would land at the wrong index.
 			case 419:
 				// Acme.Protoes.PlayerStatus
-				this.Write((Acme.Protoes.PlayerStatus) model, dest);
+				Write((Acme.Protoes.PlayerStatus) model, dest);
 				break;
 			case 420:
 				// Acme.Protoes.RankElem
-				this.Write((Acme.Protoes.RankElem) model, dest);
+				Write((Acme.Protoes.RankElem) model, dest);
 				break;
 			// Cases 421 through 625 are the 205 SC_ types. There are more of them than CS_ types,
 			// so some SC_ types have no CS_ partner, and the gap to a partner grows with every
 			// unpaired SC_ name that sorts ahead of it.
 			case 421:
 				// Acme.Protoes.SC_Activity_ActivityData_TianJiTa
-				this.Write((Acme.Protoes.SC_Activity_ActivityData_TianJiTa) model, dest);
+				Write((Acme.Protoes.SC_Activity_ActivityData_TianJiTa) model, dest);
 				break;
 			case 422:
 				// Acme.Protoes.SC_Activity_Checkin
-				this.Write((Acme.Protoes.SC_Activity_Checkin) model, dest);
+				Write((Acme.Protoes.SC_Activity_Checkin) model, dest);
 				break;
 			case 423:
 				// Acme.Protoes.SC_Activity_Checkin_NianShou
-				this.Write((Acme.Protoes.SC_Activity_Checkin_NianShou) model, dest);
+				Write((Acme.Protoes.SC_Activity_Checkin_NianShou) model, dest);
 				break;
 			case 424:
 				// Acme.Protoes.SC_Activity_FinishClientActivity
-				this.Write((Acme.Protoes.SC_Activity_FinishClientActivity) model, dest);
+				Write((Acme.Protoes.SC_Activity_FinishClientActivity) model, dest);
 				break;
 			case 425:
 				// Acme.Protoes.SC_Activity_FinishQuest
-				this.Write((Acme.Protoes.SC_Activity_FinishQuest) model, dest);
+				Write((Acme.Protoes.SC_Activity_FinishQuest) model, dest);
 				break;
 			case 426:
 				// Acme.Protoes.SC_Activity_GetFeeChaIdList
-				this.Write((Acme.Protoes.SC_Activity_GetFeeChaIdList) model, dest);
+				Write((Acme.Protoes.SC_Activity_GetFeeChaIdList) model, dest);
 				break;
 			case 427:
 				// Acme.Protoes.SC_Activity_GetHistoryOfWheelOfFortune
-				this.Write((Acme.Protoes.SC_Activity_GetHistoryOfWheelOfFortune) model, dest);
+				Write((Acme.Protoes.SC_Activity_GetHistoryOfWheelOfFortune) model, dest);
 				break;
 			case 428:
 				// Acme.Protoes.SC_Activity_GetPrizedAchievList
-				this.Write((Acme.Protoes.SC_Activity_GetPrizedAchievList) model, dest);
+				Write((Acme.Protoes.SC_Activity_GetPrizedAchievList) model, dest);
 				break;
 			case 429:
 				// Acme.Protoes.SC_Activity_GetQuests
-				this.Write((Acme.Protoes.SC_Activity_GetQuests) model, dest);
+				Write((Acme.Protoes.SC_Activity_GetQuests) model, dest);
 				break;
 			case 430:
 				// Acme.Protoes.SC_Activity_GetTanSuoDataList
-				this.Write((Acme.Protoes.SC_Activity_GetTanSuoDataList) model, dest);
+				Write((Acme.Protoes.SC_Activity_GetTanSuoDataList) model, dest);
 				break;
 			case 431:
 				// Acme.Protoes.SC_Activity_PrizeAchiev
-				this.Write((Acme.Protoes.SC_Activity_PrizeAchiev) model, dest);
+				Write((Acme.Protoes.SC_Activity_PrizeAchiev) model, dest);
 				break;
 			case 432:
 				// Acme.Protoes.SC_Activity_RefreshQuest
-				this.Write((Acme.Protoes.SC_Activity_RefreshQuest) model, dest);
+				Write((Acme.Protoes.SC_Activity_RefreshQuest) model, dest);
 				break;
 			case 433:
 				// Acme.Protoes.SC_Activity_TanSuo
-				this.Write((Acme.Protoes.SC_Activity_TanSuo) model, dest);
+				Write((Acme.Protoes.SC_Activity_TanSuo) model, dest);
 				break;
 			case 434:
 				// Acme.Protoes.SC_Activity_UpdNianShouQuests
-				this.Write((Acme.Protoes.SC_Activity_UpdNianShouQuests) model, dest);
+				Write((Acme.Protoes.SC_Activity_UpdNianShouQuests) model, dest);
 				break;
 			case 435:
 				// Acme.Protoes.SC_Activity_UpdQuests
-				this.Write((Acme.Protoes.SC_Activity_UpdQuests) model, dest);
+				Write((Acme.Protoes.SC_Activity_UpdQuests) model, dest);
 				break;
 			case 436:
 				// Acme.Protoes.SC_Activity_UseCDKey
-				this.Write((Acme.Protoes.SC_Activity_UseCDKey) model, dest);
+				Write((Acme.Protoes.SC_Activity_UseCDKey) model, dest);
 				break;
 			case 437:
 				// Acme.Protoes.SC_Activity_WheelOfFortune
-				this.Write((Acme.Protoes.SC_Activity_WheelOfFortune) model, dest);
+				Write((Acme.Protoes.SC_Activity_WheelOfFortune) model, dest);
 				break;
 			case 438:
 				// Acme.Protoes.SC_Box_OpenBox
-				this.Write((Acme.Protoes.SC_Box_OpenBox) model, dest);
+				Write((Acme.Protoes.SC_Box_OpenBox) model, dest);
 				break;
 			case 439:
 				// Acme.Protoes.SC_Carbon_Challenge
-				this.Write((Acme.Protoes.SC_Carbon_Challenge) model, dest);
+				Write((Acme.Protoes.SC_Carbon_Challenge) model, dest);
 				break;
 			case 440:
 				// Acme.Protoes.SC_Carbon_ChallengeMoWang
-				this.Write((Acme.Protoes.SC_Carbon_ChallengeMoWang) model, dest);
+				Write((Acme.Protoes.SC_Carbon_ChallengeMoWang) model, dest);
 				break;
 			case 441:
 				// Acme.Protoes.SC_Carbon_ChallengeNianShou
-				this.Write((Acme.Protoes.SC_Carbon_ChallengeNianShou) model, dest);
+				Write((Acme.Protoes.SC_Carbon_ChallengeNianShou) model, dest);
 				break;
 			case 442:
 				// Acme.Protoes.SC_Carbon_ChallengeTianJiTa
-				this.Write((Acme.Protoes.SC_Carbon_ChallengeTianJiTa) model, dest);
+				Write((Acme.Protoes.SC_Carbon_ChallengeTianJiTa) model, dest);
 				break;
 			case 443:
 				// Acme.Protoes.SC_Carbon_GetCarbon
-				this.Write((Acme.Protoes.SC_Carbon_GetCarbon) model, dest);
+				Write((Acme.Protoes.SC_Carbon_GetCarbon) model, dest);
 				break;
 			case 444:
 				// Acme.Protoes.SC_Carbon_GetCarbonList
-				this.Write((Acme.Protoes.SC_Carbon_GetCarbonList) model, dest);
+				Write((Acme.Protoes.SC_Carbon_GetCarbonList) model, dest);
 				break;
 			case 445:
 				// Acme.Protoes.SC_Carbon_NewCarbons
-				this.Write((Acme.Protoes.SC_Carbon_NewCarbons) model, dest);
+				Write((Acme.Protoes.SC_Carbon_NewCarbons) model, dest);
 				break;
 			case 446:
 				// Acme.Protoes.SC_Carbon_PickupAwardsOfTianJiTa
-				this.Write((Acme.Protoes.SC_Carbon_PickupAwardsOfTianJiTa) model, dest);
+				Write((Acme.Protoes.SC_Carbon_PickupAwardsOfTianJiTa) model, dest);
 				break;
 			case 447:
 				// Acme.Protoes.SC_Carbon_SaoDangMoWang
-				this.Write((Acme.Protoes.SC_Carbon_SaoDangMoWang) model, dest);
+				Write((Acme.Protoes.SC_Carbon_SaoDangMoWang) model, dest);
 				break;
 			case 448:
 				// Acme.Protoes.SC_Character_Comp
-				this.Write((Acme.Protoes.SC_Character_Comp) model, dest);
+				Write((Acme.Protoes.SC_Character_Comp) model, dest);
 				break;
 			case 449:
 				// Acme.Protoes.SC_Character_CopyPartSmrs
-				this.Write((Acme.Protoes.SC_Character_CopyPartSmrs) model, dest);
+				Write((Acme.Protoes.SC_Character_CopyPartSmrs) model, dest);
 				break;
 			case 450:
 				// Acme.Protoes.SC_Character_GetCha
-				this.Write((Acme.Protoes.SC_Character_GetCha) model, dest);
+				Write((Acme.Protoes.SC_Character_GetCha) model, dest);
 				break;
 			case 451:
 				// Acme.Protoes.SC_Character_GetUnlockedChas
-				this.Write((Acme.Protoes.SC_Character_GetUnlockedChas) model, dest);
+				Write((Acme.Protoes.SC_Character_GetUnlockedChas) model, dest);
 				break;
 			case 452:
 				// Acme.Protoes.SC_Character_NewChas
-				this.Write((Acme.Protoes.SC_Character_NewChas) model, dest);
+				Write((Acme.Protoes.SC_Character_NewChas) model, dest);
 				break;
 			case 453:
 				// Acme.Protoes.SC_Character_SetSmrHideState
-				this.Write((Acme.Protoes.SC_Character_SetSmrHideState) model, dest);
+				Write((Acme.Protoes.SC_Character_SetSmrHideState) model, dest);
 				break;
 			case 454:
 				// Acme.Protoes.SC_Character_UnwearPartSmr
-				this.Write((Acme.Protoes.SC_Character_UnwearPartSmr) model, dest);
+				Write((Acme.Protoes.SC_Character_UnwearPartSmr) model, dest);
 				break;
 			case 455:
 				// Acme.Protoes.SC_Character_Upgrade
-				this.Write((Acme.Protoes.SC_Character_Upgrade) model, dest);
+				Write((Acme.Protoes.SC_Character_Upgrade) model, dest);
 				break;
 			case 456:
 				// Acme.Protoes.SC_Character_WearPartSmr
-				this.Write((Acme.Protoes.SC_Character_WearPartSmr) model, dest);
+				Write((Acme.Protoes.SC_Character_WearPartSmr) model, dest);
 				break;
 			case 457:
 				// Acme.Protoes.SC_EquipCard_GetDefaultKey
-				this.Write((Acme.Protoes.SC_EquipCard_GetDefaultKey) model, dest);
+				Write((Acme.Protoes.SC_EquipCard_GetDefaultKey) model, dest);
 				break;
 			case 458:
 				// Acme.Protoes.SC_EquipCard_GetEquipCardPool
-				this.Write((Acme.Protoes.SC_EquipCard_GetEquipCardPool) model, dest);
+				Write((Acme.Protoes.SC_EquipCard_GetEquipCardPool) model, dest);
 				break;
 			case 459:
 				// Acme.Protoes.SC_EquipCard_Save
-				this.Write((Acme.Protoes.SC_EquipCard_Save) model, dest);
+				Write((Acme.Protoes.SC_EquipCard_Save) model, dest);
 				break;
 			case 460:
 				// Acme.Protoes.SC_EquipCard_SaveDefaultKey
-				this.Write((Acme.Protoes.SC_EquipCard_SaveDefaultKey) model, dest);
+				Write((Acme.Protoes.SC_EquipCard_SaveDefaultKey) model, dest);
 				break;
 			case 461:
 				// Acme.Protoes.SC_Friend_AddFriendByOneSide
-				this.Write((Acme.Protoes.SC_Friend_AddFriendByOneSide) model, dest);
+				Write((Acme.Protoes.SC_Friend_AddFriendByOneSide) model, dest);
 				break;
 			case 462:
 				// Acme.Protoes.SC_Friend_ApplyFriend
-				this.Write((Acme.Protoes.SC_Friend_ApplyFriend) model, dest);
+				Write((Acme.Protoes.SC_Friend_ApplyFriend) model, dest);
 				break;
 			case 463:
 				// Acme.Protoes.SC_Friend_ApproveApply
-				this.Write((Acme.Protoes.SC_Friend_ApproveApply) model, dest);
+				Write((Acme.Protoes.SC_Friend_ApproveApply) model, dest);
 				break;
 			case 464:
 				// Acme.Protoes.SC_Friend_ApproveInvition
-				this.Write((Acme.Protoes.SC_Friend_ApproveInvition) model, dest);
+				Write((Acme.Protoes.SC_Friend_ApproveInvition) model, dest);
 				break;
 			// SC_Friend_BeApproved at 465 has no CS_Friend_ partner in this list. Adding a CS_
 			// type with that suffix would shift every index from its sorted position onward.
 			case 465:
 				// Acme.Protoes.SC_Friend_BeApproved
-				this.Write((Acme.Protoes.SC_Friend_BeApproved) model, dest);
+				Write((Acme.Protoes.SC_Friend_BeApproved) model, dest);
 				break;
 			case 466:
 				// Acme.Protoes.SC_Friend_BeRefused
-				this.Write((Acme.Protoes.SC_Friend_BeRefused) model, dest);
+				Write((Acme.Protoes.SC_Friend_BeRefused) model, dest);
 				break;
 			case 467:
 				// Acme.Protoes.SC_Friend_GetFriend
-				this.Write((Acme.Protoes.SC_Friend_GetFriend) model, dest);
+				Write((Acme.Protoes.SC_Friend_GetFriend) model, dest);
 				break;
 			case 468:
 				// Acme.Protoes.SC_Friend_GetFriendList
-				this.Write((Acme.Protoes.SC_Friend_GetFriendList) model, dest);
+				Write((Acme.Protoes.SC_Friend_GetFriendList) model, dest);
 				break;
 			case 469:
 				// Acme.Protoes.SC_Friend_GetFriendsStatus
-				this.Write((Acme.Protoes.SC_Friend_GetFriendsStatus) model, dest);
+				Write((Acme.Protoes.SC_Friend_GetFriendsStatus) model, dest);
 				break;
 			// The nested type SC_Friend_GetFriendsStatus.FriendStatusInfo at 470 sits inside the
 			// SC_ range, between its outer type at 469 and SC_Friend_GetRecommendFriends at 471.
 			case 470:
 				// Acme.Protoes.SC_Friend_GetFriendsStatus.FriendStatusInfo
-				this.Write((Acme.Protoes.SC_Friend_GetFriendsStatus.FriendStatusInfo) model, dest);
+				Write((Acme.Protoes.SC_Friend_GetFriendsStatus.FriendStatusInfo) model, dest);
 				break;
 			case 471:
 				// Acme.Protoes.SC_Friend_GetRecommendFriends
-				this.Write((Acme.Protoes.SC_Friend_GetRecommendFriends) model, dest);
+				Write((Acme.Protoes.SC_Friend_GetRecommendFriends) model, dest);
 				break;
 			case 472:
 				// Acme.Protoes.SC_Friend_InviteFriendToDesk
-				this.Write((Acme.Protoes.SC_Friend_InviteFriendToDesk) model, dest);
+				Write((Acme.Protoes.SC_Friend_InviteFriendToDesk) model, dest);
 				break;
 			case 473:
 				// Acme.Protoes.SC_Friend_InvitionIsRefused
-				this.Write((Acme.Protoes.SC_Friend_InvitionIsRefused) model, dest);
+				Write((Acme.Protoes.SC_Friend_InvitionIsRefused) model, dest);
 				break;
 			case 474:
 				// Acme.Protoes.SC_Friend_RcvInvition
-				this.Write((Acme.Protoes.SC_Friend_RcvInvition) model, dest);
+				Write((Acme.Protoes.SC_Friend_RcvInvition) model, dest);
 				break;
 			case 475:
 				// Acme.Protoes.SC_Friend_RefuseApply
-				this.Write((Acme.Protoes.SC_Friend_RefuseApply) model, dest);
+				Write((Acme.Protoes.SC_Friend_RefuseApply) model, dest);
 				break;
 			case 476:
 				// Acme.Protoes.SC_Friend_RefuseInvition
-				this.Write((Acme.Protoes.SC_Friend_RefuseInvition) model, dest);
+				Write((Acme.Protoes.SC_Friend_RefuseInvition) model, dest);
 				break;
 			case 477:
 				// Acme.Protoes.SC_Friend_RemoveFriendByDoubleSide
-				this.Write((Acme.Protoes.SC_Friend_RemoveFriendByDoubleSide) model, dest);
+				Write((Acme.Protoes.SC_Friend_RemoveFriendByDoubleSide) model, dest);
 				break;
 			case 478:
 				// Acme.Protoes.SC_Friend_RemoveFriendByOneSide
-				this.Write((Acme.Protoes.SC_Friend_RemoveFriendByOneSide) model, dest);
+				Write((Acme.Protoes.SC_Friend_RemoveFriendByOneSide) model, dest);
 				break;
 			case 479:
 				// Acme.Protoes.SC_GMatch_EnterMyFightingDesk
-				this.Write((Acme.Protoes.SC_GMatch_EnterMyFightingDesk) model, dest);
+				Write((Acme.Protoes.SC_GMatch_EnterMyFightingDesk) model, dest);
 				break;
 			case 480:
 				// Acme.Protoes.SC_GMatch_GetBaseData
-				this.Write((Acme.Protoes.SC_GMatch_GetBaseData) model, dest);
+				Write((Acme.Protoes.SC_GMatch_GetBaseData) model, dest);
 				break;
 			case 481:
 				// Acme.Protoes.SC_GMatch_GetRoomData
-				this.Write((Acme.Protoes.SC_GMatch_GetRoomData) model, dest);
+				Write((Acme.Protoes.SC_GMatch_GetRoomData) model, dest);
 				break;
 			case 482:
 				// Acme.Protoes.SC_GMatch_GetRoomVotes
-				this.Write((Acme.Protoes.SC_GMatch_GetRoomVotes) model, dest);
+				Write((Acme.Protoes.SC_GMatch_GetRoomVotes) model, dest);
 				break;
 			// The nested type of SC_GMatch_GetRoomVotes takes 483, which pushes
 			// SC_GMatch_GetSelfMatchData to 484.
 			case 483:
 				// Acme.Protoes.SC_GMatch_GetRoomVotes.PlayerVoteNumData
-				this.Write((Acme.Protoes.SC_GMatch_GetRoomVotes.PlayerVoteNumData) model, dest);
+				Write((Acme.Protoes.SC_GMatch_GetRoomVotes.PlayerVoteNumData) model, dest);
 				break;
 			case 484:
 				// Acme.Protoes.SC_GMatch_GetSelfMatchData
-				this.Write((Acme.Protoes.SC_GMatch_GetSelfMatchData) model, dest);
+				Write((Acme.Protoes.SC_GMatch_GetSelfMatchData) model, dest);
 				break;
 			case 485:
 				// Acme.Protoes.SC_GMatch_Noti
-				this.Write((Acme.Protoes.SC_GMatch_Noti) model, dest);
+				Write((Acme.Protoes.SC_GMatch_Noti) model, dest);
 				break;
 			case 486:
 				// Acme.Protoes.SC_GMatch_Register
-				this.Write((Acme.Protoes.SC_GMatch_Register) model, dest);
+				Write((Acme.Protoes.SC_GMatch_Register) model, dest);
 				break;
 			case 487:
 				// Acme.Protoes.SC_GMatch_Vote
-				this.Write((Acme.Protoes.SC_GMatch_Vote) model, dest);
+				Write((Acme.Protoes.SC_GMatch_Vote) model, dest);
 				break;
 			case 488:
 				// Acme.Protoes.SC_GNianShou_GetData
-				this.Write((Acme.Protoes.SC_GNianShou_GetData) model, dest);
+				Write((Acme.Protoes.SC_GNianShou_GetData) model, dest);
 				break;
 			case 489:
 				// Acme.Protoes.SC_Hometown_Collect
-				this.Write((Acme.Protoes.SC_Hometown_Collect) model, dest);
+				Write((Acme.Protoes.SC_Hometown_Collect) model, dest);
 				break;
 			case 490:
 				// Acme.Protoes.SC_Hometown_CreateBuilding
-				this.Write((Acme.Protoes.SC_Hometown_CreateBuilding) model, dest);
+				Write((Acme.Protoes.SC_Hometown_CreateBuilding) model, dest);
 				break;
 			case 491:
 				// Acme.Protoes.SC_Hometown_EnterOther
-				this.Write((Acme.Protoes.SC_Hometown_EnterOther) model, dest);
+				Write((Acme.Protoes.SC_Hometown_EnterOther) model, dest);
 				break;
 			case 492:
 				// Acme.Protoes.SC_Hometown_GetHometownArea
-				this.Write((Acme.Protoes.SC_Hometown_GetHometownArea) model, dest);
+				Write((Acme.Protoes.SC_Hometown_GetHometownArea) model, dest);
 				break;
 			case 493:
 				// Acme.Protoes.SC_Hometown_GetPaiQianChaIdList
-				this.Write((Acme.Protoes.SC_Hometown_GetPaiQianChaIdList) model, dest);
+				Write((Acme.Protoes.SC_Hometown_GetPaiQianChaIdList) model, dest);
 				break;
 			case 494:
 				// Acme.Protoes.SC_Hometown_GetPaiQianData
-				this.Write((Acme.Protoes.SC_Hometown_GetPaiQianData) model, dest);
+				Write((Acme.Protoes.SC_Hometown_GetPaiQianData) model, dest);
 				break;
 			case 495:
 				// Acme.Protoes.SC_Hometown_GetPlayerHometownData
-				this.Write((Acme.Protoes.SC_Hometown_GetPlayerHometownData) model, dest);
+				Write((Acme.Protoes.SC_Hometown_GetPlayerHometownData) model, dest);
 				break;
 			case 496:
 				// Acme.Protoes.SC_Hometown_GetRecs
-				this.Write((Acme.Protoes.SC_Hometown_GetRecs) model, dest);
+				Write((Acme.Protoes.SC_Hometown_GetRecs) model, dest);
 				break;
 			case 497:
 				// Acme.Protoes.SC_Hometown_GiveGift
-				this.Write((Acme.Protoes.SC_Hometown_GiveGift) model, dest);
+				Write((Acme.Protoes.SC_Hometown_GiveGift) model, dest);
 				break;
 			case 498:
 				// Acme.Protoes.SC_Hometown_PaiQian
-				this.Write((Acme.Protoes.SC_Hometown_PaiQian) model, dest);
+				Write((Acme.Protoes.SC_Hometown_PaiQian) model, dest);
 				break;
 			case 499:
 				// Acme.Protoes.SC_Hometown_RcvGiveGiftRec
-				this.Write((Acme.Protoes.SC_Hometown_RcvGiveGiftRec) model, dest);
+				Write((Acme.Protoes.SC_Hometown_RcvGiveGiftRec) model, dest);
 				break;
 			case 500:
 				// Acme.Protoes.SC_Hometown_RcvPlunderRec
-				this.Write((Acme.Protoes.SC_Hometown_RcvPlunderRec) model, dest);
+				Write((Acme.Protoes.SC_Hometown_RcvPlunderRec) model, dest);
 				break;
 			case 501:
 				// Acme.Protoes.SC_Hometown_SetLeague
-				this.Write((Acme.Protoes.SC_Hometown_SetLeague) model, dest);
+				Write((Acme.Protoes.SC_Hometown_SetLeague) model, dest);
 				break;
 			case 502:
 				// Acme.Protoes.SC_Hometown_SettlePaiQian
-				this.Write((Acme.Protoes.SC_Hometown_SettlePaiQian) model, dest);
+				Write((Acme.Protoes.SC_Hometown_SettlePaiQian) model, dest);
 				break;
 			case 503:
 				// Acme.Protoes.SC_Hometown_UpgradeBuilding
-				this.Write((Acme.Protoes.SC_Hometown_UpgradeBuilding) model, dest);
+				Write((Acme.Protoes.SC_Hometown_UpgradeBuilding) model, dest);
 				break;
 			case 504:
 				// Acme.Protoes.SC_InvitePlayer_GetData
-				this.Write((Acme.Protoes.SC_InvitePlayer_GetData) model, dest);
+				Write((Acme.Protoes.SC_InvitePlayer_GetData) model, dest);
 				break;
 			case 505:
 				// Acme.Protoes.SC_InvitePlayer_PickAward
-				this.Write((Acme.Protoes.SC_InvitePlayer_PickAward) model, dest);
+				Write((Acme.Protoes.SC_InvitePlayer_PickAward) model, dest);
 				break;
 			case 506:
 				// Acme.Protoes.SC_InvitePlayer_UseInviteCode
-				this.Write((Acme.Protoes.SC_InvitePlayer_UseInviteCode) model, dest);
+				Write((Acme.Protoes.SC_InvitePlayer_UseInviteCode) model, dest);
 				break;
 			case 507:
 				// Acme.Protoes.SC_Item_GetAllItems
-				this.Write((Acme.Protoes.SC_Item_GetAllItems) model, dest);
+				Write((Acme.Protoes.SC_Item_GetAllItems) model, dest);
 				break;
 			case 508:
 				// Acme.Protoes.SC_Item_GetItem
-				this.Write((Acme.Protoes.SC_Item_GetItem) model, dest);
+				Write((Acme.Protoes.SC_Item_GetItem) model, dest);
 				break;
 			case 509:
 				// Acme.Protoes.SC_Item_GetItemsByType
-				this.Write((Acme.Protoes.SC_Item_GetItemsByType) model, dest);
+				Write((Acme.Protoes.SC_Item_GetItemsByType) model, dest);
 				break;
 			case 510:
 				// Acme.Protoes.SC_Item_SellItem
-				this.Write((Acme.Protoes.SC_Item_SellItem) model, dest);
+				Write((Acme.Protoes.SC_Item_SellItem) model, dest);
 				break;
 			case 511:
 				// Acme.Protoes.SC_Item_UpdateItems
-				this.Write((Acme.Protoes.SC_Item_UpdateItems) model, dest);
+				Write((Acme.Protoes.SC_Item_UpdateItems) model, dest);
 				break;
 			case 512:
 				// Acme.Protoes.SC_Item_UseItem
-				this.Write((Acme.Protoes.SC_Item_UseItem) model, dest);
+				Write((Acme.Protoes.SC_Item_UseItem) model, dest);
 				break;
 			case 513:
 				// Acme.Protoes.SC_JuBaoPen_GetData
-				this.Write((Acme.Protoes.SC_JuBaoPen_GetData) model, dest);
+				Write((Acme.Protoes.SC_JuBaoPen_GetData) model, dest);
 				break;
 			case 514:
 				// Acme.Protoes.SC_JuBaoPen_PickAward
-				this.Write((Acme.Protoes.SC_JuBaoPen_PickAward) model, dest);
+				Write((Acme.Protoes.SC_JuBaoPen_PickAward) model, dest);
 				break;
 			case 515:
 				// Acme.Protoes.SC_LingHunStore_Buy
-				this.Write((Acme.Protoes.SC_LingHunStore_Buy) model, dest);
+				Write((Acme.Protoes.SC_LingHunStore_Buy) model, dest);
 				break;
 			case 516:
 				// Acme.Protoes.SC_LingHunStore_DuiHuan
-				this.Write((Acme.Protoes.SC_LingHunStore_DuiHuan) model, dest);
+				Write((Acme.Protoes.SC_LingHunStore_DuiHuan) model, dest);
 				break;
 			case 517:
 				// Acme.Protoes.SC_LingHunStore_GetGoodsData
-				this.Write((Acme.Protoes.SC_LingHunStore_GetGoodsData) model, dest);
+				Write((Acme.Protoes.SC_LingHunStore_GetGoodsData) model, dest);
 				break;
 			case 518:
 				// Acme.Protoes.SC_LingHunStore_GetRefreshedGoodsList
-				this.Write((Acme.Protoes.SC_LingHunStore_GetRefreshedGoodsList) model, dest);
+				Write((Acme.Protoes.SC_LingHunStore_GetRefreshedGoodsList) model, dest);
 				break;
 			case 519:
 				// Acme.Protoes.SC_LingHunStore_MatualRefresh
-				this.Write((Acme.Protoes.SC_LingHunStore_MatualRefresh) model, dest);
+				Write((Acme.Protoes.SC_LingHunStore_MatualRefresh) model, dest);
 				break;
 			case 520:
 				// Acme.Protoes.SC_Lobby_AddRobotToSeat
-				this.Write((Acme.Protoes.SC_Lobby_AddRobotToSeat) model, dest);
+				Write((Acme.Protoes.SC_Lobby_AddRobotToSeat) model, dest);
 				break;
 			case 521:
 				// Acme.Protoes.SC_Lobby_ApproveInvition
-				this.Write((Acme.Protoes.SC_Lobby_ApproveInvition) model, dest);
+				Write((Acme.Protoes.SC_Lobby_ApproveInvition) model, dest);
 				break;
 			case 522:
 				// Acme.Protoes.SC_Lobby_ChangeCha
-				this.Write((Acme.Protoes.SC_Lobby_ChangeCha) model, dest);
+				Write((Acme.Protoes.SC_Lobby_ChangeCha) model, dest);
 				break;
 			case 523:
 				// Acme.Protoes.SC_Lobby_ChangeChaAndDecTicket
-				this.Write((Acme.Protoes.SC_Lobby_ChangeChaAndDecTicket) model, dest);
+				Write((Acme.Protoes.SC_Lobby_ChangeChaAndDecTicket) model, dest);
 				break;
 			case 524:
 				// Acme.Protoes.SC_Lobby_ChangeDeskMemo
-				this.Write((Acme.Protoes.SC_Lobby_ChangeDeskMemo) model, dest);
+				Write((Acme.Protoes.SC_Lobby_ChangeDeskMemo) model, dest);
 				break;
 			case 525:
 				// Acme.Protoes.SC_Lobby_ChangeDeskPwd
-				this.Write((Acme.Protoes.SC_Lobby_ChangeDeskPwd) model, dest);
+				Write((Acme.Protoes.SC_Lobby_ChangeDeskPwd) model, dest);
 				break;
 			case 526:
 				// Acme.Protoes.SC_Lobby_ChangeGroup
-				this.Write((Acme.Protoes.SC_Lobby_ChangeGroup) model, dest);
+				Write((Acme.Protoes.SC_Lobby_ChangeGroup) model, dest);
 				break;
 			case 527:
 				// Acme.Protoes.SC_Lobby_ChangeMapAndMaxTurn
-				this.Write((Acme.Protoes.SC_Lobby_ChangeMapAndMaxTurn) model, dest);
+				Write((Acme.Protoes.SC_Lobby_ChangeMapAndMaxTurn) model, dest);
 				break;
 			case 528:
 				// Acme.Protoes.SC_Lobby_ClearSeat
-				this.Write((Acme.Protoes.SC_Lobby_ClearSeat) model, dest);
+				Write((Acme.Protoes.SC_Lobby_ClearSeat) model, dest);
 				break;
 			case 529:
 				// Acme.Protoes.SC_Lobby_CreateDesk
-				this.Write((Acme.Protoes.SC_Lobby_CreateDesk) model, dest);
+				Write((Acme.Protoes.SC_Lobby_CreateDesk) model, dest);
 				break;
 			case 530:
 				// Acme.Protoes.SC_Lobby_DeskOwnerChanged
-				this.Write((Acme.Protoes.SC_Lobby_DeskOwnerChanged) model, dest);
+				Write((Acme.Protoes.SC_Lobby_DeskOwnerChanged) model, dest);
 				break;
 			case 531:
 				// Acme.Protoes.SC_Lobby_DestroyDesk
-				this.Write((Acme.Protoes.SC_Lobby_DestroyDesk) model, dest);
+				Write((Acme.Protoes.SC_Lobby_DestroyDesk) model, dest);
 				break;
 			case 532:
 				// Acme.Protoes.SC_Lobby_EnterDesk
-				this.Write((Acme.Protoes.SC_Lobby_EnterDesk) model, dest);
+				Write((Acme.Protoes.SC_Lobby_EnterDesk) model, dest);
 				break;
 			case 533:
 				// Acme.Protoes.SC_Lobby_EnterDesk4Watch
-				this.Write((Acme.Protoes.SC_Lobby_EnterDesk4Watch) model, dest);
+				Write((Acme.Protoes.SC_Lobby_EnterDesk4Watch) model, dest);
 				break;
 			case 534:
 				// Acme.Protoes.SC_Lobby_EnterJJLobby
-				this.Write((Acme.Protoes.SC_Lobby_EnterJJLobby) model, dest);
+				Write((Acme.Protoes.SC_Lobby_EnterJJLobby) model, dest);
 				break;
 			case 535:
 				// Acme.Protoes.SC_Lobby_ExitDesk
-				this.Write((Acme.Protoes.SC_Lobby_ExitDesk) model, dest);
+				Write((Acme.Protoes.SC_Lobby_ExitDesk) model, dest);
 				break;
 			case 536:
 				// Acme.Protoes.SC_Lobby_ExitJJLobby
-				this.Write((Acme.Protoes.SC_Lobby_ExitJJLobby) model, dest);
+				Write((Acme.Protoes.SC_Lobby_ExitJJLobby) model, dest);
 				break;
 			case 537:
 				// Acme.Protoes.SC_Lobby_FightGG
-				this.Write((Acme.Protoes.SC_Lobby_FightGG) model, dest);
+				Write((Acme.Protoes.SC_Lobby_FightGG) model, dest);
 				break;
 			case 538:
 				// Acme.Protoes.SC_Lobby_ForbidCha
-				this.Write((Acme.Protoes.SC_Lobby_ForbidCha) model, dest);
+				Write((Acme.Protoes.SC_Lobby_ForbidCha) model, dest);
 				break;
 			case 539:
 				// Acme.Protoes.SC_Lobby_ForceExitFight
-				this.Write((Acme.Protoes.SC_Lobby_ForceExitFight) model, dest);
+				Write((Acme.Protoes.SC_Lobby_ForceExitFight) model, dest);
 				break;
 			case 540:
 				// Acme.Protoes.SC_Lobby_GetCanInvitePlayerList
-				this.Write((Acme.Protoes.SC_Lobby_GetCanInvitePlayerList) model, dest);
+				Write((Acme.Protoes.SC_Lobby_GetCanInvitePlayerList) model, dest);
 				break;
 			case 541:
 				// Acme.Protoes.SC_Lobby_GetDeskData
-				this.Write((Acme.Protoes.SC_Lobby_GetDeskData) model, dest);
+				Write((Acme.Protoes.SC_Lobby_GetDeskData) model, dest);
 				break;
 			case 542:
 				// Acme.Protoes.SC_Lobby_GetDeskForbidChas
-				this.Write((Acme.Protoes.SC_Lobby_GetDeskForbidChas) model, dest);
+				Write((Acme.Protoes.SC_Lobby_GetDeskForbidChas) model, dest);
 				break;
 			case 543:
 				// Acme.Protoes.SC_Lobby_GetFightInitData
-				this.Write((Acme.Protoes.SC_Lobby_GetFightInitData) model, dest);
+				Write((Acme.Protoes.SC_Lobby_GetFightInitData) model, dest);
 				break;
 			case 544:
 				// Acme.Protoes.SC_Lobby_GetMyJJData
-				this.Write((Acme.Protoes.SC_Lobby_GetMyJJData) model, dest);
+				Write((Acme.Protoes.SC_Lobby_GetMyJJData) model, dest);
 				break;
 			case 545:
 				// Acme.Protoes.SC_Lobby_GetSeaterInfo
-				this.Write((Acme.Protoes.SC_Lobby_GetSeaterInfo) model, dest);
+				Write((Acme.Protoes.SC_Lobby_GetSeaterInfo) model, dest);
 				break;
 			case 546:
 				// Acme.Protoes.SC_Lobby_GetSeaterStatus
-				this.Write((Acme.Protoes.SC_Lobby_GetSeaterStatus) model, dest);
+				Write((Acme.Protoes.SC_Lobby_GetSeaterStatus) model, dest);
 				break;
 			case 547:
 				// Acme.Protoes.SC_Lobby_Handdown
-				this.Write((Acme.Protoes.SC_Lobby_Handdown) model, dest);
+				Write((Acme.Protoes.SC_Lobby_Handdown) model, dest);
 				break;
 			case 548:
 				// Acme.Protoes.SC_Lobby_Handup
-				this.Write((Acme.Protoes.SC_Lobby_Handup) model, dest);
+				Write((Acme.Protoes.SC_Lobby_Handup) model, dest);
 				break;
 			case 549:
 				// Acme.Protoes.SC_Lobby_InitData
-				this.Write((Acme.Protoes.SC_Lobby_InitData) model, dest);
+				Write((Acme.Protoes.SC_Lobby_InitData) model, dest);
 				break;
 			case 550:
 				// Acme.Protoes.SC_Lobby_InviteToDesk
-				this.Write((Acme.Protoes.SC_Lobby_InviteToDesk) model, dest);
+				Write((Acme.Protoes.SC_Lobby_InviteToDesk) model, dest);
 				break;
 			case 551:
 				// Acme.Protoes.SC_Lobby_InvitionIsRefused
-				this.Write((Acme.Protoes.SC_Lobby_InvitionIsRefused) model, dest);
+				Write((Acme.Protoes.SC_Lobby_InvitionIsRefused) model, dest);
 				break;
 			case 552:
 				// Acme.Protoes.SC_Lobby_NetStatusChanged
-				this.Write((Acme.Protoes.SC_Lobby_NetStatusChanged) model, dest);
+				Write((Acme.Protoes.SC_Lobby_NetStatusChanged) model, dest);
 				break;
 			case 553:
 				// Acme.Protoes.SC_Lobby_OtherEnterDesk
-				this.Write((Acme.Protoes.SC_Lobby_OtherEnterDesk) model, dest);
+				Write((Acme.Protoes.SC_Lobby_OtherEnterDesk) model, dest);
 				break;
 			case 554:
 				// Acme.Protoes.SC_Lobby_QuickEnterDesk
-				this.Write((Acme.Protoes.SC_Lobby_QuickEnterDesk) model, dest);
+				Write((Acme.Protoes.SC_Lobby_QuickEnterDesk) model, dest);
 				break;
 			case 555:
 				// Acme.Protoes.SC_Lobby_RcvDeskShortMsg
-				this.Write((Acme.Protoes.SC_Lobby_RcvDeskShortMsg) model, dest);
+				Write((Acme.Protoes.SC_Lobby_RcvDeskShortMsg) model, dest);
 				break;
 			case 556:
 				// Acme.Protoes.SC_Lobby_RcvInvition
-				this.Write((Acme.Protoes.SC_Lobby_RcvInvition) model, dest);
+				Write((Acme.Protoes.SC_Lobby_RcvInvition) model, dest);
 				break;
 			case 557:
 				// Acme.Protoes.SC_Lobby_RefuseInvition
-				this.Write((Acme.Protoes.SC_Lobby_RefuseInvition) model, dest);
+				Write((Acme.Protoes.SC_Lobby_RefuseInvition) model, dest);
 				break;
 			case 558:
 				// Acme.Protoes.SC_Lobby_SearchDesks
-				this.Write((Acme.Protoes.SC_Lobby_SearchDesks) model, dest);
+				Write((Acme.Protoes.SC_Lobby_SearchDesks) model, dest);
 				break;
 			case 559:
 				// Acme.Protoes.SC_Lobby_SearchDesksWithPwd
-				this.Write((Acme.Protoes.SC_Lobby_SearchDesksWithPwd) model, dest);
+				Write((Acme.Protoes.SC_Lobby_SearchDesksWithPwd) model, dest);
 				break;
 			case 560:
 				// Acme.Protoes.SC_Lobby_SendVoice
-				this.Write((Acme.Protoes.SC_Lobby_SendVoice) model, dest);
+				Write((Acme.Protoes.SC_Lobby_SendVoice) model, dest);
 				break;
 			case 561:
 				// Acme.Protoes.SC_Lobby_SortSeatersBeforeFight
-				this.Write((Acme.Protoes.SC_Lobby_SortSeatersBeforeFight) model, dest);
+				Write((Acme.Protoes.SC_Lobby_SortSeatersBeforeFight) model, dest);
 				break;
 			case 562:
 				// Acme.Protoes.SC_Lobby_UseCardSack
-				this.Write((Acme.Protoes.SC_Lobby_UseCardSack) model, dest);
+				Write((Acme.Protoes.SC_Lobby_UseCardSack) model, dest);
 				break;
 			case 563:
 				// Acme.Protoes.SC_Mail_ExtractAll
-				this.Write((Acme.Protoes.SC_Mail_ExtractAll) model, dest);
+				Write((Acme.Protoes.SC_Mail_ExtractAll) model, dest);
 				break;
 			case 564:
 				// Acme.Protoes.SC_Mail_ExtractAttachment
-				this.Write((Acme.Protoes.SC_Mail_ExtractAttachment) model, dest);
+				Write((Acme.Protoes.SC_Mail_ExtractAttachment) model, dest);
 				break;
 			case 565:
 				// Acme.Protoes.SC_Mail_GetMailData
-				this.Write((Acme.Protoes.SC_Mail_GetMailData) model, dest);
+				Write((Acme.Protoes.SC_Mail_GetMailData) model, dest);
 				break;
 			case 566:
 				// Acme.Protoes.SC_Mail_GetMailList
-				this.Write((Acme.Protoes.SC_Mail_GetMailList) model, dest);
+				Write((Acme.Protoes.SC_Mail_GetMailList) model, dest);
 				break;
 			case 567:
 				// Acme.Protoes.SC_Mail_GetUnReadMailCnt
-				this.Write((Acme.Protoes.SC_Mail_GetUnReadMailCnt) model, dest);
+				Write((Acme.Protoes.SC_Mail_GetUnReadMailCnt) model, dest);
 				break;
 			case 568:
 				// Acme.Protoes.SC_Mail_LockMail
-				this.Write((Acme.Protoes.SC_Mail_LockMail) model, dest);
+				Write((Acme.Protoes.SC_Mail_LockMail) model, dest);
 				break;
 			case 569:
 				// Acme.Protoes.SC_Mail_RcvNewMails
-				this.Write((Acme.Protoes.SC_Mail_RcvNewMails) model, dest);
+				Write((Acme.Protoes.SC_Mail_RcvNewMails) model, dest);
 				break;
 			case 570:
 				// Acme.Protoes.SC_Mail_RemoveGarbageMails
-				this.Write((Acme.Protoes.SC_Mail_RemoveGarbageMails) model, dest);
+				Write((Acme.Protoes.SC_Mail_RemoveGarbageMails) model, dest);
 				break;
 			case 571:
 				// Acme.Protoes.SC_Mail_RemoveMails
-				this.Write((Acme.Protoes.SC_Mail_RemoveMails) model, dest);
+				Write((Acme.Protoes.SC_Mail_RemoveMails) model, dest);
 				break;
 			case 572:
 				// Acme.Protoes.SC_Mail_SendMail
-				this.Write((Acme.Protoes.SC_Mail_SendMail) model, dest);
+				Write((Acme.Protoes.SC_Mail_SendMail) model, dest);
 				break;
 			case 573:
 				// Acme.Protoes.SC_Mail_UnlockMail
-				this.Write((Acme.Protoes.SC_Mail_UnlockMail) model, dest);
+				Write((Acme.Protoes.SC_Mail_UnlockMail) model, dest);
 				break;
 			case 574:
 				// Acme.Protoes.SC_Misc_GetExtElem
-				this.Write((Acme.Protoes.SC_Misc_GetExtElem) model, dest);
+				Write((Acme.Protoes.SC_Misc_GetExtElem) model, dest);
 				break;
 			case 575:
 				// Acme.Protoes.SC_Misc_GetExtElemList
-				this.Write((Acme.Protoes.SC_Misc_GetExtElemList) model, dest);
+				Write((Acme.Protoes.SC_Misc_GetExtElemList) model, dest);
 				break;
 			case 576:
 				// Acme.Protoes.SC_Misc_GetServerTime
-				this.Write((Acme.Protoes.SC_Misc_GetServerTime) model, dest);
+				Write((Acme.Protoes.SC_Misc_GetServerTime) model, dest);
 				break;
 			case 577:
 				// Acme.Protoes.SC_PGroup_ApproveInvition
-				this.Write((Acme.Protoes.SC_PGroup_ApproveInvition) model, dest);
+				Write((Acme.Protoes.SC_PGroup_ApproveInvition) model, dest);
 				break;
 			case 578:
 				// Acme.Protoes.SC_PGroup_CreatePGroup
-				this.Write((Acme.Protoes.SC_PGroup_CreatePGroup) model, dest);
+				Write((Acme.Protoes.SC_PGroup_CreatePGroup) model, dest);
 				break;
 			case 579:
 				// Acme.Protoes.SC_PGroup_EnterPGroup
-				this.Write((Acme.Protoes.SC_PGroup_EnterPGroup) model, dest);
+				Write((Acme.Protoes.SC_PGroup_EnterPGroup) model, dest);
 				break;
 			case 580:
 				// Acme.Protoes.SC_PGroup_ExitPGroup
-				this.Write((Acme.Protoes.SC_PGroup_ExitPGroup) model, dest);
+				Write((Acme.Protoes.SC_PGroup_ExitPGroup) model, dest);
 				break;
 			case 581:
 				// Acme.Protoes.SC_PGroup_GetPGroup
-				this.Write((Acme.Protoes.SC_PGroup_GetPGroup) model, dest);
+				Write((Acme.Protoes.SC_PGroup_GetPGroup) model, dest);
 				break;
 			case 582:
 				// Acme.Protoes.SC_PGroup_InviteFriendToPGroup
-				this.Write((Acme.Protoes.SC_PGroup_InviteFriendToPGroup) model, dest);
+				Write((Acme.Protoes.SC_PGroup_InviteFriendToPGroup) model, dest);
 				break;
 			case 583:
 				// Acme.Protoes.SC_PGroup_InvitionIsRefused
-				this.Write((Acme.Protoes.SC_PGroup_InvitionIsRefused) model, dest);
+				Write((Acme.Protoes.SC_PGroup_InvitionIsRefused) model, dest);
 				break;
 			case 584:
 				// Acme.Protoes.SC_PGroup_Match
-				this.Write((Acme.Protoes.SC_PGroup_Match) model, dest);
+				Write((Acme.Protoes.SC_PGroup_Match) model, dest);
 				break;
 			case 585:
 				// Acme.Protoes.SC_PGroup_RcvInvition
-				this.Write((Acme.Protoes.SC_PGroup_RcvInvition) model, dest);
+				Write((Acme.Protoes.SC_PGroup_RcvInvition) model, dest);
 				break;
 			case 586:
 				// Acme.Protoes.SC_PGroup_RefuseInvition
-				this.Write((Acme.Protoes.SC_PGroup_RefuseInvition) model, dest);
+				Write((Acme.Protoes.SC_PGroup_RefuseInvition) model, dest);
 				break;
 			case 587:
 				// Acme.Protoes.SC_Player_ChangeChengHao
-				this.Write((Acme.Protoes.SC_Player_ChangeChengHao) model, dest);
+				Write((Acme.Protoes.SC_Player_ChangeChengHao) model, dest);
 				break;
 			case 588:
 				// Acme.Protoes.SC_Player_ChangeHead
-				this.Write((Acme.Protoes.SC_Player_ChangeHead) model, dest);
+				Write((Acme.Protoes.SC_Player_ChangeHead) model, dest);
 				break;
 			case 589:
 				// Acme.Protoes.SC_Player_ChangeNickName
-				this.Write((Acme.Protoes.SC_Player_ChangeNickName) model, dest);
+				Write((Acme.Protoes.SC_Player_ChangeNickName) model, dest);
 				break;
 			case 590:
 				// Acme.Protoes.SC_Player_CreatePlayer
-				this.Write((Acme.Protoes.SC_Player_CreatePlayer) model, dest);
+				Write((Acme.Protoes.SC_Player_CreatePlayer) model, dest);
 				break;
 			case 591:
 				// Acme.Protoes.SC_Player_ErrOccured
-				this.Write((Acme.Protoes.SC_Player_ErrOccured) model, dest);
+				Write((Acme.Protoes.SC_Player_ErrOccured) model, dest);
 				break;
 			case 592:
 				// Acme.Protoes.SC_Player_GetAllData
-				this.Write((Acme.Protoes.SC_Player_GetAllData) model, dest);
+				Write((Acme.Protoes.SC_Player_GetAllData) model, dest);
 				break;
 			case 593:
 				// Acme.Protoes.SC_Player_GetInviteData
-				this.Write((Acme.Protoes.SC_Player_GetInviteData) model, dest);
+				Write((Acme.Protoes.SC_Player_GetInviteData) model, dest);
 				break;
 			case 594:
 				// Acme.Protoes.SC_Player_GetPlayer
-				this.Write((Acme.Protoes.SC_Player_GetPlayer) model, dest);
+				Write((Acme.Protoes.SC_Player_GetPlayer) model, dest);
 				break;
 			case 595:
 				// Acme.Protoes.SC_Player_GetPlayerStatus
-				this.Write((Acme.Protoes.SC_Player_GetPlayerStatus) model, dest);
+				Write((Acme.Protoes.SC_Player_GetPlayerStatus) model, dest);
 				break;
 			case 596:
 				// Acme.Protoes.SC_Player_LockGlobalShortMsg
-				this.Write((Acme.Protoes.SC_Player_LockGlobalShortMsg) model, dest);
+				Write((Acme.Protoes.SC_Player_LockGlobalShortMsg) model, dest);
 				break;
 			case 597:
 				// Acme.Protoes.SC_Player_ModiSigDesc
-				this.Write((Acme.Protoes.SC_Player_ModiSigDesc) model, dest);
+				Write((Acme.Protoes.SC_Player_ModiSigDesc) model, dest);
 				break;
 			case 598:
 				// Acme.Protoes.SC_Player_SearchPlayers
-				this.Write((Acme.Protoes.SC_Player_SearchPlayers) model, dest);
+				Write((Acme.Protoes.SC_Player_SearchPlayers) model, dest);
 				break;
 			case 599:
 				// Acme.Protoes.SC_Player_SelectPlayer
-				this.Write((Acme.Protoes.SC_Player_SelectPlayer) model, dest);
+				Write((Acme.Protoes.SC_Player_SelectPlayer) model, dest);
 				break;
 			case 600:
 				// Acme.Protoes.SC_Player_Upgrade
-				this.Write((Acme.Protoes.SC_Player_Upgrade) model, dest);
+				Write((Acme.Protoes.SC_Player_Upgrade) model, dest);
 				break;
 			case 601:
 				// Acme.Protoes.SC_Player_UseInviteCode
-				this.Write((Acme.Protoes.SC_Player_UseInviteCode) model, dest);
+				Write((Acme.Protoes.SC_Player_UseInviteCode) model, dest);
 				break;
 			case 602:
 				// Acme.Protoes.SC_Rank_GetRankList
-				this.Write((Acme.Protoes.SC_Rank_GetRankList) model, dest);
+				Write((Acme.Protoes.SC_Rank_GetRankList) model, dest);
 				break;
 			case 603:
 				// Acme.Protoes.SC_Rank_UpgradeDuanWeiLevel
-				this.Write((Acme.Protoes.SC_Rank_UpgradeDuanWeiLevel) model, dest);
+				Write((Acme.Protoes.SC_Rank_UpgradeDuanWeiLevel) model, dest);
 				break;
 			case 604:
 				// Acme.Protoes.SC_RemoteStorage_GetElem
-				this.Write((Acme.Protoes.SC_RemoteStorage_GetElem) model, dest);
+				Write((Acme.Protoes.SC_RemoteStorage_GetElem) model, dest);
 				break;
 			case 605:
 				// Acme.Protoes.SC_RemoteStorage_GetList
-				this.Write((Acme.Protoes.SC_RemoteStorage_GetList) model, dest);
+				Write((Acme.Protoes.SC_RemoteStorage_GetList) model, dest);
 				break;
 			case 606:
 				// Acme.Protoes.SC_RemoteStorage_SaveElem
-				this.Write((Acme.Protoes.SC_RemoteStorage_SaveElem) model, dest);
+				Write((Acme.Protoes.SC_RemoteStorage_SaveElem) model, dest);
 				break;
 			case 607:
 				// Acme.Protoes.SC_ShortMsg_GetConferenceShortMsgList
-				this.Write((Acme.Protoes.SC_ShortMsg_GetConferenceShortMsgList) model, dest);
+				Write((Acme.Protoes.SC_ShortMsg_GetConferenceShortMsgList) model, dest);
 				break;
 			case 608:
 				// Acme.Protoes.SC_ShortMsg_GetGlobalShortMsgList
-				this.Write((Acme.Protoes.SC_ShortMsg_GetGlobalShortMsgList) model, dest);
+				Write((Acme.Protoes.SC_ShortMsg_GetGlobalShortMsgList) model, dest);
 				break;
 			case 609:
 				// Acme.Protoes.SC_ShortMsg_GetPersonalShortMsgList
-				this.Write((Acme.Protoes.SC_ShortMsg_GetPersonalShortMsgList) model, dest);
+				Write((Acme.Protoes.SC_ShortMsg_GetPersonalShortMsgList) model, dest);
 				break;
 			case 610:
 				// Acme.Protoes.SC_ShortMsg_RcvNewShortMsgs
-				this.Write((Acme.Protoes.SC_ShortMsg_RcvNewShortMsgs) model, dest);
+				Write((Acme.Protoes.SC_ShortMsg_RcvNewShortMsgs) model, dest);
 				break;
 			case 611:
 				// Acme.Protoes.SC_ShortMsg_SendShortMsg
-				this.Write((Acme.Protoes.SC_ShortMsg_SendShortMsg) model, dest);
+				Write((Acme.Protoes.SC_ShortMsg_SendShortMsg) model, dest);
 				break;
 			case 612:
 				// Acme.Protoes.SC_Store_Buy
-				this.Write((Acme.Protoes.SC_Store_Buy) model, dest);
+				Write((Acme.Protoes.SC_Store_Buy) model, dest);
 				break;
 			case 613:
 				// Acme.Protoes.SC_Store_GetCommonGoodsList
-				this.Write((Acme.Protoes.SC_Store_GetCommonGoodsList) model, dest);
+				Write((Acme.Protoes.SC_Store_GetCommonGoodsList) model, dest);
 				break;
 			case 614:
 				// Acme.Protoes.SC_Store_GetGoodsData
-				this.Write((Acme.Protoes.SC_Store_GetGoodsData) model, dest);
+				Write((Acme.Protoes.SC_Store_GetGoodsData) model, dest);
 				break;
 			case 615:
 				// Acme.Protoes.SC_Store_GetOrderId
-				this.Write((Acme.Protoes.SC_Store_GetOrderId) model, dest);
+				Write((Acme.Protoes.SC_Store_GetOrderId) model, dest);
 				break;
 			case 616:
 				// Acme.Protoes.SC_Store_GetRefreshedGoodsList
-				this.Write((Acme.Protoes.SC_Store_GetRefreshedGoodsList) model, dest);
+				Write((Acme.Protoes.SC_Store_GetRefreshedGoodsList) model, dest);
 				break;
 			case 617:
 				// Acme.Protoes.SC_Store_MatualRefresh
-				this.Write((Acme.Protoes.SC_Store_MatualRefresh) model, dest);
+				Write((Acme.Protoes.SC_Store_MatualRefresh) model, dest);
 				break;
 			case 618:
 				// Acme.Protoes.SC_Store_PaySucc
-				this.Write((Acme.Protoes.SC_Store_PaySucc) model, dest);
+				Write((Acme.Protoes.SC_Store_PaySucc) model, dest);
 				break;
 			case 619:
 				// Acme.Protoes.SC_TimeRef_GetTimeRefElem
-				this.Write((Acme.Protoes.SC_TimeRef_GetTimeRefElem) model, dest);
+				Write((Acme.Protoes.SC_TimeRef_GetTimeRefElem) model, dest);
 				break;
 			case 620:
 				// Acme.Protoes.SC_TimeRef_GetTimeRefElemList
-				this.Write((Acme.Protoes.SC_TimeRef_GetTimeRefElemList) model, dest);
+				Write((Acme.Protoes.SC_TimeRef_GetTimeRefElemList) model, dest);
 				break;
 			case 621:
 				// Acme.Protoes.SC_User_ValidateToken
-				this.Write((Acme.Protoes.SC_User_ValidateToken) model, dest);
+				Write((Acme.Protoes.SC_User_ValidateToken) model, dest);
 				break;
 			case 622:
 				// Acme.Protoes.SC_User_ValidateToken4Pressure
-				this.Write((Acme.Protoes.SC_User_ValidateToken4Pressure) model, dest);
+				Write((Acme.Protoes.SC_User_ValidateToken4Pressure) model, dest);
 				break;
 			case 623:
 				// Acme.Protoes.SC_Vip_GetVipData
-				this.Write((Acme.Protoes.SC_Vip_GetVipData) model, dest);
+				Write((Acme.Protoes.SC_Vip_GetVipData) model, dest);
 				break;
 			case 624:
 				// Acme.Protoes.SC_Vip_PickupVipAwards
-				this.Write((Acme.Protoes.SC_Vip_PickupVipAwards) model, dest);
+				Write((Acme.Protoes.SC_Vip_PickupVipAwards) model, dest);
 				break;
 			case 625:
 				// Acme.Protoes.SC_Vip_PickupVipAwards2
-				this.Write((Acme.Protoes.SC_Vip_PickupVipAwards2) model, dest);
+				Write((Acme.Protoes.SC_Vip_PickupVipAwards2) model, dest);
 				break;
 			// The SC_ range ends at 625. ShortMsg_Channel follows at 626 because "sc" sorts before
 			// "sh", and the SN_ entries come next.
 			case 626:
 				// Acme.Protoes.ShortMsg_Channel
-				this.Write((Acme.Protoes.ShortMsg_Channel) model, dest);
+				Write((Acme.Protoes.ShortMsg_Channel) model, dest);
 				break;
 			case 627:
 				// Acme.Protoes.ShortMsg_ExtData
-				this.Write((Acme.Protoes.ShortMsg_ExtData) model, dest);
+				Write((Acme.Protoes.ShortMsg_ExtData) model, dest);
 				break;
 			case 628:
 				// Acme.Protoes.ShortMsg_ShortMsgData
-				this.Write((Acme.Protoes.ShortMsg_ShortMsgData) model, dest);
+				Write((Acme.Protoes.ShortMsg_ShortMsgData) model, dest);
 				break;
 			case 629:
 				// Acme.Protoes.SN_Sys_BroadCastToClient
-				this.Write((Acme.Protoes.SN_Sys_BroadCastToClient) model, dest);
+				Write((Acme.Protoes.SN_Sys_BroadCastToClient) model, dest);
 				break;
 			// SN_Sys_RegisterNotiServer at 630 is not NS_Sys_RegisterNotiServer at 415. The same
 			// holds for SN_Sys_BroadCastToClient at 629 and NC_Sys_BroadCastToClient at 414.
 			case 630:
 				// Acme.Protoes.SN_Sys_RegisterNotiServer
-				this.Write((Acme.Protoes.SN_Sys_RegisterNotiServer) model, dest);
+				Write((Acme.Protoes.SN_Sys_RegisterNotiServer) model, dest);
 				break;
 			case 631:
 				// Acme.Protoes.Store_GoodsData
-				this.Write((Acme.Protoes.Store_GoodsData) model, dest);
+				Write((Acme.Protoes.Store_GoodsData) model, dest);
 				break;
 			case 632:
 				// Acme.Protoes.Sys_ByteMsgData
-				this.Write((Acme.Protoes.Sys_ByteMsgData) model, dest);
+				Write((Acme.Protoes.Sys_ByteMsgData) model, dest);
 				break;
 			// TC at 633 and TCO at 634 follow the same prefix rule as the EC names.
 			// TimeRef_TimeRefElemData comes after them because "tc" sorts before "ti".
 			case 633:
 				// Acme.Protoes.TC
-				this.Write((Acme.Protoes.TC) model, dest);
+				Write((Acme.Protoes.TC) model, dest);
 				break;
 			case 634:
 				// Acme.Protoes.TCO
-				this.Write((Acme.Protoes.TCO) model, dest);
+				Write((Acme.Protoes.TCO) model, dest);
 				break;
 			case 635:
 				// Acme.Protoes.TimeRef_TimeRefElemData
-				this.Write((Acme.Protoes.TimeRef_TimeRefElemData) model, dest);
+				Write((Acme.Protoes.TimeRef_TimeRefElemData) model, dest);
 				break;
 			case 636:
 				// Acme.Protoes.User_PlayerInfo
-				this.Write((Acme.Protoes.User_PlayerInfo) model, dest);
+				Write((Acme.Protoes.User_PlayerInfo) model, dest);
 				break;
 			// 637 is the highest index. A new type that sorts last would take 638, and every index
 			// below it would stay the same.
 			case 637:
 				// Acme.Protoes.Vip_VipData
-				this.Write((Acme.Protoes.Vip_VipData) model, dest);
+				Write((Acme.Protoes.Vip_VipData) model, dest);
 				break;
 			}
 			// An index outside 0 through 637, negative ones included, matches no label and leaves

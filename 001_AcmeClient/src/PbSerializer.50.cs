@@ -9,7 +9,7 @@ public sealed partial class PbSerializer : TypeModel
     /// instance to fill, and it must be of the type mapped to key. The case labels run from 0 to
     /// 637 with no gaps, so any key outside that range goes to the default branch.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, ProtoReader source)
+    protected override object Deserialize(int key, object value, ProtoReader source)
     {
         // A given key must always map to the same type. If a case is moved or renumbered, every
         // message encoded under that number will be read as a different type. New types go under

@@ -574,7 +574,7 @@ namespace Acme.Client {
 
     /// <summary>
     /// Writes a machine status as field 1. Each enum member maps explicitly to its wire number, for
-    /// example CHERRY maps to 8. The wire numbers therefore stay fixed even if the C# enum is
+    /// example MachStatus_Match_2_Settle maps to 8. The wire numbers therefore stay fixed even if the C# enum is
     /// reordered.
     /// </summary>
     private static void Write(global::Acme.Protoes.GMatch_MachStatus value, ProtoWriter writer)
@@ -582,51 +582,51 @@ namespace Acme.Client {
       // The header is written before the value is checked, so an unmapped value throws after field
       // 1's header is already in the output.
       ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-      if(value == global::Acme.Protoes.GMatch_MachStatus.WHEEL_OF_FORURNE)
+      if(value == global::Acme.Protoes.GMatch_MachStatus.MachStatus_None)
       {
         ProtoWriter.WriteInt32(0, writer);
       }
-      else if(value == global::Acme.Protoes.GMatch_MachStatus.HOLLOW_OF_EMPTY)
+      else if(value == global::Acme.Protoes.GMatch_MachStatus.MachStatus_Register)
       {
         ProtoWriter.WriteInt32(1, writer);
       }
-      else if(value == global::Acme.Protoes.GMatch_MachStatus.CRASH)
+      else if(value == global::Acme.Protoes.GMatch_MachStatus.MachStatus_Bet)
       {
         ProtoWriter.WriteInt32(2, writer);
       }
-      else if(value == global::Acme.Protoes.GMatch_MachStatus.A_OSEPH_LONG)
+      else if(value == global::Acme.Protoes.GMatch_MachStatus.MachStatus_PreMatch_1)
       {
         ProtoWriter.WriteInt32(3, writer);
       }
-      else if(value == global::Acme.Protoes.GMatch_MachStatus.A_OSEPH_BAR)
+      else if(value == global::Acme.Protoes.GMatch_MachStatus.MachStatus_Match_1)
       {
         ProtoWriter.WriteInt32(4, writer);
       }
-      else if(value == global::Acme.Protoes.GMatch_MachStatus.BAR)
+      else if(value == global::Acme.Protoes.GMatch_MachStatus.MachStatus_Match_1_Settle)
       {
         ProtoWriter.WriteInt32(5, writer);
       }
-      else if(value == global::Acme.Protoes.GMatch_MachStatus.JACKPOT)
+      else if(value == global::Acme.Protoes.GMatch_MachStatus.MachStatus_PreMatch_2)
       {
         ProtoWriter.WriteInt32(6, writer);
       }
-      else if(value == global::Acme.Protoes.GMatch_MachStatus.SISTER7)
+      else if(value == global::Acme.Protoes.GMatch_MachStatus.MachStatus_Match_2)
       {
         ProtoWriter.WriteInt32(7, writer);
       }
-      else if(value == global::Acme.Protoes.GMatch_MachStatus.CHERRY)
+      else if(value == global::Acme.Protoes.GMatch_MachStatus.MachStatus_Match_2_Settle)
       {
         ProtoWriter.WriteInt32(8, writer);
       }
-      else if(value == global::Acme.Protoes.GMatch_MachStatus.ANY_SVEN)
+      else if(value == global::Acme.Protoes.GMatch_MachStatus.MachStatus_PreMatch_Final)
       {
         ProtoWriter.WriteInt32(9, writer);
       }
-      else if(value == global::Acme.Protoes.GMatch_MachStatus.ANY_BAR)
+      else if(value == global::Acme.Protoes.GMatch_MachStatus.MachStatus_Match_Final)
       {
         ProtoWriter.WriteInt32(10, writer);
       }
-      else if(value == global::Acme.Protoes.GMatch_MachStatus.LUCKY)
+      else if(value == global::Acme.Protoes.GMatch_MachStatus.MachStatus_End)
       {
         ProtoWriter.WriteInt32(11, writer);
       }

@@ -110,10 +110,10 @@ namespace Acme.Client
                 TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.CS_Hometown_UpgradeBuilding), value.GetType());
             }
             int num0 = value.AreaId;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num0, writer);
             bool flag0 = value.IsUseDiamond;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteBoolean(flag0, writer);
             // Unknown fields are appended after the known ones. This keeps the known fields in
             // ascending field-number order at the front of the output.
@@ -221,7 +221,7 @@ namespace Acme.Client
                 ProtoBuf.ProtoWriter.WriteString(num0, writer);
             }
             int num1 = value.BoxIndex;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num1, writer);
             ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -379,7 +379,7 @@ namespace Acme.Client
                 TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.CS_Item_GetItem), value.GetType());
             }
             long num0 = value.Eid;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt64(num0, writer);
             ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -431,7 +431,7 @@ namespace Acme.Client
                 TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.CS_Item_GetItemsByType), value.GetType());
             }
             int num0 = value.ItemType;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num0, writer);
             ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -556,7 +556,7 @@ namespace Acme.Client
                 TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.CS_Item_UseItem), value.GetType());
             }
             long num0 = value.Eid;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt64(num0, writer);
             string num1 = value.Arg;
             if (((num1 != null) 
@@ -663,7 +663,7 @@ namespace Acme.Client
                 TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.CS_JuBaoPen_PickAward), value.GetType());
             }
             int num0 = value.Id;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num0, writer);
             ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -713,10 +713,10 @@ namespace Acme.Client
                 TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.CS_LingHunStore_Buy), value.GetType());
             }
             int num0 = value.GoodsId;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num0, writer);
             int num1 = value.Cnt;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num1, writer);
             ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -781,10 +781,10 @@ namespace Acme.Client
                 TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.CS_LingHunStore_DuiHuan), value.GetType());
             }
             long num0 = value.Eid;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt64(num0, writer);
             int num1 = value.Cnt;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num1, writer);
             ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -847,7 +847,7 @@ namespace Acme.Client
                 TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.CS_LingHunStore_GetGoodsData), value.GetType());
             }
             int num0 = value.GoodsId;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(num0, writer);
             ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
         }

@@ -59,7 +59,7 @@ namespace Acme.Client
             // value instead of a missing field. For IsBig true the bytes are 0x08 0x01, where the
             // header is field 1 shifted left by 3 with wire type 0 for varint.
             bool optValue = obj.IsBig;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteBoolean(optValue, dest);
             // Extension data is appended after the known fields, so unknown fields captured on
             // read are re-emitted unchanged.
@@ -104,7 +104,7 @@ namespace Acme.Client
             // BuildingId is always written, including 0. Negative ids are encoded as ten-byte
             // varints by the int32 encoding rules.
             int valueToWrite = obj.BuildingId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(valueToWrite, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -140,7 +140,7 @@ namespace Acme.Client
         {
             if (obj.GetType() != typeof(global::Acme.Protoes.CF_Fight_BuyBuildingArea)) ThrowUnexpectedSubtype(typeof(global::Acme.Protoes.CF_Fight_BuyBuildingArea), obj.GetType());
             bool optValue = obj.IsBuyOrNot;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteBoolean(optValue, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }
@@ -195,7 +195,7 @@ namespace Acme.Client
                 {
                     // Ints are written unpacked: one 0x10 header per element, so three ids cost
                     // three header bytes plus their varints.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
                     global::ProtoBuf.ProtoWriter.WriteInt32(item, dest);
                 }
 
@@ -239,7 +239,7 @@ namespace Acme.Client
                         if (source.WireType == global::ProtoBuf.WireType.String)
                         {
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) list2.Add(source.ReadInt32());
+                            while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) list2.Add(source.ReadInt32());
                             global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                         }
                         else
@@ -274,7 +274,7 @@ namespace Acme.Client
                 global::ProtoBuf.ProtoWriter.WriteString(optValue, dest);
             }
             int valueToWrite = obj.ExtendBuildingId;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(valueToWrite, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
         }

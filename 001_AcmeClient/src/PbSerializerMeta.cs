@@ -251,49 +251,49 @@ namespace Acme.Client
             // are not contiguous: 0 to 4, 11 to 13, 21, 31, 98 to 102.
             switch (fieldValue4)
             {
-                case AILevel.AI_None:
+                case AILevel.AILevel_None:
                 { ProtoWriter.WriteInt32(0, dataWriter); }
                 break;
-                case AILevel.AI_Easy:
+                case AILevel.AILevel_Simple:
                 { ProtoWriter.WriteInt32(1, dataWriter); }
                 break;
-                case AILevel.AI_Medium:
+                case AILevel.AILevel_Medium:
                 { ProtoWriter.WriteInt32(2, dataWriter); }
                 break;
-                case AILevel.AI_Hard:
+                case AILevel.AILevel_Difficulty:
                 { ProtoWriter.WriteInt32(3, dataWriter); }
                 break;
-                case AILevel.AI_VeryHard:
+                case AILevel.AILevel_Crazy:
                 { ProtoWriter.WriteInt32(4, dataWriter); }
                 break;
-                case AILevel.AI_AdvancedEasy:
+                case AILevel.AILevel_Human_Simple1:
                 { ProtoWriter.WriteInt32(11, dataWriter); }
                 break;
-                case AILevel.AI_AdvancedNormal:
+                case AILevel.AILevel_Human_Simple2:
                 { ProtoWriter.WriteInt32(12, dataWriter); }
                 break;
-                case AILevel.AI_AdvancedHard:
+                case AILevel.AILevel_Human_Simple3:
                 { ProtoWriter.WriteInt32(13, dataWriter); }
                 break;
-                case AILevel.AI_TestLevel:
+                case AILevel.AILevel_Human_Medium:
                 { ProtoWriter.WriteInt32(21, dataWriter); }
                 break;
-                case AILevel.AI_SimpleEasy:
+                case AILevel.AILevel_Human_Difficulty:
                 { ProtoWriter.WriteInt32(31, dataWriter); }
                 break;
-                case AILevel.AI_Lib_Test:
+                case AILevel.AILevel_Host:
                 { ProtoWriter.WriteInt32(98, dataWriter); }
                 break;
-                case AILevel.AI_LevelForMatching:
+                case AILevel.AILevel_Guide:
                 { ProtoWriter.WriteInt32(99, dataWriter); }
                 break;
-                case AILevel.AI_HISTORY:
+                case AILevel.AILevel_NianShou:
                 { ProtoWriter.WriteInt32(100, dataWriter); }
                 break;
-                case AILevel.AI_HISTORY_HARD:
+                case AILevel.AILevel_101:
                 { ProtoWriter.WriteInt32(101, dataWriter); }
                 break;
-                case AILevel.AI_UNKNOW_HISTORY:
+                case AILevel.AILevel_102:
                 { ProtoWriter.WriteInt32(102, dataWriter); }
                 break;
                 // Any AILevel value outside the mapped set throws rather than writing a number the
@@ -369,35 +369,35 @@ namespace Acme.Client
                         switch (fieldValue)
                         {
                             case 0:
-                                { newFieldValue = AILevel.AI_None; break; }
+                                { newFieldValue = AILevel.AILevel_None; break; }
                             case 1:
-                                { newFieldValue = AILevel.AI_Easy; break; }
+                                { newFieldValue = AILevel.AILevel_Simple; break; }
                             case 2:
-                                { newFieldValue = AILevel.AI_Medium; break; }
+                                { newFieldValue = AILevel.AILevel_Medium; break; }
                             case 3:
-                                { newFieldValue = AILevel.AI_Hard; break; }
+                                { newFieldValue = AILevel.AILevel_Difficulty; break; }
                             case 4:
-                                { newFieldValue = AILevel.AI_VeryHard; break; }
+                                { newFieldValue = AILevel.AILevel_Crazy; break; }
                             case 11:
-                                { newFieldValue = AILevel.AI_AdvancedEasy; break; }
+                                { newFieldValue = AILevel.AILevel_Human_Simple1; break; }
                             case 12:
-                                { newFieldValue = AILevel.AI_AdvancedNormal; break; }
+                                { newFieldValue = AILevel.AILevel_Human_Simple2; break; }
                             case 13:
-                                { newFieldValue = AILevel.AI_AdvancedHard; break; }
+                                { newFieldValue = AILevel.AILevel_Human_Simple3; break; }
                             case 21:
-                                { newFieldValue = AILevel.AI_TestLevel; break; }
+                                { newFieldValue = AILevel.AILevel_Human_Medium; break; }
                             case 31:
-                                { newFieldValue = AILevel.AI_SimpleEasy; break; }
+                                { newFieldValue = AILevel.AILevel_Human_Difficulty; break; }
                             case 98:
-                                { newFieldValue = AILevel.AI_Lib_Test; break; }
+                                { newFieldValue = AILevel.AILevel_Host; break; }
                             case 99:
-                                { newFieldValue = AILevel.AI_LevelForMatching; break; }
+                                { newFieldValue = AILevel.AILevel_Guide; break; }
                             case 100:
-                                { newFieldValue = AILevel.AI_HISTORY; break; }
+                                { newFieldValue = AILevel.AILevel_NianShou; break; }
                             case 101:
-                                { newFieldValue = AILevel.AI_HISTORY_HARD; break; }
+                                { newFieldValue = AILevel.AILevel_101; break; }
                             case 102:
-                                { newFieldValue = AILevel.AI_UNKNOW_HISTORY; break; }
+                                { newFieldValue = AILevel.AILevel_102; break; }
                             // An unmapped wire number throws instead of being stored as a raw enum
                             // value, so one unknown difficulty level fails the whole message.
                             default:

@@ -270,7 +270,7 @@ namespace Acme.Client
             // undefined cast integer, throws instead of producing a number the reader would
             // reject. The header is written before the check, so a throw leaves the output
             // partial.
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); switch (__S_24_obj) { default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, __S_24_obj); break; case Acme.Protoes.Fight_RoomType.Type_Huoguo: ProtoBuf.ProtoWriter.WriteInt32((int)Acme.Protoes.Fight_RoomType.Type_Huoguo, dest); break; case Acme.Protoes.Fight_RoomType.Type_PK: ProtoBuf.ProtoWriter.WriteInt32((int)Acme.Protoes.Fight_RoomType.Type_PK, dest); break; case Acme.Protoes.Fight_RoomType.Type_Bar: ProtoBuf.ProtoWriter.WriteInt32((int)Acme.Protoes.Fight_RoomType.Type_Bar, dest); break; }
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); switch (__S_24_obj) { default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, __S_24_obj); break; case Acme.Protoes.Fight_RoomType.MapRoom: ProtoBuf.ProtoWriter.WriteInt32((int)Acme.Protoes.Fight_RoomType.MapRoom, dest); break; case Acme.Protoes.Fight_RoomType.PKRoom: ProtoBuf.ProtoWriter.WriteInt32((int)Acme.Protoes.Fight_RoomType.PKRoom, dest); break; case Acme.Protoes.Fight_RoomType.BarRoom: ProtoBuf.ProtoWriter.WriteInt32((int)Acme.Protoes.Fight_RoomType.BarRoom, dest); break; }
             int num = value.MapId;
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(num, dest);
@@ -313,14 +313,14 @@ namespace Acme.Client
                     default:
                         source.ThrowEnumException(typeof(Acme.Protoes.Fight_RoomType), num8);
                         break;
-                    case (int)Acme.Protoes.Fight_RoomType.Type_Huoguo:
-                        num = Acme.Protoes.Fight_RoomType.Type_Huoguo;
+                    case (int)Acme.Protoes.Fight_RoomType.MapRoom:
+                        num = Acme.Protoes.Fight_RoomType.MapRoom;
                         break;
-                    case (int)Acme.Protoes.Fight_RoomType.Type_PK:
-                        num = Acme.Protoes.Fight_RoomType.Type_PK;
+                    case (int)Acme.Protoes.Fight_RoomType.PKRoom:
+                        num = Acme.Protoes.Fight_RoomType.PKRoom;
                         break;
-                    case (int)Acme.Protoes.Fight_RoomType.Type_Bar:
-                        num = Acme.Protoes.Fight_RoomType.Type_Bar;
+                    case (int)Acme.Protoes.Fight_RoomType.BarRoom:
+                        num = Acme.Protoes.Fight_RoomType.BarRoom;
                         break;
                     }
                     value.CurRoomType = num;

@@ -37,17 +37,17 @@ namespace Acme.Client
             if (((object)a).GetType() != typeof(Acme.Protoes.Activity_QeustElemData)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.Activity_QeustElemData), ((object)a).GetType());
             {
                 int c = a.QuestId;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(c, b);
             }
             {
                 int d = a.ProgressCnt;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(d, b);
             }
             {
                 bool e = a.IsClosed;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteBoolean(e, b);
             }
             // Re-emits fields that were captured through IExtensible when this object was read.
@@ -143,12 +143,12 @@ namespace Acme.Client
             if (((object)a).GetType() != typeof(Acme.Protoes.Activity_TanSuoData)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.Activity_TanSuoData), ((object)a).GetType());
             {
                 int c = a.Id;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(c, b);
             }
             {
                 int d = a.BuyCnt;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(d, b);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)a, b);
@@ -211,56 +211,56 @@ namespace Acme.Client
         /// </summary>
         static void Write(Acme.Protoes.AILevel a, ProtoBuf.ProtoWriter b)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
             // Each AILevel member maps to a fixed wire number, and the numbers have gaps: 0–4,
             // 11–13, 21, 31, 98–102. A new member needs a case here and a matching case in Read,
             // or it throws on write or on read. Changing an existing number breaks compatibility
             // with data already sent or stored.
             switch (a)
             {
-                case Acme.Protoes.AILevel.AIEasyLv1:
+                case Acme.Protoes.AILevel.AILevel_None:
                     ProtoBuf.ProtoWriter.WriteInt32(0, b);
                     break;
-                case Acme.Protoes.AILevel.AIARITHMETICAL:
+                case Acme.Protoes.AILevel.AILevel_Simple:
                     ProtoBuf.ProtoWriter.WriteInt32(1, b);
                     break;
-                case Acme.Protoes.AILevel.AIGEOMETRIC:
+                case Acme.Protoes.AILevel.AILevel_Medium:
                     ProtoBuf.ProtoWriter.WriteInt32(2, b);
                     break;
-                case Acme.Protoes.AILevel.AIARITHMETICAL1000:
+                case Acme.Protoes.AILevel.AILevel_Difficulty:
                     ProtoBuf.ProtoWriter.WriteInt32(3, b);
                     break;
-                case Acme.Protoes.AILevel.AIGEOMETRIC1000:
+                case Acme.Protoes.AILevel.AILevel_Crazy:
                     ProtoBuf.ProtoWriter.WriteInt32(4, b);
                     break;
-                case Acme.Protoes.AILevel.AIEasyLv2:
+                case Acme.Protoes.AILevel.AILevel_Human_Simple1:
                     ProtoBuf.ProtoWriter.WriteInt32(11, b);
                     break;
-                case Acme.Protoes.AILevel.AIARITHMETICALEASY1000:
+                case Acme.Protoes.AILevel.AILevel_Human_Simple2:
                     ProtoBuf.ProtoWriter.WriteInt32(12, b);
                     break;
-                case Acme.Protoes.AILevel.AIGEOMETRICEASY1000:
+                case Acme.Protoes.AILevel.AILevel_Human_Simple3:
                     ProtoBuf.ProtoWriter.WriteInt32(13, b);
                     break;
-                case Acme.Protoes.AILevel.AIEasyLv3:
+                case Acme.Protoes.AILevel.AILevel_Human_Medium:
                     ProtoBuf.ProtoWriter.WriteInt32(21, b);
                     break;
-                case Acme.Protoes.AILevel.AIEasyLv4:
+                case Acme.Protoes.AILevel.AILevel_Human_Difficulty:
                     ProtoBuf.ProtoWriter.WriteInt32(31, b);
                     break;
-                case Acme.Protoes.AILevel.ArenaBuju1:
+                case Acme.Protoes.AILevel.AILevel_Host:
                     ProtoBuf.ProtoWriter.WriteInt32(98, b);
                     break;
-                case Acme.Protoes.AILevel.ArenaHighAI:
+                case Acme.Protoes.AILevel.AILevel_Guide:
                     ProtoBuf.ProtoWriter.WriteInt32(99, b);
                     break;
-                case Acme.Protoes.AILevel.ArenaAI:
+                case Acme.Protoes.AILevel.AILevel_NianShou:
                     ProtoBuf.ProtoWriter.WriteInt32(100, b);
                     break;
-                case Acme.Protoes.AILevel.YBiao:
+                case Acme.Protoes.AILevel.AILevel_101:
                     ProtoBuf.ProtoWriter.WriteInt32(101, b);
                     break;
-                case Acme.Protoes.AILevel.HighAI:
+                case Acme.Protoes.AILevel.AILevel_102:
                     ProtoBuf.ProtoWriter.WriteInt32(102, b);
                     break;
                 default:
@@ -281,49 +281,49 @@ namespace Acme.Client
             switch ((int)num)
             {
                 case 0:
-                    result = Acme.Protoes.AILevel.AIEasyLv1;
+                    result = Acme.Protoes.AILevel.AILevel_None;
                     break;
                 case 1:
-                    result = Acme.Protoes.AILevel.AIARITHMETICAL;
+                    result = Acme.Protoes.AILevel.AILevel_Simple;
                     break;
                 case 2:
-                    result = Acme.Protoes.AILevel.AIGEOMETRIC;
+                    result = Acme.Protoes.AILevel.AILevel_Medium;
                     break;
                 case 3:
-                    result = Acme.Protoes.AILevel.AIARITHMETICAL1000;
+                    result = Acme.Protoes.AILevel.AILevel_Difficulty;
                     break;
                 case 4:
-                    result = Acme.Protoes.AILevel.AIGEOMETRIC1000;
+                    result = Acme.Protoes.AILevel.AILevel_Crazy;
                     break;
                 case 11:
-                    result = Acme.Protoes.AILevel.AIEasyLv2;
+                    result = Acme.Protoes.AILevel.AILevel_Human_Simple1;
                     break;
                 case 12:
-                    result = Acme.Protoes.AILevel.AIARITHMETICALEASY1000;
+                    result = Acme.Protoes.AILevel.AILevel_Human_Simple2;
                     break;
                 case 13:
-                    result = Acme.Protoes.AILevel.AIGEOMETRICEASY1000;
+                    result = Acme.Protoes.AILevel.AILevel_Human_Simple3;
                     break;
                 case 21:
-                    result = Acme.Protoes.AILevel.AIEasyLv3;
+                    result = Acme.Protoes.AILevel.AILevel_Human_Medium;
                     break;
                 case 31:
-                    result = Acme.Protoes.AILevel.AIEasyLv4;
+                    result = Acme.Protoes.AILevel.AILevel_Human_Difficulty;
                     break;
                 case 98:
-                    result = Acme.Protoes.AILevel.ArenaBuju1;
+                    result = Acme.Protoes.AILevel.AILevel_Host;
                     break;
                 case 99:
-                    result = Acme.Protoes.AILevel.ArenaHighAI;
+                    result = Acme.Protoes.AILevel.AILevel_Guide;
                     break;
                 case 100:
-                    result = Acme.Protoes.AILevel.ArenaAI;
+                    result = Acme.Protoes.AILevel.AILevel_NianShou;
                     break;
                 case 101:
-                    result = Acme.Protoes.AILevel.YBiao;
+                    result = Acme.Protoes.AILevel.AILevel_101;
                     break;
                 case 102:
-                    result = Acme.Protoes.AILevel.HighAI;
+                    result = Acme.Protoes.AILevel.AILevel_102;
                     break;
                 default:
                     b.ThrowEnumException(typeof(Acme.Protoes.AILevel), num);
@@ -339,25 +339,25 @@ namespace Acme.Client
                 // extension data. Readers accept any order, but keeping this order makes the
                 // output deterministic.
                 int d = a.CarbonId;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(d, b);
             }
             {
                 Acme.Protoes.Carbon_CarbonStatus e = a.Status;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
-                // Status is written as its explicit wire number (CAN_PASS=1, CANT_PASS=2,
-                // PASSED=3), not as the enum's underlying integer. An enum value outside these
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
+                // Status is written as its explicit wire number (CarbonStatus_Locked=1, CarbonStatus_Unlocked=2,
+                // CarbonStatus_Passed=3), not as the enum's underlying integer. An enum value outside these
                 // three throws instead of writing a number the reader would reject. Note that 0 is
                 // not a valid wire value here.
                 switch (e)
                 {
-                    case Acme.Protoes.Carbon_CarbonStatus.CAN_PASS:
+                    case Acme.Protoes.Carbon_CarbonStatus.CarbonStatus_Locked:
                         ProtoBuf.ProtoWriter.WriteInt32(1, b);
                         break;
-                    case Acme.Protoes.Carbon_CarbonStatus.CANT_PASS:
+                    case Acme.Protoes.Carbon_CarbonStatus.CarbonStatus_Unlocked:
                         ProtoBuf.ProtoWriter.WriteInt32(2, b);
                         break;
-                    case Acme.Protoes.Carbon_CarbonStatus.PASSED:
+                    case Acme.Protoes.Carbon_CarbonStatus.CarbonStatus_Passed:
                         ProtoBuf.ProtoWriter.WriteInt32(3, b);
                         break;
                     default:
@@ -367,12 +367,12 @@ namespace Acme.Client
             }
             {
                 int f = a.StarNum;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(f, b);
             }
             {
                 bool g = a.IsChallenged;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteBoolean(g, b);
             }
             {
@@ -383,7 +383,7 @@ namespace Acme.Client
                 int h = a.Score;
                 if (h != 0)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, b);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, b);
                     ProtoBuf.ProtoWriter.WriteInt32(h, b);
                 }
             }
@@ -393,7 +393,7 @@ namespace Acme.Client
                 bool i = a.IsTianJiTaAwardPicked;
                 if (i)
                 {
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, b);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, b);
                     ProtoBuf.ProtoWriter.WriteBoolean(i, b);
                 }
             }
@@ -435,13 +435,13 @@ namespace Acme.Client
                             switch ((int)num3)
                             {
                                 case 1:
-                                    carbon_CarbonStatus = Acme.Protoes.Carbon_CarbonStatus.CAN_PASS;
+                                    carbon_CarbonStatus = Acme.Protoes.Carbon_CarbonStatus.CarbonStatus_Locked;
                                     break;
                                 case 2:
-                                    carbon_CarbonStatus = Acme.Protoes.Carbon_CarbonStatus.CANT_PASS;
+                                    carbon_CarbonStatus = Acme.Protoes.Carbon_CarbonStatus.CarbonStatus_Unlocked;
                                     break;
                                 case 3:
-                                    carbon_CarbonStatus = Acme.Protoes.Carbon_CarbonStatus.PASSED;
+                                    carbon_CarbonStatus = Acme.Protoes.Carbon_CarbonStatus.CarbonStatus_Passed;
                                     break;
                                 default:
                                     b.ThrowEnumException(typeof(Acme.Protoes.Carbon_CarbonStatus), num3);
@@ -528,16 +528,16 @@ namespace Acme.Client
         /// </summary>
         static void Write(Acme.Protoes.Carbon_CarbonStatus a, ProtoBuf.ProtoWriter b)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
             switch (a)
             {
-                case Acme.Protoes.Carbon_CarbonStatus.CAN_PASS:
+                case Acme.Protoes.Carbon_CarbonStatus.CarbonStatus_Locked:
                     ProtoBuf.ProtoWriter.WriteInt32(1, b);
                     break;
-                case Acme.Protoes.Carbon_CarbonStatus.CANT_PASS:
+                case Acme.Protoes.Carbon_CarbonStatus.CarbonStatus_Unlocked:
                     ProtoBuf.ProtoWriter.WriteInt32(2, b);
                     break;
-                case Acme.Protoes.Carbon_CarbonStatus.PASSED:
+                case Acme.Protoes.Carbon_CarbonStatus.CarbonStatus_Passed:
                     ProtoBuf.ProtoWriter.WriteInt32(3, b);
                     break;
                 default:
@@ -556,13 +556,13 @@ namespace Acme.Client
             switch ((int)num)
             {
                 case 1:
-                    result = Acme.Protoes.Carbon_CarbonStatus.CAN_PASS;
+                    result = Acme.Protoes.Carbon_CarbonStatus.CarbonStatus_Locked;
                     break;
                 case 2:
-                    result = Acme.Protoes.Carbon_CarbonStatus.CANT_PASS;
+                    result = Acme.Protoes.Carbon_CarbonStatus.CarbonStatus_Unlocked;
                     break;
                 case 3:
-                    result = Acme.Protoes.Carbon_CarbonStatus.PASSED;
+                    result = Acme.Protoes.Carbon_CarbonStatus.CarbonStatus_Passed;
                     break;
                 default:
                     b.ThrowEnumException(typeof(Acme.Protoes.Carbon_CarbonStatus), num);
@@ -587,7 +587,7 @@ namespace Acme.Client
                 // Secs is always written, including 0 and negative values. Negative int32 values
                 // take ten bytes as a varint.
                 int d = a.Secs;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(d, b);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)a, b);
@@ -657,7 +657,7 @@ namespace Acme.Client
                 // a missing field only through this writer's behavior, not through the wire
                 // format.
                 int c = a.Point;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(c, b);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)a, b);
@@ -707,7 +707,7 @@ namespace Acme.Client
             if (((object)a).GetType() != typeof(Acme.Protoes.CF_Fight_AnsForAssignRollOp)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Acme.Protoes.CF_Fight_AnsForAssignRollOp), ((object)a).GetType());
             {
                 int c = a.Point;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(c, b);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)a, b);
@@ -759,7 +759,7 @@ namespace Acme.Client
                 // IsContinue is always written, so false appears on the wire as field 1 with value
                 // 0.
                 bool c = a.IsContinue;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteBoolean(c, b);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)a, b);
@@ -868,7 +868,7 @@ namespace Acme.Client
             {
                 // SeatId is always written. A seat of 0 is sent explicitly rather than left out.
                 int c = a.SeatId;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, b);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
                 ProtoBuf.ProtoWriter.WriteInt32(c, b);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)a, b);

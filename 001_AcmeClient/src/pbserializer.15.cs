@@ -471,13 +471,13 @@ namespace Acme.Client {
       // throws, so a new enum member needs a case in both places or it cannot be sent.
       ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
       switch(val_Channel) {
-        case Acme.Protoes.ShortMsg_Channel.Global:
+        case Acme.Protoes.ShortMsg_Channel.Channel_Personal:
           ProtoBuf.ProtoWriter.WriteInt32(1, writer);
           break;
-        case Acme.Protoes.ShortMsg_Channel.Conference:
+        case Acme.Protoes.ShortMsg_Channel.Channel_Global:
           ProtoBuf.ProtoWriter.WriteInt32(2, writer);
           break;
-        case Acme.Protoes.ShortMsg_Channel.Personal:
+        case Acme.Protoes.ShortMsg_Channel.Channel_Conference:
           ProtoBuf.ProtoWriter.WriteInt32(3, writer);
           break;
         default:
@@ -526,13 +526,13 @@ namespace Acme.Client {
             // only a placeholder assigned before the switch runs.
             switch(val_ChannelValue) {
               case 1:
-                val_Channel = Acme.Protoes.ShortMsg_Channel.Global;
+                val_Channel = Acme.Protoes.ShortMsg_Channel.Channel_Personal;
                 break;
               case 2:
-                val_Channel = Acme.Protoes.ShortMsg_Channel.Conference;
+                val_Channel = Acme.Protoes.ShortMsg_Channel.Channel_Global;
                 break;
               case 3:
-                val_Channel = Acme.Protoes.ShortMsg_Channel.Personal;
+                val_Channel = Acme.Protoes.ShortMsg_Channel.Channel_Conference;
                 break;
               default:
                 reader.ThrowEnumException(typeof(Acme.Protoes.ShortMsg_Channel), val_ChannelValue);

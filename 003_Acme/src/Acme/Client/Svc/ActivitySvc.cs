@@ -31,19 +31,19 @@ namespace Acme.Client.Svc
         /// </summary>
         public override void Init()
         {            
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_Checkin>((CMD_Activity)Protoes.CMD_Activity._SC_Activity_Checkin, RespCheckin));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_GetPrizedAchievList>((CMD_Activity)Protoes.CMD_Activity._SC_Activity_GetPrizedAchievList, RespGetPrizedAchievList));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_PrizeAchiev>((CMD_Activity)Protoes.CMD_Activity._SC_Activity_PrizeAchiev, RespPrizeAchiev));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_UseCDKey>((CMD_Activity)Protoes.CMD_Activity._SC_Activity_UseCDKey, RespUseCDKey));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_GetFeeChaIdList>((CMD_Activity)Protoes.CMD_Activity._SC_Activity_GetFeeChaIdList, RespGetFreeChaIdList));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_FinishQuest>((CMD_Activity)Protoes.CMD_Activity._SC_Activity_FinishQuest, RespFinishQuest));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_GetQuests>((CMD_Activity)Protoes.CMD_Activity._SC_Activity_GetQuests, RespGetQuests));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_UpdQuests>((CMD_Activity)Protoes.CMD_Activity._SC_Activity_UpdQuests, RespUpdQuests));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_RefreshQuest>((CMD_Activity)Protoes.CMD_Activity._SC_Activity_RefreshQuest, RespRefreshQuest));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_WheelOfFortune>((CMD_Activity)Protoes.CMD_Activity._SC_Activity_WheelOfFortune, RespWheelOfFortune));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_GetHistoryOfWheelOfFortune>((CMD_Activity)Protoes.CMD_Activity._SC_Activity_GetHistoryOfWheelOfFortune, RespGetHistoryOfWheelOfFortune));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_GetTanSuoDataList>((CMD_Activity)Protoes.CMD_Activity._SC_Activity_GetTanSuoDataList, RespTanSuoDataList));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_TanSuo>((CMD_Activity)Protoes.CMD_Activity._SC_Activity_TanSuo, RespTanSuo));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_Checkin>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_Checkin, RespCheckin));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_GetPrizedAchievList>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_GetPrizedAchievList, RespGetPrizedAchievList));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_PrizeAchiev>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_PrizeAchiev, RespPrizeAchiev));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_UseCDKey>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_UseCDKey, RespUseCDKey));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_GetFeeChaIdList>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_GetFeeChaIdList, RespGetFreeChaIdList));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_FinishQuest>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_FinishQuest, RespFinishQuest));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_GetQuests>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_GetQuests, RespGetQuests));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_UpdQuests>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_UpdQuests, RespUpdQuests));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_RefreshQuest>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_RefreshQuest, RespRefreshQuest));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_WheelOfFortune>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_WheelOfFortune, RespWheelOfFortune));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_GetHistoryOfWheelOfFortune>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_GetHistoryOfWheelOfFortune, RespGetHistoryOfWheelOfFortune));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_GetTanSuoDataList>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_GetTanSuoDataList, RespTanSuoDataList));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_TanSuo>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_TanSuo, RespTanSuo));
 	
             Init_TimeLimit();
         }
@@ -116,7 +116,7 @@ namespace Acme.Client.Svc
             {
                 QuestTag = tag
             };
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity._CS_Activity_GetQuests, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity.CMD_CS_Activity_GetQuests, protoData);
         }
         private void RespGetQuests(SocketSvc socketSvc, string cmdId, SC_Activity_GetQuests protoData)
         {
@@ -134,7 +134,7 @@ namespace Acme.Client.Svc
                 QuestId = id,
                 QuestTag = tag
             };
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity._CS_Activity_FinishQuest, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity.CMD_CS_Activity_FinishQuest, protoData);
         }
         /// <summary>
         /// The pending callback runs on both success and failure and is then cleared. Only one
@@ -211,7 +211,7 @@ namespace Acme.Client.Svc
                 QuestTag = tag,
                 QuestId = id
             };
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity._CS_Activity_RefreshQuest, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity.CMD_CS_Activity_RefreshQuest, protoData);
         }
         /// <summary>
         /// On success the old quest is removed before the replacement is added under the same tag.
@@ -255,7 +255,7 @@ namespace Acme.Client.Svc
             mChinkinCb = cb;
 
             CS_Activity_Checkin protoData = new CS_Activity_Checkin();
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity._CS_Activity_Checkin, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity.CMD_CS_Activity_Checkin, protoData);
         }
         /// <summary>
         /// The local check-in timestamp changes only on success. IsCheckinToday_Dialy reads it, so
@@ -456,7 +456,7 @@ namespace Acme.Client.Svc
 
             var protoData = new CS_Activity_PrizeAchiev();
             protoData.AcheivId = achieveId;
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity._CS_Activity_PrizeAchiev, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity.CMD_CS_Activity_PrizeAchiev, protoData);
         }
         /// <summary>
         /// The list is guarded against duplicates here. The id is recorded before the event is
@@ -512,7 +512,7 @@ namespace Acme.Client.Svc
 
             CS_Activity_UseCDKey protoData = new CS_Activity_UseCDKey();
             protoData.CDKey = cdkey;
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity._CS_Activity_UseCDKey, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity.CMD_CS_Activity_UseCDKey, protoData);
         }
         private void RespUseCDKey(SocketSvc session, string cmdId, SC_Activity_UseCDKey protoData)
         {
@@ -625,7 +625,7 @@ namespace Acme.Client.Svc
         {
             mWheelOfFortuneCb = cb;
             CS_Activity_WheelOfFortune protoData = new CS_Activity_WheelOfFortune();
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity._CS_Activity_WheelOfFortune, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity.CMD_CS_Activity_WheelOfFortune, protoData);
         }
         private void RespWheelOfFortune(SocketSvc socketSvc, string cmdId, SC_Activity_WheelOfFortune protoData)
         {
@@ -654,7 +654,7 @@ namespace Acme.Client.Svc
         {
             mGetHistoryOfWheelOfFortuneCb = cb;
             CS_Activity_GetHistoryOfWheelOfFortune protoData = new CS_Activity_GetHistoryOfWheelOfFortune();
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity._CS_Activity_GetHistoryOfWheelOfFortune, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity.CMD_CS_Activity_GetHistoryOfWheelOfFortune, protoData);
         }
         private void RespGetHistoryOfWheelOfFortune(SocketSvc socketSvc, string cmdId, SC_Activity_GetHistoryOfWheelOfFortune protoData)
         {
@@ -748,7 +748,7 @@ namespace Acme.Client.Svc
         public void ReqGetTanSuoDataList()
         {
             CS_Activity_GetTanSuoDataList protoData = new CS_Activity_GetTanSuoDataList();
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity._CS_Activity_GetTanSuoDataList, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity.CMD_CS_Activity_GetTanSuoDataList, protoData);
         }
         /// <summary>
         /// Replaces the whole list with the server's data.
@@ -771,7 +771,7 @@ namespace Acme.Client.Svc
             {
                 TanSuoId = tansuoId,
             };
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity._CS_Activity_TanSuo, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity.CMD_CS_Activity_TanSuo, protoData);
         }
         /// <summary>
         /// On success the matching entry's BuyCnt goes up by one locally, without a fresh list from
@@ -926,7 +926,7 @@ namespace Acme.Client.Svc
         #region 新年活动相关
         private void Init_TimeLimit()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Activity_Checkin_NianShou>((CMD_Activity)Protoes.CMD_Activity._SC_Activity_Checkin_NianShou, RespCheckin_NianShou));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Activity_Checkin_NianShou>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_Checkin_NianShou, RespCheckin_NianShou));
         }
 
         private void Clear_TimeLimit()
@@ -1082,7 +1082,7 @@ namespace Acme.Client.Svc
             mCheckin_NianShouCb = cb;
 
             CS_Activity_Checkin_NianShou protoData = new CS_Activity_Checkin_NianShou();
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity._CS_Activity_Checkin_NianShou, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Activity.CMD_CS_Activity_Checkin_NianShou, protoData);
         }
         private void RespCheckin_NianShou(SocketSvc socketSvc, string cmdId, SC_Activity_Checkin_NianShou protoData)
         {

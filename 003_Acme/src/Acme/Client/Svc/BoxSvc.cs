@@ -32,7 +32,7 @@ namespace Acme.Client.Svc
         public override void Init()
         {
             NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Box_OpenBox>(
-                CMD_Box.SC_PB_Box_OpenBox, RespOpenBox));
+                CMD_Box.CMD_SC_Box_OpenBox, RespOpenBox));
         }
 
         public void Clear()
@@ -59,7 +59,7 @@ namespace Acme.Client.Svc
             for (int i = 0; i < TargetCnt; i++)
             {
                 var cs = new CS_Box_OpenBox() { Eid = boxEid, Weight = 0 };
-                NetSvc.SocketSvcInstance.SendProtoData(CMD_Box.CS_PB_Box_OpenBox, cs);
+                NetSvc.SocketSvcInstance.SendProtoData(CMD_Box.CMD_CS_Box_OpenBox, cs);
             }
         }
 
@@ -77,7 +77,7 @@ namespace Acme.Client.Svc
 
             // Same message as opening a box, with the chosen index carried in Weight.
             var cs = new CS_Box_OpenBox() { Eid = boxEid, Weight = selectIdx };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Box.CS_PB_Box_OpenBox, cs);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Box.CMD_CS_Box_OpenBox, cs);
         }
 
         void RespOpenBox(SocketSvc session, string cmdId, SC_Box_OpenBox protoData)

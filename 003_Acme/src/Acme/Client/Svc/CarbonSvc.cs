@@ -81,23 +81,23 @@ namespace Acme.Client.Svc
         public override void Init()
         {
             NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Carbon_GetCarbonList>(
-                        CMD_Carbon.SC_PB_Carbon_GetCarbonList, RespGetCarbonList));
+                        CMD_Carbon.CMD_SC_Carbon_GetCarbonList, RespGetCarbonList));
             NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Carbon_GetCarbon>(
-                        CMD_Carbon.SC_PB_Carbon_GetCarbon, RespGetCarbon));
+                        CMD_Carbon.CMD_SC_Carbon_GetCarbon, RespGetCarbon));
             NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Carbon_Challenge>(
-                        CMD_Carbon.SC_PB_Carbon_Challenge, RespChallenge));
+                        CMD_Carbon.CMD_SC_Carbon_Challenge, RespChallenge));
             NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Carbon_NewCarbons>(
-                        CMD_Carbon.SC_PB_Carbon_NewCarbons, RespNewCarbons));
+                        CMD_Carbon.CMD_SC_Carbon_NewCarbons, RespNewCarbons));
             NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Carbon_ChallengeMoWang>(
-                       CMD_Carbon.SC_PB_Carbon_ChallengeMoWang, RespChallengeMoWang));
+                       CMD_Carbon.CMD_SC_Carbon_ChallengeMoWang, RespChallengeMoWang));
             NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Carbon_SaoDangMoWang>(
-                       CMD_Carbon.SC_PB_Carbon_SaoDangMoWang, RespSaoDangMoWang));
+                       CMD_Carbon.CMD_SC_Carbon_SaoDangMoWang, RespSaoDangMoWang));
             NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Carbon_ChallengeNianShou>(
-                        CMD_Carbon.SC_PB_Carbon_ChallengeNianShou, RespChallengeNianShou));
+                        CMD_Carbon.CMD_SC_Carbon_ChallengeNianShou, RespChallengeNianShou));
             NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Carbon_ChallengeTianJiTa>(
-                            CMD_Carbon.SC_PB_Carbon_ChallengeTianJiTa, RespChallengeTianJiTower));
+                            CMD_Carbon.CMD_SC_Carbon_ChallengeTianJiTa, RespChallengeTianJiTower));
             NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Carbon_PickupAwardsOfTianJiTa>(
-                            CMD_Carbon.SC_PB_Carbon_PickupAwardsOfTianJiTa, RespPickupAwardsOfTianJiTa));
+                            CMD_Carbon.CMD_SC_Carbon_PickupAwardsOfTianJiTa, RespPickupAwardsOfTianJiTa));
         }
 
 
@@ -264,7 +264,7 @@ namespace Acme.Client.Svc
             // replaces the first callback.
             mGetCarbonListCb = cb;
             var send = new CS_Carbon_GetCarbonList();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Carbon.CS_PB_Carbon_GetCarbonList, send);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Carbon.CMD_CS_Carbon_GetCarbonList, send);
         }
         void RespGetCarbonList(SocketSvc socketSvc, string cmdId, SC_Carbon_GetCarbonList protoData)
         {
@@ -285,7 +285,7 @@ namespace Acme.Client.Svc
         {
             mGetCarbonCb = cb;
             var cs = new CS_Carbon_GetCarbon();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Carbon.CS_PB_Carbon_GetCarbon, cs);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Carbon.CMD_CS_Carbon_GetCarbon, cs);
         }
         void RespGetCarbon(SocketSvc socketSvc, string cmdId, SC_Carbon_GetCarbon protoData)
         {
@@ -327,7 +327,7 @@ namespace Acme.Client.Svc
         {
             mChallengeCb = cb;
             var cs = new CS_Carbon_Challenge() { CarbonId = carbonId, ChaId = chaId };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Carbon.CS_PB_Carbon_Challenge, cs);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Carbon.CMD_CS_Carbon_Challenge, cs);
         }
         void RespChallenge(SocketSvc socketSvc, string cmdId, SC_Carbon_Challenge protoData)
         {
@@ -351,7 +351,7 @@ namespace Acme.Client.Svc
         {
             mChallengeMoWang = cb;
             var cs = new CS_Carbon_ChallengeMoWang() { CarbonId = carbonId, ChaId = chaId, Pwd = pwd };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Carbon.CS_PB_Carbon_ChallengeMoWang, cs);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Carbon.CMD_CS_Carbon_ChallengeMoWang, cs);
         }
         public void RespChallengeMoWang(SocketSvc socketSvc, string cmdId, SC_Carbon_ChallengeMoWang protoData)
         {
@@ -373,7 +373,7 @@ namespace Acme.Client.Svc
         {
             mChallengeNianShou = cb;
             var cs = new CS_Carbon_ChallengeNianShou() { CarbonId = carbonId, ChaId = chaId, Pwd = pwd };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Carbon.CS_PB_Carbon_ChallengeNianShou, cs);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Carbon.CMD_CS_Carbon_ChallengeNianShou, cs);
         }
         public void RespChallengeNianShou(SocketSvc socketSvc, string cmdId, SC_Carbon_ChallengeNianShou protoData)
         {
@@ -389,7 +389,7 @@ namespace Acme.Client.Svc
         {
             mSaoDangMoWang = cb;
             var cs = new CS_Carbon_SaoDangMoWang() { CarbonId = carbonId };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Carbon.CS_PB_Carbon_SaoDangMoWang, cs);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Carbon.CMD_CS_Carbon_SaoDangMoWang, cs);
         }
 
         public void RespSaoDangMoWang(SocketSvc socketSvc, string cmdId, SC_Carbon_SaoDangMoWang protoData)
@@ -487,7 +487,7 @@ namespace Acme.Client.Svc
         {
             mChallengeTianJiTowerCb = cb;
             var cs = new CS_Carbon_ChallengeTianJiTa() { CarbonId = carbonId };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Carbon.CS_PB_Carbon_ChallengeTianJiTa, cs);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Carbon.CMD_CS_Carbon_ChallengeTianJiTa, cs);
         }
         public void RespChallengeTianJiTower(SocketSvc socketSvc, string cmdId, SC_Carbon_ChallengeTianJiTa protoData)
         {
@@ -503,7 +503,7 @@ namespace Acme.Client.Svc
         {
             mPickupAwardsOfTianJiTaCb = cb;
             var cs = new CS_Carbon_PickupAwardsOfTianJiTa() { CarbonId = carbonId };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Carbon.CS_PB_Carbon_PickupAwardsOfTianJiTa, cs);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Carbon.CMD_CS_Carbon_PickupAwardsOfTianJiTa, cs);
         }
         public void RespPickupAwardsOfTianJiTa(SocketSvc socketSvc, string cmdId, SC_Carbon_PickupAwardsOfTianJiTa protoData)
         {

@@ -20,15 +20,15 @@ namespace Acme.Client.Svc
     {
         public override void Init()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Character_GetUnlockedChas>(CMD_Character.获得解锁角色, RespGetUnlockedChas));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Character_GetCha>(CMD_Character.获得角色, RespGetCha));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Character_NewChas>(CMD_Character.解锁了新角色, RespNewUnlockCha));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Character_WearPartSmr>(CMD_Character.角色穿戴服装, RespWearPartSmr));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Character_UnwearPartSmr>(CMD_Character.角色脱掉服装, RespUnwearPartSmr));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Character_Upgrade>(CMD_Character.角色升级, RespUpgrade));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Character_Comp>(CMD_Character.角色合成, RespComp));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Character_CopyPartSmrs>(CMD_Character.角色拷贝服装, RespCopyPartSmrs));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Character_SetSmrHideState>(CMD_Character.角色服装设置隐藏状态, RespSetSmrHideState));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Character_GetUnlockedChas>(CMD_Character.CMD_SC_Character_GetUnlockedChas, RespGetUnlockedChas));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Character_GetCha>(CMD_Character.CMD_SC_Character_GetCha, RespGetCha));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Character_NewChas>(CMD_Character.CMD_SC_Character_NewChas, RespNewUnlockCha));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Character_WearPartSmr>(CMD_Character.CMD_SC_Character_WearPartSmr, RespWearPartSmr));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Character_UnwearPartSmr>(CMD_Character.CMD_SC_Character_UnwearPartSmr, RespUnwearPartSmr));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Character_Upgrade>(CMD_Character.CMD_SC_Character_Upgrade, RespUpgrade));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Character_Comp>(CMD_Character.CMD_SC_Character_Comp, RespComp));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Character_CopyPartSmrs>(CMD_Character.CMD_SC_Character_CopyPartSmrs, RespCopyPartSmrs));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Character_SetSmrHideState>(CMD_Character.CMD_SC_Character_SetSmrHideState, RespSetSmrHideState));
         }
 
         public void Clear()
@@ -384,7 +384,7 @@ namespace Acme.Client.Svc
         {
             mGetUnlockedChasCb = cb;
             CS_Character_GetUnlockedChas protoData = new CS_Character_GetUnlockedChas();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Character.请求获得解锁角色, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Character.CMD_CS_Character_GetUnlockedChas, protoData);
         }
         private void RespGetUnlockedChas(SocketSvc socketSvc, string cmdId, SC_Character_GetUnlockedChas protoData)
         {
@@ -446,7 +446,7 @@ namespace Acme.Client.Svc
         {
             mGetChaCb = cb;
             CS_Character_GetCha protoData = new CS_Character_GetCha() { ChaId = chaId };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Character.获得角色, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Character.CMD_CS_Character_GetCha, protoData);
         }
 
         private void RespGetCha(SocketSvc socketSvc, string cmdId, SC_Character_GetCha protoData)
@@ -477,7 +477,7 @@ namespace Acme.Client.Svc
             mWearPartSmrCb = cb;
 
             CS_Character_WearPartSmr protoData = new CS_Character_WearPartSmr() { ChaId = chaId, PartSmrId = partSmrItemEid };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Character.请求角色穿戴服装, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Character.CMD_CS_Character_WearPartSmr, protoData);
         }
 
         private void RespWearPartSmr(SocketSvc session, string cmdId, SC_Character_WearPartSmr protoData)
@@ -525,7 +525,7 @@ namespace Acme.Client.Svc
                 ChaId = chaId,
                 Part = (int)part,
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Character.请求角色脱掉服装, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Character.CMD_CS_Character_UnwearPartSmr, protoData);
         }
         private void RespUnwearPartSmr(SocketSvc session, string cmdId, SC_Character_UnwearPartSmr protoData)
         {
@@ -576,7 +576,7 @@ namespace Acme.Client.Svc
         {
             mCopyPartSmrsCb = cb;
             var msgBody = new CS_Character_CopyPartSmrs() { ChaId = chaId };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Character.请求角色拷贝服装, msgBody);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Character.CMD_CS_Character_CopyPartSmrs, msgBody);
         }
 
         private void RespCopyPartSmrs(SocketSvc socketSvc, string cmdId, SC_Character_CopyPartSmrs protoData)
@@ -613,7 +613,7 @@ namespace Acme.Client.Svc
                 Part = (int)part,
                 IsHide = isHide
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Character.请求角色服装设置隐藏状态, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Character.CMD_CS_Character_SetSmrHideState, protoData);
         }
 
         private void RespSetSmrHideState(SocketSvc socketSvc, string cmdId, SC_Character_SetSmrHideState protoData)
@@ -654,7 +654,7 @@ namespace Acme.Client.Svc
         {
             mUpgradeCb = cb;
             CS_Character_Upgrade protoData = new CS_Character_Upgrade() { ChaId = chaId, ToLv = toLv };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Character.请求角色升级, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Character.CMD_CS_Character_Upgrade, protoData);
         }
         private void RespUpgrade(SocketSvc socketSvc, string cmdId, SC_Character_Upgrade protoData)
         {
@@ -687,7 +687,7 @@ namespace Acme.Client.Svc
         {
             mCompCb = cb;
             CS_Character_Comp protoData = new CS_Character_Comp() { ChaId = chaId };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Character.请求角色合成, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Character.CMD_CS_Character_Comp, protoData);
         }
 
         private void RespComp(SocketSvc socketSvc, string cmdId, SC_Character_Comp protoData)

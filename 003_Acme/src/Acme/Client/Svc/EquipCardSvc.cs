@@ -25,10 +25,10 @@ namespace Acme.Client.Svc
 
         public override void Init()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_EquipCard_GetEquipCardPool>(CMD_EquipCard.SC_EquipCardPool, RespGetEquipCardPool));
-            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_EquipCard_Save>(CMD_EquipCard.SC_Save, RespSave));
-            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_EquipCard_GetDefaultKey>(CMD_EquipCard.SC_GetDefaultKey, RespGetDefaultKey));
-            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_EquipCard_SaveDefaultKey>(CMD_EquipCard.SC_SaveDefaultKey, RespSaveDefaultKey));
+            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_EquipCard_GetEquipCardPool>(CMD_EquipCard.CMD_SC_EquipCard_GetEquipCardPool, RespGetEquipCardPool));
+            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_EquipCard_Save>(CMD_EquipCard.CMD_SC_EquipCard_Save, RespSave));
+            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_EquipCard_GetDefaultKey>(CMD_EquipCard.CMD_SC_EquipCard_GetDefaultKey, RespGetDefaultKey));
+            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_EquipCard_SaveDefaultKey>(CMD_EquipCard.CMD_SC_EquipCard_SaveDefaultKey, RespSaveDefaultKey));
         }
 
         //换账号时清空之前的数据
@@ -158,7 +158,7 @@ namespace Acme.Client.Svc
             // first callback, and the first one never runs.
             mGetEquipCardPoolCb = cb;
             CS_EquipCard_GetEquipCardPool protoData = new CS_EquipCard_GetEquipCardPool();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_EquipCard.CS_EquipCardPool, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_EquipCard.CMD_CS_EquipCard_GetEquipCardPool, protoData);
         }
         //响应获取卡片分组的数据
         private void RespGetEquipCardPool(SocketSvc socketSvc, string cmdId, SC_EquipCard_GetEquipCardPool protoData)
@@ -186,7 +186,7 @@ namespace Acme.Client.Svc
         {
             mSaveCb = cb;
             CS_EquipCard_Save protoData = new CS_EquipCard_Save() { GroupData = data };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_EquipCard.CS_Save, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_EquipCard.CMD_CS_EquipCard_Save, protoData);
         }
 
         //响应保存
@@ -214,7 +214,7 @@ namespace Acme.Client.Svc
         public void ReqGetDefaultKey()
         {
             CS_EquipCard_GetDefaultKey protoData = new CS_EquipCard_GetDefaultKey();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_EquipCard.CS_GetDefaultKey, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_EquipCard.CMD_CS_EquipCard_GetDefaultKey, protoData);
         }
         //响应默认组
         private void RespGetDefaultKey(SocketSvc session, string cmdId, SC_EquipCard_GetDefaultKey protoData)
@@ -227,7 +227,7 @@ namespace Acme.Client.Svc
         {
             mSaveDefaultKeyCb = cb;
             CS_EquipCard_SaveDefaultKey protoData = new CS_EquipCard_SaveDefaultKey() { DefaultKey = key };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_EquipCard.CS_SaveDefaultKey, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_EquipCard.CMD_CS_EquipCard_SaveDefaultKey, protoData);
         }
         //响应设置默认组
         private void RespSaveDefaultKey(SocketSvc socketSvc, string cmdId, SC_EquipCard_SaveDefaultKey protoData)

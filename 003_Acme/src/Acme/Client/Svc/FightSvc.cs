@@ -220,89 +220,89 @@ namespace Acme.Client.Svc
         public override void Init()
         {
             //采用等待列表方式完成命令的执行次序
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_GetFightInitData>(CMD_Lobby.SC_Lobby_GetFightInitData, RespInitDataOp)); // 返回初始化数据
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_BornOp>(CMD_Fight.FC_Fight_BornOp, RespBornOp)); // 送某角色上场  9449987
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_CashChanged>(CMD_Fight.FC_Fight_CashChanged, RespCashChanged)); // 现金改变 9449988
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_ExploreCashChanged>(CMD_Fight.FC_Fight_ExploreCashChanged, RespExploreCashChanged)); // 探测费改变 9449989
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_Walk>(CMD_Fight.FC_Fight_Walk, RespWalk)); // 角色走几步 9449991
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_HpChanged>(CMD_Fight.FC_Fight_HpChanged, RespHpChanged)); // 角色体力改变 9449990
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_GainCards>(CMD_Fight.FC_Fight_GainCards, RespGainCard)); // 角色拿缘份卡 9449992
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_LoseCards>(CMD_Fight.FC_Fight_LoseCards, RespLoseCard)); // 角色失去缘份卡 9449993
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_GainBuildingArea>(CMD_Fight.FC_Fight_GainBuildingArea, RespGainBuildingArea)); // 角色获得建筑区 9449994
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_BuyBuildings>(CMD_Fight.FC_Fight_BuyBuildings, RespBuyBuildings)); // 角色购买建筑 9449997
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_SealAreasAndBuildings>(CMD_Fight.FC_Fight_SealAreasAndBuildings, RespSealAreasAndBuildings)); // 角色出售土地和建筑 9450006
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_DistroyBuilding>(CMD_Fight.FC_Fight_DistroyBuilding, RespDistroyBuilding)); // 角色拆除新基 9450001
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_BuyBuildingArea>(CMD_Fight.FC_Fight_BuyBuildingArea, RespBuyBuildingArea)); // 购买一个建筑用地 9450003
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_TurnChanged>(CMD_Fight.FC_Fight_TurnChanged, RespTurnChanged)); // 角色登场 9449986
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_WaitOp>(CMD_Fight.FC_Fight_WaitOp, RespWaitOp)); // 等待某人出拳或者 9450008
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_Roll>(CMD_Fight.FC_Fight_Roll, RespRoll)); // 投掷骰子 9450010
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_GainBuff>(CMD_Fight.FC_Fight_GainBuff, RespGainBuff)); // 拥有某Buff 9450019
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_LoseBuff>(CMD_Fight.FC_Fight_LoseBuff, RespLoseBuff)); // 失去某buff 9450020
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_ActionBegan>(CMD_Fight.FC_Fight_ActionBegan, RespActionBegan)); // 角色回合开始 9450025
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_UseTCard>(CMD_Fight.FC_Fight_UseTCard, RespUseActionCard)); // 玩家手持动作牌 9450012
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForPK>(CMD_Fight.FC_Fight_AnsForPK, RespAnsForPK)); // 玩家是否抢占 9450028
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_ConstructCraft>(CMD_Fight.FC_Fight_ConstructCraft, RespConstructCraft)); // 创建风水建筑 9450041
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_DestoryCraft>(CMD_Fight.FC_Fight_DestoryCraft, RespDestoryCraft)); // 摧毁风水建筑 9450042
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_PassStartBuilding>(CMD_Fight.FC_Fight_PassStartBuilding, RespPassStartBuilding)); // 玩家是否经过起点 9450050
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_TriggerSkill>(CMD_Fight.FC_Fight_TriggerSkill, RespTriggerSkill)); // 技能触发 9450018
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_Broken>(CMD_Fight.FC_Fight_Broken, RespBroken)); // 因为破产而被排除 9450051
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_TransToLoc>(CMD_Fight.FC_Fight_TransToLoc, RespTransToLoc)); // 传送到指定位置 9450043
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForTransPos>(CMD_Fight.FC_Fight_AnsForTransPos, RespAnsForTransPos)); // 换位 9450045
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_DropActionCards>(CMD_Fight.FC_Fight_DropActionCards, RespDropActionCards)); // 玩家丢下动作牌 9450066
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_DropFCards>(CMD_Fight.FC_Fight_DropFCards, RespDropFCards)); // 玩家扔掉缘份牌 9450068
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_TotalWealthChanged>(CMD_Fight.FC_Fight_TotalWealthChanged, RespTotalWealthChanged)); // 玩家总资产改变 9450069
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_GetFightInitData>(CMD_Lobby.CMD_SC_Lobby_GetFightInitData, RespInitDataOp)); // 返回初始化数据
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_BornOp>(CMD_Fight.CMD_FC_Fight_BornOp, RespBornOp)); // 送某角色上场  9449987
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_CashChanged>(CMD_Fight.CMD_FC_Fight_CashChanged, RespCashChanged)); // 现金改变 9449988
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_ExploreCashChanged>(CMD_Fight.CMD_FC_Fight_ExploreCashChanged, RespExploreCashChanged)); // 探测费改变 9449989
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_Walk>(CMD_Fight.CMD_FC_Fight_Walk, RespWalk)); // 角色走几步 9449991
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_HpChanged>(CMD_Fight.CMD_FC_Fight_HpChanged, RespHpChanged)); // 角色体力改变 9449990
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_GainCards>(CMD_Fight.CMD_FC_Fight_GainCards, RespGainCard)); // 角色拿缘份卡 9449992
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_LoseCards>(CMD_Fight.CMD_FC_Fight_LoseCards, RespLoseCard)); // 角色失去缘份卡 9449993
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_GainBuildingArea>(CMD_Fight.CMD_FC_Fight_GainBuildingArea, RespGainBuildingArea)); // 角色获得建筑区 9449994
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_BuyBuildings>(CMD_Fight.CMD_FC_Fight_BuyBuildings, RespBuyBuildings)); // 角色购买建筑 9449997
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_SealAreasAndBuildings>(CMD_Fight.CMD_FC_Fight_SealAreasAndBuildings, RespSealAreasAndBuildings)); // 角色出售土地和建筑 9450006
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_DistroyBuilding>(CMD_Fight.CMD_FC_Fight_DistroyBuilding, RespDistroyBuilding)); // 角色拆除新基 9450001
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_BuyBuildingArea>(CMD_Fight.CMD_FC_Fight_BuyBuildingArea, RespBuyBuildingArea)); // 购买一个建筑用地 9450003
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_TurnChanged>(CMD_Fight.CMD_FC_Fight_TurnChanged, RespTurnChanged)); // 角色登场 9449986
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_WaitOp>(CMD_Fight.CMD_FC_Fight_WaitOp, RespWaitOp)); // 等待某人出拳或者 9450008
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_Roll>(CMD_Fight.CMD_FC_Fight_Roll, RespRoll)); // 投掷骰子 9450010
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_GainBuff>(CMD_Fight.CMD_FC_Fight_GainBuff, RespGainBuff)); // 拥有某Buff 9450019
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_LoseBuff>(CMD_Fight.CMD_FC_Fight_LoseBuff, RespLoseBuff)); // 失去某buff 9450020
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_ActionBegan>(CMD_Fight.CMD_FC_Fight_ActionBegan, RespActionBegan)); // 角色回合开始 9450025
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_UseTCard>(CMD_Fight.CMD_FC_Fight_UseTCard, RespUseActionCard)); // 玩家手持动作牌 9450012
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForPK>(CMD_Fight.CMD_FC_Fight_AnsForPK, RespAnsForPK)); // 玩家是否抢占 9450028
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_ConstructCraft>(CMD_Fight.CMD_FC_Fight_ConstructCraft, RespConstructCraft)); // 创建风水建筑 9450041
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_DestoryCraft>(CMD_Fight.CMD_FC_Fight_DestoryCraft, RespDestoryCraft)); // 摧毁风水建筑 9450042
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_PassStartBuilding>(CMD_Fight.CMD_FC_Fight_PassStartBuilding, RespPassStartBuilding)); // 玩家是否经过起点 9450050
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_TriggerSkill>(CMD_Fight.CMD_FC_Fight_TriggerSkill, RespTriggerSkill)); // 技能触发 9450018
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_Broken>(CMD_Fight.CMD_FC_Fight_Broken, RespBroken)); // 因为破产而被排除 9450051
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_TransToLoc>(CMD_Fight.CMD_FC_Fight_TransToLoc, RespTransToLoc)); // 传送到指定位置 9450043
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForTransPos>(CMD_Fight.CMD_FC_Fight_AnsForTransPos, RespAnsForTransPos)); // 换位 9450045
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_DropActionCards>(CMD_Fight.CMD_FC_Fight_DropActionCards, RespDropActionCards)); // 玩家丢下动作牌 9450066
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_DropFCards>(CMD_Fight.CMD_FC_Fight_DropFCards, RespDropFCards)); // 玩家扔掉缘份牌 9450068
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_TotalWealthChanged>(CMD_Fight.CMD_FC_Fight_TotalWealthChanged, RespTotalWealthChanged)); // 玩家总资产改变 9450069
 
             // Payment notices go through the same queue, so they show in order with the cash
             // changes around them.
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_Noti_NeedPay>(CMD_Fight.FC_Fight_Noti_NeedPay, RespMoneyChangeNotice));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_Noti_NeedPay>(CMD_Fight.CMD_FC_Fight_Noti_NeedPay, RespMoneyChangeNotice));
 
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_ChangeDirection>(CMD_Fight.FC_Fight_ChangeDirection, RespChangeDirection)); // 改变方向 9450017
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_CancelWaitOp>(CMD_Fight.FC_Fight_CancelWaitOp, RespCancelWatiOp)); // 9450014
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_SetIsHost>(CMD_Fight.FC_Fight_SetIsHost, RespGameHost)); // 更新托管信息
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_SeaterFStatusChanged>(CMD_Fight.FC_Fight_SeaterFStatusChanged, RespSeaterHeadAnim)); // 玩家状态改变
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForDestroyCraftOp>(CMD_Fight.FC_Fight_AnsForDestroyCraftOp, RespAnsForDestroyCraft));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForRerollOp>(CMD_Fight.FC_Fight_AnsForRerollOp, RespAnsForReroll));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForAssignRollOp>(CMD_Fight.FC_Fight_AnsForAssignRollOp, RespAnsForAssignRoll));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_MaxTurnChanged>(CMD_Fight.FC_Fight_MaxTurnChanged, RespMaxTurnChanged));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_NothingInBar>(CMD_Fight.FC_Fight_NothingInBar, RespNothingInBar));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_UseCardSack>(CMD_Lobby.SC_Lobby_UseCardSack, RespUseCardSack));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_FightGG>(CMD_Lobby.SC_Lobby_FightGG, RespFightGG));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForSheMingYiJiOp>(CMD_Fight.FC_Fight_AnsForSheMingYiJiOp, RespAnsForSheMingYiJi));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForWanLiuOp>(CMD_Fight.FC_Fight_AnsForWanLiuOp, RespAnsForWanLiuOp));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForZhengFuOp>(CMD_Fight.FC_Fight_AnsForZhengFuOp, RespAnsForZhengFuOp));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_Skip>(CMD_Fight.FC_Fight_Skip, RespCatapult));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_BuyExtendBuilding>(CMD_Fight.FC_Fight_BuyExtendBuilding, RespBuyExtendBuilding));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_DestroyExtendBuilding>(CMD_Fight.FC_Fight_DestroyExtendBuilding, RespDestroyExtendBuilding));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AddWaitTime>(CMD_Fight.FC_Fight_AddWaitTime, RespAddWaitTime));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForChenMoShiJinOp>(CMD_Fight.FC_Fight_AnsForChenMoShiJinOp, RespAnsForChenMoShiJinOp));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AirDropExtendBuilding>(CMD_Fight.FC_Fight_AirDropExtendBuilding, RespAirDropExtendBuilding));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForAssignRoll2Op>(CMD_Fight.FC_Fight_AnsForAssignRoll2Op, RespAnsForAssignRoll2));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_GetFSeatStast>(CMD_Fight.FC_Fight_GetFSeatStast, RespFSeatStas));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_UpdFSeatStast>(CMD_Fight.FC_Fight_UpdFSeatStast, RespUpdFSeatStast));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForOp_MoveBuilding>(CMD_Fight.FC_Fight_AnsForOp_MoveBuilding, RespGuiFuShengGong));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForOp_DestroyOneBuilding>(CMD_Fight.FC_Fight_AnsForOp_DestroyOneBuilding, RespDestroyBuilding));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForOp_FengShuiDaShi>(CMD_Fight.FC_Fight_AnsForOp_FengShuiDaShi, RespFengShuiDaShi));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForOp_ShenBingTianJiang>(CMD_Fight.FC_Fight_AnsForOp_ShenBingTianJiang, RespShenBingTinaJiang));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForOp_PoDanNuHou>(CMD_Fight.FC_Fight_AnsForOp_PoDanNuHou, RespPoDanNuHou));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForOp_YiDongBuDong>(CMD_Fight.FC_Fight_AnsForOp_YiDongBuDong, RespYiDongBuDong));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForOp_WuQiDaShi>(CMD_Fight.FC_Fight_AnsForOp_WuQiDaShi, RespWuQiDaShi));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_GetSeaterLineState>(CMD_Fight.FC_Fight_GetSeaterLineState, RespUpDatePlayerStatus));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_EnterPK>(CMD_Fight.FC_Fight_EnterPK, RespEnterPk));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_PKTurnChanged>(CMD_Fight.FC_Fight_PKTurnChanged, RespPKTurnChanged));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_HandFCard>(CMD_Fight.FC_Fight_HandFCard, RespHandFCard));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_UseFCard>(CMD_Fight.FC_Fight_UseFCard, RespUseFCard));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_GetPKCandiCardList>(CMD_Fight.FC_Fight_GetPKCandiCardList, RespPkCardList));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_PKResult>(CMD_Fight.FC_Fight_PKResult, RespPKResult));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_PKAtt>(CMD_Fight.FC_Fight_PKAtt, RespPKAtk));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_Noti_Buff>(CMD_Fight.FC_Fight_Noti_Buff, RespBuffTrigger)); // buff的触发
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_Noti_Card>(CMD_Fight.FC_Fight_Noti_Card, RespCardTrigger)); // card的触发
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_EnterBar>(CMD_Fight.FC_Fight_EnterBar, RespEnterBar));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_ExitBar>(CMD_Fight.FC_Fight_ExitBar, RespExitBar));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForBarContinue>(CMD_Fight.FC_Fight_AnsForBarContinue, RespAnsForBarContinue));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_BarGuessRst>(CMD_Fight.FC_Fight_BarGuessRst, RespBarGuessRst));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_ChangeDirection>(CMD_Fight.CMD_FC_Fight_ChangeDirection, RespChangeDirection)); // 改变方向 9450017
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_CancelWaitOp>(CMD_Fight.CMD_FC_Fight_CancelWaitOp, RespCancelWatiOp)); // 9450014
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_SetIsHost>(CMD_Fight.CMD_FC_Fight_SetIsHost, RespGameHost)); // 更新托管信息
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_SeaterFStatusChanged>(CMD_Fight.CMD_FC_Fight_SeaterFStatusChanged, RespSeaterHeadAnim)); // 玩家状态改变
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForDestroyCraftOp>(CMD_Fight.CMD_FC_Fight_AnsForDestroyCraftOp, RespAnsForDestroyCraft));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForRerollOp>(CMD_Fight.CMD_FC_Fight_AnsForRerollOp, RespAnsForReroll));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForAssignRollOp>(CMD_Fight.CMD_FC_Fight_AnsForAssignRollOp, RespAnsForAssignRoll));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_MaxTurnChanged>(CMD_Fight.CMD_FC_Fight_MaxTurnChanged, RespMaxTurnChanged));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_NothingInBar>(CMD_Fight.CMD_FC_Fight_NothingInBar, RespNothingInBar));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_UseCardSack>(CMD_Lobby.CMD_SC_Lobby_UseCardSack, RespUseCardSack));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_FightGG>(CMD_Lobby.CMD_SC_Lobby_FightGG, RespFightGG));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForSheMingYiJiOp>(CMD_Fight.CMD_FC_Fight_AnsForSheMingYiJiOp, RespAnsForSheMingYiJi));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForWanLiuOp>(CMD_Fight.CMD_FC_Fight_AnsForWanLiuOp, RespAnsForWanLiuOp));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForZhengFuOp>(CMD_Fight.CMD_FC_Fight_AnsForZhengFuOp, RespAnsForZhengFuOp));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_Skip>(CMD_Fight.CMD_FC_Fight_Skip, RespCatapult));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_BuyExtendBuilding>(CMD_Fight.CMD_FC_Fight_BuyExtendBuilding, RespBuyExtendBuilding));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_DestroyExtendBuilding>(CMD_Fight.CMD_FC_Fight_DestroyExtendBuilding, RespDestroyExtendBuilding));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AddWaitTime>(CMD_Fight.CMD_FC_Fight_AddWaitTime, RespAddWaitTime));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForChenMoShiJinOp>(CMD_Fight.CMD_FC_Fight_AnsForChenMoShiJinOp, RespAnsForChenMoShiJinOp));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AirDropExtendBuilding>(CMD_Fight.CMD_FC_Fight_AirDropExtendBuilding, RespAirDropExtendBuilding));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForAssignRoll2Op>(CMD_Fight.CMD_FC_Fight_AnsForAssignRoll2Op, RespAnsForAssignRoll2));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_GetFSeatStast>(CMD_Fight.CMD_FC_Fight_GetFSeatStast, RespFSeatStas));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_UpdFSeatStast>(CMD_Fight.CMD_FC_Fight_UpdFSeatStast, RespUpdFSeatStast));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForOp_MoveBuilding>(CMD_Fight.CMD_FC_Fight_AnsForOp_MoveBuilding, RespGuiFuShengGong));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForOp_DestroyOneBuilding>(CMD_Fight.CMD_FC_Fight_AnsForOp_DestroyOneBuilding, RespDestroyBuilding));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForOp_FengShuiDaShi>(CMD_Fight.CMD_FC_Fight_AnsForOp_FengShuiDaShi, RespFengShuiDaShi));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForOp_ShenBingTianJiang>(CMD_Fight.CMD_FC_Fight_AnsForOp_ShenBingTianJiang, RespShenBingTinaJiang));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForOp_PoDanNuHou>(CMD_Fight.CMD_FC_Fight_AnsForOp_PoDanNuHou, RespPoDanNuHou));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForOp_YiDongBuDong>(CMD_Fight.CMD_FC_Fight_AnsForOp_YiDongBuDong, RespYiDongBuDong));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForOp_WuQiDaShi>(CMD_Fight.CMD_FC_Fight_AnsForOp_WuQiDaShi, RespWuQiDaShi));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_GetSeaterLineState>(CMD_Fight.CMD_FC_Fight_GetSeaterLineState, RespUpDatePlayerStatus));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_EnterPK>(CMD_Fight.CMD_FC_Fight_EnterPK, RespEnterPk));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_PKTurnChanged>(CMD_Fight.CMD_FC_Fight_PKTurnChanged, RespPKTurnChanged));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_HandFCard>(CMD_Fight.CMD_FC_Fight_HandFCard, RespHandFCard));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_UseFCard>(CMD_Fight.CMD_FC_Fight_UseFCard, RespUseFCard));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_GetPKCandiCardList>(CMD_Fight.CMD_FC_Fight_GetPKCandiCardList, RespPkCardList));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_PKResult>(CMD_Fight.CMD_FC_Fight_PKResult, RespPKResult));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_PKAtt>(CMD_Fight.CMD_FC_Fight_PKAtt, RespPKAtk));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_Noti_Buff>(CMD_Fight.CMD_FC_Fight_Noti_Buff, RespBuffTrigger)); // buff的触发
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_Noti_Card>(CMD_Fight.CMD_FC_Fight_Noti_Card, RespCardTrigger)); // card的触发
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_EnterBar>(CMD_Fight.CMD_FC_Fight_EnterBar, RespEnterBar));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_ExitBar>(CMD_Fight.CMD_FC_Fight_ExitBar, RespExitBar));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_AnsForBarContinue>(CMD_Fight.CMD_FC_Fight_AnsForBarContinue, RespAnsForBarContinue));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_BarGuessRst>(CMD_Fight.CMD_FC_Fight_BarGuessRst, RespBarGuessRst));
             // Bar mini-game handlers. Their commands share the one queue with the board and duel
             // commands.
-            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_BarReadyGuess>(CMD_Fight.FC_Fight_BarReadyGuess, RespBarReadyGuess));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<FC_Fight_BarReadyGuess>(CMD_Fight.CMD_FC_Fight_BarReadyGuess, RespBarReadyGuess));
 
         }
         #endregion
@@ -861,7 +861,7 @@ namespace Acme.Client.Svc
         {
             var msg = new CF_Fight_GM();
             msg.Content = gmText;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_GM, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_GM, msg);
         }
         /// <summary>
         /// 初始化战局数据
@@ -1248,7 +1248,7 @@ namespace Acme.Client.Svc
             {
                 msg.BuildingIdList.Add(tId);
             }
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_BuyBuildings, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_BuyBuildings, msg);
         }
 
         /// <summary>
@@ -1281,7 +1281,7 @@ namespace Acme.Client.Svc
             {
                 msg.SealedBuildingLocList.Add(bArea);
             }
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_SealAreasAndBuildings, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_SealAreasAndBuildings, msg);
         }
 
 
@@ -1324,7 +1324,7 @@ namespace Acme.Client.Svc
         {
             var msg = new CF_Fight_BuyBuildingArea();
             msg.IsBuyOrNot = isBuyOrNot;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_BuyBuildingArea, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_BuyBuildingArea, msg);
         }
 
         /// <summary>
@@ -1394,7 +1394,7 @@ namespace Acme.Client.Svc
             var msg = new CF_Fight_AddWaitTime();
             msg.ClientOpName = opName;
             msg.Secs = 10;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_AddWaitTime, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_AddWaitTime, msg);
         }
 
         private void RespAddWaitTime(SocketSvc socketSvc, string cmdId, FC_Fight_AddWaitTime protoData)
@@ -1411,7 +1411,7 @@ namespace Acme.Client.Svc
         public void ReqRoll()
         {
             var msg = new CF_Fight_Roll();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_Roll, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_Roll, msg);
         }
 
         private void RespRoll(SocketSvc socketSvc, string cmdId, FC_Fight_Roll protoData)
@@ -1471,7 +1471,7 @@ namespace Acme.Client.Svc
                     msg.ArgDict.Add(kv);
                 }
             }
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_HandActionCard, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_HandActionCard, msg);
 
             // Raised locally as soon as the request is sent, without waiting for the server's
             // answer.
@@ -1501,7 +1501,7 @@ namespace Acme.Client.Svc
             msg.IsPKOrNot = isPK;
             msg.GrabAreaLoc = areaId;
             msg.PKDegree = (int)degree;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_AnsForPK, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_AnsForPK, msg);
         }
 
         /// <summary>
@@ -1571,7 +1571,7 @@ namespace Acme.Client.Svc
         public void ReqUnbuy()
         {
             var msg = new CF_Fight_Unbuy();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_Unbuy, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_Unbuy, msg);
         }
         /// <summary>
         /// 因为破产而被排除响应
@@ -1654,7 +1654,7 @@ namespace Acme.Client.Svc
             msg.IsTransPosOrNot = isTransPos;
             msg.FromSeatId = srcSeatId;
             msg.ToSeatId = desSeatId;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_AnsForTransPos, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_AnsForTransPos, msg);
         }
 
         public void RespAnsForTransPos(SocketSvc socketSvc, string cmdId, FC_Fight_AnsForTransPos protoData)
@@ -1669,7 +1669,7 @@ namespace Acme.Client.Svc
             {
                 msg.EidList.Add(id);
             }
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_DropActionCards, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_DropActionCards, msg);
         }
 
         /// <summary>
@@ -1696,7 +1696,7 @@ namespace Acme.Client.Svc
             {
                 msg.EidList.Add(id);
             }
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_DropFCards, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_DropFCards, msg);
         }
 
         /// <summary>
@@ -1748,7 +1748,7 @@ namespace Acme.Client.Svc
             var msg = new CF_Fight_ChangeDirection();
             msg.AreaLoc = areaId;
             msg.ToAreaLoc = nextAreaId;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_ChangeDirection, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_ChangeDirection, msg);
         }
 
         /// <summary>
@@ -1781,7 +1781,7 @@ namespace Acme.Client.Svc
             }
             var msg = new CF_Fight_SetIsHost();
             msg.IsHost = isHost;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_SetIsHost, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_SetIsHost, msg);
         }
 
         /// <summary>
@@ -1815,7 +1815,7 @@ namespace Acme.Client.Svc
         {
             var msg = new CF_Fight_SeaterFStatusChanged();
             msg.ChaStatus = animName;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_SeaterFStatusChanged, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_SeaterFStatusChanged, msg);
         }
 
         /// <summary>
@@ -1839,7 +1839,7 @@ namespace Acme.Client.Svc
         {
             var msg = new CF_Fight_AnsForAssignRollOp();
             msg.Point = point;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_AnsForAssignRollOp, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_AnsForAssignRollOp, msg);
         }
 
         /// <summary>
@@ -1866,7 +1866,7 @@ namespace Acme.Client.Svc
         {
             var msg = new CF_Fight_AnsForAssignRoll2Op();
             msg.Point = point;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_AnsForAssignRoll2Op, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_AnsForAssignRoll2Op, msg);
         }
 
         private void RespAnsForAssignRoll2(SocketSvc session, string cmdId, FC_Fight_AnsForAssignRoll2Op protoData)
@@ -1886,7 +1886,7 @@ namespace Acme.Client.Svc
         {
             var msg = new CF_Fight_AnsForRerollOp();
             msg.IsReroll = isReroll;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_AnsForRerollOp, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_AnsForRerollOp, msg);
         }
 
         private void RespAnsForReroll(SocketSvc session, string cmdId, FC_Fight_AnsForRerollOp protoData)
@@ -1907,7 +1907,7 @@ namespace Acme.Client.Svc
         {
             var msg = new CF_Fight_AnsForDestroyCraftOp();
             msg.CraftAreaLoc = areaId;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_AnsForDestroyCraftOp, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_AnsForDestroyCraftOp, msg);
         }
         /// <summary>
         /// 摧毁风水屋响应
@@ -1943,7 +1943,7 @@ namespace Acme.Client.Svc
         {
             var msg = new CS_Lobby_UseCardSack();
             msg.Eid = eId;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CS_Lobby_UseCardSack, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_UseCardSack, msg);
         }
 
         /// <summary>
@@ -1969,7 +1969,7 @@ namespace Acme.Client.Svc
         {
             var msg = new CF_Fight_AnsForSheMingYiJiOp();
             msg.IsTrigger = isTrigger;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_AnsForSheMingYiJiOp, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_AnsForSheMingYiJiOp, msg);
         }
 
         /// <summary>
@@ -1996,7 +1996,7 @@ namespace Acme.Client.Svc
         {
             var msg = new CF_Fight_AnsForWanLiuOp();
             msg.SeatId = seatId;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_AnsForWanLiuOp, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_AnsForWanLiuOp, msg);
         }
 
         /// <summary>
@@ -2025,7 +2025,7 @@ namespace Acme.Client.Svc
             var msg = new CF_Fight_AnsForZhengFuOp();
             msg.SeatId = seatId;
             msg.SelectPattern = selectPattern;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_AnsForZhengFuOp, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_AnsForZhengFuOp, msg);
         }
 
         /// <summary>
@@ -2075,7 +2075,7 @@ namespace Acme.Client.Svc
         {
             var msg = new CF_Fight_AnsForBuyLuZhangOp();
             msg.AreaLoc = areaId;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_AnsForBuyLuZhangOp, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_AnsForBuyLuZhangOp, msg);
         }
         /// <summary>
         /// 购买路障
@@ -2206,7 +2206,7 @@ namespace Acme.Client.Svc
             var msg = new CF_Fight_AnsForOp_MoveBuilding();
             msg.AreaLoc_A = areaId_A;
             msg.AreaLoc_B = areaId_B;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_AnsForOp_MoveBuilding, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_AnsForOp_MoveBuilding, msg);
         }
 
         /// <summary>
@@ -2245,7 +2245,7 @@ namespace Acme.Client.Svc
             var msg = new CF_Fight_AnsForOp_FengShuiDaShi();
             msg.BufOrDebuf = bufOrDebuf;
             msg.CraftLoc = fsAreaId;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_AnsForOp_FengShuiDaShi, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_AnsForOp_FengShuiDaShi, msg);
         }
 
         /// <summary>
@@ -2267,7 +2267,7 @@ namespace Acme.Client.Svc
         {
             var msg = new CF_Fight_AnsForOp_ShenBingTianJiang();
             msg.TarSeatId = seatId;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_AnsForOp_ShenBingTianJiang, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_AnsForOp_ShenBingTianJiang, msg);
         }
 
         /// <summary>
@@ -2289,7 +2289,7 @@ namespace Acme.Client.Svc
         {
             var msg = new CF_Fight_AnsForOp_PoDanNuHou();
             msg.TarSeatId = seatId;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_AnsForOp_PoDanNuHou, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_AnsForOp_PoDanNuHou, msg);
         }
 
         /// <summary>
@@ -2315,7 +2315,7 @@ namespace Acme.Client.Svc
         {
             var msg = new CF_Fight_AnsForOp_YiDongBuDong();
             msg.IsTrigger = isTrigger;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_AnsForOp_YiDongBuDong, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_AnsForOp_YiDongBuDong, msg);
         }
 
         /// <summary>
@@ -2337,7 +2337,7 @@ namespace Acme.Client.Svc
         {
             var msg = new CF_Fight_AnsForOp_WuQiDaShi();
             msg.DropCardEntityId = cardEntityId;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_AnsForOp_WuQiDaShi, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_AnsForOp_WuQiDaShi, msg);
         }
 
         /// <summary>
@@ -2359,7 +2359,7 @@ namespace Acme.Client.Svc
         {
             var msg = new CF_Fight_ForceSettleFight();
             msg.SecKey = "SEC_KEY_PLACEHOLDER";
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_ForceSettleFight, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_ForceSettleFight, msg);
         }
 
         /// <summary>
@@ -2411,7 +2411,7 @@ namespace Acme.Client.Svc
             }
 
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_HandFCard, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_HandFCard, msg);
         }
 
         private void RespHandFCard(SocketSvc socketSvc, string cmdId, FC_Fight_HandFCard protoData)
@@ -2470,7 +2470,7 @@ namespace Acme.Client.Svc
         {
             var msg = new CF_Fight_AnsForChenMoShiJinOp();
             msg.SeatId = seatId;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_AnsForChenMoShiJinOp, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_AnsForChenMoShiJinOp, msg);
         }
 
         public void RespAnsForChenMoShiJinOp(SocketSvc session, string cmdId, FC_Fight_AnsForChenMoShiJinOp protoData)
@@ -2520,7 +2520,7 @@ namespace Acme.Client.Svc
         {
             var msg = new CF_Fight_AnsForBarContinue();
             msg.IsContinue = isContinue;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_AnsForBarContinue, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_AnsForBarContinue, msg);
         }
 
         /// <summary>
@@ -2539,7 +2539,7 @@ namespace Acme.Client.Svc
         {
             var msg = new CF_Fight_BarGuess();
             msg.IsBig = isBig;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CF_Fight_BarGuess, msg);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Fight.CMD_CF_Fight_BarGuess, msg);
         }
 
         private void RespBarGuessRst(SocketSvc socketSvc, string cmdId, FC_Fight_BarGuessRst protoData)

@@ -30,16 +30,16 @@ namespace Acme.Client.Svc
         {
             // Each server reply command is bound to its handler here; a reply whose command is not
             // registered is never routed to this service.
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_GetFriendList>(CMD_Friend.SC_GET_FRIEND_LIST, RespGetFriendList));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_GetFriend>(CMD_Friend.SC_GET_FRIEND, RespGetFriend));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_RemoveFriendByDoubleSide>(CMD_Friend.SC_REMOVE_FRIEND_BY_DOUBLE_SIDE, RespRemoveFriendByDoubleSide));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_ApplyFriend>(CMD_Friend.SC_APPLY_FRIEND, RespApplyFriend));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_ApproveApply>(CMD_Friend.SC_APPROVE_APPLY, RespApproveApply));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_RefuseApply>(CMD_Friend.SC_REFUSE_APPLY, RespRefuseApply));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_BeApproved>(CMD_Friend.SC_BE_APPROVED, RespBeApproved));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_BeRefused>(CMD_Friend.SC_BE_REFUSED, RespBeRefused));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_GetFriendsStatus>(CMD_Friend.SC_GET_FRIENDS_STATUS, RespGetFriendsStatus));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_GetRecommendFriends>(CMD_Friend.SC_GET_RECOMMEND_FRIENDS, RespGetRecommendFriends));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_GetFriendList>(CMD_Friend.CMD_SC_Friend_GetFriendList, RespGetFriendList));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_GetFriend>(CMD_Friend.CMD_SC_Friend_GetFriend, RespGetFriend));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_RemoveFriendByDoubleSide>(CMD_Friend.CMD_SC_Friend_RemoveFriendByDoubleSide, RespRemoveFriendByDoubleSide));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_ApplyFriend>(CMD_Friend.CMD_SC_Friend_ApplyFriend, RespApplyFriend));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_ApproveApply>(CMD_Friend.CMD_SC_Friend_ApproveApply, RespApproveApply));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_RefuseApply>(CMD_Friend.CMD_SC_Friend_RefuseApply, RespRefuseApply));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_BeApproved>(CMD_Friend.CMD_SC_Friend_BeApproved, RespBeApproved));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_BeRefused>(CMD_Friend.CMD_SC_Friend_BeRefused, RespBeRefused));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_GetFriendsStatus>(CMD_Friend.CMD_SC_Friend_GetFriendsStatus, RespGetFriendsStatus));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Friend_GetRecommendFriends>(CMD_Friend.CMD_SC_Friend_GetRecommendFriends, RespGetRecommendFriends));
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace Acme.Client.Svc
         {
             mGetFriendListCb = cb;
             CS_Friend_GetFriendList data = new CS_Friend_GetFriendList();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.GET_FRIEND_LIST, data);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CMD_CS_Friend_GetFriendList, data);
         }
         private void RespGetFriendList(SocketSvc socketSvc, string cmdId, SC_Friend_GetFriendList protoData)
         {
@@ -163,7 +163,7 @@ namespace Acme.Client.Svc
         {
             mGetFriendCb = cb;
             CS_Friend_GetFriend data = new CS_Friend_GetFriend();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.GET_FRIEND, data);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CMD_CS_Friend_GetFriend, data);
         }
         private void RespGetFriend(SocketSvc socketSvc, string cmdId, SC_Friend_GetFriend protoData)
         {
@@ -204,7 +204,7 @@ namespace Acme.Client.Svc
             {
                 FriendId = friendId
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.REMOVE_FRIEND_BY_DOUBLE_SIDE, data);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CMD_CS_Friend_RemoveFriendByDoubleSide, data);
         }
         private void RespRemoveFriendByDoubleSide(SocketSvc socketSvc, string cmdId, SC_Friend_RemoveFriendByDoubleSide protoData)
         {
@@ -240,7 +240,7 @@ namespace Acme.Client.Svc
             {
                 FriendId = friendId
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.APPLY_FRIEND, data);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CMD_CS_Friend_ApplyFriend, data);
         }
         private void RespApplyFriend(SocketSvc socketSvc, string cmdId, SC_Friend_ApplyFriend protoData)
         {
@@ -265,7 +265,7 @@ namespace Acme.Client.Svc
             {
                 FriendId = friendId,
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.APPROVE_APPLY, data);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CMD_CS_Friend_ApproveApply, data);
         }
         private void RespApproveApply(SocketSvc socketSvc, string cmdId, SC_Friend_ApproveApply protoData)
         {
@@ -304,7 +304,7 @@ namespace Acme.Client.Svc
             {
                 FriendId = friendId
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.REFUSE_APPLY, data);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CMD_CS_Friend_RefuseApply, data);
         }
         private void RespRefuseApply(SocketSvc socketSvc, string cmdId, SC_Friend_RefuseApply protoData)
         {
@@ -361,7 +361,7 @@ namespace Acme.Client.Svc
         {
             mGetRecommendFriendsCb = cb;
             CS_Friend_GetRecommendFriends data = new CS_Friend_GetRecommendFriends();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.GET_RECOMMEND_FRIENDS, data);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CMD_CS_Friend_GetRecommendFriends, data);
         }
         private void RespGetRecommendFriends(SocketSvc socketSvc, string cmdId, SC_Friend_GetRecommendFriends protoData)
         {
@@ -381,7 +381,7 @@ namespace Acme.Client.Svc
         {
             mGetFriendsStatusCb = cb;
             CS_Friend_GetFriendsStatus data = new CS_Friend_GetFriendsStatus();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.GET_FRIENDS_STATUS, data);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Friend.CMD_CS_Friend_GetFriendsStatus, data);
         }
         private void RespGetFriendsStatus(SocketSvc socketSvc, string cmdId, SC_Friend_GetFriendsStatus protoData)
         {

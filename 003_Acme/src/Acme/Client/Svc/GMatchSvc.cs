@@ -23,15 +23,15 @@ namespace Acme.Client.Svc
         /// </summary>
         public override void Init()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_GMatch_GetBaseData>((int)CMD_GMatch.Sc_GMatchGetBaseData, this.RespGetBaseData));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_GMatch_GetSelfMatchData>((int)CMD_GMatch.Sc_GMatchGetSelfMatchData, this.RespGetSelfMatchData));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_GMatch_Register>((int)CMD_GMatch.Sc_GMatchRegister, this.RespRegister));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_GMatch_Vote>((int)CMD_GMatch.Sc_GMatchVote, this.RespVote));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_GMatch_GetBaseData>((int)CMD_GMatch.CMD_SC_GMatch_GetBaseData, this.RespGetBaseData));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_GMatch_GetSelfMatchData>((int)CMD_GMatch.CMD_SC_GMatch_GetSelfMatchData, this.RespGetSelfMatchData));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_GMatch_Register>((int)CMD_GMatch.CMD_SC_GMatch_Register, this.RespRegister));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_GMatch_Vote>((int)CMD_GMatch.CMD_SC_GMatch_Vote, this.RespVote));
 
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_GMatch_GetRoomData>((int)CMD_GMatch.Sc_GMatchGetRoomData, RespGetRoomData));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_GMatch_Noti>((int)CMD_GMatch.Sc_GMatchNoti, this.RespNoti));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_GMatch_EnterMyFightingDesk>((int)CMD_GMatch.Sc_GMatchEnterMyFightingDesk, this.RespEnterMyFightingDesk));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_GMatch_GetRoomVotes>((int)CMD_GMatch.Sc_GMatchGetRoomVotes, this.RespGetRoomVotes));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_GMatch_GetRoomData>((int)CMD_GMatch.CMD_SC_GMatch_GetRoomData, RespGetRoomData));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_GMatch_Noti>((int)CMD_GMatch.CMD_SC_GMatch_Noti, this.RespNoti));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_GMatch_EnterMyFightingDesk>((int)CMD_GMatch.CMD_SC_GMatch_EnterMyFightingDesk, this.RespEnterMyFightingDesk));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_GMatch_GetRoomVotes>((int)CMD_GMatch.CMD_SC_GMatch_GetRoomVotes, this.RespGetRoomVotes));
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace Acme.Client.Svc
             mGetBaseDataCb = cb;
 
             var proto = new CS_GMatch_GetBaseData() { };
-            NetSvc.SocketSvcInstance.SendProtoData((int)CMD_GMatch.Cs_GMatchGetBaseData, proto);
+            NetSvc.SocketSvcInstance.SendProtoData((int)CMD_GMatch.CMD_CS_GMatch_GetBaseData, proto);
         }
         /// <summary>
         /// The slot is cleared before the callback runs. This lets the callback send a new request
@@ -85,7 +85,7 @@ namespace Acme.Client.Svc
             mGetSelfMatchDataCb = cb;
 
             var proto = new CS_GMatch_GetSelfMatchData() { };
-            NetSvc.SocketSvcInstance.SendProtoData((int)CMD_GMatch.Cs_GMatchGetSelfMatchData, proto);
+            NetSvc.SocketSvcInstance.SendProtoData((int)CMD_GMatch.CMD_CS_GMatch_GetSelfMatchData, proto);
         }
         /// <summary>
         /// Every reply is cached and broadcast, even one nobody requested. The event fires before
@@ -118,7 +118,7 @@ namespace Acme.Client.Svc
             mRegisterCb = cb;
 
             var proto = new CS_GMatch_Register() { };
-            NetSvc.SocketSvcInstance.SendProtoData((int)CMD_GMatch.Cs_GMatchRegister, proto);
+            NetSvc.SocketSvcInstance.SendProtoData((int)CMD_GMatch.CMD_CS_GMatch_Register, proto);
         }
         /// <summary>
         /// On failure the server error is shown here, so callers only need the bool and shouldn't
@@ -150,7 +150,7 @@ namespace Acme.Client.Svc
             mGetRoomDataCb = cb;
 
             var proto = new CS_GMatch_GetRoomData() { RoomId = roomId };
-            NetSvc.SocketSvcInstance.SendProtoData((int)CMD_GMatch.Cs_GMatchGetRoomData, proto);
+            NetSvc.SocketSvcInstance.SendProtoData((int)CMD_GMatch.CMD_CS_GMatch_GetRoomData, proto);
         }
         /// <summary>
         /// The callback gets null when the server reports an error, and a new entity built from
@@ -195,7 +195,7 @@ namespace Acme.Client.Svc
             mEnterMyFightingDeskCb = cb;
 
             var proto = new CS_GMatch_EnterMyFightingDesk() { };
-            NetSvc.SocketSvcInstance.SendProtoData((int)CMD_GMatch.Cs_GMatchEnterMyFightingDesk, proto);
+            NetSvc.SocketSvcInstance.SendProtoData((int)CMD_GMatch.CMD_CS_GMatch_EnterMyFightingDesk, proto);
         }
         /// <summary>
         /// The raw reply is passed on even on error, after the toast. Callers must check ErrCode
@@ -226,7 +226,7 @@ namespace Acme.Client.Svc
             mVoteCb = cb;
 
             var proto = new CS_GMatch_Vote() { RoomId = roomId, WinnerPlayerId = playerId };
-            NetSvc.SocketSvcInstance.SendProtoData((int)CMD_GMatch.Cs_GMatchVote, proto);
+            NetSvc.SocketSvcInstance.SendProtoData((int)CMD_GMatch.CMD_CS_GMatch_Vote, proto);
         }
         /// <summary>
         /// On success this reads SelfMatchData. That field is set only by a self-match-data reply,
@@ -274,7 +274,7 @@ namespace Acme.Client.Svc
         public void ReqGetRoomVotes(int roomId )
         {
             var proto = new CS_GMatch_GetRoomVotes() { RoomId = roomId };
-            NetSvc.SocketSvcInstance.SendProtoData((int)CMD_GMatch.Cs_GMatchGetRoomVotes, proto);
+            NetSvc.SocketSvcInstance.SendProtoData((int)CMD_GMatch.CMD_CS_GMatch_GetRoomVotes, proto);
         }
         /// <summary>
         /// A failed reply is dropped without a toast or an event, so listeners never learn of it.

@@ -21,9 +21,9 @@ namespace Acme.Client.Svc {
         {
             // Each server reply command is bound to its handler once here, so Init must run before
             // any Req method is called or replies go unhandled.
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_InvitePlayer_GetData>(CMD_InvitePlayer.CMD_SC_QueryInvitePlayerGiftInfo, RespGetData));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_InvitePlayer_PickAward>(CMD_InvitePlayer.CMD_SC_PickInvitePlayerAward, RespPickAward));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_InvitePlayer_UseInviteCode>(CMD_InvitePlayer.CMD_SC_UseInviteCode, RespUseInviteCode));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_InvitePlayer_GetData>(CMD_InvitePlayer.CMD_SC_InvitePlayer_GetData, RespGetData));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_InvitePlayer_PickAward>(CMD_InvitePlayer.CMD_SC_InvitePlayer_PickAward, RespPickAward));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_InvitePlayer_UseInviteCode>(CMD_InvitePlayer.CMD_SC_InvitePlayer_UseInviteCode, RespUseInviteCode));
         }
 
         public void Clear()
@@ -58,7 +58,7 @@ namespace Acme.Client.Svc {
         {
             mCb_GetData = cb;
             CS_InvitePlayer_GetData reqData = new CS_InvitePlayer_GetData();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_InvitePlayer.CMD_CS_QueryInvitePlayerGiftInfo, reqData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_InvitePlayer.CMD_CS_InvitePlayer_GetData, reqData);
         }
 
         private void RespGetData(SocketSvc session, string cmdId, SC_InvitePlayer_GetData protoData)
@@ -98,7 +98,7 @@ namespace Acme.Client.Svc {
                 TarPlayerId = tarPlayerId,
                 BoxIndex = boxIdx,
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_InvitePlayer.CMD_CS_PickInvitePlayerAwards, reqData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_InvitePlayer.CMD_CS_InvitePlayer_PickAward, reqData);
         }
         
         private void RespPickAward(SocketSvc session, string cmdId, SC_InvitePlayer_PickAward protoData)
@@ -131,7 +131,7 @@ namespace Acme.Client.Svc {
             {
                 InviteCode = inviteCode
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_InvitePlayer.CMD_CS_UseInviteCode, reqData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_InvitePlayer.CMD_CS_InvitePlayer_UseInviteCode, reqData);
         }
 
         private void RespUseInviteCode(SocketSvc session, string cmdId, SC_InvitePlayer_UseInviteCode protoData)

@@ -50,10 +50,10 @@ namespace Acme.Client.Svc {
         }
 
         public override void Init() {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Item_GetAllItems>(CMD_Item.CMD_SC_GetPackageData, RespGetCommonItems));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Item_UpdateItems>(CMD_Item.CMD_SC_NotifyChangedPropCnt, RespUpdateItems));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Item_UseItem>(CMD_Item.CMD_SC_UseItem, RespUseItem));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Item_SellItem>(CMD_Item.CMD_SC_SellItem, RespSellItem));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Item_GetAllItems>(CMD_Item.CMD_SC_Item_GetAllItems, RespGetCommonItems));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Item_UpdateItems>(CMD_Item.CMD_SC_Item_UpdateItems, RespUpdateItems));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Item_UseItem>(CMD_Item.CMD_SC_Item_UseItem, RespUseItem));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Item_SellItem>(CMD_Item.CMD_SC_Item_SellItem, RespSellItem));
         }
 
         public void Clear()
@@ -154,7 +154,7 @@ namespace Acme.Client.Svc {
             CS_Item_UseItem reqData = new CS_Item_UseItem();
             reqData.Eid = eid;
             reqData.Arg = arg;
-            NetSvc.SocketSvcInstance.SendProtoData( CMD_Item.CMD_CS_UseItem, reqData );
+            NetSvc.SocketSvcInstance.SendProtoData( CMD_Item.CMD_CS_Item_UseItem, reqData );
         }
 
         private void RespUseItem( SocketSvc session, string cmdId, SC_Item_UseItem protoData ) {
@@ -180,7 +180,7 @@ namespace Acme.Client.Svc {
             mSellItemCb = cb;
             CS_Item_SellItem reqData = new CS_Item_SellItem();
             reqData.EidCnt = new EC() { Eid = eid, Cnt = cnt };
-            NetSvc.SocketSvcInstance.SendProtoData( CMD_Item.CMD_CS_SellItem, reqData );
+            NetSvc.SocketSvcInstance.SendProtoData( CMD_Item.CMD_CS_Item_SellItem, reqData );
         }
 
         private void RespSellItem( SocketSvc session, string cmdId, SC_Item_SellItem protoData ) {

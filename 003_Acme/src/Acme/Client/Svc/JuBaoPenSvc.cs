@@ -18,8 +18,8 @@ namespace Acme.Client.Svc {
         }
 
         public override void Init() {
-            NetSvc.SocketSvcInstance.AddCommand( new Command< SC_JuBaoPen_GetData >( CMD_JuBaoPen.CMD_SC_QueryGiftBagInfo, RespGetData ) );
-            NetSvc.SocketSvcInstance.AddCommand( new Command< SC_JuBaoPen_PickAward >( CMD_JuBaoPen.CMD_SC_PickGiftBag, RespPickAward ) );
+            NetSvc.SocketSvcInstance.AddCommand( new Command< SC_JuBaoPen_GetData >( CMD_JuBaoPen.CMD_SC_JuBaoPen_GetData, RespGetData ) );
+            NetSvc.SocketSvcInstance.AddCommand( new Command< SC_JuBaoPen_PickAward >( CMD_JuBaoPen.CMD_SC_JuBaoPen_PickAward, RespPickAward ) );
         }
 
         public void Clear() {
@@ -33,7 +33,7 @@ namespace Acme.Client.Svc {
         public void ReqGetData( Action< SC_JuBaoPen_GetData > cb ) {
             mCb_GetData = cb;
             CS_JuBaoPen_GetData reqData = new CS_JuBaoPen_GetData();
-            NetSvc.SocketSvcInstance.SendProtoData( CMD_JuBaoPen.CMD_CS_QueryGiftBagInfo, reqData );
+            NetSvc.SocketSvcInstance.SendProtoData( CMD_JuBaoPen.CMD_CS_JuBaoPen_GetData, reqData );
         }
         private void RespGetData( SocketSvc session, string cmdId, SC_JuBaoPen_GetData protoData ) {
             if ( ErrInfo.CheckIsSucc( protoData.ErrCode ) ) {
@@ -78,7 +78,7 @@ namespace Acme.Client.Svc {
             CS_JuBaoPen_PickAward reqData = new CS_JuBaoPen_PickAward() {
                 Id = 0,
             };
-            NetSvc.SocketSvcInstance.SendProtoData( CMD_JuBaoPen.CMD_CS_PickGiftBag, reqData );
+            NetSvc.SocketSvcInstance.SendProtoData( CMD_JuBaoPen.CMD_CS_JuBaoPen_PickAward, reqData );
         }
         private void RespPickAward( SocketSvc session, string cmdId, SC_JuBaoPen_PickAward protoData ) {
             if ( ErrInfo.CheckIsSucc( protoData.ErrCode ) ) {

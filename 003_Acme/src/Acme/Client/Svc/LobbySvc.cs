@@ -122,76 +122,76 @@ namespace Acme.Client.Svc
         public override void Init()
         {
             // 创建房间
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_CreateDesk>(CMD_Lobby.Resp_CreateDesk, RespCreateDesk));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_CreateDesk>(CMD_Lobby.CMD_SC_Lobby_CreateDesk, RespCreateDesk));
             // 查询房间
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_SearchDesks>(CMD_Lobby.Resp_SearchDesks, RespSearchDesks));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_SearchDesks>(CMD_Lobby.CMD_SC_Lobby_SearchDesks, RespSearchDesks));
             // 进入房间
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_EnterDesk>(CMD_Lobby.Resp_SelfEnterDesk, RespSelfEnterDesk));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_EnterDesk>(CMD_Lobby.CMD_SC_Lobby_EnterDesk, RespSelfEnterDesk));
             // Each reply id is bound to one handler. Init is meant to run once, so no handler is
             // registered twice.
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_OtherEnterDesk>(CMD_Lobby.Resp_OtherEnterDesk, RespOtherEnterDesk));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_OtherEnterDesk>(CMD_Lobby.CMD_SC_Lobby_OtherEnterDesk, RespOtherEnterDesk));
             // 退出房间
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ExitDesk>(CMD_Lobby.Resp_ExitDesk, RespExitDesk));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ExitDesk>(CMD_Lobby.CMD_SC_Lobby_ExitDesk, RespExitDesk));
             // 举手
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_Handup>(CMD_Lobby.Resp_Handup, RespHandup));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_Handup>(CMD_Lobby.CMD_SC_Lobby_Handup, RespHandup));
             // 放手
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_Handdown>(CMD_Lobby.Resp_Handdown, RespHanddown));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_Handdown>(CMD_Lobby.CMD_SC_Lobby_Handdown, RespHanddown));
             // 销毁房间
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_DestroyDesk>(CMD_Lobby.Resp_DestroyDesk, RespDestroyDesk));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_DestroyDesk>(CMD_Lobby.CMD_SC_Lobby_DestroyDesk, RespDestroyDesk));
             // 强制退出战斗
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ForceExitFight>(CMD_Lobby.Resp_ForceExitFight, RespForceExitFight));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ForceExitFight>(CMD_Lobby.CMD_SC_Lobby_ForceExitFight, RespForceExitFight));
             // 初始化数据，断线重连用
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_InitData>(CMD_Lobby.Resp_InitData, RespInitData));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_InitData>(CMD_Lobby.CMD_SC_Lobby_InitData, RespInitData));
             // 房主改变
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_DeskOwnerChanged>(CMD_Lobby.Resp_DeskOwnerChanged, RespDeskOwnerChanged));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_DeskOwnerChanged>(CMD_Lobby.CMD_SC_Lobby_DeskOwnerChanged, RespDeskOwnerChanged));
             // 桌面聊天
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_RcvDeskShortMsg>(CMD_Lobby.Resp_RcvDeskShortMsg, RespBubbleChat));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_RcvDeskShortMsg>(CMD_Lobby.CMD_SC_Lobby_RcvDeskShortMsg, RespBubbleChat));
             // 重排战斗坐标
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_SortSeatersBeforeFight>(CMD_Lobby.Resp_SortSeatersBeforeFight, RespSortSeaters));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_SortSeatersBeforeFight>(CMD_Lobby.CMD_SC_Lobby_SortSeatersBeforeFight, RespSortSeaters));
             // 快速进入房间
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_QuickEnterDesk>(CMD_Lobby.Resp_QuickEnterDesk, RespQuickEnterDesk));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_QuickEnterDesk>(CMD_Lobby.CMD_SC_Lobby_QuickEnterDesk, RespQuickEnterDesk));
             // 添加机器人
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_AddRobotToSeat>(CMD_Lobby.Resp_AddRobotToSeat, RespAddRobotToSeat));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_AddRobotToSeat>(CMD_Lobby.CMD_SC_Lobby_AddRobotToSeat, RespAddRobotToSeat));
             // 清空位置
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ClearSeat>(CMD_Lobby.Resp_ClearSeat, RespClearSeat));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ClearSeat>(CMD_Lobby.CMD_SC_Lobby_ClearSeat, RespClearSeat));
             // 换角色
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ChangeCha>(CMD_Lobby.Resp_ChangeCha, RespChangeCha));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ChangeCha>(CMD_Lobby.CMD_SC_Lobby_ChangeCha, RespChangeCha));
             // 改变阵营
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ChangeGroup>(CMD_Lobby.Resp_ChangeTeam, RespChangeTeam));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ChangeGroup>(CMD_Lobby.CMD_SC_Lobby_ChangeGroup, RespChangeTeam));
             // 改变房间密码
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ChangeDeskPwd>(CMD_Lobby.Resp_ChangeDeskPwd, RespChangeDeskPwd));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ChangeDeskPwd>(CMD_Lobby.CMD_SC_Lobby_ChangeDeskPwd, RespChangeDeskPwd));
             // 更改房间备注
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ChangeDeskMemo>(CMD_Lobby.Resp_ChangeDeskMemo, RespChangeDeskMemo));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ChangeDeskMemo>(CMD_Lobby.CMD_SC_Lobby_ChangeDeskMemo, RespChangeDeskMemo));
             // 换场景
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ChangeMapAndMaxTurn>(CMD_Lobby.Resp_ChangeMapAndMaxTurn, RespChangeMapAndMaxTurn));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ChangeMapAndMaxTurn>(CMD_Lobby.CMD_SC_Lobby_ChangeMapAndMaxTurn, RespChangeMapAndMaxTurn));
             // 获取可邀请玩家
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_GetCanInvitePlayerList>(CMD_Lobby.Resp_GetCanInvitePlayerList, RespGetCanInvitePlayerList));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_GetCanInvitePlayerList>(CMD_Lobby.CMD_SC_Lobby_GetCanInvitePlayerList, RespGetCanInvitePlayerList));
             // 邀请
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_InviteToDesk>(CMD_Lobby.Resp_InviteToDesk, RespInviteToDesk));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_InviteToDesk>(CMD_Lobby.CMD_SC_Lobby_InviteToDesk, RespInviteToDesk));
             // 被邀请
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_RcvInvition>(CMD_Lobby.Resp_RcvInvition, RespRcvInvition));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_RcvInvition>(CMD_Lobby.CMD_SC_Lobby_RcvInvition, RespRcvInvition));
             // 接受邀请
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ApproveInvition>(CMD_Lobby.Resp_ApproveInvition, RespApproveInvition));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ApproveInvition>(CMD_Lobby.CMD_SC_Lobby_ApproveInvition, RespApproveInvition));
             // 拒绝邀请
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_RefuseInvition>(CMD_Lobby.Resp_RefuseInvition, RespRefuseInvition));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_RefuseInvition>(CMD_Lobby.CMD_SC_Lobby_RefuseInvition, RespRefuseInvition));
             // 邀请已被拒绝
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_InvitionIsRefused>(CMD_Lobby.Resp_InvitionIsRefused, RespInvitionIsRefused));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_InvitionIsRefused>(CMD_Lobby.CMD_SC_Lobby_InvitionIsRefused, RespInvitionIsRefused));
             // 观战
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_EnterDesk4Watch>(CMD_Lobby.Resp_EnterDesk4Watch, RespEnterDesk4Watch));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_EnterDesk4Watch>(CMD_Lobby.CMD_SC_Lobby_EnterDesk4Watch, RespEnterDesk4Watch));
             // 进入匹配大厅
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_EnterJJLobby>(CMD_Lobby.Resp_EnterMatchingLobby, RespEnterMatchingLobby));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_EnterJJLobby>(CMD_Lobby.CMD_SC_Lobby_EnterJJLobby, RespEnterMatchingLobby));
             // 退出匹配大厅
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ExitJJLobby>(CMD_Lobby.Resp_ExitMatchingLobby, RespExitMatchingLobby));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ExitJJLobby>(CMD_Lobby.CMD_SC_Lobby_ExitJJLobby, RespExitMatchingLobby));
             // 坐席网络开关状态变化
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_NetStatusChanged>(CMD_Lobby.Resp_NetStatusChanged, RespNetStatusChanged));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_NetStatusChanged>(CMD_Lobby.CMD_SC_Lobby_NetStatusChanged, RespNetStatusChanged));
             // 输入密码增加搜索
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_SearchDesksWithPwd>(CMD_Lobby.Resp_RoomPwdAddSearch, RespSearchDesksWithPwd));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_SearchDesksWithPwd>(CMD_Lobby.CMD_SC_Lobby_SearchDesksWithPwd, RespSearchDesksWithPwd));
             // 换角色消耗拆炸弹道具
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ChangeChaAndDecTicket>(CMD_Lobby.Resp_ChangeChaAndDecTicket, RespChangeChaAndDecTicket));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ChangeChaAndDecTicket>(CMD_Lobby.CMD_SC_Lobby_ChangeChaAndDecTicket, RespChangeChaAndDecTicket));
             // 禁用角色
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ForbidCha>(CMD_Lobby.Resp_ForbidCha, RespForbidCha));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_ForbidCha>(CMD_Lobby.CMD_SC_Lobby_ForbidCha, RespForbidCha));
             // 获取房间角色禁用列表
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_GetDeskForbidChas>(CMD_Lobby.Resp_GetDeskForbidChas, RespGetDeskForbidChas));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Lobby_GetDeskForbidChas>(CMD_Lobby.CMD_SC_Lobby_GetDeskForbidChas, RespGetDeskForbidChas));
         }
 
         /// <summary>
@@ -225,7 +225,7 @@ namespace Acme.Client.Svc
                 IsFair = isFair
             };
             var cmd = new CS_Lobby_CreateDesk { Option = deskOption };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_CreateDesk, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_CreateDesk, cmd);
         }
         private void RespCreateDesk(SocketSvc socketSvc, string cmdId, SC_Lobby_CreateDesk protoData)
         {
@@ -269,7 +269,7 @@ namespace Acme.Client.Svc
             req.Pwd = option.Pwd;
 
             var cmd = new CS_Lobby_SearchDesks { Option = req };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_SearchDesks, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_SearchDesks, cmd);
         }
         private void RespSearchDesks(SocketSvc socketSvc, string cmdId, SC_Lobby_SearchDesks protoData)
         {
@@ -314,7 +314,7 @@ namespace Acme.Client.Svc
             mSearchDesksWithPwdCb = cb;
 
             var cmd = new CS_Lobby_SearchDesksWithPwd { Pwd = pwd };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_RoomPwdAddSearch, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_SearchDesksWithPwd, cmd);
         }
         private void RespSearchDesksWithPwd(SocketSvc socketSvc, string cmdId, SC_Lobby_SearchDesksWithPwd protoData)
         {
@@ -339,7 +339,7 @@ namespace Acme.Client.Svc
         {
             mEnterDeskCb = cb;
             CS_Lobby_EnterDesk cmd = new CS_Lobby_EnterDesk { DeskId = deskId, ChaId = chaId };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_SelfEnterDesk, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_EnterDesk, cmd);
         }
         private void RespSelfEnterDesk(SocketSvc socketSvc, string cmdId, SC_Lobby_EnterDesk protoData)
         {
@@ -375,7 +375,7 @@ namespace Acme.Client.Svc
         public void ReqExitDesk()
         {
             var cmd = new CS_Lobby_ExitDesk();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_ExitDesk, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_ExitDesk, cmd);
         }
         private void RespExitDesk(SocketSvc socketSvc, string cmdId, SC_Lobby_ExitDesk protoData)
         {
@@ -428,7 +428,7 @@ namespace Acme.Client.Svc
         public void ReqHandup()
         {
             var cmd = new CS_Lobby_Handup();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_Handup, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_Handup, cmd);
         }
         public void RespHandup(SocketSvc socketSvc, string cmdId, SC_Lobby_Handup protoData)
         {
@@ -451,7 +451,7 @@ namespace Acme.Client.Svc
         public void ReqHanddown()
         {
             var cmd = new CS_Lobby_Handdown();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_Handdown, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_Handdown, cmd);
         }
         public void RespHanddown(SocketSvc socketSvc, string cmdId, SC_Lobby_Handdown protoData)
         {
@@ -493,7 +493,7 @@ namespace Acme.Client.Svc
             mForceExitFightCb = cb;
             CS_Lobby_ForceExitFight cmd = new CS_Lobby_ForceExitFight();
             cmd.IsSurrender = isSurrender;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_ForceExitFight, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_ForceExitFight, cmd);
         }
         private void RespForceExitFight(SocketSvc socketSvc, string cmdId, SC_Lobby_ForceExitFight protoData)
         {
@@ -537,7 +537,7 @@ namespace Acme.Client.Svc
             var msg = new ChatMsg(seatId, filterText);
             CS_Lobby_SendDeskShortMsg cmd = new CS_Lobby_SendDeskShortMsg();
             cmd.Msg = msg.Serialize();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_SendDeskShortMsg, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_SendDeskShortMsg, cmd);
         }
 
         private void RespBubbleChat(SocketSvc socketSvc, string cmdId, SC_Lobby_RcvDeskShortMsg protoData)
@@ -567,7 +567,7 @@ namespace Acme.Client.Svc
                 Pwd = pwd
             };
             cmd.ChaId = charId;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_QuickEnterDesk, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_QuickEnterDesk, cmd);
         }
         // 快速进入房间
         private void RespQuickEnterDesk(SocketSvc socketSvc, string cmdId, SC_Lobby_QuickEnterDesk protoData)
@@ -594,7 +594,7 @@ namespace Acme.Client.Svc
             cmd.ChaId = 100;
             cmd.SeatId = seatId;
             cmd.AILevel = degree;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_AddRobotToSeat, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_AddRobotToSeat, cmd);
         }
 
         private void RespAddRobotToSeat(SocketSvc socketSvc, string cmdId, SC_Lobby_AddRobotToSeat protoData)
@@ -609,7 +609,7 @@ namespace Acme.Client.Svc
         public void ReqClearSeat(int seatId)
         {
             CS_Lobby_ClearSeat cmd = new CS_Lobby_ClearSeat { SeatId = seatId };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_ClearSeat, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_ClearSeat, cmd);
         }
 
         private void RespClearSeat(SocketSvc socketSvc, string cmdId, SC_Lobby_ClearSeat protoData)
@@ -625,7 +625,7 @@ namespace Acme.Client.Svc
         {
             mChangeChaCb = cb;
             CS_Lobby_ChangeCha cmd = new CS_Lobby_ChangeCha { ChaId = chaId };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_ChangeCha, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_ChangeCha, cmd);
         }
 
         private void RespChangeCha(SocketSvc socketSvc, string cmdId, SC_Lobby_ChangeCha protoData)
@@ -657,7 +657,7 @@ namespace Acme.Client.Svc
         {
             changeTeamCb = cb;
             var cmd = new CS_Lobby_ChangeGroup();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_ChangeTeam, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_ChangeGroup, cmd);
         }
 
         private void RespChangeTeam(SocketSvc socketSvc, string cmdId, SC_Lobby_ChangeGroup protoData)
@@ -701,7 +701,7 @@ namespace Acme.Client.Svc
         {
             // An empty NewPwd asks the server to make the new password.
             var cmd = new CS_Lobby_ChangeDeskPwd { NewPwd = string.Empty}; // 前端传空，由后端生产随机密码
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_ChangeDeskPwd, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_ChangeDeskPwd, cmd);
         }
 
         private void RespChangeDeskPwd(SocketSvc socketSvc, string cmdId, SC_Lobby_ChangeDeskPwd protoData)
@@ -719,7 +719,7 @@ namespace Acme.Client.Svc
         public void ReqChangeDeskMemo(string newMemo)
         {
             var cmd = new CS_Lobby_ChangeDeskMemo{ NewMemo = newMemo };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_ChangeDeskMemo, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_ChangeDeskMemo, cmd);
         }
 
         private void RespChangeDeskMemo(SocketSvc socketSvc, string cmdId, SC_Lobby_ChangeDeskMemo protoData)
@@ -735,7 +735,7 @@ namespace Acme.Client.Svc
         public void ReqChangeMapAndMaxTurn(int mapId, int maxTurn)
         {
             var cmd = new CS_Lobby_ChangeMapAndMaxTurn { MapId = mapId, MaxTurn = maxTurn };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_ChangeMapAndMaxTurn, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_ChangeMapAndMaxTurn, cmd);
         }
 
         private void RespChangeMapAndMaxTurn(SocketSvc socketSvc, string cmdId, SC_Lobby_ChangeMapAndMaxTurn protoData)
@@ -753,7 +753,7 @@ namespace Acme.Client.Svc
         {
             mForbidChaCb = cb;
             var cmd = new CS_Lobby_ForbidCha { ChaId = chaId };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_ForbidCha, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_ForbidCha, cmd);
         }
         private void RespForbidCha(SocketSvc session, string cmdId, SC_Lobby_ForbidCha protoData)
         {
@@ -777,7 +777,7 @@ namespace Acme.Client.Svc
         {
             mGetDeskForbidChasCb = cb;
             var cmd = new CS_Lobby_GetDeskForbidChas{ DeskId = deskId };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_GetDeskForbidChas, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_GetDeskForbidChas, cmd);
         }
         private void RespGetDeskForbidChas(SocketSvc session, string cmdId, SC_Lobby_GetDeskForbidChas protoData)
         {
@@ -813,7 +813,7 @@ namespace Acme.Client.Svc
         {
             mGetCanInvitePlayerListCb = cb;
             var cmd = new CS_Lobby_GetCanInvitePlayerList();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_GetCanInvitePlayerList, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_GetCanInvitePlayerList, cmd);
         }
 
         private void RespGetCanInvitePlayerList(SocketSvc socketSvc, string cmdId, SC_Lobby_GetCanInvitePlayerList protoData)
@@ -833,7 +833,7 @@ namespace Acme.Client.Svc
         {
             mInviteToDeskCb = cb;
             var cmd = new CS_Lobby_InviteToDesk { ToPlayerId = toPlayerId, DeskId = deskId };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_InviteToDesk, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_InviteToDesk, cmd);
         }
 
         private void RespInviteToDesk(SocketSvc socketSvc, string cmdId, SC_Lobby_InviteToDesk protoData)
@@ -874,7 +874,7 @@ namespace Acme.Client.Svc
         {
             mApproveInvitionCb = cb;
             var cmd = new CS_Lobby_ApproveInvition { FromPlayerId = fromPlayerId, DeskId = deskId };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_ApproveInvition, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_ApproveInvition, cmd);
         }
 
         private void RespApproveInvition(SocketSvc socketSvc, string cmdId, SC_Lobby_ApproveInvition protoData)
@@ -897,7 +897,7 @@ namespace Acme.Client.Svc
         {
             mRefuseInvitionCb = cb;
             var cmd = new CS_Lobby_RefuseInvition { FromPlayerId = fromPlayerId };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_RefuseInvition, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_RefuseInvition, cmd);
         }
 
         private void RespRefuseInvition(SocketSvc socketSvc, string cmdId, SC_Lobby_RefuseInvition protoData)
@@ -927,7 +927,7 @@ namespace Acme.Client.Svc
         {
             _ChangeChaAndDecTicket = cb;
             CS_Lobby_ChangeChaAndDecTicket cmd = new CS_Lobby_ChangeChaAndDecTicket { ChaId = chaId };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_ChangeChaAndDecTicket, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_ChangeChaAndDecTicket, cmd);
         }
         private void RespChangeChaAndDecTicket(SocketSvc socketSvc, string cmdId, SC_Lobby_ChangeChaAndDecTicket protoData)
         {
@@ -960,7 +960,7 @@ namespace Acme.Client.Svc
         {
             _enterDesk4Watch = cb;
             var cmd = new CS_Lobby_EnterDesk4Watch { DeskId = deskId };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_EnterDesk4Watch, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_EnterDesk4Watch, cmd);
         }
         private void RespEnterDesk4Watch(SocketSvc socketSvc, string cmdId, SC_Lobby_EnterDesk4Watch protoData)
         {
@@ -990,7 +990,7 @@ namespace Acme.Client.Svc
             _enterMatchingLobby = cb;
             var cmd = new CS_Lobby_EnterJJLobby();
             cmd.Pattern = pattern;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_EnterMatchingLobby, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_EnterJJLobby, cmd);
         }
 	    public void RespEnterMatchingLobby(SocketSvc socketSvc, string cmdId, SC_Lobby_EnterJJLobby protoData)
 	    {
@@ -1009,7 +1009,7 @@ namespace Acme.Client.Svc
         public void ReqExitMatchingLobby()
         {
             var cmd = new CS_Lobby_ExitJJLobby();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.Mark_ExitMatchingLobby, cmd);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Lobby.CMD_CS_Lobby_ExitJJLobby, cmd);
         }
 
         public void RespExitMatchingLobby(SocketSvc socketSvc, string cmdId, SC_Lobby_ExitJJLobby protoData)

@@ -26,13 +26,13 @@ namespace Acme.Client.Svc
         {
             // Registers reply handlers on the main socket; Init must run before any request is
             // sent or replies go unhandled.
-            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<Protoes.SC_Mail_GetMailList>(Protoes.CMD_Mail.GetMailList, RespGetMailList));
-            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<Protoes.SC_Mail_RemoveMails>(Protoes.CMD_Mail.RemoveMails, RespRemoveMails));
-            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<Protoes.SC_Mail_SendMail>(Protoes.CMD_Mail.SendMail, RespSendMail));
-            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<Protoes.SC_Mail_ExtractAttachment>(Protoes.CMD_Mail.ExtractAttachment, RespExtractAttachment));
-            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<Protoes.SC_Mail_ExtractAll>(Protoes.CMD_Mail.ExtractAll, RespExtractAll));
-            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<Protoes.SC_Mail_RcvNewMails>(Protoes.CMD_Mail.MAIL_RCV_NEW_MAILS, RespRcvNewMails));
-            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<Protoes.SC_Mail_RemoveGarbageMails>(Protoes.CMD_Mail.REMOVE_GARBAGE_MAILS, RespRemoveGarbageMails));
+            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<Protoes.SC_Mail_GetMailList>(Protoes.CMD_Mail.CMD_SC_Mail_GetMailList, RespGetMailList));
+            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<Protoes.SC_Mail_RemoveMails>(Protoes.CMD_Mail.CMD_SC_Mail_RemoveMails, RespRemoveMails));
+            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<Protoes.SC_Mail_SendMail>(Protoes.CMD_Mail.CMD_SC_Mail_SendMail, RespSendMail));
+            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<Protoes.SC_Mail_ExtractAttachment>(Protoes.CMD_Mail.CMD_SC_Mail_ExtractAttachment, RespExtractAttachment));
+            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<Protoes.SC_Mail_ExtractAll>(Protoes.CMD_Mail.CMD_SC_Mail_ExtractAll, RespExtractAll));
+            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<Protoes.SC_Mail_RcvNewMails>(Protoes.CMD_Mail.CMD_SC_Mail_RcvNewMails, RespRcvNewMails));
+            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<Protoes.SC_Mail_RemoveGarbageMails>(Protoes.CMD_Mail.CMD_SC_Mail_RemoveGarbageMails, RespRemoveGarbageMails));
         }
 
         public void Clear()
@@ -67,7 +67,7 @@ namespace Acme.Client.Svc
             {
                 MailId = mailId,
             };
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Mail.Readed, proto);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Mail.CMD_CS_Mail_Readed, proto);
         }
 
         public void ReqGetMailList(Protoes.Mail_MailType type, long timestamp, int cnt, Action<int> cb)
@@ -79,7 +79,7 @@ namespace Acme.Client.Svc
                 NewestTimestamp = timestamp,
                 Cnt = cnt,
             };
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Mail.GetMailList, proto);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Mail.CMD_CS_Mail_GetMailList, proto);
         }
 
         private void RespGetMailList(Net.SocketSvc socketSvc, string cmdId, Protoes.SC_Mail_GetMailList protoData)
@@ -122,7 +122,7 @@ namespace Acme.Client.Svc
             {
 
             };
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Mail.REMOVE_GARBAGE_MAILS, proto);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Mail.CMD_CS_Mail_RemoveGarbageMails, proto);
         }
 
         private void RespRemoveGarbageMails(Net.SocketSvc socketSvc, string cmdId, Protoes.SC_Mail_RemoveGarbageMails protoData)
@@ -154,7 +154,7 @@ namespace Acme.Client.Svc
             this.mTmpList = idList;
             Protoes.CS_Mail_RemoveMails proto = new Protoes.CS_Mail_RemoveMails();
             proto.MailIdList.AddRange(idList);
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Mail.RemoveMails, proto);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Mail.CMD_CS_Mail_RemoveMails, proto);
         }
 
         private void RespRemoveMails(Net.SocketSvc socketSvc, string cmdId, Protoes.SC_Mail_RemoveMails protoData)
@@ -188,7 +188,7 @@ namespace Acme.Client.Svc
                 Title = title,
                 Content = content,
             };
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Mail.SendMail,proto);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Mail.CMD_CS_Mail_SendMail,proto);
         }
 
         private void RespSendMail(Net.SocketSvc socketSvc, string cmdId, Protoes.SC_Mail_SendMail protoData)
@@ -210,7 +210,7 @@ namespace Acme.Client.Svc
             {
                 MailId = mailId
             };
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Mail.ExtractAttachment, proto);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Mail.CMD_CS_Mail_ExtractAttachment, proto);
         }
 
         private void RespExtractAttachment(Net.SocketSvc socketSvc, string cmdId, Protoes.SC_Mail_ExtractAttachment protoData)
@@ -244,7 +244,7 @@ namespace Acme.Client.Svc
             {
 
             };
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Mail.ExtractAll, proto);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Mail.CMD_CS_Mail_ExtractAll, proto);
         }
 
         private void RespExtractAll(Net.SocketSvc socketSvc, string cmdId, Protoes.SC_Mail_ExtractAll protoData)

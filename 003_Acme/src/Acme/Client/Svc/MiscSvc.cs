@@ -12,8 +12,8 @@ namespace Acme.Client.Svc
 
         public override void Init()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<Protoes.SC_Misc_GetExtElemList>(Protoes.CMD_Misc.GetExtElemList, RespGetExtElemList));
-            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<Protoes.SC_Misc_GetExtElem>(Protoes.CMD_Misc.GetExtElem, RespGetExtElem));
+            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<Protoes.SC_Misc_GetExtElemList>(Protoes.CMD_Misc.CMD_SC_Misc_GetExtElemList, RespGetExtElemList));
+            NetSvc.SocketSvcInstance.AddCommand(new Net.Command<Protoes.SC_Misc_GetExtElem>(Protoes.CMD_Misc.CMD_SC_Misc_GetExtElem, RespGetExtElem));
         }
 
         public void Clear()
@@ -35,7 +35,7 @@ namespace Acme.Client.Svc
             {
                 
             };
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Misc.GetExtElemList, proto);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Misc.CMD_CS_Misc_GetExtElemList, proto);
         }
 
         private void RespGetExtElemList(Net.SocketSvc session, string cmdId, Protoes.SC_Misc_GetExtElemList protoData)
@@ -56,7 +56,7 @@ namespace Acme.Client.Svc
             {
                 Key = key,
             };
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Misc.GetExtElem, proto);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Misc.CMD_CS_Misc_GetExtElem, proto);
         }        
 
         private void RespGetExtElem(Net.SocketSvc session, string cmdId, Protoes.SC_Misc_GetExtElem protoData)

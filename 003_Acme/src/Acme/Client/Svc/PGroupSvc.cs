@@ -37,16 +37,16 @@ namespace Acme.Client.Svc
         /// response handler is never reached.
         /// </summary>
         public override void Init() {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_PGroup_CreatePGroup>(CMD_PGroup.SC_PGroup_CreatePGroup, RespCreatePGroup));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_PGroup_EnterPGroup>(CMD_PGroup.SC_PGroup_EnterPGroup, RespEnterPGroup));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_PGroup_ExitPGroup>(CMD_PGroup.SC_PGroup_ExitPGroup, RespExitPGroup));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_PGroup_GetPGroup>(CMD_PGroup.SC_PGroup_GetPGroup, RespGetPGroupInfo));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_PGroup_InviteFriendToPGroup>(CMD_PGroup.SC_PGroup_InviteFriendToPGroup, RespInviteFriendToPGroup));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_PGroup_RcvInvition>(CMD_PGroup.SC_PGroup_RcvInvition, RespRcvInvition));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_PGroup_ApproveInvition>(CMD_PGroup.SC_PGroup_ApproveInvition, RespApproveInvition));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_PGroup_RefuseInvition>(CMD_PGroup.SC_PGroup_RefuseInvition, RespRefuseInvition));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_PGroup_InvitionIsRefused>(CMD_PGroup.SC_PGroup_InvitionIsRefused, RespInvitionIsRefused));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_PGroup_Match>(CMD_PGroup.SC_PGroup_Match, RespMatch));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_PGroup_CreatePGroup>(CMD_PGroup.CMD_SC_PGroup_CreatePGroup, RespCreatePGroup));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_PGroup_EnterPGroup>(CMD_PGroup.CMD_SC_PGroup_EnterPGroup, RespEnterPGroup));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_PGroup_ExitPGroup>(CMD_PGroup.CMD_SC_PGroup_ExitPGroup, RespExitPGroup));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_PGroup_GetPGroup>(CMD_PGroup.CMD_SC_PGroup_GetPGroup, RespGetPGroupInfo));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_PGroup_InviteFriendToPGroup>(CMD_PGroup.CMD_SC_PGroup_InviteFriendToPGroup, RespInviteFriendToPGroup));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_PGroup_RcvInvition>(CMD_PGroup.CMD_SC_PGroup_RcvInvition, RespRcvInvition));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_PGroup_ApproveInvition>(CMD_PGroup.CMD_SC_PGroup_ApproveInvition, RespApproveInvition));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_PGroup_RefuseInvition>(CMD_PGroup.CMD_SC_PGroup_RefuseInvition, RespRefuseInvition));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_PGroup_InvitionIsRefused>(CMD_PGroup.CMD_SC_PGroup_InvitionIsRefused, RespInvitionIsRefused));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_PGroup_Match>(CMD_PGroup.CMD_SC_PGroup_Match, RespMatch));
         }
 
         public void Clear() {
@@ -110,7 +110,7 @@ namespace Acme.Client.Svc
         public void ReqCreatePGroup(Action<SC_PGroup_CreatePGroup> cb) {
             mCreatePGroupCb = cb;
             CS_PGroup_CreatePGroup protoData = new CS_PGroup_CreatePGroup();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_PGroup.CS_PGroup_CreatePGroup, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_PGroup.CMD_CS_PGroup_CreatePGroup, protoData);
         }
 
         private void RespCreatePGroup(SocketSvc session, string cmdId, SC_PGroup_CreatePGroup protoData) {
@@ -134,7 +134,7 @@ namespace Acme.Client.Svc
             {
                 PGroupId = groupId
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_PGroup.CS_PGroup_EnterPGroup, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_PGroup.CMD_CS_PGroup_EnterPGroup, protoData);
         }
 
         private void RespEnterPGroup(SocketSvc session, string cmdId, SC_PGroup_EnterPGroup protoData) {
@@ -154,7 +154,7 @@ namespace Acme.Client.Svc
         public void ReqExitPGroup(Action<SC_PGroup_ExitPGroup> cb) {
             mExitPGroupCb = cb;
             CS_PGroup_ExitPGroup protoData = new CS_PGroup_ExitPGroup();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_PGroup.CS_PGroup_ExitPGroup, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_PGroup.CMD_CS_PGroup_ExitPGroup, protoData);
         }
 
         private void RespExitPGroup(SocketSvc session, string cmdId, SC_PGroup_ExitPGroup protoData) {
@@ -173,7 +173,7 @@ namespace Acme.Client.Svc
         public void ReqGetPGroupInfo(Action<SC_PGroup_GetPGroup> cb) {
             mGetPGroupInfoCb = cb;
             CS_PGroup_GetPGroup protoData = new CS_PGroup_GetPGroup();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_PGroup.CS_PGroup_GetPGroup, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_PGroup.CMD_CS_PGroup_GetPGroup, protoData);
         }
 
         private void RespGetPGroupInfo(SocketSvc session, string cmdId, SC_PGroup_GetPGroup protoData) {
@@ -198,7 +198,7 @@ namespace Acme.Client.Svc
             {
                 ToFriendId = friendId
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_PGroup.CS_PGroup_InviteFriendToPGroup, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_PGroup.CMD_CS_PGroup_InviteFriendToPGroup, protoData);
         }
 
         private void RespInviteFriendToPGroup(SocketSvc session, string cmdId, SC_PGroup_InviteFriendToPGroup protoData) {
@@ -228,7 +228,7 @@ namespace Acme.Client.Svc
             {
                 FromFriendId = friendId
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_PGroup.CS_PGroup_ApproveInvition, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_PGroup.CMD_CS_PGroup_ApproveInvition, protoData);
         }
 
         private void RespApproveInvition(SocketSvc session, string cmdId, SC_PGroup_ApproveInvition protoData) {
@@ -248,7 +248,7 @@ namespace Acme.Client.Svc
             {
                 FromFriendId = friendId
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_PGroup.CS_PGroup_RefuseInvition, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_PGroup.CMD_CS_PGroup_RefuseInvition, protoData);
         }
 
         private void RespRefuseInvition(SocketSvc session, string cmdId, SC_PGroup_RefuseInvition protoData) {
@@ -269,7 +269,7 @@ namespace Acme.Client.Svc
         public void ReqMatch(Action<SC_PGroup_Match> cb) {
             mMatchCb = cb;
             CS_PGroup_Match protoData = new CS_PGroup_Match();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_PGroup.CS_PGroup_Match, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_PGroup.CMD_CS_PGroup_Match, protoData);
         }
 
         private void RespMatch(SocketSvc session, string cmdId, SC_PGroup_Match protoData) {

@@ -70,33 +70,33 @@ namespace Acme.Client.Svc
         public override void Init()
         {
             //创建角色
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_CreatePlayer>((uint)CMD_Player.ACK_C_CREATE_PLAYER, RespCreatePlayer));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_CreatePlayer>((uint)CMD_Player.CMD_SC_Player_CreatePlayer, RespCreatePlayer));
             //选择角色
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_SelectPlayer>((uint)CMD_Player.ACK_C_SELECT_PLAYER, RespSelectPlayer));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_SelectPlayer>((uint)CMD_Player.CMD_SC_Player_SelectPlayer, RespSelectPlayer));
             //请求游戏所有数据
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_GetAllData>((uint)CMD_Player.ACK_C_GET_ALLDATA, RespGetAllData));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_GetAllData>((uint)CMD_Player.CMD_SC_Player_GetAllData, RespGetAllData));
             //获取玩家数据
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_GetPlayer>((uint)CMD_Player.ACK_C_GET_PLAYER, RespGetPlayer));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_GetPlayer>((uint)CMD_Player.CMD_SC_Player_GetPlayer, RespGetPlayer));
             //获取玩家状态
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_GetPlayerStatus>((uint)CMD_Player.ACK_C_GET_PLAYERSTATUS, RespGetPlayerStatus));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_GetPlayerStatus>((uint)CMD_Player.CMD_SC_Player_GetPlayerStatus, RespGetPlayerStatus));
             //升级
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_Upgrade>((uint)CMD_Player.ACK_C_UPGRADE, RespUpgrade));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_Upgrade>((uint)CMD_Player.CMD_SC_Player_Upgrade, RespUpgrade));
             //修改头像
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_ChangeHead>((uint)CMD_Player.ACK_C_CHANGEHEAD, RespChangeHead));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_ChangeHead>((uint)CMD_Player.CMD_SC_Player_ChangeHead, RespChangeHead));
             //修改说说内容
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_ModiSigDesc>((uint)CMD_Player.ACK_C_MODISIGDESC, RespModiSigDesc));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_ModiSigDesc>((uint)CMD_Player.CMD_SC_Player_ModiSigDesc, RespModiSigDesc));
             //修改昵称
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_ChangeNickName>((uint)CMD_Player.ACK_C_CHANGENICKNAME, RespChangeNickName));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_ChangeNickName>((uint)CMD_Player.CMD_SC_Player_ChangeNickName, RespChangeNickName));
             //修改称号
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_ChangeChengHao>((uint)CMD_Player.ACK_C_CHANGECHENGHAO, RespChangeChengHao));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_ChangeChengHao>((uint)CMD_Player.CMD_SC_Player_ChangeChengHao, RespChangeChengHao));
             //请求邀请码信息
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_GetInviteData>((uint)CMD_Player.ACK_C_GET_INVITEDATA, RespGetInviteData));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_GetInviteData>((uint)CMD_Player.CMD_SC_Player_GetInviteData, RespGetInviteData));
             //请求使用或提交邀请码
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_UseInviteCode>((uint)CMD_Player.ACK_C_USE_INVITECODE, RespUseInviteCode));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_UseInviteCode>((uint)CMD_Player.CMD_SC_Player_UseInviteCode, RespUseInviteCode));
             //搜索玩家
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_SearchPlayers>((uint)CMD_Player.ACK_C_SEARCH, RespSearchPlayers));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_SearchPlayers>((uint)CMD_Player.CMD_SC_Player_SearchPlayers, RespSearchPlayers));
             //锁定全局小喇叭的发放权限
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_LockGlobalShortMsg>((uint)CMD_Player.ACK_C_LOCKGLOBALSHORTMSG, RespLockGlobalShortMsg));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Player_LockGlobalShortMsg>((uint)CMD_Player.CMD_SC_Player_LockGlobalShortMsg, RespLockGlobalShortMsg));
         }
         /// <summary>
         /// Resets cached player state on logout or role switch; callbacks, invite data, VIP level
@@ -205,7 +205,7 @@ namespace Acme.Client.Svc
             // replaces the first callback, and the one reply goes to the latest caller.
             mGetInviteDataCb = cb;
             var proto = new CS_Player_GetInviteData();
-            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.REQ_C_GET_INVITEDATA, proto);
+            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.CMD_CS_Player_GetInviteData, proto);
         }
         private void RespGetInviteData(SocketSvc socketSvc, string cmdId, SC_Player_GetInviteData protoData)
         {
@@ -228,7 +228,7 @@ namespace Acme.Client.Svc
             mUseInviteCodeCb = cb;
             var proto = new CS_Player_UseInviteCode();
             proto.InviteCode = code;
-            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.REQ_C_USE_INVITECODE, proto);
+            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.CMD_CS_Player_UseInviteCode, proto);
         }
         private void RespUseInviteCode(SocketSvc socketSvc, string cmdId, SC_Player_UseInviteCode protoData)
         {
@@ -255,7 +255,7 @@ namespace Acme.Client.Svc
             proto.HeadId = headId;
             proto.NickName = nickName;
             proto.Gender = gender;
-            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.REQ_C_CREATE_PLAYER, proto);
+            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.CMD_CS_Player_CreatePlayer, proto);
         }
         private void RespCreatePlayer(SocketSvc socketSvc, string cmdId, SC_Player_CreatePlayer protoData)
         {
@@ -294,7 +294,7 @@ namespace Acme.Client.Svc
             proto.PlayerId = playerId;
             proto.DeviceId = deviceId;      //客户端上报DeviceId
             proto.ChannelId = channelId;    //客户端上报渠道号
-            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.REQ_C_SELECT_PLAYER, proto);
+            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.CMD_CS_Player_SelectPlayer, proto);
         }
 
         //后台管理员使用，以管理员身份登录
@@ -303,7 +303,7 @@ namespace Acme.Client.Svc
             mSelectPlayerCb = cb;
             var proto = new CS_Player_SelectPlayer4Admin();
             proto.PlayerId = playerId;
-            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.REQ_C_SELECT_PLAYER_ADMIN, proto);
+            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.CMD_CS_Player_SelectPlayer4Admin, proto);
         }
 
         private void RespSelectPlayer(SocketSvc session, string cmdId, SC_Player_SelectPlayer protoData)
@@ -322,7 +322,7 @@ namespace Acme.Client.Svc
             mSearchPlayersCb = cb;
             var proto = new CS_Player_SearchPlayers();
             proto.PlayerIdOrNickName = playerIdOrNickName;
-            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.REQ_C_SEARCH, proto);
+            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.CMD_CS_Player_SearchPlayers, proto);
         }
         /// <summary>
         /// Any error in the reply is left to the caller's callback.
@@ -342,7 +342,7 @@ namespace Acme.Client.Svc
             mGetPlayerCb = cb;
             var proto = new CS_Player_GetPlayer();
             proto.PlayerId = playerId;
-            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.REQ_C_GET_PLAYER, proto);
+            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.CMD_CS_Player_GetPlayer, proto);
         }
         private void RespGetPlayer(SocketSvc socketSvc, string cmdId, SC_Player_GetPlayer protoData)
         {
@@ -392,7 +392,7 @@ namespace Acme.Client.Svc
         public void ReqGetPlayerStatus()
         {
             var proto = new CS_Player_GetPlayerStatus();
-            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.REQ_C_GET_PLAYER, proto);
+            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.CMD_CS_Player_GetPlayerStatus, proto);
         }
         private void RespGetPlayerStatus(SocketSvc session, string cmdId, SC_Player_GetPlayerStatus protoData)
         {
@@ -411,7 +411,7 @@ namespace Acme.Client.Svc
             mGetGameAllDataCb = cb;
 
             var proto = new CS_Player_GetAllData();
-            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.REQ_C_GET_ALLDATA, proto);
+            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.CMD_CS_Player_GetAllData, proto);
         }
 
         private void RespGetAllData(SocketSvc socketSvc, string cmdId, SC_Player_GetAllData protoData)
@@ -472,7 +472,7 @@ namespace Acme.Client.Svc
             mChangeHeadCb = cb;
             var proto = new CS_Player_ChangeHead();
             proto.HeadItemTid = headItemTid;
-            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.REQ_C_CHANGEHEAD, proto);
+            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.CMD_CS_Player_ChangeHead, proto);
         }
         private void RespChangeHead(SocketSvc session, string cmdId, SC_Player_ChangeHead protoData)
         {
@@ -503,7 +503,7 @@ namespace Acme.Client.Svc
             var proto = new CS_Player_ChangeNickName();
             proto.NickName = newNickName;
             proto.Gender = gender;
-            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.REQ_C_CHANGENICKNAME, proto);
+            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.CMD_CS_Player_ChangeNickName, proto);
         }
         private void RespChangeNickName(SocketSvc socketSvc, string cmdId, SC_Player_ChangeNickName protoData)
         {
@@ -531,7 +531,7 @@ namespace Acme.Client.Svc
         {
             var proto = new CS_Player_ChangeChengHao();
             proto.ChengHaoItemId = id;
-            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.REQ_C_CHANGECHENGHAO, proto);
+            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.CMD_CS_Player_ChangeChengHao, proto);
         }
 
         /// <summary>
@@ -558,7 +558,7 @@ namespace Acme.Client.Svc
             mModiSigDescCb = cb;
             var proto = new CS_Player_ModiSigDesc();
             proto.SigDesc = sigDesc;
-            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.REQ_C_MODISIGDESC, proto);
+            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.CMD_CS_Player_ModiSigDesc, proto);
         }
         private void RespModiSigDesc(SocketSvc session, string cmdId, SC_Player_ModiSigDesc protoData)
         {
@@ -585,7 +585,7 @@ namespace Acme.Client.Svc
             mLockGlobalShortMsgCb = cb;
             var proto = new CS_Player_LockGlobalShortMsg();
             proto.Hours = hours;
-            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.REQ_C_LOCKGLOBALSHORTMSG, proto);
+            NetSvc.SocketSvcInstance.SendProtoData((uint)CMD_Player.CMD_CS_Player_LockGlobalShortMsg, proto);
         }
         /// <summary>
         /// The reply is passed on unchecked, so the caller handles any error code itself.

@@ -29,8 +29,8 @@ namespace Acme.Client.Svc
 
         public override void Init()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Rank_GetRankList>(CMD_Rank.SC_Rank_GetRankList, RespGetRankList));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Rank_UpgradeDuanWeiLevel >(CMD_Rank.SC_Rank_UpgradeDuanWeiLevel , RespUpgradeDuanWeiLevel ));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Rank_GetRankList>(CMD_Rank.CMD_SC_Rank_GetRankList, RespGetRankList));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Rank_UpgradeDuanWeiLevel >(CMD_Rank.CMD_SC_Rank_UpgradeDuanWeiLevel , RespUpgradeDuanWeiLevel ));
         }
 
         public void Clear()
@@ -68,7 +68,7 @@ namespace Acme.Client.Svc
             {
                 RankType = type,
             };
-            NetSvc . SocketSvcInstance . SendProtoData ( CMD_Rank.Rank_GetRankList , protoData);
+            NetSvc . SocketSvcInstance . SendProtoData ( CMD_Rank.CMD_CS_Rank_GetRankList , protoData);
         }
 
 

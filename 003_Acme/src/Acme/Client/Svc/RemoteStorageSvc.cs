@@ -86,9 +86,9 @@ namespace Acme.Client.Svc
 
         public override void Init()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_RemoteStorage_GetList>(CMD_RemoteStorage.SC_RemoteStorage_GetList, RespGetList));//获得全部列表
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_RemoteStorage_GetElem>(CMD_RemoteStorage.SC_RemoteStorage_GetElem, RespGetElem));//获得单个元素
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_RemoteStorage_SaveElem>(CMD_RemoteStorage.SC_RemoteStorage_SaveElem, RespSaveElem));//设置单个元素
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_RemoteStorage_GetList>(CMD_RemoteStorage.CMD_SC_RemoteStorage_GetList, RespGetList));//获得全部列表
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_RemoteStorage_GetElem>(CMD_RemoteStorage.CMD_SC_RemoteStorage_GetElem, RespGetElem));//获得单个元素
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_RemoteStorage_SaveElem>(CMD_RemoteStorage.CMD_SC_RemoteStorage_SaveElem, RespSaveElem));//设置单个元素
         }
 
         public void Clear()
@@ -247,7 +247,7 @@ namespace Acme.Client.Svc
         {
             CS_RemoteStorage_GetList protoData = new CS_RemoteStorage_GetList();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_RemoteStorage . RemoteStorage_GetList, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_RemoteStorage . CMD_CS_RemoteStorage_GetList, protoData);
         }
 
         /// <summary>
@@ -269,7 +269,7 @@ namespace Acme.Client.Svc
         {
             CS_RemoteStorage_GetElem protoData = new CS_RemoteStorage_GetElem();
             protoData.Key = key;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_RemoteStorage . RemoteStorage_GetElem, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_RemoteStorage . CMD_CS_RemoteStorage_GetElem, protoData);
         }
         private void RespGetElem(SocketSvc socketSvc, string cmdId, SC_RemoteStorage_GetElem protoData)
         {
@@ -285,7 +285,7 @@ namespace Acme.Client.Svc
                 Key = key,
                 Val = value,
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_RemoteStorage . RemoteStorage_SaveElem, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_RemoteStorage . CMD_CS_RemoteStorage_SaveElem, protoData);
         }
         private void RespSaveElem(SocketSvc socketSvc, string cmdId, SC_RemoteStorage_SaveElem protoData)
         {

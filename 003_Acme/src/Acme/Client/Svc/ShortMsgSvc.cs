@@ -26,10 +26,10 @@ namespace Acme.Client.Svc
 
         public override void Init()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_ShortMsg_GetPersonalShortMsgList>(CMD_ShortMsg.SC_ShortMsg_GetPersonalShortMsgList, RespGetPersonalShortMsgList));//获取个人短域消息列表
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_ShortMsg_GetGlobalShortMsgList>(CMD_ShortMsg.SC_ShortMsg_GetGlobalShortMsgList, RespGetGlobalShortMsgList));//获取全局短域消息列表
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_ShortMsg_SendShortMsg>(CMD_ShortMsg.SC_ShortMsg_SendShortMsg, RespSendShortMsg));//发送短域消息
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_ShortMsg_RcvNewShortMsgs>(CMD_ShortMsg.SC_ShortMsg_RcvNewShortMsgs, RespRcvNewShortMsgs));//接收到服务器发来的全局/个人短域消息
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_ShortMsg_GetPersonalShortMsgList>(CMD_ShortMsg.CMD_SC_ShortMsg_GetPersonalShortMsgList, RespGetPersonalShortMsgList));//获取个人短域消息列表
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_ShortMsg_GetGlobalShortMsgList>(CMD_ShortMsg.CMD_SC_ShortMsg_GetGlobalShortMsgList, RespGetGlobalShortMsgList));//获取全局短域消息列表
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_ShortMsg_SendShortMsg>(CMD_ShortMsg.CMD_SC_ShortMsg_SendShortMsg, RespSendShortMsg));//发送短域消息
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_ShortMsg_RcvNewShortMsgs>(CMD_ShortMsg.CMD_SC_ShortMsg_RcvNewShortMsgs, RespRcvNewShortMsgs));//接收到服务器发来的全局/个人短域消息
         }
 
         public void Clear()
@@ -99,7 +99,7 @@ namespace Acme.Client.Svc
                 NewestTimestamp = startTimeStamp,
                 Cnt = cnt,
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_ShortMsg.ShortMsg_GetGlobalShortMsgList, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_ShortMsg.CMD_CS_ShortMsg_GetGlobalShortMsgList, protoData);
         }
         private Action GetGlobalShortMsgList_Cb;
 
@@ -121,7 +121,7 @@ namespace Acme.Client.Svc
         {
             GetPersonalShortMsgList_Cb = cb;
             CS_ShortMsg_GetPersonalShortMsgList protoData = new CS_ShortMsg_GetPersonalShortMsgList();
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_ShortMsg.ShortMsg_GetPersonalShortMsgList, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_ShortMsg.CMD_CS_ShortMsg_GetPersonalShortMsgList, protoData);
         }
         private Action GetPersonalShortMsgList_Cb;
         private void RespGetPersonalShortMsgList(SocketSvc socketSvc, string cmdId, SC_ShortMsg_GetPersonalShortMsgList protoData)
@@ -161,7 +161,7 @@ namespace Acme.Client.Svc
                 Content = outmsg,
                 State=state,
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_ShortMsg.ShortMsg_SendShortMsg, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_ShortMsg.CMD_CS_ShortMsg_SendShortMsg, protoData);
         }
         private Action<int> SendShortMsg_Cb;
         private void RespSendShortMsg(SocketSvc socketSvc, string cmdId, SC_ShortMsg_SendShortMsg protoData)
@@ -180,7 +180,7 @@ namespace Acme.Client.Svc
         {
             CS_ShortMsg_ReadedShortMsgs protoData = new CS_ShortMsg_ReadedShortMsgs();
             protoData.MsgIdList.AddRange(msgIdList);
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_ShortMsg.ShortMsg_ReadedShortMsgs, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_ShortMsg.CMD_CS_ShortMsg_ReadedShortMsgs, protoData);
         }
 
         /// <summary> 收到的短域消息 </summary>

@@ -67,7 +67,7 @@ namespace Acme.Client.Svc
                 ActionName = action.ActionName,
                 Para = "{}",
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Misc.Misc_ReportPlayerAction, protoData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Misc.CMD_CS_Misc_ReportPlayerAction, protoData);
             LocalSvc.Instance.SetRecordStatistics(action.ActionName);
         }
     }

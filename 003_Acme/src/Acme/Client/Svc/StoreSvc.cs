@@ -40,31 +40,31 @@ namespace Acme.Client.Svc
         {
             var socketSvc = NetSvc.SocketSvcInstance;
             socketSvc.AddCommand(new Acme.Client.Net.Command<SC_Store_GetCommonGoodsList>(
-                CMD_Store.GetCommonGoodsList, RespGetCommonGoodsList));
+                CMD_Store.CMD_SC_Store_GetCommonGoodsList, RespGetCommonGoodsList));
             socketSvc.AddCommand(new Acme.Client.Net.Command<SC_Store_GetRefreshedGoodsList>(
-                CMD_Store.GetRefreshedGoodsList_Rd, RespGetRefreshedGoodsList_Rd));
+                CMD_Store.CMD_SC_Store_GetRefreshedGoodsList, RespGetRefreshedGoodsList_Rd));
             socketSvc.AddCommand(new Acme.Client.Net.Command<SC_Store_Buy>(
-                            CMD_Store.Buy, RespBuy));
+                            CMD_Store.CMD_SC_Store_Buy, RespBuy));
             socketSvc.AddCommand(new Acme.Client.Net.Command<SC_Store_GetOrderId>(
-                CMD_Store.GetOrderId, RespGetOrderId));
+                CMD_Store.CMD_SC_Store_GetOrderId, RespGetOrderId));
             // 服务器返回完成支付数据（区分该数据是否已成功处理过）
             socketSvc.AddCommand(new Acme.Client.Net.Command<SC_Store_PaySucc>(
-                CMD_Store.PaySucc, RespPaySucc));
+                CMD_Store.CMD_SC_Store_PaySucc, RespPaySucc));
             socketSvc.AddCommand(new Acme.Client.Net.Command<SC_Store_MatualRefresh>(
-    CMD_Store.MatualRefresh_Rd, RespMatualRefresh_Rd));
+    CMD_Store.CMD_SC_Store_MatualRefresh, RespMatualRefresh_Rd));
             socketSvc.AddCommand(new Acme.Client.Net.Command<SC_Store_GetGoodsData>(
-    CMD_Store.GetGoodsData, RespGetGoodsData));
+    CMD_Store.CMD_SC_Store_GetGoodsData, RespGetGoodsData));
 
             socketSvc.AddCommand(new Acme.Client.Net.Command<SC_LingHunStore_DuiHuan>(
- CMD_LingHunStore.DuiHuan, RespDuiHuan_LingHun));
+ CMD_LingHunStore.CMD_SC_LingHunStore_DuiHuan, RespDuiHuan_LingHun));
             socketSvc.AddCommand(new Acme.Client.Net.Command<SC_LingHunStore_GetRefreshedGoodsList>(
-                CMD_LingHunStore.GetRefreshedGoodsList, RespGetRefreshedGoodsList_LingHun));
+                CMD_LingHunStore.CMD_SC_LingHunStore_GetRefreshedGoodsList, RespGetRefreshedGoodsList_LingHun));
             socketSvc.AddCommand(new Acme.Client.Net.Command<SC_LingHunStore_Buy>(
- CMD_LingHunStore.Buy, RespBuy_LingHun));
+ CMD_LingHunStore.CMD_SC_LingHunStore_Buy, RespBuy_LingHun));
             socketSvc.AddCommand(new Acme.Client.Net.Command<SC_LingHunStore_MatualRefresh>(
-CMD_LingHunStore.MatualRefresh, RespMatualRefresh_LingHun));
+CMD_LingHunStore.CMD_SC_LingHunStore_MatualRefresh, RespMatualRefresh_LingHun));
             socketSvc.AddCommand(new Acme.Client.Net.Command<SC_LingHunStore_GetGoodsData>(
-                CMD_LingHunStore.GetGoodsData, RespGetGoodsData_LingHun));
+                CMD_LingHunStore.CMD_SC_LingHunStore_GetGoodsData, RespGetGoodsData_LingHun));
         }
         /// <summary>
         /// Only the common goods cache is emptied. Pending callbacks and event subscribers are
@@ -107,7 +107,7 @@ CMD_LingHunStore.MatualRefresh, RespMatualRefresh_LingHun));
         {
             CS_Store_MatualRefresh req = new CS_Store_MatualRefresh();
             NetSvc.SocketSvcInstance.SendProtoData(
-                CMD_Store.MatualRefresh_Rd, req);
+                CMD_Store.CMD_CS_Store_MatualRefresh, req);
         }
         #endregion
 
@@ -140,7 +140,7 @@ CMD_LingHunStore.MatualRefresh, RespMatualRefresh_LingHun));
         {
             CS_Store_GetRefreshedGoodsList req = new CS_Store_GetRefreshedGoodsList();
             NetSvc.SocketSvcInstance.SendProtoData(
-                CMD_Store.GetRefreshedGoodsList_Rd, req);
+                CMD_Store.CMD_CS_Store_GetRefreshedGoodsList, req);
         }
         #endregion
 
@@ -180,7 +180,7 @@ CMD_LingHunStore.MatualRefresh, RespMatualRefresh_LingHun));
                 Cnt = cnt
             };
             NetSvc.SocketSvcInstance.SendProtoData(
-                CMD_LingHunStore.DuiHuan, req);
+                CMD_LingHunStore.CMD_CS_LingHunStore_DuiHuan, req);
         }
         #endregion
         #region resp
@@ -219,7 +219,7 @@ CMD_LingHunStore.MatualRefresh, RespMatualRefresh_LingHun));
         {
             var req = new CS_LingHunStore_GetRefreshedGoodsList();
             NetSvc.SocketSvcInstance.SendProtoData(
-                CMD_LingHunStore.GetRefreshedGoodsList, req);
+                CMD_LingHunStore.CMD_CS_LingHunStore_GetRefreshedGoodsList, req);
         }
         #endregion
         #region resp
@@ -253,7 +253,7 @@ CMD_LingHunStore.MatualRefresh, RespMatualRefresh_LingHun));
                 Cnt = cnt
             };
             NetSvc.SocketSvcInstance.SendProtoData(
-                CMD_LingHunStore.Buy, req);
+                CMD_LingHunStore.CMD_CS_LingHunStore_Buy, req);
         }
         #endregion
 
@@ -289,7 +289,7 @@ CMD_LingHunStore.MatualRefresh, RespMatualRefresh_LingHun));
         {
             CS_LingHunStore_MatualRefresh req = new CS_LingHunStore_MatualRefresh();
             NetSvc.SocketSvcInstance.SendProtoData(
-                CMD_LingHunStore.MatualRefresh, req);
+                CMD_LingHunStore.CMD_CS_LingHunStore_MatualRefresh, req);
         }
         #endregion
 
@@ -323,7 +323,7 @@ CMD_LingHunStore.MatualRefresh, RespMatualRefresh_LingHun));
                 GoodsId = goodsId
             };
             NetSvc.SocketSvcInstance.SendProtoData(
-                CMD_LingHunStore.GetGoodsData, req);
+                CMD_LingHunStore.CMD_CS_LingHunStore_GetGoodsData, req);
         }
         #endregion
 
@@ -352,7 +352,7 @@ CMD_LingHunStore.MatualRefresh, RespMatualRefresh_LingHun));
         {
             CS_Store_GetCommonGoodsList req = new CS_Store_GetCommonGoodsList();
             NetSvc.SocketSvcInstance.SendProtoData(
-                CMD_Store.GetCommonGoodsList, req);
+                CMD_Store.CMD_CS_Store_GetCommonGoodsList, req);
         }
         #endregion
 
@@ -383,7 +383,7 @@ CMD_LingHunStore.MatualRefresh, RespMatualRefresh_LingHun));
         {
             CS_Store_GetGoodsData req = new CS_Store_GetGoodsData();
             NetSvc.SocketSvcInstance.SendProtoData(
-                CMD_Store.GetGoodsData, req);
+                CMD_Store.CMD_CS_Store_GetGoodsData, req);
         }
         #endregion
 
@@ -436,7 +436,7 @@ CMD_LingHunStore.MatualRefresh, RespMatualRefresh_LingHun));
                 IsUseCurrency = isUseCurrency
             };
             NetSvc.SocketSvcInstance.SendProtoData(
-                CMD_Store.Buy, req);
+                CMD_Store.CMD_CS_Store_Buy, req);
         }
         #endregion
 
@@ -499,7 +499,7 @@ CMD_LingHunStore.MatualRefresh, RespMatualRefresh_LingHun));
                 ChannelId = channelId
             };
             NetSvc.SocketSvcInstance.SendProtoData(
-                CMD_Store.GetOrderId, req);
+                CMD_Store.CMD_CS_Store_GetOrderId, req);
         }
         #endregion
 

@@ -34,8 +34,8 @@ namespace Acme.Client.Svc
 			base.Init();
 			// The disconnect notice arrives on the main game socket, while broadcasts arrive on
 			// the separate notification socket.
-			NetSvc.SocketSvcInstance.AddCommand(new Command<GC_Sys_ReadyToDisconnectClient>(CMD_CG.Sys_ReadyToDisconnectClient, RespReadyToDisconnectClient));
-			NetSvc.NotiSocket.AddCommand(new Command<NC_Sys_BroadCastToClient>(CMD_CNS.Sys_BroadCast, RespBroadCastToClient));
+			NetSvc.SocketSvcInstance.AddCommand(new Command<GC_Sys_ReadyToDisconnectClient>(CMD_CG.CMD_GC_Sys_ReadyToDisconnectClient, RespReadyToDisconnectClient));
+			NetSvc.NotiSocket.AddCommand(new Command<NC_Sys_BroadCastToClient>(CMD_CNS.CMD_NC_Sys_BroadCastToClient, RespBroadCastToClient));
 		}
 
 		public void Clear()

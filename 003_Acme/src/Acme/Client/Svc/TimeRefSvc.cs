@@ -43,8 +43,8 @@ namespace Acme.Client.Svc
 
 		public override void Init()
 		{
-			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_TimeRef_GetTimeRefElemList>(CMD_TimeRef.S_GetTimeRefList, RespGetTimeRefList));
-			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_TimeRef_GetTimeRefElem>(CMD_TimeRef.S_GetTimeRefElem, RespGetTimeRefElem));
+			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_TimeRef_GetTimeRefElemList>(CMD_TimeRef.CMD_SC_TimeRef_GetTimeRefElemList, RespGetTimeRefList));
+			NetSvc.SocketSvcInstance.AddCommand(new Command<SC_TimeRef_GetTimeRefElem>(CMD_TimeRef.CMD_SC_TimeRef_GetTimeRefElem, RespGetTimeRefElem));
 		}
 
 
@@ -120,7 +120,7 @@ namespace Acme.Client.Svc
 		{
 			CS_TimeRef_GetTimeRefElemList pbData = new CS_TimeRef_GetTimeRefElemList();
 
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_TimeRef.C_GetTimeRefList, pbData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_TimeRef.CMD_CS_TimeRef_GetTimeRefElemList, pbData);
 		}
 
 		private void RespGetTimeRefList(SocketSvc socketSvc, string cmdId, SC_TimeRef_GetTimeRefElemList protoData)
@@ -155,7 +155,7 @@ namespace Acme.Client.Svc
 			mTimeRefCb = cb;
 			CS_TimeRef_GetTimeRefElem pbData = new CS_TimeRef_GetTimeRefElem();
 			pbData.Id = key;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_TimeRef.C_GetTimeRefElem, pbData);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_TimeRef.CMD_CS_TimeRef_GetTimeRefElem, pbData);
 
 		}
 

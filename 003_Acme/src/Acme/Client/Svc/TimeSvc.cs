@@ -66,7 +66,7 @@ namespace Acme.Client.Svc
         #region 网络协议  
         public override void Init()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Protoes.SC_Misc_GetServerTime>(Protoes.CMD_Misc.SC_MISC_GetServerTime, RespServerTime));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Protoes.SC_Misc_GetServerTime>(Protoes.CMD_Misc.CMD_SC_Misc_GetServerTime, RespServerTime));
             // Each heartbeat re-requests server time, so the offset keeps being refreshed.
             NetSvc.SocketSvcInstance.SetHeartbeatCb(ReqServerTime);
 
@@ -75,7 +75,7 @@ namespace Acme.Client.Svc
         {
             var req = new CS_Misc_GetServerTime();
 
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Misc.CS_MISC_GetServerTime, req);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_Misc.CMD_CS_Misc_GetServerTime, req);
 
         }
 

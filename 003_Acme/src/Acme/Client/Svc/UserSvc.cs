@@ -20,7 +20,7 @@ namespace Acme.Client.Svc
         public override void Init()
         {
 
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_User_ValidateToken>(CMD_User.SC_USR_ValidateToken, RespValidateToken));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_User_ValidateToken>(CMD_User.CMD_SC_User_ValidateToken, RespValidateToken));
         }
 
 
@@ -45,7 +45,7 @@ namespace Acme.Client.Svc
                 Token = AccountSvc.Instance.Token,
                 UId = AccountSvc.Instance.Uid
             };
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_User.CS_USR_ValidateToken, prot);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_User.CMD_CS_User_ValidateToken, prot);
 
         }
 

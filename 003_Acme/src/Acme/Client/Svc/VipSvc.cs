@@ -18,9 +18,9 @@ namespace Acme.Client.Svc
         }
         public override void Init()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Vip_GetVipData>(CMD_Vip.SC_VIP_GetVipData, RespGetVipData));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Vip_PickupVipAwards>(CMD_Vip.SC_VIP_PickupVipAwards, RespPickupVipAwards));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Vip_PickupVipAwards2>(CMD_Vip.SC_VIP_PickupVipAwards2, RespPickupVipAwards2));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Vip_GetVipData>(CMD_Vip.CMD_SC_Vip_GetVipData, RespGetVipData));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Vip_PickupVipAwards>(CMD_Vip.CMD_SC_Vip_PickupVipAwards, RespPickupVipAwards));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Vip_PickupVipAwards2>(CMD_Vip.CMD_SC_Vip_PickupVipAwards2, RespPickupVipAwards2));
         }
 
         public void Clear()
@@ -67,7 +67,7 @@ namespace Acme.Client.Svc
             // A later request replaces a pending callback, so only the latest caller is answered.
             mGetVipDataCb = cb;
             var prot = new CS_Vip_GetVipData() {};
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Vip.CS_VIP_GetVipData, prot);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Vip.CMD_CS_Vip_GetVipData, prot);
         }
         private Action<SC_Vip_GetVipData> mGetVipDataCb;
         private void RespGetVipData(SocketSvc session, string cmdId, SC_Vip_GetVipData protoData)
@@ -90,7 +90,7 @@ namespace Acme.Client.Svc
         {
             mPickupVipAwardsCb = cb;
             var prot = new CS_Vip_PickupVipAwards() ;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Vip.CS_VIP_PickupVipAwards, prot);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Vip.CMD_CS_Vip_PickupVipAwards, prot);
         }
         private Action<SC_Vip_PickupVipAwards> mPickupVipAwardsCb;
         private void RespPickupVipAwards(SocketSvc session, string cmdId, SC_Vip_PickupVipAwards protoData)
@@ -115,7 +115,7 @@ namespace Acme.Client.Svc
         {
             mPickupVipAwards2Cb = cb;
             var prot = new CS_Vip_PickupVipAwards2() ;
-            NetSvc.SocketSvcInstance.SendProtoData(CMD_Vip.CS_VIP_PickupVipAwards2, prot);
+            NetSvc.SocketSvcInstance.SendProtoData(CMD_Vip.CMD_CS_Vip_PickupVipAwards2, prot);
         }
         private Action<SC_Vip_PickupVipAwards2> mPickupVipAwards2Cb;
         private void RespPickupVipAwards2(SocketSvc session, string cmdId, SC_Vip_PickupVipAwards2 protoData)

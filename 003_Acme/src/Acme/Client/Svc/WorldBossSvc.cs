@@ -27,7 +27,7 @@ namespace Acme.Client.Svc
 
         public override void Init()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Protoes.SC_GNianShou_GetData>(Protoes.CMD_GNianShou.SC_GNianShou_GetData, RespGetData));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Protoes.SC_GNianShou_GetData>(Protoes.CMD_GNianShou.CMD_SC_GNianShou_GetData, RespGetData));
 
         }
 
@@ -122,7 +122,7 @@ namespace Acme.Client.Svc
             mCb_GetData = cb;
 
             var prot = new Protoes.CS_GNianShou_GetData();
-            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_GNianShou.CS_GNianShou_GetData, prot);
+            NetSvc.SocketSvcInstance.SendProtoData(Protoes.CMD_GNianShou.CMD_CS_GNianShou_GetData, prot);
         }
 
         #region 回退函数

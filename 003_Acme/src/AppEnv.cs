@@ -104,6 +104,10 @@ class AppEnv : MonoBehaviour
     /// </summary>
     private void Update()
     {
+        // The sockets' received messages, status events and heartbeats run here, on the main thread.
+        NetSvc.SocketSvcInstance.DispatchMessages();
+        NetSvc.NotiSocket.DispatchMessages();
+
         if (Input.GetKeyDown(KeyCode.Escape))
         {
             if (U8SDKInterface.Instance.IsSupportExit())

@@ -1,7 +1,6 @@
 using Acme.Client.Net;
 using Acme.Client.Entities;
 using Acme.Client.GUI;
-using Acme.Client.Net.SuperSocket;
 using Acme.Protoes;
 using Acme.Server.Common;
 using Acme.Server.Common.Cfg;

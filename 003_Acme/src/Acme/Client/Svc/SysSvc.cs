@@ -1,6 +1,5 @@
 using Acme.Client.EffectNameSpace;
 using Acme.Client.Net;
-using Acme.Client.Net.SuperSocket;
 using Acme.Protoes;
 using Acme.Client.Resource;
 using Acme.Server.Common;

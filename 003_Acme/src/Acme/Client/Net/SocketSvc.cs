@@ -33,6 +33,7 @@ namespace Acme.Client.Net
         private readonly ConcurrentQueue<Action> mMainThreadActions = new ConcurrentQueue<Action>();
         private readonly object mSendLock = new object();
         private readonly object mStateLock = new object();
+        private int mPort;
         private int mBufferSize;
         private volatile Socket mSocket;
         private volatile bool mIsConnected;
@@ -58,8 +59,6 @@ namespace Acme.Client.Net
         /// </summary>
         public string CurIp { get; private set; }
 
-        public int CurPort { get; private set; }
-
         public bool IsConnected
         {
             get { return mIsConnected; }
@@ -81,7 +80,7 @@ namespace Acme.Client.Net
         public void EstablishSocket(string ip, int port, int bufferSize)
         {
             CurIp = ip;
-            CurPort = port;
+            mPort = port;
             mBufferSize = bufferSize;
         }
 
@@ -106,12 +105,9 @@ namespace Acme.Client.Net
         {
             Close();
             Socket socket = new Socket(SocketType.Stream, ProtocolType.Tcp);
-            if (mBufferSize > 0)
-            {
-                socket.ReceiveBufferSize = mBufferSize;
-            }
+            socket.ReceiveBufferSize = mBufferSize;
             mSocket = socket;
-            Task connect = Task.Run(() => socket.ConnectAsync(CurIp, CurPort));
+            Task connect = Task.Run(() => socket.ConnectAsync(CurIp, mPort));
             Task.WhenAny(connect, Task.Delay(TimeSpan.FromSeconds(timeoutSec))).ContinueWith(_ =>
             {
                 string alias = !connect.IsCompleted ? "timeout" : connect.IsCompletedSuccessfully ? "connected" : "error";
@@ -131,7 +127,7 @@ namespace Acme.Client.Net
                 }
                 if (alias != "connected")
                 {
-                    Log("SocketSvc connect " + CurIp + ":" + CurPort + " " + alias + " " + connect.Exception?.InnerException?.Message);
+                    Log("SocketSvc connect " + CurIp + ":" + mPort + " " + alias + " " + connect.Exception?.InnerException?.Message);
                     socket.Close();
                 }
                 mMainThreadActions.Enqueue(() =>
@@ -246,7 +242,7 @@ namespace Acme.Client.Net
             }
             catch (Exception e)
             {
-                Log("SocketSvc " + CurIp + ":" + CurPort + " closed: " + e.Message);
+                Log("SocketSvc " + CurIp + ":" + mPort + " closed: " + e.Message);
             }
             lock (mStateLock)
             {

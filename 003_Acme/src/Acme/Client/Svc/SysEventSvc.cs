@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using Acme.Server.Common.Err;
 using Acme.Client.Net;
-using Acme.Client.Net.SuperSocket;
 using Acme.Protoes;
 using Acme.Client.Core;
 using Acme.Server.Common;
@@ -34,8 +33,8 @@ namespace Acme.Client.Svc
 			base.Init();
 			// The disconnect notice arrives on the main game socket, while broadcasts arrive on
 			// the separate notification socket.
-			NetSvc.SocketSvcInstance.AddCommand(new Command<GC_Sys_ReadyToDisconnectClient>(CMD_CG.Sys_ReadyToDisconnectClient, RespReadyToDisconnectClient));
-			NetSvc.NotiSocket.AddCommand(new Command<NC_Sys_BroadCastToClient>(CMD_CNS.Sys_BroadCast, RespBroadCastToClient));
+			NetSvc.SocketSvcInstance.AddCommand(new Command<GC_Sys_ReadyToDisconnectClient>(CMD_CG.CMD_GC_Sys_ReadyToDisconnectClient, RespReadyToDisconnectClient));
+			NetSvc.NotiSocket.AddCommand(new Command<NC_Sys_BroadCastToClient>(CMD_CNS.CMD_NC_Sys_BroadCastToClient, RespBroadCastToClient));
 		}
 
 		public void Clear()

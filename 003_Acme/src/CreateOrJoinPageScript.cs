@@ -73,7 +73,7 @@ class CreateOrJoinPageScript : CmtPageBaseScript
     static readonly List<string> TIME_LIMIT_ACTIVI_NAMES = new List<string>() 
     {
         WorldBossSvc.ACTIVI_NAME,
-        TianJiTowerSvc.ACTIVI_NAME,
+        ActivitySvc.TimeLimitActivKey_TianJiTower,
     };
 
 
@@ -179,7 +179,7 @@ class CreateOrJoinPageScript : CmtPageBaseScript
             case WorldBossSvc.ACTIVI_NAME:
                 ReplacePage((int)WorldBossSvc.Instance.GetPageId());
                 break;
-            case TianJiTowerSvc.ACTIVI_NAME:
+            case ActivitySvc.TimeLimitActivKey_TianJiTower:
                 ReplacePage((int)PageIdDefine.TianJiTowerPageId);
                 break;
             default:

@@ -44,7 +44,7 @@ internal class HomeCamScript : MonoBehaviour
     private void Start()  
     {
         // 获得自己家乡的地图管理器
-        HomeMapManager homeMap = Singleton<HomeSvc>.Instance.GetSelfHomeMapMgr();
+        HomeMapMgr homeMap = Singleton<HomeSvc>.Instance.GetSelfHomeMapMgr();
         
         this.SetCameraMoveScope(homeMap.MapCfg);  // 设置镜头可活动区域
     }

@@ -1,3 +1,4 @@
+using Acme.Server.Common;
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 

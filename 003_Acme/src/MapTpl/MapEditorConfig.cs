@@ -1,3 +1,4 @@
+using Acme.Server.Common;
 using UnityEngine;
 using Newtonsoft.Json.Linq;
 using System.Collections.Generic;

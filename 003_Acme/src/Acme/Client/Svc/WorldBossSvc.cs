@@ -17,6 +17,9 @@ namespace Acme.Client.Svc
     /// </summary>
     class WorldBossSvc : Singleton<WorldBossSvc>
     {
+        /// <summary>The time-limited activity's name in the activity table.</summary>
+        public const string ACTIVI_NAME = ActivitySvc.TimeLimitActivKey_WorldBoss;
+
         public GNianShou_Data CurNianShouData;
 
         public WorldBossSvc()

@@ -1,0 +1,14 @@
+using Newtonsoft.Json.Linq;
+
+namespace Acme.Server.Common
+{
+    /// <summary>
+    /// A config value or map element read from, and written back to, one JSON object.
+    /// </summary>
+    public interface IJsonValueSerializable
+    {
+        void Deserialize(JObject rawData);
+
+        JObject Serialize();
+    }
+}

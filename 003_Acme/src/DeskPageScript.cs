@@ -1,0 +1,151 @@
+using Acme.Client.FightModel;
+using Acme.Client.Svc;
+using Acme.Server.Common;
+using UnityEngine;
+
+/// <summary>
+/// 房间页面: the seats of the current desk (LobbySvc.CurDeskModel). They follow the lobby's seat
+/// events, open the pop-ups a seat asks for (add robot, talent group, character) and the invite
+/// page; the page leaves when the room is gone.
+/// </summary>
+class DeskPageScript : CmtPageBaseScript
+{
+    /// <summary>
+    /// In seat order: element i is seat i + 1.
+    /// </summary>
+    [SerializeField]
+    protected Desk_SeaterScript[] _Seaters;
+    [SerializeField]
+    private AddRobotPage _AddRobotPage;
+    [SerializeField]
+    private ChangeTalentPage _ChangeTalentPage;
+    [SerializeField]
+    private InvitePageScript _InvitePage;
+
+    protected DeskModel mCurDesk;
+
+    protected override void EnterPage(Transform parent, object arg)
+    {
+        base.EnterPage(parent, arg);
+        mCurDesk = Singleton<LobbySvc>.Instance.CurDeskModel;
+        var center = Singleton<CommunityNotificationCenter>.Instance;
+        center.AddListener(ECmtEventId.OtherSeaterEnterRoom, OnSeatsChanged);
+        center.AddListener(ECmtEventId.SeaterExitRoom, OnSeatsChanged);
+        center.AddListener(ECmtEventId.ChangeSeat, OnSeatsChanged);
+        center.AddListener(ECmtEventId.ChangeCha, OnSeatsChanged);
+        center.AddListener(ECmtEventId.HandUpOrDown, OnHandUpOrDown);
+        center.AddListener(ECmtEventId.ChangeDeskOwner, OnChangeDeskOwner);
+        center.AddListener(ECmtEventId.SortedSeater, OnSortedSeater);
+        center.AddListener(ECmtEventId.AddRobotPage, OnAddRobotPage);
+        center.AddListener(ECmtEventId.ChangeTalentPage, OnChangeTalentPage);
+        center.AddListener(ECmtEventId.ClickChangeCharactorBtn, OnClickChangeCharactorBtn);
+        center.AddListener(ECmtEventId.DestroyCurRoom, OnDestroyCurRoom);
+        RefreshSeats();
+    }
+
+    protected override void ExitPage()
+    {
+        var center = Singleton<CommunityNotificationCenter>.Instance;
+        center.RemoveListener(ECmtEventId.OtherSeaterEnterRoom, OnSeatsChanged);
+        center.RemoveListener(ECmtEventId.SeaterExitRoom, OnSeatsChanged);
+        center.RemoveListener(ECmtEventId.ChangeSeat, OnSeatsChanged);
+        center.RemoveListener(ECmtEventId.ChangeCha, OnSeatsChanged);
+        center.RemoveListener(ECmtEventId.HandUpOrDown, OnHandUpOrDown);
+        center.RemoveListener(ECmtEventId.ChangeDeskOwner, OnChangeDeskOwner);
+        center.RemoveListener(ECmtEventId.SortedSeater, OnSortedSeater);
+        center.RemoveListener(ECmtEventId.AddRobotPage, OnAddRobotPage);
+        center.RemoveListener(ECmtEventId.ChangeTalentPage, OnChangeTalentPage);
+        center.RemoveListener(ECmtEventId.ClickChangeCharactorBtn, OnClickChangeCharactorBtn);
+        center.RemoveListener(ECmtEventId.DestroyCurRoom, OnDestroyCurRoom);
+        base.ExitPage();
+    }
+
+    void RefreshSeats()
+    {
+        for (var i = 0; i < _Seaters.Length; i++)
+        {
+            _Seaters[i].DeskPage = this;
+            _Seaters[i].SetData(mCurDesk, mCurDesk.GetSeaterModel(i + 1));
+        }
+    }
+
+    void OnSeatsChanged(EventBaseData data)
+    {
+        RefreshSeats();
+    }
+
+    void OnHandUpOrDown(EventBaseData data)
+    {
+        var seatId = ((HandUpOrDownEventData)data).SeatId;
+        // A seat beyond the page's seats (a watcher) has nothing to show.
+        if (seatId >= 1 && seatId <= _Seaters.Length && _Seaters[seatId - 1].GetSeaterModel() != null)
+        {
+            _Seaters[seatId - 1].RefreshHandupOrHandDown();
+        }
+    }
+
+    void OnChangeDeskOwner(EventBaseData data)
+    {
+        foreach (var seater in _Seaters)
+        {
+            seater.RefreshDeskOwner();
+        }
+    }
+
+    /// <summary>
+    /// Shows each seat's place in the play order, e.g. the first seat id listed shows 1.
+    /// </summary>
+    void OnSortedSeater(EventBaseData data)
+    {
+        var sortedList = ((SortedSeaterData)data).SortedList;
+        for (var order = 0; order < sortedList.Count; order++)
+        {
+            var seatId = sortedList[order];
+            if (seatId >= 1 && seatId <= _Seaters.Length)
+            {
+                _Seaters[seatId - 1].OrderPlay(order + 1);
+            }
+        }
+    }
+
+    void OnAddRobotPage(EventBaseData data)
+    {
+        var eData = (AddRobotPageEventData)data;
+        _AddRobotPage.SetData(eData.SeatId, eData.Pos);
+    }
+
+    void OnChangeTalentPage(EventBaseData data)
+    {
+        _ChangeTalentPage.SetData((ChangeTalentEventData)data);
+    }
+
+    void OnClickChangeCharactorBtn(EventBaseData data)
+    {
+        ShowPage((int)EPageId.ChaSelectPage, mCurDesk.LobbyPattern());
+    }
+
+    /// <summary>
+    /// Left, kicked or closed: the room page goes back to the page under it.
+    /// </summary>
+    void OnDestroyCurRoom(EventBaseData data)
+    {
+        OnBackPage();
+    }
+
+    public void OnInivteBtnClicked()
+    {
+        AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
+        var page = CmtSceneScript.Instance.TopPageRoot.AddChildFromPrefab<InvitePageScript>(_InvitePage.gameObject, false);
+        page.SetData(EInviteType.Desk);
+    }
+
+    public void OnExitBtnClicked()
+    {
+        Singleton<LobbySvc>.Instance.ReqExitDesk();
+    }
+
+    public override int GetPageId()
+    {
+        return (int)EPageId.DeskPage;
+    }
+}

@@ -1,4 +1,3 @@
-using Acme.Configs.Val;
 using UnityEngine;
 using UnityEngine.UI;
 

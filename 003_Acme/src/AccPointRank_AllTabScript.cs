@@ -1,9 +1,7 @@
 using System;
-using Acme.Client.Rich.Mgr;
 using Acme.Client.Svc;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
-using Acme.Configs.Val;
 using Acme.Protoes;
 using Acme.Server.Common;
 using UnityEngine;

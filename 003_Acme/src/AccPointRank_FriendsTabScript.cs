@@ -1,5 +1,4 @@
 using Acme.Client.Entities;
-using Acme.Client.Rich.Mgr;
 using Acme.Client.Svc;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;

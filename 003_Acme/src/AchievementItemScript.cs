@@ -1,5 +1,4 @@
 using System;
-using Acme.Client.Res;
 using Acme.Client.Svc;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;

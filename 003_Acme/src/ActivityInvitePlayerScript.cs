@@ -1,9 +1,7 @@
 using AcmeFramework;
 using Acme.Client.Svc;
 using Acme.Configs.Rich.Mgr;
-using Acme.Configs.Val;
 using Acme.Server.Common;
-using Acme.Client.Rich.Mgr;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

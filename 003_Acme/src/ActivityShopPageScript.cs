@@ -92,6 +92,6 @@ class ActivityShopPageScript : ItemShopPageScript
 
     public override int GetPageId()
     {
-        return (int)ECmtPage.ActivityShopPage;
+        return (int)EPageId.ActivityShopPage;
     }
 }

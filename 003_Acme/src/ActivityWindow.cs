@@ -241,7 +241,7 @@ class TabPage_PractiseFinish : TabPageScript
 
         // The parent page goes back first, then the Medium page replaces it.
         mParentPage.OnBackPage();
-        mParentPage.ReplacePage((int)EPageId.Medium, null);
+        mParentPage.ReplacePage((int)EPageId.CarbonSelectPage, null);
     }
 
     public void OnGetBtnClicked()
@@ -565,7 +565,7 @@ public class ActivityWindow : MonoBehaviour
             return;
         }
 
-        CmtSceneScript.Instance.PageContainer.ReplacePage((int)EPageId.TanSuo, new LuckDrawPage.Param() { PageType = LuckDrawPage.EPageType.Fragment });
+        CmtSceneScript.Instance.PageContainer.ReplacePage((int)EPageId.LuckDrawPage, new LuckDrawPage.Param() { PageType = LuckDrawPage.EPageType.Fragment });
     }
 
     public void OnBtnClicked_FbShare()

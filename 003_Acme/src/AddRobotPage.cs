@@ -127,8 +127,8 @@ public class AddRobotPage : MonoBehaviour, IPointerClickHandler
     {
         // Waits one frame so the request is sent after Close has run.
         yield return new WaitForSeconds(0F);
-        ERobotDegree tDegree = (ERobotDegree)degree;
-        Singleton<LobbySvc>.Instance.ReqAddRobotToSeat(_SeatId, (ERobotDegree)degree);
+        AILevel tDegree = (AILevel)degree;
+        Singleton<LobbySvc>.Instance.ReqAddRobotToSeat(_SeatId, (AILevel)degree);
     }
 
     /// <summary>

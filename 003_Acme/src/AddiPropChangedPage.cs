@@ -31,6 +31,6 @@ class AddiPropChangedPage : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)CmtPageId.AddiPropChanged;
+        return (int)EPageId.AddiPropChangedPage;
     }
 }

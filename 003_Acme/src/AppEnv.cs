@@ -5,7 +5,6 @@ using AcmeFramework;
 using Acme.Server.Common;
 using Acme.Client.Svc;
 using Acme.Configs.Rich.Mgr;
-using Acme.Configs.Val;
 using Acme.Client.Entities;
 
 /// <summary>

@@ -722,7 +722,7 @@ internal class AreaView : RegisterBehaviour
     /// </summary>
     public void OnAreaClicked()
     {
-        AudioManager.Instance.PlayClickBtnSound(Acme.Client.Svc.BtnType.Yes);
+        AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
         if (mReason == EAreaChooseReason.BuyBuilding)
         {
             if (mStatus == EAreaChooseStatus.None)

@@ -1,4 +1,5 @@
 using Acme.Client.Svc;
+using Acme.Protoes;
 using Acme.Server.Common;
 using System;
 using System.Collections.Generic;
@@ -112,7 +113,7 @@ class BarMapView : RegisterBehaviour
     FightPlayerView CreatePlayer(int seatId)
     {
         var fightPlayer = GameObjectPoolManager.Instance.NewFightPlayer();
-        fightPlayer.Init(Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(seatId), Vector3.zero, BarCamera.transform, EGameStatus.InBar);
+        fightPlayer.Init(Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(seatId), Vector3.zero, BarCamera.transform, Fight_RoomType.BarRoom);
         // Dressing needs the desk model and the seater of the same seat id used for the fight
         // model.
         Singleton<ActivitySvc>.Instance.Dress_黑化魔王(Singleton<LobbySvc>.Instance.CurDeskModel, Singleton<LobbySvc>.Instance.GetSeaterModel(seatId), fightPlayer.ChaFbx);

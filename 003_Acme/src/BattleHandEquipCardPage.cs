@@ -1,6 +1,5 @@
 using System.Collections;
 using Acme.Client.FightModel;
-using Acme.Client.FightModel.Manager.Player;
 using Acme.Client.Rich;
 using Acme.Client.Rich.Def;
 using Acme.Client.Svc;

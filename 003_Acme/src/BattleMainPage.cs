@@ -7,7 +7,6 @@ using Acme.Client.Svc;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common;
 using Acme.Client.FightModel;
-using Acme.Client.Core.Utility;
 
 /// <summary>
 /// Battle screen page. Friend is always the lower side and enemy the upper side, and a spectator

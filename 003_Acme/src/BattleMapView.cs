@@ -270,7 +270,7 @@ class BattleMapView : MonoBehaviour
     public FightPlayerView CreatePlayer(int seatId)
     {
         var fightPlayer = GameObjectPoolManager.Instance.NewFightPlayer();
-        fightPlayer.Init(Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(seatId), Vector3.zero, BattleCamera.transform, EGameStatus.InBattle);
+        fightPlayer.Init(Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(seatId), Vector3.zero, BattleCamera.transform, Fight_RoomType.PKRoom);
         Singleton<ActivitySvc>.Instance.Dress_黑化魔王(Singleton<LobbySvc>.Instance.CurDeskModel, Singleton<LobbySvc>.Instance.GetSeaterModel(seatId), fightPlayer.ChaFbx);
         Singleton<HelpSvc>.Instance.SetLayerWithAllChild(fightPlayer.gameObject, (int)ELayer.Battle);       
         fightPlayer.transform.SetParent(transform, false);

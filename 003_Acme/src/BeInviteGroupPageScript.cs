@@ -85,6 +85,6 @@ class BeInviteGroupPageScript : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)EPageId.BeInviteGroup;
+        return (int)EPageId.BeInviteGroupPage;
     }
 }

@@ -87,6 +87,6 @@ class BeInvitePageScript : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)EPageId.BeInvite;
+        return (int)EPageId.BeInvitePage;
     }
 }

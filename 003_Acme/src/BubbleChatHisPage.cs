@@ -5,6 +5,6 @@ class BubbleChatHisPage : CmtPageBaseScript
 {
     public override int GetPageId()
     {
-        return (int)EPageId.BubbleChatHis;
+        return (int)EPageId.BubbleChatHisPage;
     }
 }

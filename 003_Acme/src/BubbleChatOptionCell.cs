@@ -6,9 +6,7 @@ using Acme.Client.Rich.Def;
 using System;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common;
-using Acme.Client.Def;
 using Acme.Client.FightModel;
-using Acme.Client.Rich.Props.Def;
 
 /// <summary>
 /// One quick-phrase button. The label comes from the bubble-chat config by id, and a click passes

@@ -10,9 +10,7 @@ using System;
 using Acme.Client.Svc;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common;
-using Acme.Client.Def;
 using Acme.Client.FightModel;
-using Acme.Client.Rich.Props.Def;
 
 /// <summary>
 /// Slide-in chat panel. Quick phrases and typed text share one send cooldown of _CdTime seconds,

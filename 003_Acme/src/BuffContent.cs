@@ -1,4 +1,3 @@
-using Acme.Client.Def;
 using Acme.Client.FightModel;
 using Acme.Client.Svc;
 using AcmeFramework;

@@ -53,6 +53,6 @@ class BuyCurrencyPageScript : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)ECmtPage.BuyCurrencyPage;
+        return (int)EPageId.BuyCurrencyPage;
     }
 }

@@ -100,7 +100,7 @@ class BuyDrawGoodsPageScript : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)PageId.BuyDrawGoodsPage;
+        return (int)EPageId.BuyDrawGoodsPage;
 	}
     #endregion
 }

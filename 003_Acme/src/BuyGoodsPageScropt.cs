@@ -220,11 +220,11 @@ class BuyGoodsPageScropt : CmtPageBaseScript
         int partItemId = Convert.ToInt32(JObjectExtend.GetValue<string>(mGoodsInfo.ExtraData, "PartSmrItemId"));
          PartSmrItemInfo item = ItemCfgCollection.Instance.GetItemInfo<PartSmrItemInfo>(partItemId);
         var rect = CmtSceneScript.Instance.TopPageRoot;
-        CmtSceneScript.Instance.PageContainer.ShowPage((int)PageId.PartSmrScreenWearPage, item, rect, false);
+        CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.DressTestPage, item, rect, false);
     }
     public override int GetPageId()
     {
-        return (int)PageId.BuyGoodsPage;
+        return (int)EPageId.BuyGoodsPage;
 	}
     #endregion
 }

@@ -137,6 +137,6 @@ class BuySetPageScript : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)PageId.BuySetPage;
+        return (int)EPageId.BuySetPage;
     }
 }

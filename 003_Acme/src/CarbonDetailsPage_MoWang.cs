@@ -156,7 +156,7 @@ class CarbonDetailsPage_MoWang : CarbonDetailsPageBase
         var option = TmpSvc.Instance.GetValueOrCreate<CreateOrJoinDeskOption>();
         var carbonId = option.SelectCarbonId;
 
-        ShowPage((int)PageId.CarbonRankrPage, carbonId);
+        ShowPage((int)EPageId.MoWangRankPage, carbonId);
     }
     public void OnSaoDangBtnClicked()
     {
@@ -171,7 +171,7 @@ class CarbonDetailsPage_MoWang : CarbonDetailsPageBase
 
         // The paid sweep goes through the use-item page for sweep tickets, so a ticket is spent
         // through that page.
-        ShowPage((int)PageId.UseItemPage, new UseItemPageScript.Param()
+        ShowPage((int)EPageId.UseItemPage, new UseItemPageScript.Param()
         {
             ItemEntity = ItemSvc.Instance.ItemPool.GetOrCreateItem(ItemInfo.GetBaseEid(CertainItemTid.SaoDangQuan)),
             ShowSellBtn = false,
@@ -180,7 +180,7 @@ class CarbonDetailsPage_MoWang : CarbonDetailsPageBase
             {
                 // Running out of tickets opens the buy page for them with every price type
                 // allowed.
-                ShowPage((int)PageId.BuyGoodsPage, new BuyGoodsPageScropt.Param()
+                ShowPage((int)EPageId.BuyGoodsPage, new BuyGoodsPageScropt.Param()
                 {
                     GoodsInfo = CommonStoreCfgCollection.Instance.GetGoodsInfo(CertainGoodsId.SaoDangQuan),
                     PriceType = GoodsPriceType.Price_All,
@@ -224,6 +224,6 @@ class CarbonDetailsPage_MoWang : CarbonDetailsPageBase
     }
     public override int GetPageId()
 	{
-	    return (int)PageId.CarbonDetailsPage_MoWang;
+	    return (int)EPageId.CarbonDetailsPage_MoWang;
 	}
 }

@@ -2,7 +2,6 @@ using Acme.Client.Svc;
 using UnityEngine;
 using UnityEngine.UI;
 using Acme.Protoes;
-using Acme.Configs.Rich.Parser;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common;
@@ -87,12 +86,12 @@ class CarbonDetailsPage_Practice : CarbonDetailsPageBase
 
         // Leaves this page first, then opens character choice in the single-player pattern.
         PageContainer.BackPage();
-        ShowPage(EPageId.PlayerChoose, Lobby_LobbyPattern.Lobby_LobbyPattern_DanRen, false);
+        ShowPage((int)EPageId.ChaSelectPage, Lobby_LobbyPattern.Lobby_LobbyPattern_DanRen, false);
     }
     #endregion
 
     public override int GetPageId()
     {
-        return EPageId.CarbonDetailsPage_Practice;
+        return (int)EPageId.CarbonDetailsPage_Practice;
     }
 }

@@ -43,7 +43,7 @@ class CarbonDetailsPage_Story : CarbonDetailsPage_Practice
 
     public override int GetPageId()
     {
-        return EPageId.CarbonDetailsPage_Story;
+        return (int)EPageId.CarbonDetailsPage_Story;
     }
     #region Response
     public void CheckFingerGo()

@@ -87,7 +87,7 @@ class CarbonDetailsPage_WorldBoss : CarbonDetailsPageBase
         // Leaves this page, then replaces the current page with the room search in the MengYan
         // pattern.
         OnBackPage();
-        ReplacePage(EPageId.SearchPage, new SearchPageScript.Param()
+        ReplacePage((int)EPageId.SearchDeskPage, new SearchPageScript.Param()
         {
             Pattern = Lobby_LobbyPattern.Lobby_LobbyPattern_MengYan,
         });
@@ -96,6 +96,6 @@ class CarbonDetailsPage_WorldBoss : CarbonDetailsPageBase
 
     public override int GetPageId()
     {
-        return EPageId.CarbonDetailsPage_WorldBoss;
+        return (int)EPageId.CarbonDetailsPage_WorldBoss;
     }
 }

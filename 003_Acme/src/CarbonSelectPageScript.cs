@@ -29,7 +29,7 @@ class CarbonSelectPageScript : CmtPageBaseScript {
     private ECarbonDifficulty _CurDifficulty = ECarbonDifficulty.Easy;
     public override int GetPageId()
     {
-        return EPageId.CarbonSelectPage;
+        return (int)EPageId.CarbonSelectPage;
     }
 
     /// <summary>
@@ -55,7 +55,7 @@ class CarbonSelectPageScript : CmtPageBaseScript {
                 {
                     if (carbonCfg.CarbonSession == CarbonSvc.PRACTICE_SESSION_ID)
                     {
-                        ShowPage(EPageId.CarbonDetailsPage_Practice);
+                        ShowPage((int)EPageId.CarbonDetailsPage_Practice);
                     }
                     else if (carbonCfg.CarbonSession == CarbonSvc.MOWANG_SESSION_ID)
                     {
@@ -63,7 +63,7 @@ class CarbonSelectPageScript : CmtPageBaseScript {
                     }
                     else
                     {
-                        ShowPage(EPageId.CarbonDetailsPage_Story);
+                        ShowPage((int)EPageId.CarbonDetailsPage_Story);
                     }
                 }
             });

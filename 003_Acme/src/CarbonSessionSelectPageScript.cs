@@ -13,7 +13,7 @@ using UnityEngine.UI;
 
         public override int GetPageId()
         {
-            return (int)ECmtPageId.CarbonSessionSelectPage;
+            return (int)EPageId.CarbonSessionSelectPage;
         }
 
         protected override void EnterPage(Transform parent, object arg)
@@ -31,7 +31,7 @@ using UnityEngine.UI;
             CreateOrJoinDeskOption opt = Singleton<TmpSvc>.Instance.GetValueOrCreate<CreateOrJoinDeskOption>();
             opt.SelectCarbonSessionId = sessionId;
 
-            ReplacePage((int)ECmtPageId.DifficultySelectPage);
+            ReplacePage((int)EPageId.CarbonSelectPage);
         }
 
 

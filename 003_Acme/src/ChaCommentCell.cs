@@ -59,7 +59,7 @@ using UnityEngine.UI;
                 (x) =>
                 {
                     RectTransform node = CmtSceneScript.Instance.TopPageRoot;
-                    CmtSceneScript.Instance.PageContainer.ShowPage((int)ECmtPageId.CommentAuthorQuestion, mData.Author_PlayerId, node);
+                    CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.PlayerDetailPage, mData.Author_PlayerId, node);
                 }
                 );
 

@@ -152,6 +152,6 @@ using UnityEngine.UI;
 
         public override int GetPageId()
         {
-            return (int)ECmtPageId.ChaCommentPage;
+            return (int)EPageId.ChaCommentPage;
         }
     }

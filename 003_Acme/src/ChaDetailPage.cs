@@ -83,7 +83,7 @@ class ChaDetailPage : CmtPageBaseScript
 		// Idle runs after Init has built the model, and the layer is set on the new object and all
 		// its children.
 		_Pivot_3DChaScript.Idle();
-		HelpSvc.Instance.SetLayerWithAllChild(go, (int)LayerType.比价);
+		HelpSvc.Instance.SetLayerWithAllChild(go, (int)ELayer.比价);
 
 		// Owned characters can change appearance and upgrade. Unowned ones only show the composite
 		// button.
@@ -102,17 +102,17 @@ class ChaDetailPage : CmtPageBaseScript
 		{
 			return;
 		}
-		ShowPage(PageId.ChaPart, mCharacterEntity);
+		ShowPage((int)EPageId.ChangeSmrPage, mCharacterEntity);
 	}
 
 	public void OnCompositeBtnClicked()
 	{
-		ShowPage(PageId.ChaComp, mCharacterEntity.ChaId);
+		ShowPage((int)EPageId.CharacterCompositePage, mCharacterEntity.ChaId);
 	}
 
     public void OnUpgradeBtnClicked()
     {
-		ShowPage(PageId.ChaUpgrade, mCharacterEntity.ChaId);
+		ShowPage((int)EPageId.CharacterLevelUpPage, mCharacterEntity.ChaId);
     }
 
 	public void OnNextChaBtnClicked()
@@ -150,7 +150,7 @@ class ChaDetailPage : CmtPageBaseScript
 	public void OnChaCommentBtnClicked()
 	{
 		RemoteStorageSvc.Instance.SetRedPointIsShow(RemoteStorageSvc.RedPoint_ChaComment, false);
-		ShowPage(PageId.WriteCommentsPage, mChaInfo.ChaId);
+		ShowPage((int)EPageId.ChaCommentPage, mChaInfo.ChaId);
 	}
 
 
@@ -212,7 +212,7 @@ class ChaDetailPage : CmtPageBaseScript
 	}
 	public override int GetPageId ()
 {
-return PageId.ChaDetail;	
+return (int)EPageId.ChaDetailPage;	
 }
 
 	//============================= private ======================

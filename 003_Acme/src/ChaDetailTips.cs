@@ -61,7 +61,7 @@ class ChaDetailTips : PageBase, IDirectedDestroyAble
         }
 
 
-        HelpSvc.Instance.SetLayerWithAllChild(go, (int)LayerType.比价);
+        HelpSvc.Instance.SetLayerWithAllChild(go, (int)ELayer.比价);
 
         _Pivot_3DChaScript.Idle();
         // The appearance-change button root is always hidden in this window.
@@ -75,7 +75,7 @@ class ChaDetailTips : PageBase, IDirectedDestroyAble
 			return;
 		}
 		// The tip replaces the current page with the appearance page, then destroys itself.
-		CmtSceneScript.Instance.PageContainer.ReplacePage(PageId.ChaPart, mCharacterEntity);
+		CmtSceneScript.Instance.PageContainer.ReplacePage((int)EPageId.ChangeSmrPage, mCharacterEntity);
 		DestroySelf();
 	}
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Acme.Client.Core.NotifyCenter.EventPatameters;
 using Acme.Client.Entities;
 using Acme.Client.Rich;
 using Acme.Client.Rich.Def;
@@ -30,7 +29,7 @@ class ChaSelectPageScript : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)CmtPageId.ChaSelect;
+        return (int)EPageId.ChaSelectPage;
     }
 
     /// <summary>

@@ -1,7 +1,6 @@
 using Acme.Client.Entities;
 using Acme.Client.Svc;
 using Acme.Server.Common;
-using Acme.Server.Common.Log;
 using System;
 using UnityEngine;
 using UnityEngine.EventSystems;

@@ -8,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine.UI;
 using Acme.Protoes;
-using Acme.Protoes.Rich_C;
 using Acme.Server.Common;
 
 

@@ -6,9 +6,7 @@ using Acme.Server.Common;
 using Acme.Server.Common.Err;
 using Acme.Client.Svc;
 using Acme.Protoes;
-using Acme.Protoes.Character;
 using UnityEngine.UI;
-using Acme.Protoes.MenuSubPanel;
 using Acme.Configs.Rich.Mgr;
 using Acme.Configs.Rich;
 using Acme.Client.Entities;
@@ -564,6 +562,6 @@ class CharacterLevelUp : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)SubPanelPage.CharacterLevelUp;
+        return (int)EPageId.CharacterLevelUpPage;
     }
 }

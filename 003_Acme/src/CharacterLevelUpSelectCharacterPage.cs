@@ -41,7 +41,7 @@ class CharacterLevelUpSelectCharacterPage : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)SubPanelPage.CharacterLevelUpSelectCharacter;
+        return (int)EPageId.CharacterLevelUpSelectCharacterPage;
     }
 
     public void OnUpgradeSucceed(int charId)
@@ -104,12 +104,12 @@ class CharacterLevelUpSelectCharacterPage : CmtPageBaseScript
 
     private void OnCompositeHeadBtnClicked(int chaId)
     {
-        ShowPage((int)SubPanelPage.CharacterCompositePage, chaId, true);
+        ShowPage((int)EPageId.CharacterCompositePage, chaId, true);
     }
 
     private void OnLevelUpHeadBtnClicked(int chaId)
     {
-        ShowPage((int)SubPanelPage.CharacterLevelUp, chaId, true);
+        ShowPage((int)EPageId.CharacterLevelUpPage, chaId, true);
     }
 
 

@@ -88,7 +88,7 @@ internal class ChooseAreaToPkPage : PageBase
             // Only the server-driven case asks for confirmation first; the callback case cancels
             // at once with a null area and EPKDegree.None.
             FightPageMgr.Instance.OperationConfirmBox(
-                EConfirmContent.Cancel,
+                (int)EConfirmContent.Cancel,
                 () =>
                 {
                     Singleton<FightSvc>.Instance.ReqAnsForPK(false, string.Empty, EPKDegree.None, null);

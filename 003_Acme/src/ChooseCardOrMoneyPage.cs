@@ -2,7 +2,6 @@ using System;
 using Acme.Client.Rich.Def;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common;
-using Acme.Server.Svc.CustomType;
 using UIData;
 using UnityEngine;
 
@@ -32,7 +31,7 @@ internal class ChooseCardOrMoneyPage : PageBase
         // reports OptionNone.
         if (PageData.IsCancelConfirm)
         {
-            FightPageMgr.Instance.OperationConfirmBox(EConfirmContent.Cancel, () =>
+            FightPageMgr.Instance.OperationConfirmBox((int)EConfirmContent.Cancel, () =>
             {
                 InvokeCallback((int)ESubmitAnsOption.OptionNone);
                 Exit();
@@ -59,7 +58,7 @@ internal class ChooseCardOrMoneyPage : PageBase
     {
         WaitOptionCancelEventData eData = data as WaitOptionCancelEventData;
         if (
-           eData.OptionName.Equals(Acme.Client.Rich.Def.ClientCmd.WaitOption.AnsForZhengFuOp))
+           eData.OptionName.Equals(ClientCmd.WaitOption.AnsForZhengFuOp))
         {
             this.Exit();
         }

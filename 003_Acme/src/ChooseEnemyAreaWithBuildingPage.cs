@@ -2,7 +2,6 @@ using System;
 using Acme.Client.Rich.Def;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common;
-using Acme.Server.Svc.CustomType;
 using UIData;
 using UnityEngine;
 using UnityEngine.UI;
@@ -116,7 +115,7 @@ internal class ChooseEnemyAreaWithBuildingPage : PageBase
         WaitOptionCancelEventData eData = data as WaitOptionCancelEventData;
         if (
            eData.OptionName.Equals(
-                   Acme.Client.Rich.Def.ClientCmd.WaitOption.AnsForGuiFuShenGongOp))
+                   ClientCmd.WaitOption.AnsForGuiFuShenGongOp))
         {
             this.Exit();
         }

@@ -2,7 +2,6 @@ using System;
 using Acme.Client.Rich.Def;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common;
-using Acme.Server.Svc.CustomType;
 using UIData;
 using UnityEngine;
 
@@ -38,7 +37,7 @@ internal class ChooseFSBuildingGoodOrBadPage : PageBase
         WaitOptionCancelEventData eData = data as WaitOptionCancelEventData;
         if (
            eData.OptionName.Equals(
-                   Acme.Client.Rich.Def.ClientCmd.WaitOption.AnsForFengShuiDaShiOp))
+                   ClientCmd.WaitOption.AnsForFengShuiDaShiOp))
         {
             this.Exit();
         }

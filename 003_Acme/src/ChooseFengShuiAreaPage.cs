@@ -127,7 +127,7 @@ internal class ChooseFengShuiAreaPage : PageBase
         // Only the cancel for AnsForDestroyCraftOp closes this page, whatever the OpType.
         if (
            eData.OptionName.Equals(
-                   Acme.Client.Rich.Def.ClientCmd.WaitOption.AnsForDestroyCraftOp))
+                   ClientCmd.WaitOption.AnsForDestroyCraftOp))
         {
             this.Exit();
         }

@@ -1,5 +1,6 @@
 using System;
 using Acme.Client.Rich.Def;
+using Acme.Client.Svc;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common;
 using UIData;
@@ -52,7 +53,7 @@ internal class ChooseGroupAreaPage : PageBase
         AreaClickedEvnetData eData = data as AreaClickedEvnetData;
         // A click with the Nothing status clears the pick; any other click maps the area id to its
         // group through the map config and throws if the id is missing from that table.
-        if (eData.Status == EInteractStatus.Nothing)
+        if (eData.Status == EAreaChooseStatus.None)
         {
             _GroupAreaId = -1;
         }

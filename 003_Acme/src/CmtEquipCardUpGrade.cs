@@ -1,10 +1,7 @@
-using Acme.Client.Rich.Common;
 using Acme.Client.Svc;
 using Acme.Configs.Rich.Mgr;
-using Acme.Rich.UI;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
-using Acme.Server.Protoes.Cmt;
 using Spine.Unity;
 using UnityEngine;
 using UnityEngine.UI;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Acme.Client.Svc;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
+using Acme.Protoes;
 using Acme.Server.Common;
 using UnityEngine;
 
@@ -180,7 +181,7 @@ public class CmtGuideMgr : MonoBehaviour
 	        var isItemHave = Singleton<ItemSvc>.Instance.ItemPool.GetItemCnt(xingshaTid) > 0;
 
             //检查是否已装备
-	        var isEquiped = Singleton<ChaSvc>.Instance.ChaPool.GetOrCreatCharacter(ChaTypes.ChaMainId).IsEquiped(xingshaTid);
+	        var isEquiped = Singleton<ChaSvc>.Instance.ChaPool.GetOrCreatCharacter((int)ChaTypes.ChaMainId).IsEquiped(xingshaTid);
 
 	        if (!isItemHave || isEquiped)
 	        {

@@ -40,7 +40,7 @@ class CmtHeadBarScript : MonoBehaviour
     public void OnBuyCurrencyBtnClicked()
     {
         var topPageRoot = CmtSceneScript.Instance.TopPageRoot;
-        CmtSceneScript.Instance.PageContainer.ShowPage((int)CmtDefPageId.ShopPage,
+        CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.BuyCurrencyPage,
             false,
             topPageRoot);
     }
@@ -54,7 +54,7 @@ class CmtHeadBarScript : MonoBehaviour
         }
 
         var topPageRoot = CmtSceneScript.Instance.TopPageRoot;
-        CmtSceneScript.Instance.PageContainer.ShowPage((int)CmtDefPageId.BuyGoodsPage,
+        CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.BuyGoodsPage,
                 new BuyGoodsPageScropt.Param
                 {
                     GoodsInfo = goodsEnt.GoodsInfo,
@@ -75,7 +75,7 @@ class CmtHeadBarScript : MonoBehaviour
                  .SetCb(delegate (PlayerEntity x)
                  {
                      var topPageRoot = CmtSceneScript.Instance.TopPageRoot;
-                     CmtSceneScript.Instance.PageContainer.ShowPage((int)CmtDefPageId.Setting,
+                     CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.InfoPage,
                          null,
                          topPageRoot);
                  });

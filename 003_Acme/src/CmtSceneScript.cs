@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using SocketSvc = Acme.Client.Net.SocketSvc;
-using Acme.Client.Core;
 using Acme.Client.Entities;
 using Acme.Server.Common;
 using Acme.Protoes;
@@ -91,20 +90,20 @@ partial class CmtSceneScript : SceneBaseScript
         // desk pages so that going back lands on the lobby.
         if (status == PlayerStatus.WaitRoom || status == PlayerStatus.Gaming)
         {
-            PageContainer.PushPageId(EPageId.DashPage);
+            PageContainer.PushPageId((int)EPageId.DashPage);
             EnterDesk();
         }
         else if (status == PlayerStatus.WaitTourmentNtf)
         {
-            PageContainer.PushPageId(EPageId.DashPage);
-            PageContainer.ReplacePage(EPageId.HallTournament, null);
+            PageContainer.PushPageId((int)EPageId.DashPage);
+            PageContainer.ReplacePage((int)EPageId.HallTournament, null);
         }
         else
         {
-            PageContainer.ReplacePage(EPageId.DashPage, null);
+            PageContainer.ReplacePage((int)EPageId.DashPage, null);
             // Touch stays disabled until PopFinish runs at the end of the queue, so the dash
             // cannot be used while the start pop-ups are still showing.
-            PageContainer.GetActivePage(EPageId.DashPage).DisableTouch();
+            PageContainer.GetActivePage((int)EPageId.DashPage).DisableTouch();
             InitStartPopPage();
             // This starts the queue by hand. Each later step is started by a CmtDashPopPage
             // dispatch from the step before it.
@@ -244,7 +243,7 @@ partial class CmtSceneScript
     public void ExitToDashPage()
     {
         ExitAllPages();
-        PageContainer.ShowPage(EPageId.DashPage, null);
+        PageContainer.ShowPage((int)EPageId.DashPage, null);
     }
 
     /// <summary>
@@ -371,7 +370,7 @@ partial class CmtSceneScript
         Debug.Log("CmtScene PopPage ShowDialyCheckinPage");
         if(!Singleton<ActivitySvc>.Instance.IsCheckinToday_Dialy())
         {
-            PageContainer.ShowPage(EPageId.DialyCheckinPage, null, TopPageRoot, false);
+            PageContainer.ShowPage((int)EPageId.DailyCheckinPage, null, TopPageRoot, false);
         }
         else
         {
@@ -384,7 +383,7 @@ partial class CmtSceneScript
         Debug.Log("CmtScene PopPage ShowNewPlayerCheckinPage");
         if (!Singleton<ActivitySvc>.Instance.IsChecinToday_NewPlayer())
         {
-            PageContainer.ShowPage(EPageId.NewPlayerCheckinPage, null, TopPageRoot, false);
+            PageContainer.ShowPage((int)EPageId.NewPlayerCheckinPage, null, TopPageRoot, false);
         }
         else
         {
@@ -445,13 +444,13 @@ partial class CmtSceneScript
             if (info.CarbonSession == CarbonSvc.PRACTICE_SESSION_ID)
                 return;
 
-            PageContainer.ShowPage(EPageId.PromptPage_WhenLoseStory, null, TopPageRoot, false);
+            PageContainer.ShowPage((int)EPageId.PromptPage, null, TopPageRoot, false);
             Singleton<RemoteStorageSvc>.Instance.ReqSvaeElem(RemoteStorageSvc.Prompt_WhenLoseStory, "1");
         }
         else if (resultInfo.IsSelfLose() && resultInfo.Pattern != Lobby_LobbyPattern.NormalSingle &&
             string.IsNullOrEmpty(Singleton<RemoteStorageSvc>.Instance.GetRemoteData(RemoteStorageSvc.Prompt_WhenLoseGame, "")))
         {            
-            PageContainer.ShowPage(EPageId.PromptPage_WhenLoseStory, null, TopPageRoot, false);
+            PageContainer.ShowPage((int)EPageId.PromptPage, null, TopPageRoot, false);
             Singleton<RemoteStorageSvc>.Instance.ReqSvaeElem(RemoteStorageSvc.Prompt_WhenLoseGame, "1");
         }
     }
@@ -459,7 +458,7 @@ partial class CmtSceneScript
     void PopFinish()
     {
         Debug.Log("CmtScene PopPage PopFinish");
-        PageContainer.GetActivePage(EPageId.DashPage).EnabelTouch();
+        PageContainer.GetActivePage((int)EPageId.DashPage).EnabelTouch();
 
         // An empty stored value falls back to "0", which runs the guide check.
         var type = Singleton<RemoteStorageSvc>.Instance.GetRemoteData(RemoteStorageSvc.GridType, "0");
@@ -489,9 +488,9 @@ partial class CmtSceneScript
             if (NetSvc.SocketSvcInstance.IsConnected)
             {
                 //战斗界面、观战界面、跳转省流量模式界面，判断是否需要重连
-                if (PageContainer.GetCurPageId() == (int) EPageId.FightPage
+                if (PageContainer.GetCurPageId() == (int) EPageId.DeskPage
                     || PageContainer.GetCurPageId() == (int) EPageId.CarbonSelfFight
-                    || PageContainer.GetCurPageId() == (int) EPageId.WorldBoss
+                    || PageContainer.GetCurPageId() == (int) EPageId.MoWangDeskPage
                     || PageContainer.GetCurPageId() == (int) EPageId.Watching
                     || PageContainer.GetCurPageId() == (int) EPageId.FightingPlayingPage)
                 {
@@ -557,33 +556,33 @@ partial class CmtSceneScript
         ExitAllPages();
         // Each mode rebuilds the back stack on top of DashPage, so back from the fight leads to
         // the lobby or boss page, then to the dash.
-        PageContainer.PushPageId(EPageId.DashPage);
+        PageContainer.PushPageId((int)EPageId.DashPage);
 
         if (lobbyPattern == Lobby_LobbyPattern.NormalMulti ||
             lobbyPattern == Lobby_LobbyPattern.LordRoyal ||
             lobbyPattern == Lobby_LobbyPattern.CarbonMulti)
         {
-            PageContainer.PushPageId(EPageId.LobbyPage);
-            PageContainer.ReplacePage(EPageId.FightPage, null);
+            PageContainer.PushPageId((int)EPageId.CreateOrJoinPage);
+            PageContainer.ReplacePage((int)EPageId.DeskPage, null);
         }
         else if (lobbyPattern == Lobby_LobbyPattern.CampaignCarbon)
         {
-            PageContainer.ReplacePage(EPageId.FightPage, null);
+            PageContainer.ReplacePage((int)EPageId.DeskPage, null);
         }
         else if (lobbyPattern == Lobby_LobbyPattern.Tournament)
         {
-            PageContainer.PushPageId(EPageId.LobbyPage);
-            PageContainer.ReplacePage(EPageId.CarbonSelfFight, null);
+            PageContainer.PushPageId((int)EPageId.CreateOrJoinPage);
+            PageContainer.ReplacePage((int)EPageId.CarbonSelfFight, null);
         }
         else if (lobbyPattern == Lobby_LobbyPattern.Draw)
         {
             PageContainer.PushPageId((int) Singleton<WorldBossSvc>.Instance.GetPageId());
-            PageContainer.ReplacePage(EPageId.WorldBoss, null);
+            PageContainer.ReplacePage((int)EPageId.MoWangDeskPage, null);
         }
         else if (lobbyPattern == Lobby_LobbyPattern.CampaignCarbonMulti)
         {
-            PageContainer.PushPageId(EPageId.LobbyPage);
-            PageContainer.ReplacePage(EPageId.WorldBoss, null);
+            PageContainer.PushPageId((int)EPageId.CreateOrJoinPage);
+            PageContainer.ReplacePage((int)EPageId.MoWangDeskPage, null);
         }
     }
 
@@ -601,7 +600,7 @@ partial class CmtSceneScript
             return;
 
         mCanBeInvite = false;
-        PageContainer.ShowPage(EPageId.BeInvite, new BeInvitePageScript.Param
+        PageContainer.ShowPage((int)EPageId.BeInvitePage, new BeInvitePageScript.Param
         {
             Data = data,
             Cb = () =>
@@ -620,7 +619,7 @@ partial class CmtSceneScript
             return;
 
         mCanBeInvite = false;
-        PageContainer.ShowPage(EPageId.BeInviteGroup, new BeInviteGroupPageScript.Param
+        PageContainer.ShowPage((int)EPageId.BeInviteGroupPage, new BeInviteGroupPageScript.Param
         {
             FromFriendId = (data as BeInviteGroupData).FriendId,
             Cb = () =>
@@ -633,8 +632,8 @@ partial class CmtSceneScript
     void OnSelfEnterGroup(EventBaseData data)
     {
         ExitAllPages();
-        PageContainer.PushPageId(EPageId.DashPage);
-        PageContainer.PushPageId(EPageId.LobbyPage);
-        PageContainer.ReplacePage(EPageId.GroupDeskPage, null);
+        PageContainer.PushPageId((int)EPageId.DashPage);
+        PageContainer.PushPageId((int)EPageId.CreateOrJoinPage);
+        PageContainer.ReplacePage((int)EPageId.GroupPage, null);
     }
 }

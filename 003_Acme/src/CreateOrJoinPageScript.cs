@@ -5,7 +5,6 @@ using UnityEngine.UI;
 using Acme.Server.Common.Err;
 using Acme.Client.Svc;
 using Acme.Client.Entities;
-using Acme.Client.Common;
 using Acme.Protoes;
 using Acme.Configs.Rich;
 using Acme.Client.Rich;
@@ -82,7 +81,7 @@ class CreateOrJoinPageScript : CmtPageBaseScript
     {
         base.EnterPage(parent, arg);
         HeadBarIsActive = true;
-        HelpSvc.Instance.RefreshBtnFunciton(_MatchingBtn, BtnFunctionType.快速匹配);
+        HelpSvc.Instance.RefreshBtnFunciton(_MatchingBtn, (int)EFunctionId.快速匹配);
 
         RefreshMoWang();
         RefreshTimeLimitActiv();
@@ -100,7 +99,7 @@ class CreateOrJoinPageScript : CmtPageBaseScript
     /// </summary>
     void RefreshMoWang()
     {
-        HelpSvc.Instance.RefreshBtnFunciton(_XieZuoBtn, BtnFunctionType.魔王);
+        HelpSvc.Instance.RefreshBtnFunciton(_XieZuoBtn, (int)EFunctionId.魔王);
 
         bool isMoWangOpened = CarbonSvc.Instance.IsEnterMoWang();
         _MoWangPhyBar.gameObject.SetActive(isMoWangOpened);
@@ -126,7 +125,7 @@ class CreateOrJoinPageScript : CmtPageBaseScript
         }
 
         bool isOpened = TimeLimitActivityCfgCollection.Instance.IsDuring(mCurTimeLimitActivKey, TimeSvc.Instance.Now());
-        bool isFunctionOpened = HelpSvc.Instance.IsFunctionOpen(BtnFunctionType.世界BOSS, false);
+        bool isFunctionOpened = HelpSvc.Instance.IsFunctionOpen((int)EFunctionId.世界BOSS, false);
         HelpSvc.Instance.SetBtnFunctionOpen(_TimeLimitActivityBtn, isOpened && isFunctionOpened);
 
         _ActivityIconImage.sprite = HelpSvc.Instance.GetImg_TimeLimitActivIcon(mCurTimeLimitActivKey);
@@ -165,7 +164,7 @@ class CreateOrJoinPageScript : CmtPageBaseScript
     /// </summary>
     public void OnTimeLimitActivityBtnClicked()
     {
-        if (!AppEnv.Instance.开发模式 && !HelpSvc.Instance.IsFunctionOpen(BtnFunctionType.世界BOSS, true))
+        if (!AppEnv.Instance.开发模式 && !HelpSvc.Instance.IsFunctionOpen((int)EFunctionId.世界BOSS, true))
         {
             return;
         }
@@ -180,7 +179,7 @@ class CreateOrJoinPageScript : CmtPageBaseScript
                 ReplacePage((int)WorldBossSvc.Instance.GetPageId());
                 break;
             case TianJiTowerSvc.ACTIVI_NAME:
-                ReplacePage((int)PageIdDefine.TianJiTowerPageId);
+                ReplacePage((int)EPageId.TianJiTowerPage);
                 break;
             default:
                 break;
@@ -241,11 +240,11 @@ class CreateOrJoinPageScript : CmtPageBaseScript
 
     public void OnMatchingBtnClicked()
     {
-        if (!HelpSvc.Instance.IsFunctionOpen(BtnFunctionType.快速匹配, true))
+        if (!HelpSvc.Instance.IsFunctionOpen((int)EFunctionId.快速匹配, true))
         {
             return;
         }
-        ReplacePage((int)PageIdDefine.FastMatchPageId);
+        ReplacePage((int)EPageId.SingleOrTeamPage);
     }
 
     /// <summary>
@@ -254,24 +253,24 @@ class CreateOrJoinPageScript : CmtPageBaseScript
     /// </summary>
     public void OnXieZuoTiaoZhanBtnClicked()
     {
-        if (!HelpSvc.Instance.IsFunctionOpen(BtnFunctionType.魔王, true))
+        if (!HelpSvc.Instance.IsFunctionOpen((int)EFunctionId.魔王, true))
         {
             return;
         }
         if (!CarbonSvc.Instance.IsEnterMoWang())
         {
-            AppEnv.Instance.TopGUI.ToastMgr.ShowClientError(Def.ClientError.MoWangNotInTimeStamp);
+            AppEnv.Instance.TopGUI.ToastMgr.ShowClientError(Acme.Client.Rich.Def.ClientError.MoWangNotInTimeStamp);
             return;
         }
         if (ItemSvc.Instance.GetPhyCnt() <= 0)
         {
             AppEnv.Instance.TopGUI.TwoTimesConfirmationBox(ErrInfo.SC_LOBBY_CreateDesk_INSUFFICIENT_PHY,
-                delegate() { ReplacePage((int)PageIdDefine.XieZuoTiaoZhanCreateOrJoinPage); });
+                delegate() { ReplacePage((int)EPageId.XieZuoTiaoZhanCreateOrJoinPage); });
             return;
         }
         else
         {
-            ReplacePage((int)PageIdDefine.XieZuoTiaoZhanCreateOrJoinPage);
+            ReplacePage((int)EPageId.XieZuoTiaoZhanCreateOrJoinPage);
         }
     }
 
@@ -287,7 +286,7 @@ class CreateOrJoinPageScript : CmtPageBaseScript
             AppEnv.Instance.TopGUI.HideLoading();
             if (ErrInfo.CheckIsSucc(protoData.ErrCode))
             {
-                ReplacePage((int)PageIdDefine.MatchingPageId, pattren);
+                ReplacePage((int)EPageId.MatchingPage, pattren);
             }
             else
             {
@@ -298,11 +297,11 @@ class CreateOrJoinPageScript : CmtPageBaseScript
 
     public void OnRoomListBtnClicked()
     {
-        ReplacePage((int)PageIdDefine.SearchDeskPageId);
+        ReplacePage((int)EPageId.SearchDeskPage);
     }
     public override int GetPageId()
     {
-        return (int)PageIdDefine.DashPageId;
+        return (int)EPageId.CreateOrJoinPage;
     }
 }
 /// <summary>
@@ -329,12 +328,12 @@ public class DashPageBtn_MiscGame : MonoBehaviour
     {
         Close();
         var root = CmtSceneScript.Instance.TopPageRoot;
-        CmtSceneScript.Instance.PageContainer.ShowPage((int)PageIdDefine.WheelPageId, null, root, false);
+        CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.ActivPage_Wheel, null, root, false);
     }
     public void OnJuBaoPenBtnClicked()
     {
         Close();
         var root = CmtSceneScript.Instance.TopPageRoot;
-        CmtSceneScript.Instance.PageContainer.ShowPage((int)PageIdDefine.JuBaoPenPageId, null, root, false);
+        CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.JuBaoPen, null, root, false);
     }
 }

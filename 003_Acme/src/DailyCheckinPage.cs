@@ -158,6 +158,6 @@ class DailyCheckinPage : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)CmtDefPageId.DailyCheckinPage;
+        return (int)EPageId.DailyCheckinPage;
     }
 }

@@ -1,7 +1,6 @@
 using Acme.Client.Entities;
 using Acme.Client.Rich.Def;
 using Acme.Client.Svc;
-using Acme.CsvCfg;
 using Acme.Protoes;
 using Acme.Server.Common;
 using AcmeFramework;
@@ -112,7 +111,7 @@ class DashPageScript : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)EPage.DashPage;
+        return (int)EPageId.DashPage;
     }
 
     protected override void Start()
@@ -150,17 +149,17 @@ class DashPageScript : CmtPageBaseScript
     /// </summary>
     private void RefreshFunctionOpen()
     {
-        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_PvpBtn, EFunctionId.Pvp);
-        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_StoreBtn, EFunctionId.Store);
-        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_CharacterBtn, EFunctionId.Card);
-        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_PracticeBtn, EFunctionId.YzFunc);
+        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_PvpBtn, (int)EFunctionId.Pvp);
+        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_StoreBtn, (int)EFunctionId.Store);
+        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_CharacterBtn, (int)EFunctionId.Card);
+        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_PracticeBtn, (int)EFunctionId.YzFunc);
         //试练，命运
-        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_TalentBtn, EFunctionId.Talent);
-        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_LuckDrawBtn, EFunctionId.混沌探索);
-        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_GMatchBtn, EFunctionId.GMatch);
-        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_HomeBtn, EFunctionId.Home);
-        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_ShouChongBtn, EFunctionId.ShouChong);
-        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_BagBtn, EFunctionId.Bag);
+        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_TalentBtn, (int)EFunctionId.Talent);
+        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_LuckDrawBtn, (int)EFunctionId.混沌探索);
+        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_GMatchBtn, (int)EFunctionId.GMatch);
+        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_HomeBtn, (int)EFunctionId.Home);
+        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_ShouChongBtn, (int)EFunctionId.ShouChong);
+        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_BagBtn, (int)EFunctionId.Bag);
     }
 
     /// <summary>
@@ -197,11 +196,11 @@ class DashPageScript : CmtPageBaseScript
         opt.LobbyPattern = Lobby_LobbyPattern.NormalCarbon;
 
         Singleton<StatisticsSvc>.Instance.ReqReportPlayerAction(StatisticsSvc.进入第二关_点击故事);
-        ReplacePage((int)EPage.PrepareRoomPage);
+        ReplacePage((int)EPageId.CarbonSessionSelectPage);
     }
     private void Pvp()
     {
-        ReplacePage((int)EPage.PvpPage);
+        ReplacePage((int)EPageId.CreateOrJoinPage);
     }
     private void Arena()
     {
@@ -226,7 +225,7 @@ class DashPageScript : CmtPageBaseScript
     public  void OnMailBtnClicked()
     {
       
-        ReplacePage((int)EPage.MailPage);
+        ReplacePage((int)EPageId.MailPage);
 
         AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
     }
@@ -243,12 +242,12 @@ class DashPageScript : CmtPageBaseScript
         RectTransform parent = CmtSceneScript.Instance.TopPageRoot;
         // Opened as an overlay under TopPageRoot rather than through ReplacePage, so the dash page
         // stays underneath.
-        CmtSceneScript.Instance.PageContainer.ShowPage((int)EPage.ShouChong, null, parent); 
+        CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.FirstPayPage, null, parent); 
     }
 
     public void OnFriendBtnClicked()
     {
-        ReplacePage((int)EPage.FriendPage);
+        ReplacePage((int)EPageId.FriendPage);
 
         AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
     }
@@ -258,7 +257,7 @@ class DashPageScript : CmtPageBaseScript
         AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
 
         RectTransform parent = CmtSceneScript.Instance.TopPageRoot;
-        CmtSceneScript.Instance.PageContainer.ShowPage((int)EPage.Grid9Page, null, parent);
+        CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.Grid9Page, null, parent);
     }
 
     /// <summary>
@@ -285,7 +284,7 @@ class DashPageScript : CmtPageBaseScript
     public void OnQuestBtnClicked()
     {
         // "Quest_Day" is passed as the page argument to QuestPage.
-        ReplacePage((int)EPage.QuestPage, "Quest_Day");
+        ReplacePage((int)EPageId.QuestPage, "Quest_Day");
         AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
     }
 
@@ -297,7 +296,7 @@ class DashPageScript : CmtPageBaseScript
             return;
 
         // Opens the talent page for the index that EquipCardSvc reports as default.
-        ReplacePage((int)EPage.TalentMainPage, Singleton<EquipCardSvc>.Instance.GetDefaultIdx());
+        ReplacePage((int)EPageId.TalentEditPage, Singleton<EquipCardSvc>.Instance.GetDefaultIdx());
     }
 
     public void OnStoreBtnClicked()
@@ -307,7 +306,7 @@ class DashPageScript : CmtPageBaseScript
         if (Singleton<HelpSvc>.Instance.IsFunctionOpen((int)EFunctionId.Store) == false)
             return;
 
-        ReplacePage((int)EPage.StorePage);
+        ReplacePage((int)EPageId.SelectShopPage);
     }
 
     public void OnCharactorBtnClicked()
@@ -317,7 +316,7 @@ class DashPageScript : CmtPageBaseScript
         if (Singleton<HelpSvc>.Instance.IsFunctionOpen((int)EFunctionId.Card) == false)
             return;
 
-        ReplacePage((int)EPage.CharacterPage);
+        ReplacePage((int)EPageId.ChaHandBookPage);
     }
 
     /// <summary>
@@ -342,7 +341,7 @@ class DashPageScript : CmtPageBaseScript
     {
         AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
         if (!Singleton<HelpSvc>.Instance.IsFunctionOpen((int)EFunctionId.GMatch)) return;
-        ReplacePage((int)EPage.PersonalGMatchPage);
+        ReplacePage((int)EPageId.GMatchPage);
     }
 
     /// <summary>
@@ -352,7 +351,7 @@ class DashPageScript : CmtPageBaseScript
     {
         AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
         if (!Singleton<HelpSvc>.Instance.IsFunctionOpen((int)EFunctionId.Bag)) return;
-        ShowPage((int)EPage.MyItemPage);
+        ShowPage((int)EPageId.MyItemPage);
     }
 
     /// <summary>
@@ -422,7 +421,7 @@ class DashPageScript : CmtPageBaseScript
         opt.LobbyPattern = Lobby_LobbyPattern.NormalCarbon;
         opt.SelectCarbonSessionId = CarbonSvc.PRACTICE_SESSION_ID;
 
-        ReplacePage((int)EPage.PlayerInfoPage);
+        ReplacePage((int)EPageId.CarbonSelectPage);
     }
 
     public void OnLuckDrawBtnClicked()
@@ -433,7 +432,7 @@ class DashPageScript : CmtPageBaseScript
             return;
 
         Singleton<StatisticsSvc>.Instance.ReqReportPlayerAction(StatisticsSvc.探索引导_探索按钮);
-        ReplacePage((int)EPage.LuckDrawPage, new LuckDrawPage.Param { PageType = LuckDrawPage.EPageType.None });
+        ReplacePage((int)EPageId.LuckDrawPage, new LuckDrawPage.Param { PageType = LuckDrawPage.EPageType.None });
     }
     #endregion
 

@@ -5,10 +5,8 @@ using Acme.Server.Common;
 using Acme.Client.Svc;
 using Acme.Server.Common.Err;
 using Acme.Protoes;
-using Acme.Configs.Lobby;
 using Acme.Client.Entities;
 using Acme.Configs;
-using Acme.Loggers;
 using Acme.Client.Rich;
 
 /// <summary>
@@ -86,22 +84,22 @@ internal class DeskRuleSettingPage : PageBase, IDirectedDestroyAble
         // Each pattern is checked against its own function unlock. A locked pattern stops the
         // request, and the popup stays open.
         if (mOption.LobbyPattern == Lobby_LobbyPattern.BrawlDesk
-            && !HelpSvc.Instance.IsFunctionOpen(BtnFunctionType.快速PK斗牛, true))
+            && !HelpSvc.Instance.IsFunctionOpen((int)EFunctionId.快速PK斗牛, true))
         {
             return;
         }
         if (mOption.LobbyPattern == Lobby_LobbyPattern.NormalDesk
-            && !HelpSvc.Instance.IsFunctionOpen(BtnFunctionType.普通房间, true))
+            && !HelpSvc.Instance.IsFunctionOpen((int)EFunctionId.普通房间, true))
         {
             return;
         }
         if (mOption.LobbyPattern == Lobby_LobbyPattern.NormalRoboDesk
-            && !HelpSvc.Instance.IsFunctionOpen(BtnFunctionType.快速PK电脑, true))
+            && !HelpSvc.Instance.IsFunctionOpen((int)EFunctionId.快速PK电脑, true))
         {
             return;
         }
         if (mOption.LobbyPattern == Lobby_LobbyPattern.JJDesk
-            && !HelpSvc.Instance.IsFunctionOpen(BtnFunctionType.休闲模式, true))
+            && !HelpSvc.Instance.IsFunctionOpen((int)EFunctionId.休闲模式, true))
         {
             return;
         }

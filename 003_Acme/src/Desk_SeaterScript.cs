@@ -321,7 +321,7 @@ internal class Desk_SeaterScript : RectTransformBaseScript
 
             // Robots can be removed only by the owner. The kick-player button may also be active
             // here, and both buttons send the same clear-seat request.
-            if (this.SelfIsDeskOwner() && !this.SeaterIsDeskOwner() && this.mSeaterModel.SeaterType == ESeaterType.Robot)
+            if (this.SelfIsDeskOwner() && !this.SeaterIsDeskOwner() && this.mSeaterModel.SeaterType == ESeaterType.VirtualPlayer)
             {
                 this._KickOutRobotBtn.gameObject.SetActive(true);
 
@@ -353,7 +353,7 @@ internal class Desk_SeaterScript : RectTransformBaseScript
             this.mHead.SetLoading(false);
             this.mHead.SetLv(mPlayer.PlayerLv);
             // Robot seats hide score and escape rate unless the robot is the table owner.
-            if (this.mSeaterModel.SeaterType == ESeaterType.Robot && !this.SeaterIsDeskOwner())
+            if (this.mSeaterModel.SeaterType == ESeaterType.VirtualPlayer && !this.SeaterIsDeskOwner())
             {
                 _ScoreText.gameObject.SetActive(false);
                 _EscapeRateText.gameObject.SetActive(false);
@@ -436,10 +436,10 @@ internal class Desk_SeaterScript : RectTransformBaseScript
         if (mSeaterModel == null)
             return;
         // Robots have no player page, so clicks on their heads are ignored.
-        if (mSeaterModel.SeaterType == ESeaterType.Robot)
+        if (mSeaterModel.SeaterType == ESeaterType.VirtualPlayer)
             return;
         RectTransform _TargetRootRT = CmtSceneScript.Instance.TopPageRoot;
-        CmtSceneScript.Instance.PageContainer.ShowPage((int)PageIndex.PlayerPage, mSeaterModel.GetPlayerEntity().PlayerId, _TargetRootRT);
+        CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.PlayerDetailPage, mSeaterModel.GetPlayerEntity().PlayerId, _TargetRootRT);
     }
     public void OnChangeCharactorBtnClicked()
     {

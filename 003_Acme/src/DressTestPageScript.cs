@@ -106,6 +106,6 @@ class DressTestPageScript : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)ECmtPage.DressTestPage;
+        return (int)EPageId.DressTestPage;
     }
 }

@@ -1,16 +1,13 @@
 using UnityEngine;
 using Acme.Client.Entities;
 using Acme.Client.Rich.Def;
-using Acme.Gateway.CS.Struct.GatewayClient.Client.Common;
 using Acme.Client.Svc;
 using Acme.Server.Common.Err;
-using Acme.Client.PlayerPrefsData;
 using Acme.Configs.Rich.Mgr;
 using Acme.Configs.Rich;
 using System;
 using Acme.Server.Common;
 using Acme.Protoes;
-using Acme.Protoes.Arena;
 
 
 /// <summary>

@@ -108,6 +108,6 @@ class ExchangeLingHunPage : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)ECmtPage.ExchangeLingHunPage;
+        return (int)EPageId.ExchangeLingHunPage;
     }
 }

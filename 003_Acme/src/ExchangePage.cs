@@ -71,7 +71,7 @@ internal class ExchangePage : CmtPageBaseScript
             item.HideName();
             item.SetClickedEvent(tid =>
             {
-                ShowPage((int)RdPageId.FragExchangeDetailPage, tid, true);
+                ShowPage((int)EPageId.ExchangeLingHunPage, tid, true);
             });
         }
         // The empty label shows when no fragment passes the filter; Count() enumerates the
@@ -104,6 +104,6 @@ internal class ExchangePage : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)RdPageId.ExchangePage;
+        return (int)EPageId.ExchangePage;
     }
 }

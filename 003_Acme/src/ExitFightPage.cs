@@ -1,6 +1,7 @@
 using Acme;
 using Acme.Client.Rich.Def;
 using Acme.Client.Svc;
+using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;

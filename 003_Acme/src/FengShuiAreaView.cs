@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Acme.Client.FightModel;
 using Acme.Client.Svc;
-using Acme.Configs.Client;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common;
@@ -110,7 +109,7 @@ internal class FengShuiAreaView : RegisterBehaviour
         Singleton<HelpSvc>.Instance.SetLayerWithAllChild(this.gameObject, 20);
         EffectManager.Instance.PlayByEffectIdAndChangeLayer(this.transform, Vector3.zero, Acme.Client.Rich.Def.ClientEffect.DestroyCraft, 20, () =>
         {
-            Singleton<HelpSvc>.Instance.SetLayerWithAllChild(this.gameObject, (int)EGameLayer.Default);
+            Singleton<HelpSvc>.Instance.SetLayerWithAllChild(this.gameObject, (int)ELayer.Default);
             SetBuilding(null);
             // The callback is invoked without a null check, so callers must always pass one.
             cb(); });
@@ -187,7 +186,7 @@ internal class FengShuiAreaView : RegisterBehaviour
         mReason = EAreaChooseReason.None;
         RefreshArea();
         HideArea();
-        Singleton<HelpSvc>.Instance.SetLayerWithAllChild(this.gameObject, (int)EGameLayer.Default);
+        Singleton<HelpSvc>.Instance.SetLayerWithAllChild(this.gameObject, (int)ELayer.Default);
     }
     private void OnAreaInteractStartEvent(EventBaseData data)
     {

@@ -3,8 +3,6 @@ using Acme.Server.Common;
 using UnityEngine;
 using UnityEngine.UI;
 using Acme.Client.Svc;
-using Acme.Server.Common.Audio;
-using Acme.Configs.RichClient;
 
 /// <summary>
 /// 通用支付页面

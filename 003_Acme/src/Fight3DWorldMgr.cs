@@ -120,11 +120,11 @@ internal class Fight3DWorldMgr : MonoBehaviour
 
         // If the game is in battle with IsSkipBattle set, or in any other status, nothing is
         // entered.
-        if (Singleton<FightSvc>.Instance.GameStatus == EGameStatus.InBar)
+        if (Singleton<FightSvc>.Instance.GameStatus == Fight_RoomType.BarRoom)
         {
             EnterBar();
         }
-        else if (Singleton<FightSvc>.Instance.GameStatus == EGameStatus.InBattle && !Singleton<FightSvc>.Instance.IsSkipBattle)
+        else if (Singleton<FightSvc>.Instance.GameStatus == Fight_RoomType.PKRoom && !Singleton<FightSvc>.Instance.IsSkipBattle)
         {
             EnterBattle();
         }

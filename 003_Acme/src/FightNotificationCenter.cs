@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Acme.Client.ThirdParty;
-using Acme.Protoes.Rich_C;
 
 /// <summary>
 /// Singleton hub that routes battle events by EFightEventId to the subscribers registered for that

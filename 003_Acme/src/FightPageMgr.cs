@@ -277,7 +277,7 @@ class FightPageMgr : AcmeFramework.SceneBaseScript
 		{
 			// Showing the head page takes effect only while the game status is InMonopoly. Hiding
 			// always works.
-			if (FightSvc.Instance.GameStatus == EGameStatus.InMonopoly)
+			if (FightSvc.Instance.GameStatus == Fight_RoomType.MapRoom)
 			{
 				_HeadPage.Show();
 			}

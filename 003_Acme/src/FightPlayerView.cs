@@ -37,7 +37,7 @@ class FightPlayerView : RegisterBehaviour {
             return mChaFbx;
         }
     }
-    EGameStatus mStatus;
+    Fight_RoomType mStatus;
 
     Action mMoveCb;
     int StepNum;
@@ -84,7 +84,7 @@ class FightPlayerView : RegisterBehaviour {
     /// Hidden when broken or not yet born. The model is still built, so the piece can be shown
     /// again later.
     /// </summary>
-    public void Init(FightPlayerModel fightPlayerModel, Vector3 point, Transform cameraTransform, EGameStatus status) {
+    public void Init(FightPlayerModel fightPlayerModel, Vector3 point, Transform cameraTransform, Fight_RoomType status) {
         mStatus = status;
         mFightPlayerModel = fightPlayerModel;
         CurAreaId = mFightPlayerModel.Loc;
@@ -382,7 +382,7 @@ class FightPlayerView : RegisterBehaviour {
 
         // In battle the hurt sound is played through the spark effect; elsewhere only the plain
         // sound is played.
-        if (mStatus == EGameStatus.InBattle) {
+        if (mStatus == Fight_RoomType.PKRoom) {
             _PlayerFightEffRoot.PlayHurtSpark(playBeHurtSound, mHpChangedData.IsCrit);
         } else {
             if (playBeHurtSound) {

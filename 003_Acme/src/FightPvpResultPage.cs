@@ -4,8 +4,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Acme.Client.FightModel;
 using Acme.Client.Svc;
+using Acme.Protoes;
 using Acme.Server.Common;
-using Acme.Server.Frame.Map;
 using UIData;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -109,7 +109,7 @@ internal class FightPvpResultPage : PageBase, IPointerClickHandler
         var cameraGO = GameObject.FindGameObjectsWithTag("UICamera")[0];
 
         // The view is set up at origin, then moved below in page-local space.
-        playerScript.Init(playerModel, Vector3.zero, cameraGO.transform, EGameStatus.InMonopoly);
+        playerScript.Init(playerModel, Vector3.zero, cameraGO.transform, Fight_RoomType.MapRoom);
 
         // Applies an activity outfit to the model, based on the current desk and the seat.
         Singleton<ActivitySvc>.Instance.Dress_黑化魔王(Singleton<LobbySvc>.Instance.CurDeskModel, playerModel.Seater, playerScript.ChaFbx);

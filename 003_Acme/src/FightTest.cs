@@ -6,11 +6,9 @@ using Acme.Protoes;
 using Acme.Client.Svc;
 using Acme.Server.Common;
 using Acme.Configs.Rich;
-using Acme.Configs.Rich.Cfg;
 using Acme.Configs.Rich.Mgr;
 using UnityEngine.UI;
 using System.IO;
-using Acme.Protoes.Def;
 
 public class FightTest : MonoBehaviour 
 {
@@ -44,7 +42,7 @@ public class FightTest : MonoBehaviour
             },
             ActiveOrder = 1
         };
-        _AtkPlayer.Init(atkModel, Vector3.zero, _BattleCamera.transform, EGameStatus.InBattle);
+        _AtkPlayer.Init(atkModel, Vector3.zero, _BattleCamera.transform, Fight_RoomType.PKRoom);
         // The two players face each other, at +90 and -90 degrees about Y.
         _AtkPlayer.SetPlayerRotation(Quaternion.Euler(0f, 90f, 0f));
         _AtkPlayer.transform.localPosition = Vector3.zero;
@@ -63,7 +61,7 @@ public class FightTest : MonoBehaviour
             },
             ActiveOrder = 2
         };
-        _DefPlayer.Init(defModel, Vector3.zero, _BattleCamera.transform, EGameStatus.InBattle);
+        _DefPlayer.Init(defModel, Vector3.zero, _BattleCamera.transform, Fight_RoomType.PKRoom);
         _DefPlayer.SetPlayerRotation(Quaternion.Euler(0f, -90f, 0f));
         _DefPlayer.transform.localPosition = Vector3.zero;
 

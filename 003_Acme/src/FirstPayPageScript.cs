@@ -1,3 +1,4 @@
+using Acme.Client.Svc;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common;
@@ -29,11 +30,11 @@ internal class FirstPayPageScript : CmtPageBaseScript
         // land back here.
         OnBackPage();
         var root = CmtSceneScript.Instance.TopPageRoot;
-        CmtSceneScript.Instance.PageContainer.ShowPage((int)CYN_PageId.BuyRmbPage, false, root, false);
+        CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.BuyCurrencyPage, false, root, false);
     }
 
     public override int GetPageId()
     {
-        return (int)RdPageId.FirstPayPage;
+        return (int)EPageId.FirstPayPage;
     }
 }

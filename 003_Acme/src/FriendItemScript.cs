@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Acme.Server.Common;
-using Acme.Configs.Desk;
 using Acme.Client.Svc;
 using Acme.Server.Common.Err;
 using Acme.Client.FightModel;
@@ -49,7 +48,7 @@ internal class FriendItemScript : PlayerItemScript
     public void OnWriteMailBtnClicked()
     {
         RectTransform _TargetRootRT = CmtSceneScript.Instance.TopPageRoot;
-        CmtSceneScript.Instance.PageContainer.ShowPage((int)PageIndex.ShortMsgSendPage, PlayerEntity.PlayerId, _TargetRootRT);
+        CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.WriteMailPage, PlayerEntity.PlayerId, _TargetRootRT);
     }
 
     public void OnWatchBtnClicked()

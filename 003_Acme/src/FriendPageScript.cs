@@ -32,7 +32,7 @@ class FriendPageScript : CmtTabParentPage
 
     public override int GetPageId()
     {
-        return (int)PageIndex.FriendPage;
+        return (int)EPageId.FriendPage;
     }
     #endregion
 

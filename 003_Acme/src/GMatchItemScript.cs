@@ -154,7 +154,7 @@ public class GMatchItemScript : RectTransformBaseScript
         }
 
         var topPage = CmtSceneScript.Instance.TopPageRoot;
-        CmtSceneScript.Instance.PageContainer.ShowPage(PageConsts.Main_GMatchPlayer, mPlayerData.PlayerData.PlayerId, topPage);
+        CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.PlayerDetailPage, mPlayerData.PlayerData.PlayerId, topPage);
     }
 
     public void OnBetOnBtnClicked()

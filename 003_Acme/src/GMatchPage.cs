@@ -19,7 +19,7 @@ internal class GMatchPage : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)PageId.EEnterGMatch;
+        return (int)EPageId.GMatchPage;
     }
 
     #endregion
@@ -75,24 +75,24 @@ internal class GMatchPage : CmtPageBaseScript
 
     public void OnTimelineBtnClicked()
     {
-        ShowPage((int)PageId.EEnterGMatchTimeLine);
+        ShowPage((int)EPageId.GMatchTimelinePage);
     }
 
     public void OnRuleBtnClicked()
     {
-        ShowPage((int)PageId.EEnterGMatchRule);
+        ShowPage((int)EPageId.GMatchRulePage);
     }
 
     public void OnRewardBtnClicked()
     {
-        ShowPage((int)PageId.EEnterGMatchRewards);
+        ShowPage((int)EPageId.GMatchRewardsPage);
     }
 
     public void OnAllChampBtnClicked()
     {
         // The room list is handed over by reference, and this page is passed along so the picker
         // can switch the shown room.
-        ShowPage((int)PageId.EEnterSelectGMatchRoom,
+        ShowPage((int)EPageId.SelectGMatchRoomPage,
             new SelectGMatchRoomPage.Param()
             {
                 RoomIdList = mSelfMatchData.RoomIdList,
@@ -334,7 +334,7 @@ internal class SelectGMatchRoomPage : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)PageId.EEnterSelectGMatchRoom;
+        return (int)EPageId.SelectGMatchRoomPage;
     }
 
     #region csharp event
@@ -586,7 +586,7 @@ internal class GMatchTimeLinePage : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)PageId.EEnterGMatchTimeLine;
+        return (int)EPageId.GMatchTimelinePage;
     }
 
     #endregion
@@ -638,7 +638,7 @@ internal class GMatchRulePage : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)PageId.EEnterGMatchRule;
+        return (int)EPageId.GMatchRulePage;
     }
 
 
@@ -667,7 +667,7 @@ internal class GMatchRewardsPage : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)PageId.EEnterGMatchRewards;
+        return (int)EPageId.GMatchRewardsPage;
     }
 
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Acme.Client.Assist;
 using Acme.Client.Svc;
 using Acme.Client.FightModel;
 using Acme.Client;

@@ -1,10 +1,7 @@
 using Acme.Client.Svc;
 using Acme.Protoes;
-using Acme.Rich.UI;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
-using Acme.Server.Protoes.Cmt;
-using Acme.Server.Protoes.Cmt.Common;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -38,7 +35,7 @@ class GroupMatchOrCreatePage : CmtPageBaseScript
 
             // The page is swapped only after the server accepts; on error the user stays here and
             // sees a toast.
-            ReplacePage(PageID.Match, Lobby_LobbyPattern.Triple);
+            ReplacePage((int)EPageId.MatchingPage, Lobby_LobbyPattern.Triple);
         });
     }
 
@@ -58,7 +55,7 @@ class GroupMatchOrCreatePage : CmtPageBaseScript
             }
 
             // Moves to the team page only once the server has created the team.
-            ReplacePage(PageID.Group);
+            ReplacePage((int)EPageId.GroupPage);
         });
     }
 

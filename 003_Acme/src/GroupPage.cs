@@ -1,12 +1,7 @@
-using Acme.Client.Rich.Common;
 using Acme.Client.Svc;
 using Acme.Protoes;
-using Acme.Rich.Def;
-using Acme.Rich.UI;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
-using Acme.Server.Protoes.Cmt;
-using Acme.Server.Protoes.Cmt.Common;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
@@ -79,7 +74,7 @@ class GroupPage : CmtPageBaseScript
 
     private void OnMatchingGroupEvent(EventBaseData data)
     {
-        ReplacePage(PageID.Match, Lobby_LobbyPattern.Triple);
+        ReplacePage((int)EPageId.MatchingPage, Lobby_LobbyPattern.Triple);
     }
 
     public void OnMatchBtnClicked()

@@ -1,8 +1,6 @@
 using Acme.Client.Rich.Def;
 using Acme.Client.Svc;
 using Acme.Configs.Rich.Mgr;
-using Acme.Rich.Def;
-using Acme.Rich.UI;
 using Acme.Server.Common;
 using AcmeFramework;
 using UnityEngine;
@@ -54,7 +52,7 @@ public class GroupPlayerCell : RectTransformBaseScript
             // A click on an empty slot's head does nothing.
             if (mPlayerData == null) return;
             RectTransform root = CmtSceneScript.Instance.TopPageRoot;
-            CmtSceneScript.Instance.PageContainer.ShowPage(PageID.PlayerBnfoPage, mPlayerData.PlayerId, root, false);
+            CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.PlayerDetailPage, mPlayerData.PlayerId, root, false);
         });
     }
 

@@ -5,9 +5,6 @@ using UnityEngine.UI;
 using Acme.Client.Svc;
 using Acme.Client.Entities;
 using Acme.Configs.Rich;
-using Acme.Client.PlayerPrefsData;
-using Acme.Protoes.Rich;
-using Acme.Client.Def;
 using Acme.Server.Common;
 
 /// <summary>
@@ -44,7 +41,7 @@ class HandBookPageScript : CmtPageBaseScript
 
 	public override int GetPageId()
 	{
-		return (int)EPage.HandBook;
+		return (int)EPageId.HandBookPage;
 	}
 	#endregion
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Acme.Client.FightModel;
 using Acme.Configs.Rich;
-using Acme.Client.Rich.Cfg.SkillSystem;
 
 /// <summary>
 /// Page that plays the use animation for one hand card and hands control back through the card's

@@ -8,6 +8,7 @@ using Acme.Client.Svc;
 using Acme.Configs.Rich.Mgr;
 using Acme.Client.Rich;
 using Acme.Client.Rich.Def;
+using Acme.Protoes;
 
 // 头像组件
 class HeadCell :PageBase
@@ -159,7 +160,7 @@ class HeadCell :PageBase
     private void OnBubbleChatEvent(EventBaseData data)
     {
         ChatEventData chatEventData = data as ChatEventData;
-        if (FightSvc.Instance.GameStatus != EGameStatus.InMonopoly)
+        if (FightSvc.Instance.GameStatus != Fight_RoomType.MapRoom)
         {
             return;
         }
@@ -362,7 +363,7 @@ class HeadCell :PageBase
         UpDataHealthEventData healthData = data as UpDataHealthEventData;
         if (healthData.SeatId == SeatId)
         {
-            if (FightSvc.Instance.GameStatus == EGameStatus.InMonopoly)
+            if (FightSvc.Instance.GameStatus == Fight_RoomType.MapRoom)
             {
                 RefreshHealth();
             }

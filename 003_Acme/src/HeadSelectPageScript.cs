@@ -5,11 +5,8 @@ using Acme.Client.Svc;
 using UnityEngine.UI;
 using Acme.Configs.Rich;
 using Acme.Client.Entities;
-using Acme.Client.PlayerPrefsData;
-using Acme.Protoes.Rich.Card;
 using Acme.Client.Rich.Def;
 using Collegue;
-using Acme.Common;
 using Acme.Server.Common;
 using Acme.Protoes;
 

@@ -4,9 +4,7 @@ using Acme.Client.Svc;
 using Acme.Client.Entities;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
-using Acme.Client.PlayerPrefsData;
 using Acme.Protoes;
-using Acme.Client.Def;
 using Acme.Server.Common;
 using UnityEngine.UI;
 

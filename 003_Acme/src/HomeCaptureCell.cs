@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Acme.Client.Svc;
-using Acme.Client.Core;
 using Acme.Client.Rich.Def;
 using EnhancedUI;
 using EnhancedUI.EnhancedScroller;

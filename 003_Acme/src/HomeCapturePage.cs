@@ -7,7 +7,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using Acme.Client.Entities;
 using Acme.Client.Svc;
-using Acme.Client.Core;
 using AcmeFramework;
 using Acme.Server.Common.Err;
 using Acme.Configs;

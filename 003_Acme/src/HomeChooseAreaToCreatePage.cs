@@ -3,7 +3,6 @@ using Acme.Client.Svc;
 using AcmeFramework;
 using Acme.Server.Common.Err;
 using Acme.Client.Rich.Def;
-using Acme.Client.Core;
 using UnityEngine.UI;
 
 

@@ -10,7 +10,6 @@ using Acme.Client.Svc;
 using Acme.Client.Rich.Def;
 using Acme.Configs.Rich.Mgr;
 using HomeGuide;
-using Acme.Client.HometownAccess;
 
 /// <summary>
 /// Page for picking which building to construct. Each toggle's GameObject name is the building id

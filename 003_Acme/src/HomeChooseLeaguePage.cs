@@ -9,7 +9,6 @@ using Acme.Client.Svc;
 using Acme.Client.Rich.Def;
 using Acme.Configs.Rich.Mgr;
 using HomeGuide;
-using Acme.Client.HometownAccess;
 
 /// <summary>
 /// Camp picker. Toggle names are camp ids; mLeague starts at 1, so confirming without touching a

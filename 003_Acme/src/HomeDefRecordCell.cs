@@ -10,7 +10,6 @@ using Acme.Server.Common.Err;
 using Acme.Client.Svc;
 using Acme.Client.Rich.Def;
 using Acme.Configs.Rich.Mgr;
-using Acme.Client.HometownAccess;
 
 /// <summary>
 /// One row of the defence log, showing who attacked, when, and the gift and counter-attack buttons
@@ -60,7 +59,7 @@ public class HomeDefRecordCell : MonoBehaviour
         string timeStr = string.Format("————————— {0} ————————", time.ToString("MM/dd  HH:mm"));
         _TimeText.text = timeStr;
 
-        string atkPlayerName = Singleton<HomeSvc>.Instance.GetColorNameByLeague((ELeague)mData.FromPlayer.League, mData.FromPlayer.NickName);
+        string atkPlayerName = Singleton<HomeSvc>.Instance.GetColorNameByLeague(mData.FromPlayer.League, mData.FromPlayer.NickName);
         string content = string.Empty;
         if (mData.IsSucceed())
         {

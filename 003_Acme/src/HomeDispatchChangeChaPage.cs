@@ -9,7 +9,6 @@ using Acme.Server.Common;
 using Acme.Client.Svc;
 using Acme.Client.Rich.Def;
 using Acme.Configs.Rich.Mgr;
-using Acme.Client.HometownAccess;
 
 /// <summary>
 /// Dispatch roster editor. The chosen character ids go back only through the close button's

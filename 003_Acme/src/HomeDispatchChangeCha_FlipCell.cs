@@ -9,7 +9,6 @@ using Acme.Server.Common;
 using Acme.Client.Svc;
 using Acme.Client.Rich.Def;
 using Acme.Configs.Rich.Mgr;
-using Acme.Client.HometownAccess;
 
 /// <summary>
 /// One character tile in the dispatch picker; its two overlay images show the dispatch status.

@@ -10,7 +10,6 @@ using Acme.Server.Common;
 using Acme.Client.Svc;
 using Acme.Client.Rich.Def;
 using Acme.Configs.Rich.Mgr;
-using Acme.Client.HometownAccess;
 
 /// <summary>
 /// One page of the flip view. Cells are added in list order and kept so the controller can restyle

@@ -11,7 +11,6 @@ using Acme.Server.Common;
 using Acme.Client.Svc;
 using Acme.Client.Rich.Def;
 using Acme.Configs.Rich.Mgr;
-using Acme.Client.HometownAccess;
 
 /// <summary>
 /// Splits dispatchable characters into pages of ONE_PAGE_CELL_COUNT and keeps the dispatching id

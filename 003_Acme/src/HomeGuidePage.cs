@@ -1,4 +1,3 @@
-using Acme.Client.Def;
 using Acme.Client.Svc;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common;

@@ -1,4 +1,3 @@
-using Acme.Client.Core.Resource;
 using Acme.Client.Rich.Def;
 using Acme.Client.Svc;
 using Acme.Configs.Rich.Mgr;

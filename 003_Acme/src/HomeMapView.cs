@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using UnityEngine;
 
 using Acme.Server.Common;
-using Acme.Client.Core;
 using Acme.Client.Svc;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;

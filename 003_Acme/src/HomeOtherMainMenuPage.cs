@@ -1,14 +1,11 @@
 using UnityEngine;
 using AcmeFramework;
 using Acme.Client.Rich.Def;
-using Acme.Protoes.Rich_C;
 using Acme.Protoes;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
-using Acme.Client.IF;
 using Acme.Client.Svc;
 using UnityEngine.UI;
-using Acme.Server.Common.Tble;
 
 /// <summary>
 /// （外）主菜单

@@ -1,5 +1,3 @@
-using Acme.Client.Core;
-using Acme.Client.ThirdParty;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;

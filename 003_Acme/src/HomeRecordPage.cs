@@ -5,10 +5,8 @@ using AcmeFramework;
 using Acme.Server.Common;
 using Acme.Client.Svc;
 using Acme.Server.Common.Err;
-using Acme.Protoes.Rich_C;
 using Acme.Protoes;
 using Acme.Client.Rich.Def;
-using Acme.Client.IF;
 
 public class HomeRecordPage : MonoBehaviour
 {

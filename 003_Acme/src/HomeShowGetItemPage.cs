@@ -1,9 +1,7 @@
 using UnityEngine;
 using AcmeFramework;
 using Acme.Client.Rich.Def;
-using Acme.Server.Common.Tble;
 using Acme.Server.Common;
-using Acme.Server.Common.Comm.Random;
 
 /// <summary>
 /// 显示进入厂房获得道具的滑动界面

@@ -1,4 +1,3 @@
-using Acme.Client.Core;
 using Acme.Client.Net;
 using Acme.Client.Rich.Def;
 using Acme.Client.Svc;
@@ -62,7 +61,7 @@ class HomeUIManager : MonoBehaviour {
         var area = Singleton<HomeSvc>.Instance.GetSelfHomeMapMgr();
         // A player without a league must pick one first, and only then does the guide check run.
         // Everyone else goes straight to the main menu.
-        if(area.League == HomeMapInfo.ELeague.NoChoosed)
+        if(area.League == E_League.None)
         {
             Show<HomeChooseLeaguePage>();
             Singleton<HomeGuideSvc>.Instance.CheckAndStartGuide();

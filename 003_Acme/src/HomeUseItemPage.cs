@@ -5,7 +5,6 @@ using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
-using Acme.Server.Common.Item;
 using AcmeFramework;
 using System;
 using Acme.Client.Rich.Def;

@@ -1,16 +1,10 @@
 using UnityEngine;
-using Acme.Client.PlayerPrefsData;
 using Acme.Client.Svc;
 using Acme.Client.Entities;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
-using Acme.Protoes.Rich.Gamedata.Mgr;
-using Acme.Protoes.Rich;
-using Acme.Protoes.Rich.Player;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
-using Acme.Client.DeskInfoPlayer;
-using Acme.Client.Def;
 
 /// <summary>
 /// The player's own info page; it refreshes from the server whenever their head, name or title
@@ -57,7 +51,7 @@ class InfoPageScript : CmtPageBaseScript
 
 	public override int GetPageId()
 	{
-		return (int)EPage.Info;
+		return (int)EPageId.InfoPage;
 	}
 
 	public void OnEditSigDscBtnClicked()
@@ -148,7 +142,7 @@ class InfoPageScript : CmtPageBaseScript
 
 	public void OnVipBtnClicked()
 	{
-		ShowPage((int)EPage.Vip, null, true);
+		ShowPage((int)EPageId.VipBoardsPage, null, true);
 	}
 	#endregion
 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Acme.Client.Def;
 
 /// <summary>
 /// Hub page whose buttons swap the current page for a child page.
@@ -8,26 +7,26 @@ class IntelligencePageScript : CmtPageBaseScript
 {
 	public override int GetPageId()
 	{
-		return (int)EPage.Intelligence;
+		return (int)EPageId.IntelligencePage;
 	}
 
 	#region Button Click Functions
 	public void OnHandBookBtnClicked()
 	{
-		PageContainer.ReplacePage((int)EPage.HandBook, null);
+		PageContainer.ReplacePage((int)EPageId.HandBookPage, null);
 		AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
 	}
 
 	public void OnPlayerDetailBtnClicked()
 	{
-		PageContainer.ReplacePage((int)EPage.Info, null);
+		PageContainer.ReplacePage((int)EPageId.InfoPage, null);
 		AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
 	}
 
 	public void OnAchieveBtnClicked()
 	{
 		// The string argument selects the achievement tab inside the quest page.
-		PageContainer.ReplacePage((int)EPage.Quest, "Quest_Achievement");
+		PageContainer.ReplacePage((int)EPageId.QuestPage, "Quest_Achievement");
 		AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
 	}
 	#endregion

@@ -4,7 +4,6 @@ using Acme.Client.Svc;
 using Acme.Client.Rich.Def;
 using Acme.Server.Common;
 using Acme.Protoes;
-using Acme.Protoes.Rich;
 
 /// <summary>
 /// Row in the invite list; the invite type decides whether a desk or group invite is sent.

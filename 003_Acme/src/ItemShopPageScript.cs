@@ -58,6 +58,6 @@ class ItemShopPageScript : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)CYN_PageId.ItemShopPage;
+        return (int)EPageId.ItemShopPage;
     }
 }

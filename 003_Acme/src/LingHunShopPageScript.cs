@@ -116,11 +116,11 @@ class LingHunShopPageScript : ItemShopPageScript
 
     public void OnExchangeBtnClicked()
     {
-        ShowPage((int)RdPageId.ExchangePage, null, true);
+        ShowPage((int)EPageId.ExchangePage, null, true);
     }
 
     public override int GetPageId()
     {
-        return (int)RdPageId.LingHunShopPage;
+        return (int)EPageId.LingHunShopPage;
     }
 }

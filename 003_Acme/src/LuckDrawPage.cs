@@ -7,7 +7,6 @@ using Acme.Client.Svc;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
-using Acme.Protoes.Rich;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using Acme.Client.Entities;
 using Acme.Client.Rich.Def;
-using Acme.Client.Rich.UI.Lobby;
 using Acme.Client.Svc;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
@@ -269,7 +268,7 @@ public class LuckDrawResultPage : MonoBehaviour, IDirectedDestroyAble
             // buy-currency popup shows once. The stored flag stops it from showing again.
             if (mTanSuoId == ActivitySvc.BAOSHI_10_TANSUO_ID && string.IsNullOrEmpty(RemoteStorageSvc.Instance.GetRemoteData(RemoteStorageSvc.PopBuyCurrency_TenTime, string.Empty)))
             {
-                CmtSceneScript.Instance.PageContainer.ShowPage(PageType.PopBuyCurrency_TenTimePage, null, topPageRoot, false);
+                CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.FirstPayPage, null, topPageRoot, false);
                 RemoteStorageSvc.Instance.ReqSvaeElem(RemoteStorageSvc.PopBuyCurrency_TenTime, "1");
             }
         }

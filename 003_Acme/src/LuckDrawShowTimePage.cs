@@ -1,7 +1,6 @@
 using Acme.Client.Entities;
 using Acme.Client.Rich.Def;
 using Acme.Client.Svc;
-using Acme.Client.Svc.EffectSystem;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;

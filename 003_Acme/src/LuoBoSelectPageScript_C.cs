@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using Acme.Server.Common;
 using Acme.Client.Svc;
 using Acme.Protoes;
-using Acme.Client.Common;
-using Acme.Configs.Lobby;
 using Acme.Configs;
-using Acme.Loggers;
 using Acme.Client.Entities;
 using Acme.Configs.Rich;
 

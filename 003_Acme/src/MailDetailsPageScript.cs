@@ -4,15 +4,10 @@ using System.Linq;
 using Acme.Client.Entities;
 using Acme.Client.Rich.Def;
 using Acme.Client.Svc;
-using Acme.Client.View;
-using Acme.Client.Web;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
 using Acme.Server.Common;
-using Acme.Server.Common.Event;
-using Acme.Server.Common.Loger;
-using Acme.Server.Common.Util;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -5,10 +5,10 @@ using System.Text;
 using Acme.Client.Entities;
 using Acme.Client.Rich.Def;
 using Acme.Client.Svc;
+using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
 using Acme.Server.Common;
-using Acme.Server.Common.Util;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -69,7 +69,7 @@ class MailItemScript : MonoBehaviour
     public void OnReplyBtnClicked()
     {
         RectTransform parent = CmtSceneScript.Instance.TopPageRoot;
-        CmtSceneScript.Instance.PageContainer.ShowPage(PageId.WriteMailPage, MailEntity.SenderId, parent);
+        CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.WriteMailPage, MailEntity.SenderId, parent);
     }
 
     public void OnDelBtnClicked()

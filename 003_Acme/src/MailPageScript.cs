@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Acme.Client.Entities;
 using Acme.Client.Svc;
-using Acme.Client.Web;
 using Acme.Protoes;
 using Acme.Server.Common;
-using Acme.Server.Common.Util;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -58,7 +56,7 @@ class MailPageScript : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return PageId.MailPage;
+        return (int)EPageId.MailPage;
     }
 
     public void OnRemoveGarbageMailsBtnClicked()

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Acme.Client.Svc;
 using Acme.Client.FightModel;
 using Acme.Configs.Rich.Mgr;
+using Acme.Protoes;
 using Acme.Server.Common;
 
 /// <summary>
@@ -181,7 +182,7 @@ class MainMenuPage : PageBase
         // The menu reopens only when three things hold: the local player may act, the game is on
         // the board, and the roll option is pending. The event must also ask for the main menu to
         // be shown.
-        if (isSelfCanOp && Singleton<FightSvc>.Instance.GameStatus ==  EGameStatus.InMonopoly
+        if (isSelfCanOp && Singleton<FightSvc>.Instance.GameStatus ==  Fight_RoomType.MapRoom
             && Singleton<FightSvc>.Instance.WaitOp.IsHasOption(ClientCmd.WaitOption.RollOp)
             && eventData.IsShowMainMenu)//如果自己操作 并且是RollOp操作
         {

@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Acme.Client.FightModel;
 using Acme.Client.Svc;
+using Acme.Protoes;
 using Acme.Server.Common;
 using UIData;
 
@@ -116,7 +117,7 @@ class MainNotActiveMenuPage : PageBase
     void OnWaitOptionEvent(EventBaseData data)
     {
 		// Outside the board phase, wait options leave the visibility unchanged.
-		if(Singleton<FightSvc>.Instance.GameStatus != EGameStatus.InMonopoly)return;
+		if(Singleton<FightSvc>.Instance.GameStatus != Fight_RoomType.MapRoom)return;
         ClientCmd.WaitOption wo = Singleton<FightSvc>.Instance.WaitOp;
         bool isSelfCanOp = wo.IsSelfCanOperationPlayer();
         SetRootActive(!isSelfCanOp);

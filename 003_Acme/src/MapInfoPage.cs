@@ -4,11 +4,8 @@ using UnityEngine.UI;
 using Acme.Configs.Rich;
 using Acme.Server.Common;
 using Acme.Client.Svc;
-using Acme.Client.Models;
-using Acme.Client.Def;
 using Acme.Client.FightModel;
 using Acme.Configs.Rich.Mgr;
-using Acme.Client.Rich.Mgr;
 using Acme.Client.Rich.Def;
 
 /// <summary>

@@ -1,15 +1,11 @@
 using Acme.Client.Entities;
 using Acme.Client.Rich.Def;
 using Acme.Client.Svc;
-using Acme.Client.View;
-using Acme.Client.Web;
 using Acme.Configs.Rich;
-using Acme.Configs.Rich.Def;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
-using Acme.Server.Common.Util;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,16 +1,10 @@
 using Acme.Client.Entities;
 using Acme.Client.Rich.Def;
 using Acme.Client.Svc;
-using Acme.Client.View;
-using Acme.Client.Web;
 using Acme.Configs.Rich;
-using Acme.Configs.Rich.Def;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
 using Acme.Server.Common;
-using Acme.Server.Common.Event;
-using Acme.Server.Common.Loger;
-using Acme.Server.Common.Util;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -34,6 +28,6 @@ class MapSelectPageScript : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return PageId.MapSelectPage;
+        return (int)EPageId.MapSelectPage;
     }
 }

@@ -4,7 +4,6 @@ using System.Linq;
 using Acme.Client.Entities;
 using Acme.Client.Rich.Def;
 using Acme.Client.Svc;
-using Acme.Client.View;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common;

@@ -1,10 +1,7 @@
 using System;
 using Acme.Client.Svc;
-using Acme.Client.View;
 using Acme.Configs.Rich;
-using Acme.Configs.Rich.Def;
 using Acme.Server.Common;
-using Acme.Server.Common.Util;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

@@ -3,7 +3,7 @@ using UnityEngine;
 using System;
 using Acme.Client.FightModel;
 using Acme.Client.Svc;
-using Acme.Client.Assist;
+using Acme.Protoes;
 using Acme.Server.Common;
 
 class MapView : RegisterBehaviour
@@ -199,7 +199,7 @@ class MapView : RegisterBehaviour
         FightPlayerView fpPrefab = GameObjectPoolManager.Instance.NewFightPlayer();
         // The player's Loc must be a known area id, since its surface position is used as the
         // starting point.
-        fpPrefab.Init(playerModel, mMapMgr.GetAreaMgr().GetArea(playerModel.Loc).AreaSurfacePos2World(), Fight3DWorldMgr.Instance.GetMainCamera().transform, EGameStatus.InMonopoly);
+        fpPrefab.Init(playerModel, mMapMgr.GetAreaMgr().GetArea(playerModel.Loc).AreaSurfacePos2World(), Fight3DWorldMgr.Instance.GetMainCamera().transform, Fight_RoomType.MapRoom);
         Singleton<ActivitySvc>.Instance.Dress_黑化魔王( Singleton<LobbySvc>.Instance.CurDeskModel, playerModel.Seater, fpPrefab.ChaFbx);
         fpPrefab.transform.SetParent(this.gameObject.transform, false);
         fpPrefab.name = playerModel.Seater.GetPlayerEntity().NickName;
@@ -412,7 +412,7 @@ class MapView : RegisterBehaviour
 		}
 	}
 
-	public void AllPlayerSetLayer (ELayerIndex Eindex)
+	public void AllPlayerSetLayer (ELayer Eindex)
 	{
 		foreach (var kv in FightPlayerDic) {
 			Singleton<HelpSvc>.Instance.SetLayerWithAllChild (kv.Value.gameObject, (int)Eindex);
@@ -541,7 +541,7 @@ class MapView : RegisterBehaviour
         // layer. Every other reason restores them through the display rules.
         if (evData.Reason == EAreaChooseReason.One_Any_Area || evData.Reason == EAreaChooseReason.One_Any_Tradable)
         {
-            AllPlayerSetLayer(ELayerIndex.Default);
+            AllPlayerSetLayer(ELayer.Default);
         }
         else
         {
@@ -556,7 +556,7 @@ class MapView : RegisterBehaviour
         // hidden, so they remain visible during the selection.
         if (evData.Reason == EAreaChooseReason.One_Any_Area || evData.Reason == EAreaChooseReason.One_Any_Tradable)
         {
-            AllPlayerSetLayer(ELayerIndex.LightObject);
+            AllPlayerSetLayer(ELayer.LightObject);
         }
         else
         {

@@ -520,7 +520,7 @@ class ChoosePlayerPage : PageBase
         // reports null and exits.
         if (PageData.IsCancelConfirm)
         {
-            FightPageMgr.Instance.OperationConfirmBox(Operation2ConfirmType.CancelIntervention,
+            FightPageMgr.Instance.OperationConfirmBox((int)EConfirmContent.CancelIntervention,
                 () =>
                 {
                     InvokeCallback(null);

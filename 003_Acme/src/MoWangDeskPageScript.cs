@@ -19,6 +19,6 @@ class MoWangDeskPageScript : DeskPageScript
 
     public override int GetPageId()
     {
-        return (int)PageIndex.MoWangDeskPage;
+        return (int)EPageId.MoWangDeskPage;
     }
 }

@@ -1,7 +1,6 @@
 using Acme.Client.Entities;
 using Acme.Client.Svc;
 using Acme.Server.Common;
-using Acme.Server.Common.Util;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -22,7 +21,7 @@ class MsgItemScript : MonoBehaviour
         Singleton<HelpSvc>.Instance.AddHead(_HeadContent).SetHead(player).SetCb(x =>
         {
             RectTransform parent = CmtSceneScript.Instance.TopPageRoot;
-            CmtSceneScript.Instance.PageContainer.ShowPage(PageId.DetailPlayerInfoPage, player.PlayerId, parent);
+            CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.PlayerDetailPage, player.PlayerId, parent);
         });
 
         _TitleText.text = mPlayer.NickName;

@@ -5,7 +5,6 @@ using UnityEngine.UI;
 using Acme.Client.Svc;
 using Acme.Client.Entities;
 using System.Linq;
-using Acme.Client.Res;
 using Acme.Configs.Rich;
 using Acme.Protoes;
 using Acme.Server.Common;

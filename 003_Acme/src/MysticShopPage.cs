@@ -5,7 +5,6 @@ using Acme.Configs.Rich.Mgr;
 using Acme.Configs.Rich;
 using Acme.Server.Common;
 using Acme.Client.Entities;
-using Acme.Client.Res;
 using Acme.Server.Common.Err;
 using Acme.Protoes;
 

@@ -167,7 +167,7 @@ internal class Grid9Page : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)PageId.ELoginGrid9Page;
+        return (int)EPageId.Grid9Page;
     }
     #endregion
 

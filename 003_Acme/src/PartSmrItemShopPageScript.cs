@@ -29,6 +29,6 @@ class PartSmrItemShopPageScript : ItemShopPageScript
 
     public override int GetPageId()
     {
-        return (int)RdPageId.PartSmrItemShopPage;
+        return (int)EPageId.PartSmrItemShopPage;
     }
 }

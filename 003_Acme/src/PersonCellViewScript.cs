@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Acme.Server.Common;
-using Acme.Configs.Desk;
 using Acme.Client.Svc;
 using Acme.Server.Common.Err;
 using Acme.Client.FightModel;

@@ -4,7 +4,6 @@ using Acme.Configs.Rich;
 using Acme.Client.Entities;
 using Acme.Server.Common;
 using Acme.Client.Svc;
-using Acme.Client.Res;
 
 /// <summary>
 /// Holder for a 3D character preview; owns at most one character model under its transform.

@@ -1,11 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Acme.Client.PlayerPrefsData;
 using Acme.Client.Svc;
 using Acme.Client.Entities;
-using Acme.Protoes.Rich.Common;
-using Acme.Protoes.Rich.Chat;
-using Acme.Client.Def;
 using Acme.Client.Rich.Def;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
@@ -110,12 +106,12 @@ class PlayerDetailPageScript : CmtPageBaseScript
 			return;
 		}
 		var go = CmtSceneScript.Instance.TopPageRoot;
-		CmtSceneScript.Instance.PageContainer.ShowPage((int)EPage.ReportPlayer, _PlayerInfoPage.Player, CmtSceneScript.Instance.TopPageRoot);
+		CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.ReportPlayerPage, _PlayerInfoPage.Player, CmtSceneScript.Instance.TopPageRoot);
 	}
 	#endregion
 
 	public override int GetPageId()
 	{
-		return (int)EPage.PlayerDetailInfo;
+		return (int)EPageId.PlayerDetailPage;
 	}
 }

@@ -1,11 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Acme.Client.PlayerPrefsData;
 using Acme.Client.Svc;
 using Acme.Client.Entities;
-using Acme.Client.Def;
 using Acme.Configs.Rich;
-using Acme.Client.Entities.Duanwei;
 using Acme.Server.Common;
 
 /// <summary>

@@ -36,7 +36,7 @@ class PlayerItem2Script : PlayerItemScript
     public void OnWriteMailBtnClicked()
     {
         RectTransform topPageRoot = CmtSceneScript.Instance.TopPageRoot;
-        CmtSceneScript.Instance.PageContainer.ShowPage(PageConsts.Main_WriteRcver, PlayerEntity.PlayerId, topPageRoot);
+        CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.WriteMailPage, PlayerEntity.PlayerId, topPageRoot);
     }
 
     public void OnWatchBtnClicked()

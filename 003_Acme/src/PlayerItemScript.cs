@@ -41,7 +41,7 @@ public class PlayerItemScript : RectTransformBaseScript
 		//玩家信息弹出框
 		RectTransform root = CmtSceneScript.Instance.TopPageRoot;
         CmtSceneScript.Instance.PageContainer.ShowPage(
-            (int)PageId.GPSPage,
+            (int)EPageId.PlayerDetailPage,
             mPlayerId,
             root);
 	}

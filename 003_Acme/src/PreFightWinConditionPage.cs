@@ -7,7 +7,7 @@ using Acme.Client.Svc;
 using Acme.Server.Common;
 using System.Collections.Generic;
 using System;
-using Acme.Configs.Rich.WinCondi;
+using static Acme.Configs.Rich.WinCondi;
 using Acme.Client;
 
 /// <summary>

@@ -15,15 +15,15 @@ internal class PromptPage : CmtPageBaseScript
     protected override void EnterPage(Transform parent, object arg)
     {
         base.EnterPage(parent, arg);
-        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_PracticeBtn, ComGame_Page.RichVacancyGrid);
-        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_CharacterBtn, ComGame_Page.RichCharacter);
-        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_TalentBtn, ComGame_Page.RichGallerySkill);
-        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_LuckDrawBtn, ComGame_Page.RichLuckDrawConfig);
+        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_PracticeBtn, (int)EFunctionId.YzFunc);
+        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_CharacterBtn, (int)EFunctionId.Card);
+        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_TalentBtn, (int)EFunctionId.Talent);
+        Singleton<HelpSvc>.Instance.RefreshBtnFunciton(_LuckDrawBtn, (int)EFunctionId.混沌探索);
     }
 
     public override int GetPageId()
     {
-        return (int)eMgrPageType.RichPromptPage;
+        return (int)EPageId.PromptPage;
     }
 
     /// <summary>
@@ -33,7 +33,7 @@ internal class PromptPage : CmtPageBaseScript
     public void OnBtn_1Clicked()
     {
         AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
-        if (!Singleton<HelpSvc>.Instance.IsFunctionOpen(ComGame_Page.RichVacancyGrid, true))
+        if (!Singleton<HelpSvc>.Instance.IsFunctionOpen((int)EFunctionId.YzFunc, true))
         {
             return;
         }
@@ -43,43 +43,43 @@ internal class PromptPage : CmtPageBaseScript
         var option = Singleton<TmpSvc>.Instance.GetValueOrCreate<CreateOrJoinDeskOption>();
         option.LobbyPattern = Lobby_LobbyPattern.AI;
         option.SelectCarbonSessionId = CarbonSvc.PRACTICE_SESSION_ID;
-        ReplacePage((int)eMgrPageType.RichModeSelectPage, null);
+        ReplacePage((int)EPageId.CarbonSelectPage, null);
     }
 
     public void OnBtn_2Clicked()
     {
         AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
-        if (!Singleton<HelpSvc>.Instance.IsFunctionOpen(ComGame_Page.RichCharacter, true))
+        if (!Singleton<HelpSvc>.Instance.IsFunctionOpen((int)EFunctionId.Card, true))
         {
             return;
         }
 
-        ReplacePage((int)eMgrPageType.RichRoleIncReviewPage, null);
+        ReplacePage((int)EPageId.ChaHandBookPage, null);
     }
 
     public void OnBtn_3Clicked()
     {
         AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
 
-        if (!Singleton<HelpSvc>.Instance.IsFunctionOpen(ComGame_Page.RichGallerySkill, true))
+        if (!Singleton<HelpSvc>.Instance.IsFunctionOpen((int)EFunctionId.Talent, true))
         {
             return;
         }
 
         // The talent page opens on the default index taken from the equip card service.
-        ReplacePage((int)eMgrPageType.RichTalent, Singleton<EquipCardSvc>.Instance.GetDefaultIdx());
+        ReplacePage((int)EPageId.TalentEditPage, Singleton<EquipCardSvc>.Instance.GetDefaultIdx());
     }
 
     public void OnBtn_4Clicked()
     {
         AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
 
-        if (!Singleton<HelpSvc>.Instance.IsFunctionOpen(ComGame_Page.RichLuckDrawConfig, true))
+        if (!Singleton<HelpSvc>.Instance.IsFunctionOpen((int)EFunctionId.混沌探索, true))
         {
             return;
         }
 
         // The luck draw page needs a parameter object, here with no specific page type.
-        ReplacePage((int)eMgrPageType.RichLuckDrawPage, new LuckDrawPage.Param { PageType = LuckDrawPage.EPageType.None });
+        ReplacePage((int)EPageId.LuckDrawPage, new LuckDrawPage.Param { PageType = LuckDrawPage.EPageType.None });
     }
 }

@@ -124,6 +124,6 @@ class RdShopPageScript : ItemShopPageScript
 
     public override int GetPageId()
     {
-        return (int)RdPageId.RdShopPage;
+        return (int)EPageId.RdShopPage;
     }
 }

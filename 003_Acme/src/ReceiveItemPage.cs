@@ -1,6 +1,5 @@
 using Acme.Client;
 using Acme.Client.Net;
-using Acme.Client.Res;
 using Acme.Client.Svc;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;

@@ -2,7 +2,6 @@ using Acme.Client.Entities;
 using Acme.Client.Svc;
 using Acme.Configs.Rich;
 using Acme.Protoes;
-using Acme.Protoes.SkipObjectProtoes;
 using Acme.Server.Common;
 using UnityEngine;
 

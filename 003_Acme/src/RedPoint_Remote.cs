@@ -1,5 +1,4 @@
 using Acme.Client.Entities;
-using Acme.Client.RemoteStorage;
 using Acme.Server.Common;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,15 +1,10 @@
-using Acme.Client.Core;
-using Acme.Client.Core.Utils;
 using Acme.Client.Svc;
-using Acme.Client.ThirdParty;
 using Acme.Configs.Rich;
-using Acme.Configs.Rich.Merged;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
 using Acme.Server.Common.Extend;
-using Acme.Server.Common.Gdlog;
 using AcmeFramework;
 using Newtonsoft.Json.Linq;
 using System.Linq;

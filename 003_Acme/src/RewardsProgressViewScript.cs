@@ -1,11 +1,9 @@
-using Acme.Client.ThirdParty;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
 using AcmeFramework;
 using System.Linq;
-using Acme.Server.Common.Gdlog;
 using Acme.Client.Svc;
 
 public class RewardsProgressViewScript : RectTransformBaseScript

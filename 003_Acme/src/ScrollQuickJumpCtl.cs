@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Acme.Client.Core;
 using Acme.Server.Common;
 using Acme.Client.Svc;
 

@@ -5,7 +5,6 @@ using Acme.Client.Svc;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
 using Acme.Server.Common;
-using Acme.Server.Common.Data.QueryInfo;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

@@ -146,7 +146,7 @@ internal class SelectServerPageScript : PageBaseScript
 
         if (curServerInfo.Status != EServerStatus.Well)
         {
-            PageContainer.ShowPage(PageId.SelectServer_ServerNoticePage, curServerInfo.Desc);
+            PageContainer.ShowPage((int)PageId.SelectServer_ServerNoticePage, curServerInfo.Desc);
         }
     }
 
@@ -168,7 +168,7 @@ internal class SelectServerPageScript : PageBaseScript
         // status check and the version check.
         if (!mForceEnter && curServerInfo.Status != EServerStatus.Well)
         {
-            PageContainer.ShowPage(PageId.SelectServer_ServerNoticePage, curServerInfo.Desc);
+            PageContainer.ShowPage((int)PageId.SelectServer_ServerNoticePage, curServerInfo.Desc);
             return;
         }
 
@@ -269,7 +269,7 @@ internal class SelectServerPageScript : PageBaseScript
 
     private void EnterCreatePlayerPage()
     {
-        PageContainer.ReplacePage(PageId.CreatePlayerPage, null);
+        PageContainer.ReplacePage((int)PageId.CreatePlayerPage, null);
     }
 
     /// <summary>

@@ -37,37 +37,37 @@ class SelectShopPageScript : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)CYN_PageId.SelectShopPage;
+        return (int)EPageId.SelectShopPage;
     }
 
     public void OnBuyCurrencyBtnClicked()
     {
         // Passes false as the page argument, not null like the other shop buttons.
-        ShowPage((int)CYN_PageId.BuyRmbPage, false, true);
+        ShowPage((int)EPageId.BuyCurrencyPage, false, true);
     }
 
     public void OnItemShopBtnClicked()
     {
-        ShowPage((int)CYN_PageId.ItemShopPage, null, true);
+        ShowPage((int)EPageId.ItemShopPage, null, true);
     }
 
     public void OnPartSmrItemShopBtnClicked()
     {
-        ShowPage((int)RdPageId.PartSmrItemShopPage, null, true);
+        ShowPage((int)EPageId.PartSmrItemShopPage, null, true);
     }
 
     public void OnMysticShopBtnClicked()
     {
-        ShowPage((int)RdPageId.RdShopPage, null, true);
+        ShowPage((int)EPageId.RdShopPage, null, true);
     }
 
     public void OnLingHunShopBtnClicked()
     {
-        ShowPage((int)RdPageId.LingHunShopPage, null, true);
+        ShowPage((int)EPageId.LingHunShopPage, null, true);
     }
 
     public void OnActivityShopBtnClicked()
     {
-        ShowPage((int)RdPageId.TimeLimitActivityShopPage, null, true);
+        ShowPage((int)EPageId.ActivityShopPage, null, true);
     }
 }

@@ -83,6 +83,6 @@ class SellItemPageScript : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)RdPageId.SellItemPage;
+        return (int)EPageId.SellItemPage;
     }
 }

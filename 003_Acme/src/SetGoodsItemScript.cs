@@ -100,6 +100,6 @@ public class SetGoodsItemScript : MonoBehaviour
 
         AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
         var root = CmtSceneScript.Instance.TopPageRoot;
-        CmtSceneScript.Instance.PageContainer.ShowPage((int)CYN_PageId.GoodsBuyPage, mGoodsInfo, root,false);
+        CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.BuySetPage, mGoodsInfo, root,false);
     }
 }

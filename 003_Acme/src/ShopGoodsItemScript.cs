@@ -130,7 +130,7 @@ public class ShopGoodsItemScript : MonoBehaviour
         {
             _BuyedRoot.gameObject.SetActive(false);
         }
-        if (mGoodsInfo.GoodsCat == (int)GoodsType.Cat_Cha)
+        if (mGoodsInfo.GoodsCat == (int)GoodsCategory.Character)
         {
             mChaId = mGoodsInfo.ExtraData.GetValue<int>("ChaId");
             if (ChaSvc.Instance.IsOwnedCha(mChaId))
@@ -138,7 +138,7 @@ public class ShopGoodsItemScript : MonoBehaviour
                 _BuyedRoot.gameObject.SetActive(true);
             }
         }
-        else if (mGoodsInfo.GoodsCat == (int)GoodsType.Cat_Item)
+        else if (mGoodsInfo.GoodsCat == (int)GoodsCategory.Cat_Item)
         {
             long eId = ItemInfo.GetBaseEid(mGoodsInfo.ItemTid);
             int cnt = ItemSvc.Instance.ItemPool.GetItemCnt(eId);
@@ -195,7 +195,7 @@ public class ShopGoodsItemScript : MonoBehaviour
         // After a successful purchase the local count is decremented and the tile is redrawn,
         // without asking for new stock. For example, 1 left becomes 0 and the sold-out overlay
         // appears.
-        CmtSceneScript.Instance.PageContainer.ShowPage(PRoot.购买商品,new BuyGoodsPageScropt.Param() { GoodsInfo = mGoodsInfo,SuccesCb = ()=> {
+        CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.BuyGoodsPage,new BuyGoodsPageScropt.Param() { GoodsInfo = mGoodsInfo,SuccesCb = ()=> {
             mLeftCnt--;
             Refresh();
         }, PriceType = GoodsPriceType.Price_All }, root, false);

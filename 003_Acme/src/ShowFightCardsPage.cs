@@ -5,14 +5,10 @@ using Acme.Server.Common;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Client.Svc;
-using Acme.Protoes.Rich;
 using Acme.Client.FightModel;
-using Acme.Client.Core;
 using Acme.Client.Entities;
 using Acme.Client.Rich;
 using Acme.Client.Rich.Def;
-using Acme.Client.Config.Core;
-using Acme.Configs.Core;
 
 /// <summary>
 /// Page that lays out one seat's fight cards in a single scaled row and shows the selected card's

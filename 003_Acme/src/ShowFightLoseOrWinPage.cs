@@ -4,7 +4,6 @@ using Acme.Client.Rich.Def;
 using Acme.Client.Svc;
 using Acme.Configs.Rich.Mgr;
 using Acme.Configs.Rich;
-using Acme.Protoes.Rich;
 
 /// <summary>
 /// Plays the win or lose effect and sound, then runs the callback and closes when the effect

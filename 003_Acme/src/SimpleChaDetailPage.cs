@@ -2,19 +2,14 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using Acme.Server.Common;
-using Acme.Configs.Core;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Client.Svc;
 
 using Acme.Client.Entities;
-using Acme.Client.Core;
 
 using Acme.Client.Rich;
-using Acme.Client.Config.Core;
-using Acme.Client.Config.Rich.Mgr;
 
-using Acme.Protoes.Rich;
 
 /// <summary>
 /// Summary page for one character: name, type icon, 3D idle model and skill list.

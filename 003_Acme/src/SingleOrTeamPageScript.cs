@@ -30,7 +30,7 @@ class SingleOrTeamPageScript : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return PRoot.单双排选择;
+        return (int)EPageId.SingleOrTeamPage;
     }
 
     public void OnHomeBtnClicked()
@@ -81,7 +81,7 @@ class SingleOrTeamPageScript : CmtPageBaseScript
             {
                 // The chosen pattern is passed on as the argument of the next page, so both solo
                 // and mech battle go to the same matching page.
-                ReplacePage(PRoot.双人匹配, pattren);
+                ReplacePage((int)EPageId.MatchingPage, pattren);
             }
             else
             {
@@ -93,26 +93,26 @@ class SingleOrTeamPageScript : CmtPageBaseScript
     public void OnRank_FreedomBtnClicked()
     {
         // The string argument selects which rank track the full rank page shows.
-        ShowPage(PRoot.全段位查看, "AccPoint_Freedom", true);
+        ShowPage((int)EPageId.AccPointRankPage, "AccPoint_Freedom", true);
 
     }
     public void OnRank_GroupBtnClicked()
     {
-        ShowPage(PRoot.全段位查看, "AccPoint_Group", true);
+        ShowPage((int)EPageId.AccPointRankPage, "AccPoint_Group", true);
     }
 
     public void OnRank_JiDouBtnClicked()
     {
-        ShowPage(PRoot.全段位查看, "AccPoint_JiDou", true);
+        ShowPage((int)EPageId.AccPointRankPage, "AccPoint_JiDou", true);
     }
     public void OnManualBtnClicked()
     {
-        ShowPage(PRoot.活动轮播, true, true);
+        ShowPage((int)EPageId.RankManualPage, true, true);
     }
 
     public void OnRewardsBtnClicked()
     {
-        ShowPage(PRoot.活动轮播, false, true);
+        ShowPage((int)EPageId.RankManualPage, false, true);
     }
     private void RefreshFunctionOpen()
     {

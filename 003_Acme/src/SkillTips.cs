@@ -5,7 +5,6 @@ using AcmeFramework;
 using Acme.Client.Entities;
 using Acme.Configs;
 using Acme.Server.Common;
-using Acme.Client.Tables;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Client.Svc;

@@ -12,13 +12,10 @@ using AcmeFramework;
 using Acme.Configs.Rich.Mgr;
 
 using MapTpl;
-using Acme.Configs.Rich.Tpl;
 using Acme.Client.Entities;
 
 using AssetBundles;
-using Acme.Client.Components;
 using Acme.Client.Rich.Def;
-using Acme.Client.Model.Data;
 
 /// <summary>
 /// 客户端版本检查脚本

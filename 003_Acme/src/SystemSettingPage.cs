@@ -96,7 +96,7 @@ class SystemSettingPage : PageBase,IDirectedDestroyAble
     public void OnDailyCheckinBtnClicked()
     {
         var topPage = CmtSceneScript.Instance.TopPageRoot;
-        CmtSceneScript.Instance.PageContainer.ShowPage((int)ECmtPage.ChaCheckinDailyPage, null, topPage);
+        CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.DailyCheckinPage, null, topPage);
     }
 
     public void OnSwitchAccountBtnClicked()
@@ -114,13 +114,13 @@ class SystemSettingPage : PageBase,IDirectedDestroyAble
     {
         // The settings page removes itself before the target page replaces the current one.
         DestroySelf();
-        CmtSceneScript.Instance.PageContainer.ReplacePage((int)ECmtPage.HandBookPage, null);
+        CmtSceneScript.Instance.PageContainer.ReplacePage((int)EPageId.HandBookPage, null);
     }
 
     public void OnTipsBtnClicked()
     {
         DestroySelf();
-        CmtSceneScript.Instance.PageContainer.ReplacePage((int)ECmtPage.PlayGuidePage, null);
+        CmtSceneScript.Instance.PageContainer.ReplacePage((int)EPageId.TipsPage, null);
     }
 
     public void DestroySelf()

@@ -1,7 +1,6 @@
 using Acme.Client.Svc;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
-using Acme.Configs.Val;
 using Acme.Protoes;
 using Acme.Server.Common;
 using Newtonsoft.Json.Linq;

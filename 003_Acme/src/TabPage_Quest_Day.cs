@@ -1,5 +1,6 @@
 using Acme.Client.Svc;
 using Acme.Configs.Rich;
+using Acme.Protoes;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using AcmeFramework;
-using Acme.Client.Tables;
 using System.Collections.Generic;
 using System.Linq;
 using Acme.Protoes;
@@ -127,7 +126,7 @@ class TalentEditPageScript : CmtPageBaseScript
     }
     public override int GetPageId()
     {
-        return PRoot.天赋编辑页面;
+        return (int)EPageId.TalentEditPage;
     }
 
     public void OnToggleValueChanged()

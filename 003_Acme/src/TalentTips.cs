@@ -1,5 +1,4 @@
 using AcmeFramework;
-using Acme.Client.Tables;
 using NverEvent;
 using UnityEngine;
 using UnityEngine.UI;

@@ -2,7 +2,6 @@ using Acme.Client.Rich.Def;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
-using Acme.Protoes.Rich.Def;
 using Acme.Server.Common;
 using System;
 using UnityEngine;

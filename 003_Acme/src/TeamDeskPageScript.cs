@@ -38,6 +38,6 @@ class TeamDeskPageScript : DeskPageScript
 
     public override int GetPageId()
     {
-        return (int)PageIndex.TeamDeskPage;
+        return (int)EPageId.TeamDeskPage;
     }
 }

@@ -2,7 +2,6 @@ using Acme.Client.Rich.Def;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
-using Acme.Protoes.Rich.Def;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
 using System.Collections;
@@ -98,7 +97,7 @@ class TianJiTowerPage : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)ClientPages.TianJiTowerPage;
+        return (int)EPageId.TianJiTowerPage;
     }
 
     /// <summary>
@@ -250,7 +249,7 @@ class TianJiTowerPage : CmtPageBaseScript
     private void PopReceivePave()
     {
         Debug.Log("XXXXXXXXXXXXXXXXXX");
-        ShowPage((int)ClientPages.TianJiTowerRewardPage);
+        ShowPage((int)EPageId.TianJiTowerRewardPage);
     }
 
     /// <summary>

@@ -58,6 +58,6 @@ class TianJiTowerRewardPage : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return (int)ClientPages.TianJiTowerRewardPage;
+        return (int)EPageId.TianJiTowerRewardPage;
     }
 }

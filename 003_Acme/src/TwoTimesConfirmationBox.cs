@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Acme.Client.Core;
 using Acme.Configs.Rich.Mgr;
 using Acme.Configs.Rich;
 

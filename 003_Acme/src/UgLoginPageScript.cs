@@ -189,7 +189,7 @@ public class UgLoginPageScript : PageBaseScript
     public void OnRegisterBtnClicked()
     {
         AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
-        PageContainer.ReplacePage(PageId.UgRegisterPage, null);
+        PageContainer.ReplacePage((int)PageId.UgRegisterPage, null);
     }
     #endregion
 

@@ -7,7 +7,6 @@ using Acme.Configs.Rich;
 using Acme.Client.Entities;
 using Acme.Client.Rich;
 
-using Acme.Configs.Core;
 
 /// <summary>
 /// Lists the fixed card-pack items the player owns and closes on any click or after one is used.

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using Acme.Client.Entities;
 using Acme.Client.Svc;
-using Acme.Client.Res;
 using Acme.Configs.Rich;
 using Acme.Protoes;
 using Acme.Server.Common.Err;

@@ -8,10 +8,8 @@ using System.Collections.Generic;
 using System;
 using Newtonsoft.Json.Linq;
 using Acme.Server.Common.Err;
-using Acme.Client.Svc.Def;
 using Acme.Client.Rich;
 using System.Reflection;
-using Acme.ProtoEnum;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -272,7 +270,7 @@ public partial class VipBoardScript : MonoBehaviour
 
 		RectTransform root = CmtSceneScript.Instance.TopPageRoot;
 		CmtSceneScript.Instance.PageContainer.ShowPage(
-			(int)PageId.BuyGoodsPage,
+			(int)EPageId.BuyGoodsPage,
 			new BuyGoodsPageScropt.Param()
 			{
 				GoodsInfo = mGoodsInfo,

@@ -1,6 +1,5 @@
 using Acme.Client.Entities;
 using Acme.Client.Svc;
-using Acme.Client.Svc.Def;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
@@ -17,10 +16,10 @@ class VipShowBoardsPageScript : CmtPageBaseScript
 	[SerializeField] VipShowBoardsScript _VipBoards;
 	public void OnBuyCurrencyBtnClicked()
 	{
-		ShowPage((int)PageId.BuyCurrencyPage, true, true);
+		ShowPage((int)EPageId.BuyCurrencyPage, true, true);
 	}
     public override int GetPageId()
     {
-        return (int)PageId.VipShowBoardsPage;
+        return (int)EPageId.VipBoardsPage;
     }
 }

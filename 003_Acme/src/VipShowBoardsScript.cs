@@ -1,5 +1,4 @@
 using Acme.Client.Svc;
-using Acme.Client.Svc.Def;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
@@ -126,6 +125,6 @@ public class VipShowBoardsScript : MonoBehaviour
 	public void OnBuyCurrencyBtnClicked()
 	{
 		RectTransform root = CmtSceneScript.Instance.TopPageRoot;
-		CmtSceneScript.Instance.PageContainer.ShowPage((int)PageId.BuyCurrencyPage, true, root);
+		CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.BuyCurrencyPage, true, root);
 	}
 }

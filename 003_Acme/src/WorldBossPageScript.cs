@@ -1,6 +1,5 @@
 using Acme.Client.Entities;
 using Acme.Client.Svc;
-using Acme.Client.Svc.Def;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
 using Acme.Server.Common;
@@ -82,7 +81,7 @@ class WorldBossPageScript : CmtPageBaseScript
         {
             CreateOrJoinDeskOption option = Singleton<TmpSvc>.Instance.GetValueOrCreate<CreateOrJoinDeskOption>();
             option.SelectCarbonId = carbonId;
-            ShowPage((int)PageId.EnterBossPage, null, true);
+            ShowPage((int)EPageId.CarbonDetailsPage_WorldBoss, null, true);
         }
     }
     public bool OnRefreshBtnClicked()
@@ -107,7 +106,7 @@ class WorldBossPageScript : CmtPageBaseScript
         var page = CmtSceneScript.Instance.TopPageRoot.AddChildFromPrefab<SearchOptionPage>(_SearchOptionPage.gameObject);
         page.SetData((pwd) =>
         {
-            ReplacePage((int)PageId.SearchPage, new SearchPageScript.Param { TmpPwd = pwd });
+            ReplacePage((int)EPageId.SearchDeskPage, new SearchPageScript.Param { TmpPwd = pwd });
         });
     }
     public void OnNianShouShopBtnClicked()
@@ -117,7 +116,7 @@ class WorldBossPageScript : CmtPageBaseScript
             //现在不是挑战年兽时间!
             return;
         }
-        ShowPage((int)PageId.NianShouShopPage, null, true);
+        ShowPage((int)EPageId.ActivityShopPage, null, true);
     }
     public void OnQuestBtnClicked()
     {
@@ -126,10 +125,10 @@ class WorldBossPageScript : CmtPageBaseScript
             //现在不是挑战年兽时间!
             return;
         }
-        ShowPage((int)PageId.QuestListPage, "Quest_NianShou", false);
+        ShowPage((int)EPageId.QuestPage, "Quest_NianShou", false);
     }
     public override int GetPageId()
     {
-        return (int)PageId.WorldBossPage;
+        return (int)EPageId.WorldBossPage;
     }
 }

@@ -2,7 +2,6 @@ using Acme.Client.Entities;
 using Acme.Client.Svc;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common;
-using Acme.Server.Net;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,8 +1,6 @@
 using Acme.Client.Svc;
-using Acme.Client.View;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common;
-using Acme.Server.Common.Util;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -47,6 +45,6 @@ class WriteMailPageScript : CmtPageBaseScript
 
     public override int GetPageId()
     {
-        return PageId.WriteMailPage;
+        return (int)EPageId.WriteMailPage;
     }
 }

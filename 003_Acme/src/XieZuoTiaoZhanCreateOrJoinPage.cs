@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using Acme.Server.Common.Err;
 using Acme.Client.Svc;
 using Acme.Client.Entities;
-using Acme.Client.Common;
 using Acme.Protoes;
 using Acme.Configs.Rich;
 using Acme.Client.Rich;
@@ -12,7 +11,7 @@ class XieZuoTiaoZhanCreateOrJoinPage : CmtPageBaseScript
 {
     public override int GetPageId()
     {
-        return (int)PageIdDefine.XieZuoTiaoZhanCreateOrJoinPage;
+        return (int)EPageId.XieZuoTiaoZhanCreateOrJoinPage;
     }
 
     /// <summary>
@@ -24,7 +23,7 @@ class XieZuoTiaoZhanCreateOrJoinPage : CmtPageBaseScript
         var defaultOption = TmpSvc.Instance.GetValueOrCreate<CreateOrJoinDeskOption>();
         defaultOption.LobbyPattern = Lobby_LobbyPattern.JJGuaiWu;
         defaultOption.SelectCarbonSessionId = CarbonSvc.MOWANG_SESSION_ID;
-        ReplacePage((int)PageIdDefine.GuaiWuCreateDeskPage, Lobby_LobbyPattern.JJGuaiWu);
+        ReplacePage((int)EPageId.CarbonSelectPage, Lobby_LobbyPattern.JJGuaiWu);
     }
     public void OnHomeBtnClicked()
     {
@@ -36,6 +35,6 @@ class XieZuoTiaoZhanCreateOrJoinPage : CmtPageBaseScript
     /// </summary>
     public void OnJoinBtnClicked()
     {
-        ReplacePage((int)PageIdDefine.SearchDeskPageId, new SearchPageScript.Param { Pattern = Lobby_LobbyPattern.JJGuaiWu });
+        ReplacePage((int)EPageId.SearchDeskPage, new SearchPageScript.Param { Pattern = Lobby_LobbyPattern.JJGuaiWu });
     }
 }

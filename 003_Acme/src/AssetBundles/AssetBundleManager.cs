@@ -1,8 +1,5 @@
-using Acme.BaseLib;
-using Acme.Client.Core;
 using Acme.Client.Svc;
 using Acme.Server.Common;
-using Acme.Server.Manage;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

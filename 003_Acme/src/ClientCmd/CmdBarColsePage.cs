@@ -3,7 +3,6 @@ using Acme.Protoes;
 using ClientCmd;
 using ProtoBuf;
 using Acme.Server.Common;
-using Acme.Configs.Rich.Enums;
 using Acme.Configs.Rich.Mgr;
 namespace ClientCmd
 {

@@ -2,7 +2,6 @@ using Acme.Configs.Rich;
 using Acme.Protoes;
 using ClientCmd;
 using Acme.Client.FightModel;
-using Acme.Configs.Rich.Enums;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common;
 using Acme.Client.Svc;

@@ -1,6 +1,5 @@
 using Acme.Client.FightModel;
 using UnityEngine;
-using Acme.Configs.Rich.Enums;
 using Acme.Protoes;
 using ClientCmd;
 using Acme.Server.Common;

@@ -4,7 +4,6 @@ using Acme.Protoes;
 using ClientCmd;
 using Acme.Client.Svc;
 using Acme.Configs.Rich;
-using Acme.Configs.Rich.Enums;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common;
 namespace ClientCmd

@@ -1,7 +1,6 @@
 using Acme.Client.FightModel;
 using Acme.Client.Rich.Def;
 using Acme.Configs.Rich;
-using Acme.Configs.Rich.Enums;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
 using ClientCmd;

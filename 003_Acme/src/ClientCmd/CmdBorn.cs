@@ -3,7 +3,6 @@ using Acme.Configs.Rich;
 using Acme.Protoes;
 using ClientCmd;
 using UnityEngine;
-using Acme.Configs.Rich.Enums;
 using Acme.Configs.Rich.Mgr;
 using Acme.Client.FightModel;
 using Acme.Server.Common;

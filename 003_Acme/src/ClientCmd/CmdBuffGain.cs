@@ -1,8 +1,6 @@
 using UnityEngine;
 using Acme.Client.Rich.Def;
-using Acme.Client.Rich.Enums;
 using Acme.Configs.Rich;
-using Acme.Configs.Rich.Enums;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
 using ClientCmd;

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Acme.Client.Rich.Enums;
-using Acme.Configs.Rich.Enums;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
 using ClientCmd;

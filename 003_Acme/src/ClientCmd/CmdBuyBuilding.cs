@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using Acme.Client.Rich.Def;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
-using Acme.Client.Rich.Enums;
 using Acme.Client.Svc;
 using Acme.Server.Common;
 namespace ClientCmd

@@ -1,4 +1,3 @@
-using Acme.Client.Rich.FightModel;
 using Acme.Client.Svc;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;

@@ -1,4 +1,3 @@
-using Acme.Client.Rich.FightModel;
 using Acme.Client.Svc;
 using Acme.Configs.Rich.Mgr;
 using Acme.Configs.Rich;
@@ -21,7 +20,7 @@ namespace ClientCmd
 
 		public override void ExecuteModel()
 		{
-		    Singleton<FightSvc>.Instance.GameStatus = EGameStatus.InBar;
+		    Singleton<FightSvc>.Instance.GameStatus = Fight_RoomType.BarRoom;
 			Singleton<FightSvc>.Instance.CreateBarMgr(CommandData.SeatId);
 		}
 

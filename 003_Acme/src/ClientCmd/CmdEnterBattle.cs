@@ -22,7 +22,7 @@ namespace ClientCmd
 		{
 			FightSvc fightSvc = Singleton<FightSvc>.Instance;
 		    // The status is set before the battle manager is created.
-		    fightSvc.GameStatus = EGameStatus.InBattle;
+		    fightSvc.GameStatus = Fight_RoomType.PKRoom;
 
 			FightPlayerModel atkModel = fightSvc.GetFightPlayerMgr().GetFightPlayerModel(CommandData.AtterSeatId);
 			FightPlayerModel defModel = fightSvc.GetFightPlayerMgr().GetFightPlayerModel(CommandData.DeferSeatId);

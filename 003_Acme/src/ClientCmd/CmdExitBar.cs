@@ -1,4 +1,3 @@
-using Acme.Client.Rich.FightModel;
 using Acme.Client.Svc;
 using Acme.Configs.Rich.Mgr;
 using Acme.Configs.Rich;
@@ -21,7 +20,7 @@ namespace ClientCmd
 
 		public override void ExecuteModel()
 		{
-            Singleton<FightSvc>.Instance.GameStatus = EGameStatus.InMonopoly;
+            Singleton<FightSvc>.Instance.GameStatus = Fight_RoomType.MapRoom;
 			// The bar manager is destroyed in the model step, before the view exits the bar.
 			Singleton<FightSvc>.Instance.DestroyBarMgr();
 		}

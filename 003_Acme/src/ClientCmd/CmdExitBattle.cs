@@ -18,7 +18,7 @@ namespace ClientCmd
 
 		public override void ExecuteModel()
 		{
-            Singleton<FightSvc>.Instance.GameStatus = EGameStatus.InMonopoly;
+            Singleton<FightSvc>.Instance.GameStatus = Fight_RoomType.MapRoom;
 
 			Singleton<FightSvc>.Instance.DestroyBattleMgr();
 			// The 3D battle scene closes during the model step, not the view step.

@@ -53,7 +53,7 @@ namespace ClientCmd
 					{//加血
 						// In a status other than InMonopoly or InBattle this branch never clears
 						// IsExecuting.
-						if(Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == EGameStatus.InMonopoly)
+						if(Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == Fight_RoomType.MapRoom)
 						{
 							map.CamreaAimsAtPlayer(CommandData.SeatId);
 							if (playerView != null)
@@ -65,7 +65,7 @@ namespace ClientCmd
 								});
 							}
 						}
-						else if (Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == EGameStatus.InBattle)
+						else if (Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == Fight_RoomType.PKRoom)
 						{
 						    battleMap.PlayerAddHp(CommandData, () =>
 						    {
@@ -75,7 +75,7 @@ namespace ClientCmd
 					}
 					else if(CommandData.PreHp - CommandData.CurHp > 0)
 					{//失血
-						if (Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == EGameStatus.InMonopoly)
+						if (Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == Fight_RoomType.MapRoom)
 						{
 
 							map.CamreaAimsAtPlayer(CommandData.SeatId);
@@ -88,7 +88,7 @@ namespace ClientCmd
 								});
 							}
 						}
-						else if (Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == EGameStatus.InBattle)
+						else if (Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == Fight_RoomType.PKRoom)
 						{
 						    // Damage is written into the message before it is handed to the battle
 						    // map. For example PreHp 100 and CurHp 70 give HurtAtt 30.
@@ -101,7 +101,7 @@ namespace ClientCmd
 					}
 					else
 					{
-						if (Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == EGameStatus.InBattle)
+						if (Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == Fight_RoomType.PKRoom)
 						{
 							battleMap.RefreshHp(CommandData.SeatId);
 						}

@@ -1,6 +1,5 @@
 using ClientCmd;
 using Acme.Client.Svc;
-using Acme.Configs.Svr;
 using Acme.Protoes;
 using Acme.Server.Common.Err;
 using AcmeFramework;

@@ -1,13 +1,11 @@
 using ClientCmd;
 using Acme.Client.Svc;
-using Acme.Configs.Svr;
 using Acme.Protoes;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
 using AcmeFramework;
 using C2SCmd;
 using ProtoBuf;
-using Acme.Protoes.Rich.FromClient;
 using Acme.Client.Rich;
 
 namespace ClientCmd

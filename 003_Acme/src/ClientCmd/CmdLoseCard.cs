@@ -20,7 +20,7 @@ namespace ClientCmd
             var seater = Singleton<Acme.Client.Svc.FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(CommandData.SeatId);
             foreach (string entityId in CommandData.EntityIdList) {
                 seater.CardMgr.LoseCard(entityId);
-                if (Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == EGameStatus.InBattle) {
+                if (Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == Fight_RoomType.PKRoom) {
                     Singleton<Acme.Client.Svc.FightSvc>.Instance.GetBattleMgr().PlayerLoseCard(CommandData.SeatId, entityId);
                 }
             }
@@ -34,7 +34,7 @@ namespace ClientCmd
             {
 
 
-                if (Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == EGameStatus.InBattle)
+                if (Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == Fight_RoomType.PKRoom)
                 {
 					Singleton<FightNotificationCenter>.Instance.Dispatch(EFightEventId.UpDataBattleCards, null);
                 }

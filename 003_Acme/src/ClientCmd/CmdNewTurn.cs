@@ -1,4 +1,3 @@
-using Acme.Client.MetaModel;
 using Acme.Client.Svc;
 using Acme.Client.Rich.Def;
 using Acme.Configs.Rich.Mgr;

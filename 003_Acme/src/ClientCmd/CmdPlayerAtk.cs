@@ -3,7 +3,6 @@ using Acme.Server.Common;
 using Acme.Client.Rich.Def;
 using Acme.Client.Svc;
 using Acme.Configs.Rich.Mgr;
-using Acme.Client.Svc.Logs.LogFight;
 
 namespace ClientCmd
 {

@@ -3,7 +3,6 @@ using Acme.Protoes;
 using Acme.Client.Rich.Def;
 using Acme.Configs.Rich.Mgr;
 using Acme.Configs.Rich;
-using Acme.Client.MetaModel;
 using ProtoBuf;
 
 namespace ClientCmd

@@ -1,9 +1,5 @@
-using Acme.Client.Core;
-using Acme.Client.Def;
 using Acme.Client.FightModel;
 using Acme.Client.Rich.Def;
-using Acme.Client.Tool;
-using Acme.Client.UIData;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;

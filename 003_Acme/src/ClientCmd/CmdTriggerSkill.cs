@@ -1,4 +1,3 @@
-using Acme.Client.Core;
 using Acme.Client.FightModel;
 using Acme.Client.Rich.Def;
 using Acme.Client.Svc;
@@ -24,7 +23,7 @@ namespace ClientCmd
 
         public override void ExecuteView()
         {
-            if (FightSvc.Instance.GameStatus == EGameStatus.InBattle)
+            if (FightSvc.Instance.GameStatus == Fight_RoomType.PKRoom)
             {
                 BattleMapView mapView = Fight3DWorldMgr.Instance.GetBattleMap();
                 mapView.PlayLucky(CommandData.SeatId);

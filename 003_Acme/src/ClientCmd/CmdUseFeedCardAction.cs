@@ -1,4 +1,3 @@
-using Acme.Client.Core;
 using Acme.Client.FightModel;
 using Acme.Client.Svc;
 using UIData;

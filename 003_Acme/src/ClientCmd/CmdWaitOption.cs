@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Acme.Client.Core;
 using Acme.Client.FightModel;
 using Acme.Client.Rich;
 using Acme.Client.Rich.Def;

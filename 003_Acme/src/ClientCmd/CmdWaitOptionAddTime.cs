@@ -1,4 +1,3 @@
-using Acme.Client.Core;
 using Acme.Client.Rich;
 using Acme.Client.Rich.Def;
 using Acme.Client.Svc;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Acme.Client.Svc;
 using Acme.Protoes;
 using Acme.Server.Common;
-using Acme.Configs.Rich.Data;
-using Acme.Utility;
 using Acme.Configs.Rich.Mgr;
 
 

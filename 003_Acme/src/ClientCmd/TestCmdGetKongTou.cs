@@ -1,10 +1,8 @@
 using ClientCmd;
 using Acme.Protoes;
 using UnityEngine;
-using Acme.Configs.Rich.Data;
 using Acme.Configs.Rich.Mgr;
 using Acme.Client.Svc;
-using Acme.Utility;
 
 
 namespace ClientCmd

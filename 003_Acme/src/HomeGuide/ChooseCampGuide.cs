@@ -1,6 +1,6 @@
 using Acme.Client.Rich;
 using Acme.Client.Svc;
-using Acme.Protoes.Rich.FromClient;
+using Acme.Configs.Rich;
 using Acme.Server.Common;
 using System.Collections.Generic;
 
@@ -20,7 +20,7 @@ namespace HomeGuide
         public override bool IsTargger()
         {
             bool flag = false;
-            if (Singleton<HomeSvc>.Instance.GetSelfHomeMapMgr().League == ELeague.None)
+            if (Singleton<HomeSvc>.Instance.GetSelfHomeMapMgr().League == E_League.None)
             {
                 flag = true;
             }

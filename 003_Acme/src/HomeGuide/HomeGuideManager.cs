@@ -1,7 +1,6 @@
 using Acme.Client.Rich;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
-using Acme.Protoes.Rich.FromClient;
 using Acme.Server.Common;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using Acme.Client.Rich;
 using Acme.Client.Svc;
-using Acme.Protoes.Rich.FromClient;
 using Acme.Server.Common;
 using System.Collections.Generic;
 

@@ -3,7 +3,6 @@ using Acme.Client.Svc;
 using Acme.Server.Common;
 using Acme.Client.Rich.Def;
 using Acme.Configs.Rich;
-using Acme.Utils;
 using Acme.Configs.Rich.Mgr;
 
 namespace UIData {

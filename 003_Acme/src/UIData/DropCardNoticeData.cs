@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Acme.Client.FightModel;
 using Acme.Configs.Rich.Mgr;
 using Acme.Client.Rich.Def;
-using Acme.Client.Tables.Rich;
 using Acme.Configs.Rich;
 
 namespace UIData

@@ -2,7 +2,6 @@ using System;
 using Acme.Client.FightModel;
 using Acme.Configs.Rich.Mgr;
 using Acme.Client.Rich.Def;
-using Acme.Client.Tables.Rich;
 using Acme.Configs.Rich;
 
 namespace UIData

@@ -6,7 +6,6 @@ using Acme.Client.Svc;
 using Acme.Client.Rich.Def;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
-using Acme.Utils;
 
 namespace UseCard
 {

@@ -1,6 +1,5 @@
 using Acme.Client.Rich.Def;
 using Acme.Client.Svc;
-using Acme.Configs.Rich.Enums;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common;
 namespace Fight.CheckUseCard

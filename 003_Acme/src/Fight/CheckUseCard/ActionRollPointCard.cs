@@ -1,7 +1,6 @@
 using Acme.Client.FightModel;
 using Acme.Client.Rich.Def;
 using Acme.Client.Svc;
-using Acme.Configs.Rich.Enums;
 using Acme.Server.Common;
 namespace Fight.CheckUseCard
 {

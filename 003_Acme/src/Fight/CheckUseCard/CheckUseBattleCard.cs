@@ -1,7 +1,6 @@
 using System;
 using Acme.Client.FightModel;
 using Acme.Client.Svc;
-using Acme.Configs.Rich.Enums;
 using Acme.Server.Common;
 using System.Collections.Generic;
 using Acme.Client.Rich.Def;

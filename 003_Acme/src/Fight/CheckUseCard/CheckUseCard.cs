@@ -1,5 +1,4 @@
 using Acme.Client.Svc;
-using Acme.Configs.Rich.Enums;
 namespace Fight.CheckUseCard
 {
 	/// <summary>

@@ -1,7 +1,6 @@
 using System;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
-using Acme.ENConfig;
 using Acme.Protoes;
 using Acme.Server.Common;
 

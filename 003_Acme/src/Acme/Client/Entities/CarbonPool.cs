@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Acme.Configs.Rich;
-using Acme.ENConfig;
 using Acme.Protoes;
 
 namespace Acme.Client.Entities

@@ -4,7 +4,6 @@ using System.Linq;
 using Acme.Protoes;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common;
-using Acme.ENConfig;
 using Acme.Configs.Rich;
 using Acme.Client.Svc;
 

@@ -3,7 +3,6 @@ using System.Linq;
 using Acme.Server.Common;
 using Acme.Client.Rich.Def;
 using Acme.Client.Svc;
-using Acme.Server.AcmeDebug;
 using Acme.Configs.Rich.Mgr;
 using Acme.Configs.Rich;
 using Acme.Protoes;

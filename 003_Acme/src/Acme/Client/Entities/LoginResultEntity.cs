@@ -1,5 +1,4 @@
 using Acme.Client.Rich.Def;
-using Acme.Client.Rich.Utils;
 using Acme.Protoes;
 using Acme.Server.Common;
 using Acme.Client.Rich;

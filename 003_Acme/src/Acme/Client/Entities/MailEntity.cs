@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Acme.Protoes;
-using Acme.ENConfig;
 using Acme.Server.Common;
 using Acme.Client.Svc;
 using Acme.Configs.Rich;

@@ -5,7 +5,6 @@ using Acme.Server.Common;
 using Acme.Configs.Rich.Mgr;
 using Acme.Client.Svc;
 using global::MapTpl;
-using Acme.Configs.Rich.Utils;
 using Acme.Configs;
 using UnityEngine;
 using Acme.Protoes;

@@ -159,7 +159,7 @@ namespace Acme.Client.FightModel
             foreach (KeyValuePair<int, SeaterModel> kvPair in SeaterDic)
             {
                 var model = kvPair.Value;
-                if (model.SeaterType == (byte)SeaterEntity.ESeatType.HumanPlayer
+                if (model.SeaterType == ESeaterType.Player
                     && model.NetStatus == ENetStatus.OnLine
                     && selfSeatId == model.SeatId
                     )

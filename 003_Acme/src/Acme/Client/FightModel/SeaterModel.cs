@@ -1,5 +1,4 @@
 using Acme.Client.Entities;
-using Acme.Client.Faith;
 using Acme.Protoes;
 using Acme.Server.Common;
 using Newtonsoft.Json.Linq;

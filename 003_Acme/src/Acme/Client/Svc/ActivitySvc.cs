@@ -5,7 +5,6 @@ using Acme.Server.Common.Extend;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Acme.Client.Net.SuperSocket;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common.Err;

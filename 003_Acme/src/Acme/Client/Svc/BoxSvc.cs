@@ -1,5 +1,4 @@
 using Acme.Client.Net;
-using Acme.Client.Net.SuperSocket;
 using Acme.Protoes;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;

@@ -1,5 +1,4 @@
 using Acme.Client.Net;
-using Acme.Client.Net.SuperSocket;
 using Acme.Configs.Rich.Mgr;
 using Acme.Client.Entities;
 using Acme.Protoes;

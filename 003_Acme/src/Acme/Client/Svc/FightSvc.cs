@@ -1,22 +1,16 @@
-using Acme.Client.Communication;
 using Acme.Client.Net;
-using Acme.Client.SoundModule;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
 using Acme.Server.Common;
-using Acme.Client.Rich.Ctrl.Fight;
 using Acme.Server.Common.Err;
 using Acme.Server.Rich.Game.Blocks.Quest;
-using Acme.Utils;
 using Acme.Client.FightModel;
 using Acme.Client.Entities;
 using Acme.Client;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Acme.Server.Rich.Game.Distribute;
-using Acme.Ext.Json;
 using Acme.Client.Rich.Def;
 
 namespace Acme.Client.Svc
@@ -49,7 +43,7 @@ namespace Acme.Client.Svc
         /// queued command be looked up by id.
         /// </summary>
         private SortedList<int, ClientCmd.ICommand> mCmdSL = new SortedList<int, ClientCmd.ICommand>(); // 排序存储，队列模型
-        public EGameStatus GameStatus = EGameStatus.InMonopoly; //当前房间的类型
+        public Fight_RoomType GameStatus = Fight_RoomType.MapRoom; //当前房间的类型
         public FightResult GameResultInfo;//当前房间的结果
 
         private MapManager _MapMgr = null;

@@ -1,10 +1,7 @@
 using Acme.Client.Net;
 using Acme.Client.Entities;
-using Acme.Client.GUI;
-using Acme.Client.Net.SuperSocket;
 using Acme.Protoes;
 using Acme.Server.Common;
-using Acme.Server.Common.Cfg;
 using Acme.Server.Common.Err;
 using System;
 using System.Collections.Generic;

@@ -1,14 +1,4 @@
-using Acme.Basic.Common;
-using Acme.Basic.Entity;
-using Acme.Basic.Script;
 using Acme.Client.Entities;
-using Acme.Client.Gui.Carbon;
-using Acme.Client.Gui.CmtScene;
-using Acme.Client.Gui.Pub;
-using Acme.Client.Gui.Pub.Item;
-using Acme.Client.Gui.Pub.Pay;
-using Acme.Client.Gui.TopPages.PlayerEx;
-using Acme.Client.ThirdParty;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
@@ -230,7 +220,7 @@ internal class HelpSvc : Singleton<HelpSvc> {
 
         // A server that is not running shows the weak flag whatever its load flag; an unknown load
         // flag shows the empty sprite.
-        if (serverInfo.Status != GServerStatus.Running) {
+        if (serverInfo.Status != EServerStatus.Well) {
             curSprite = Resources.Load<Sprite>(Prefix + "Weak");
         }
         else if (serverInfo.Flag == EServerFlag.Busy) {

@@ -1,8 +1,5 @@
-using Acme.Basic.Common;
 using Acme.Client.Svc;
 using Acme.Server.Common;
-using Acme.Client.Gui.HomeScene.Guide_II;
-using Acme.Client.Gui.Module;
 
 /// <summary>
 /// service

@@ -9,7 +9,6 @@ using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
-using Acme.Client.Config.Temp;
 using ClientCmd;
 
 namespace Acme.Client.Svc

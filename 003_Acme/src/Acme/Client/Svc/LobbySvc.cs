@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using Acme.Client.FightModel;
 using Acme.Client.Net;
 using Acme.Protoes;
-using Acme.Client.Core;
 using Acme.Client.Entities;
 using Acme.Server.Common;
-using Acme.Server.Common.GM;
 using Acme.Server.Common.Err;
 using Acme.Client.Rich.Def;
-using Acme.Configs.Rich.Tables;
 using Acme.Configs.Rich.Mgr;
 
 namespace Acme.Client.Svc
@@ -588,7 +585,7 @@ namespace Acme.Client.Svc
         }
 
         // 添加机器人，仅当桌主可用
-        public void ReqAddRobotToSeat(int seatId, ERobotDegree degree)
+        public void ReqAddRobotToSeat(int seatId, AILevel degree)
         {
             CS_Lobby_AddRobotToSeat cmd = new CS_Lobby_AddRobotToSeat();
             cmd.ChaId = 100;

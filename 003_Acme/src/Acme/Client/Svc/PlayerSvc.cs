@@ -1,11 +1,9 @@
 using Acme.Client.Entities;
-using Acme.Client.GameEvent;
 using Acme.Client.Net;
 using Acme.Configs.Rich;
 using Acme.Protoes;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
-using Acme.Server.Common.GameEvent;
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,4 @@
 using Acme.Client.Net;
-using Acme.Configs.Rich.CarbonBook;
 using Acme.Protoes;
 using UnityEngine;
 using Acme.Server.Common;

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using Acme.Server.Common.Err;
 using Acme.Client.Net;
-using Acme.Client.Net.SuperSocket;
 using Acme.Protoes;
-using Acme.Client.Core;
 using Acme.Server.Common;
 
 namespace Acme.Client.Svc

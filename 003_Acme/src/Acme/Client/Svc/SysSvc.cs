@@ -1,18 +1,9 @@
-using Acme.Client.EffectNameSpace;
 using Acme.Client.Net;
-using Acme.Client.Net.SuperSocket;
 using Acme.Protoes;
-using Acme.Client.Resource;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
-using Acme.Server.Common.ProtoExtend;
-using Acme.Server.Common.Tools;
 using DataBase.LocalDB;
 using Frankfort.Threading;
-using Acme.Client.Core;
-using Acme.Client.Lobby.Loading;
-using Acme.Client.Mag;
-using Acme.Server.Reporter;
 using MirraDot;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -23,7 +14,6 @@ using BestHTTP;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Acme.Client.Svc.ProtoExend;
 using Acme.Server.Common.Extend;
 
 namespace Acme.Client.Svc

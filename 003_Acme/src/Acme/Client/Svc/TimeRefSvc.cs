@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using Acme.Client.Net.SuperSocket;
 using Acme.Protoes;
 using Acme.Client.Net;
 using Acme.Server.Common;

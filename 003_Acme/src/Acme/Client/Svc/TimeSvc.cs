@@ -3,7 +3,6 @@ using UnityEngine;
 using Acme.Server.Common.Err;
 using Acme.Server.Common;
 using Acme.Protoes;
-using Acme.Client.Net.SuperSocket;
 using Acme.Client.Net;
 namespace Acme.Client.Svc
 {

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using Acme.Server.Common;
-using Acme.Client.Net.SuperSocket;
 using Acme.Client.Net;
 using Acme.Protoes;
 namespace Acme.Client.Svc

@@ -2,7 +2,6 @@ using Newtonsoft.Json.Linq;
 using Acme.Server;
 using PEMessage;
 using Acme.Server.Common.Extend;
-using Acme.Server.Config;
 namespace Acme.Configs.Rich
 {
 	/// <summary>

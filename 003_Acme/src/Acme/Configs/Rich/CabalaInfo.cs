@@ -4,7 +4,6 @@ using Acme.Server;
 using Acme.Server.Common;
 using PEMessage;
 using Acme.Server.Common.Extend;
-using Acme.Server.Config;
 namespace Acme.Configs.Rich
 {
 	public class CabalaInfo:InfoBase

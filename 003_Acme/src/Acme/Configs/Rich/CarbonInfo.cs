@@ -6,7 +6,6 @@ using Acme.Server;
 using Acme.Server.Common;
 using PEMessage;
 using Acme.Server.Common.Extend;
-using Acme.Server.Config;
 using Acme.Configs.Rich.Mgr;
 namespace Acme.Configs.Rich
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Acme.Protoes.Rich;
 using Acme.Server.Common.Extend;
 using Newtonsoft.Json.Linq;
 
@@ -43,7 +42,7 @@ namespace Acme.Configs.Rich
         public override void Deserialize(JObject rawData)
         {
             ChaId = rawData["ChaId"].Value<int>();
-            Sex = (SexType)rawData["SexType"].Value<int>();
+            Sex = (Gender)rawData["SexType"].Value<int>();
             Name = rawData["Name"].Value<string>();
             EquipType = rawData["EquipType"].Value<int>();
             Desc = rawData["Desc"].Value<string>();
@@ -144,7 +143,7 @@ namespace Acme.Configs.Rich
         protected List<TidCnt> mCompNeeds = new List<TidCnt>();
         protected List<TidCnt> mDecompGains = new List<TidCnt>();
 
-        public SexType Sex { get; set; }
+        public Gender Sex { get; set; }
         //名字
         public string Name { get; set; }
 

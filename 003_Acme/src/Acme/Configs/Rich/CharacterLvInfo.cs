@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Acme.Protoes.Rich;
 using Acme.Server.Common.Extend;
 using Newtonsoft.Json.Linq;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Acme.Protoes.Rich;
 using Newtonsoft.Json.Linq;
 
 namespace Acme.Configs.Rich

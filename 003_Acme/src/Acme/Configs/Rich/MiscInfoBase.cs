@@ -1,4 +1,3 @@
-using Acme.Configs.Rich.Common;
 using Newtonsoft.Json.Linq;
 
 

@@ -39,11 +39,11 @@ namespace Acme.Configs.Rich
         /// </summary>
         public bool IsFitForCha(ChaInfo chaInfo)
         {
-            if(mBlack_Man && chaInfo.Sex == SexType.Man)
+            if(mBlack_Man && chaInfo.Sex == Gender.Male)
             {
                 return false;
             }
-            if(mBlack_Woman && chaInfo.Sex == SexType.Woman)
+            if(mBlack_Woman && chaInfo.Sex == Gender.Female)
             {
                 return false;
             }
@@ -51,11 +51,11 @@ namespace Acme.Configs.Rich
             {
                 return false;
             }
-            if(mWhite_Man && chaInfo.Sex == SexType.Man)
+            if(mWhite_Man && chaInfo.Sex == Gender.Male)
             {
                 return true;
             }
-            if(mWhite_Woman && chaInfo.Sex == SexType.Woman)
+            if(mWhite_Woman && chaInfo.Sex == Gender.Female)
             {
                 return true;
             }

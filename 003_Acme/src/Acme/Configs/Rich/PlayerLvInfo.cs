@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Acme.Configs.Rich.Common;
 using Newtonsoft.Json.Linq;
 
 namespace Acme.Configs.Rich

@@ -2,7 +2,6 @@ using Acme.Server.Common;
 using Newtonsoft.Json.Linq;
 using System;
 using Acme.Server.Common.Extend;
-using Acme.Server.Common.Algorithm;
 
 namespace Acme.Configs.Rich
 {

@@ -1,6 +1,4 @@
-using Acme.Client.Core;
 using Acme.Configs.Rich;
-using Acme.Configs.Rich.Common;
 using Acme.Server.Common;
 using Newtonsoft.Json.Linq;
 using System.Collections.Generic;

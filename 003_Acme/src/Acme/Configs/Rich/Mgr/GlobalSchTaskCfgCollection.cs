@@ -1,5 +1,4 @@
 using Acme.Configs.Rich;
-using Acme.Configs.Rich.Common;
 using Acme.Server.Common;
 using Newtonsoft.Json.Linq;
 

@@ -3,7 +3,6 @@ using Newtonsoft.Json.Linq;
 using Acme.Server.Common;
 using Acme.Server.Common.Extend;
 using Acme.Configs.Rich;                                                    
-using Acme.Client.Core;
 
 
 namespace Acme.Configs.Rich.Mgr

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Acme.Configs.Rich;
-using Acme.Configs.Rich.Common;
 using Acme.Server.Common;
 using Newtonsoft.Json.Linq;
 

@@ -84,7 +84,7 @@ namespace Assets.Acme.Client.Entities
             // Each effect is shown as a Shower page on the top root and held for 1 second.
             var root = CmtSceneScript.Instance.TopPageRoot;
             CmtSceneScript.Instance.PageContainer.ShowPage(
-                (int)ERichPageIndex.Shower,
+                (int)EPageId.CmtShowPrefabPage,
                 new CmtShowPrefabPage.Param()
                 {
                     PrefabName = prefabName,

@@ -4,7 +4,6 @@ using System.IO;
 using Acme.Server.Common.Err;
 using Acme.Client.Net;
 using Acme.Protoes;
-using Acme.Client.Core;
 using Acme.Server.Common;
 
 namespace Acme.Client.Svc

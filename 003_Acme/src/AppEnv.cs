@@ -1,5 +1,4 @@
 using System;
-using U8Sdk;
 using UnityEngine;
 using AcmeFramework;
 using Acme.Server.Common;

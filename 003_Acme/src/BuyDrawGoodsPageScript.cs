@@ -8,8 +8,6 @@ using System.Collections.Generic;
 using UnityEngine.UI;
 using UnityEngine;
 using Acme.Server.Common;
-using TMPro;
-using I2.Loc;
 /// <summary>
 /// 抽卡页面
 /// </summary>

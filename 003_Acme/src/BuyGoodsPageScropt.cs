@@ -10,8 +10,6 @@ using System.Collections.Generic;
 using UnityEngine.UI;
 using UnityEngine;
 using Acme.Server.Common;
-using TMPro;
-using I2.Loc;
 
 /// <summary>
 ///购买道具页面 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-using I2.Loc;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
 

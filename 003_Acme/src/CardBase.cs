@@ -5,11 +5,9 @@ using Acme.Client.Entities;
 using Acme.Client.Svc;
 using UnityEngine.EventSystems;
 
-using DG.Tweening;
 using Fight;
 using Fight.CheckUseCard;
 using Acme.Client.FightModel;
-using InitalizationProject.Manager;
 using global::UseCard;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using DG.Tweening;
 using Fight;
 using System.Collections.Generic;
 using UnityEngine;

@@ -6,7 +6,6 @@ using Acme.Client.Svc;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
 using Acme.Server.Common;
-using AppSF.Common;
 using UnityEngine;
 using UnityEngine.UI;
 

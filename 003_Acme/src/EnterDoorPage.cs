@@ -4,7 +4,6 @@ using Acme.Client.Svc;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
 using Acme.Server.Common;
-using AppSF.Common;
 using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;

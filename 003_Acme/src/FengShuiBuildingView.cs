@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using DG.Tweening;
 using Acme.Client.FightModel;
 using Acme.Client.Rich.Def;
 using Acme.Client.Rich;

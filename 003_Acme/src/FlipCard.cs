@@ -2,8 +2,6 @@ using UnityEngine;
 using Acme.Configs.Rich;
 using UnityEngine.UI;
 using Acme.Client.FightModel;
-using DG.Tweening;
-using InitalizationProject.Manager;
 using global::UseCard;
 using Fight.CheckUseCard;
 using Acme.Client.Entities;

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using Acme.Server.Common;
 using Acme.Client.Svc;
-using GF.Scripts;
 using Acme.Client.Entities;
 /// <summary>
 /// 好友页

@@ -8,7 +8,6 @@ using Acme.Client.Entities;
 using Acme.Client.PlayerPrefsData;
 using Acme.Protoes.Rich.Card;
 using Acme.Client.Rich.Def;
-using Collegue;
 using Acme.Common;
 using Acme.Server.Common;
 using Acme.Protoes;

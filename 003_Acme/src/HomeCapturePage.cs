@@ -1,4 +1,3 @@
-using AcmeFramework.Ngui;
 using System;
 using System.Collections;
 using System.Collections.Generic;

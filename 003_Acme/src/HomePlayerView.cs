@@ -4,7 +4,6 @@ using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
 using Acme.Server.Common;
-using StringExtension;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

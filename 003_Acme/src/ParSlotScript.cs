@@ -1,7 +1,6 @@
 using Acme.Client.Entities;
 using Acme.Client.Svc;
 using Acme.Configs.Rich;
-using DG.Tweening;
 using System;
 using UnityEngine;
 using UnityEngine.UI;

@@ -10,7 +10,6 @@ using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Client.Svc;
 using Acme.Client.Rich.Def;
-using AcmeFramework.AssetBundleManager;
 using UnityEngine.Events;
 
 /// <summary>

@@ -7,7 +7,6 @@ using Acme.Server.Common;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
-using U8Sdk;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,6 +1,5 @@
 using AcmeFramework;
 using Acme.Client.Tables;
-using NverEvent;
 using UnityEngine;
 using UnityEngine.UI;
 using Acme.Server.Common;

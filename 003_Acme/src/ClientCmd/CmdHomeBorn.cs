@@ -2,8 +2,6 @@ using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
 using Acme.Server.Common;
-using ZyGames.Framework.Game.Service;
-using EmitMapper;
 
 namespace ClientCmd
 {

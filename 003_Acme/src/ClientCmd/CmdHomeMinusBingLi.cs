@@ -1,7 +1,6 @@
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
 using Acme.Server.Common;
-using ZyGames.Framework.Game.Service;
 using Acme.Configs.Rich;
 using Acme.Client.Rich.Def;
 using Acme.Client.Svc;

@@ -4,7 +4,6 @@ using Acme.Configs.Svr;
 using Acme.Protoes;
 using Acme.Server.Common.Err;
 using AcmeFramework;
-using C2SCmd;
 using ProtoBuf;
 using System.Collections.Generic;
 using UnityEngine;

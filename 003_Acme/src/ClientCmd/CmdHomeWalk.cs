@@ -5,7 +5,6 @@ using Acme.Protoes;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
 using AcmeFramework;
-using C2SCmd;
 using ProtoBuf;
 using Acme.Protoes.Rich.FromClient;
 using Acme.Client.Rich;

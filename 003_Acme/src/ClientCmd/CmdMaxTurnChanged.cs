@@ -1,7 +1,5 @@
 using Acme.Server.Common;
-using IUICom;
 using UIData;
-using ICommon;
 
 namespace ClientCmd
 {

@@ -2,12 +2,10 @@ using Acme.Server.Common;
 using Acme.Protoes;
 using Acme.Client.FightModel;
 using Acme.Client.Svc;
-using IUICom;
 using UIData;
 using Acme.Configs.Rich;
 using Acme.Client.Rich.Def;
 using Acme.Configs.Rich.Mgr;
-using ICommon;
 using VirtualPlayer;
 
 namespace ClientCmd

@@ -6,7 +6,6 @@ using UnityEngine;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Acme.Server.Common.Extend;
-using U8DemoJSON;
 
 namespace Acme.Client.Svc
 {

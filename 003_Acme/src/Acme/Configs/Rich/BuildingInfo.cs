@@ -1,6 +1,5 @@
 using Newtonsoft.Json.Linq;
 using Acme.Server;
-using PEMessage;
 using Acme.Server.Common.Extend;
 using Acme.Server.Config;
 namespace Acme.Configs.Rich

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 using Acme.Server;
 using Acme.Server.Common;
-using PEMessage;
 using Acme.Server.Common.Extend;
 using Acme.Server.Config;
 namespace Acme.Configs.Rich

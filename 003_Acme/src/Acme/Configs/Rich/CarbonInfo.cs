@@ -4,7 +4,6 @@ using System.Linq;
 using Newtonsoft.Json.Linq;
 using Acme.Server;
 using Acme.Server.Common;
-using PEMessage;
 using Acme.Server.Common.Extend;
 using Acme.Server.Config;
 using Acme.Configs.Rich.Mgr;

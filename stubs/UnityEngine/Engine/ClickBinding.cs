@@ -1,0 +1,32 @@
+// Stand-in for Unity's persistent event listeners (Unity engine internals): a button's onClick wired in a prefab.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    /// <summary>An onClick listener that a prefab description wires (as Unity's persistent calls do): kept on the object that
+    /// carries the button so Instantiate can wire the copy to the copied target.</summary>
+    internal sealed class ClickBinding
+    {
+        internal Component Target;
+        internal MethodInfo Method;
+
+        /// <summary>Adds target.method as a listener of the onClick of a component on go, and remembers it.</summary>
+        internal static void Bind(GameObject go, Component target, MethodInfo method)
+        {
+            (go.m_clicks ?? (go.m_clicks = new List<ClickBinding>())).Add(new ClickBinding { Target = target, Method = method });
+            foreach (Component c in go.m_components)
+            {
+                const BindingFlags F = BindingFlags.Instance | BindingFlags.Public;
+                object evt = c.GetType().GetProperty("onClick", F)?.GetValue(c) ?? c.GetType().GetField("onClick", F)?.GetValue(c);
+                MethodInfo add = evt?.GetType().GetMethod("AddListener");
+                if (add == null) continue;
+                Type delegateType = add.GetParameters()[0].ParameterType;
+                add.Invoke(evt, new object[] { Delegate.CreateDelegate(delegateType, target, method) });
+                return;
+            }
+            Debug.LogError("No onClick on " + go.name + " for " + method.Name);
+        }
+    }
+}

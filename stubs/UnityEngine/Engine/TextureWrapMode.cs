@@ -1,0 +1,6 @@
+// Stand-in for UnityEngine.TextureWrapMode (Unity engine).
+namespace UnityEngine
+{
+    /// <summary>Texture wrapping; stored only.</summary>
+    public enum TextureWrapMode { Repeat = 0, Clamp = 1, Mirror = 2, MirrorOnce = 3 }
+}

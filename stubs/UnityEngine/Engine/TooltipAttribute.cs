@@ -1,0 +1,13 @@
+// Stand-in for UnityEngine.TooltipAttribute (Unity engine).
+using System;
+
+namespace UnityEngine
+{
+    /// <summary>Attribute: the inspector tooltip of a field; no effect headless.</summary>
+    [AttributeUsage(AttributeTargets.Field, Inherited = true)]
+    public sealed class TooltipAttribute : Attribute
+    {
+        public readonly string tooltip;
+        public TooltipAttribute(string tooltip) { this.tooltip = tooltip; }
+    }
+}

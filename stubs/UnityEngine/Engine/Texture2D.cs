@@ -14,6 +14,13 @@ namespace UnityEngine
         public byte[] EncodeToJPG() => m_data ?? new byte[0];
         public void ReadPixels(Rect source, int destX, int destY) { }
         public void Apply() { }
+        /// <summary>Packs the textures side by side into this atlas: one rect (0..1 space) per texture.</summary>
+        public Rect[] PackTextures(Texture2D[] textures, int padding)
+        {
+            Rect[] rects = new Rect[textures.Length];
+            for (int i = 0; i < rects.Length; i++) rects[i] = new Rect((float)i / rects.Length, 0, 1f / rects.Length, 1);
+            return rects;
+        }
         public Color GetPixel(int x, int y) => Color.clear;
         public void SetPixel(int x, int y, Color color) { }
     }

@@ -1,0 +1,26 @@
+// Stand-in for UnityEngine.Camera (Unity engine): no rendering; screen space and world space coincide.
+namespace UnityEngine
+{
+    /// <summary>A camera. Headless, screen coordinates equal world x/y (as for an overlay canvas); rays go along the camera's forward.</summary>
+    public class Camera : Behaviour
+    {
+        /// <summary>The first enabled camera tagged "MainCamera" in the scene.</summary>
+        public static Camera main
+        {
+            get
+            {
+                foreach (GameObject go in GameObject.FindGameObjectsWithTag("MainCamera")) { Camera c = go.GetComponent<Camera>(); if (c != null && c.enabled) return c; }
+                return null;
+            }
+        }
+        public float fieldOfView { get; set; } = 60f;
+        public float orthographicSize { get; set; } = 5f;
+        public bool orthographic { get; set; }
+        public float depth { get; set; }
+        public int cullingMask { get; set; } = -1;
+
+        public Vector3 WorldToScreenPoint(Vector3 position) => new Vector3(position.x, position.y, Vector3.Dot(position - transform.position, transform.forward));
+        public Vector3 ScreenToWorldPoint(Vector3 position) => new Vector3(position.x, position.y, transform.position.z + position.z);
+        public Ray ScreenPointToRay(Vector3 position) => new Ray(new Vector3(position.x, position.y, transform.position.z), transform.forward);
+    }
+}

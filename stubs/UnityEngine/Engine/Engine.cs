@@ -17,7 +17,7 @@ namespace UnityEngine
         static readonly List<Coroutine> s_coroutines = new List<Coroutine>();
         static readonly List<Invocation> s_invokes = new List<Invocation>();
         static readonly List<KeyValuePair<Object, float>> s_destroys = new List<KeyValuePair<Object, float>>();
-        static bool s_inEndOfFrame;
+        static bool s_inEndOfFrame, s_initialized;
 
         /// <summary>True once Application.Quit was called.</summary>
         public static bool QuitRequested { get; internal set; }
@@ -26,6 +26,7 @@ namespace UnityEngine
         /// end-of-frame coroutines, then the destroys that are due. Time advances by dt (scaled by Time.timeScale).</summary>
         public static void Tick(float dt)
         {
+            if (!s_initialized) { s_initialized = true; RunInitializers(); }
             Time.Advance(dt);
             SceneManager.LoadPending();
             MonoBehaviour[] live = s_behaviours.ToArray();
@@ -41,6 +42,21 @@ namespace UnityEngine
             try { RunCoroutines(true); } finally { s_inEndOfFrame = false; }
             foreach (KeyValuePair<Object, float> d in s_destroys.ToArray())
                 if (d.Value <= Time.time) { s_destroys.Remove(d); DestroyNow(d.Key); }
+        }
+
+        /// <summary>Calls every static method marked [RuntimeInitializeOnLoadMethod] in the loaded assemblies.</summary>
+        static void RunInitializers()
+        {
+            const System.Reflection.BindingFlags F = System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+            foreach (System.Reflection.Assembly asm in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                if (asm.IsDynamic || asm.GetName().Name.StartsWith("System") || asm.GetName().Name.StartsWith("Microsoft")) continue;
+                Type[] types;
+                try { types = asm.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { types = Array.FindAll(e.Types, t => t != null); }
+                foreach (Type t in types)
+                    foreach (System.Reflection.MethodInfo m in t.GetMethods(F))
+                        if (m.IsDefined(typeof(RuntimeInitializeOnLoadMethodAttribute), false) && m.GetParameters().Length == 0) Messages.Invoke(null, m, null);
+            }
         }
 
         /// <summary>The active objects as indented text: name, component types and each component's text.</summary>

@@ -27,7 +27,7 @@ namespace UnityEngine
                 foreach (FieldInfo f in t.GetFields(Flags))
                 {
                     if (f.IsNotSerialized || typeof(Delegate).IsAssignableFrom(f.FieldType)) continue;
-                    if (allFields || !f.IsInitOnly && (f.IsPublic || f.IsDefined(typeof(SerializeFieldAttribute), true)))
+                    if (allFields || !f.IsInitOnly && (f.IsPublic || f.IsDefined(typeof(SerializeField), true)))
                         list.Add(f);
                 }
             s_cache[(type, allFields)] = list;

@@ -1,0 +1,34 @@
+// Stand-in for UnityEngine.UI.Button (Unity UI): a push button.
+using System;
+using UnityEngine.Events;
+using UnityEngine.EventSystems;
+
+namespace UnityEngine.UI
+{
+    /// <summary>A push button: a left click or submit invokes onClick while it is interactable and active.</summary>
+    public class Button : Selectable, IPointerClickHandler, ISubmitHandler
+    {
+        /// <summary>The click event of a Button.</summary>
+        [Serializable]
+        public class ButtonClickedEvent : UnityEvent { }
+
+        public ButtonClickedEvent onClick { get; set; } = new ButtonClickedEvent();
+
+        /// <summary>Presses the button as a left click does (stand-in entry point for a headless driver).</summary>
+        public void Click() { Press(); }
+
+        public virtual void OnPointerClick(PointerEventData eventData)
+        {
+            if (eventData.button != PointerEventData.InputButton.Left) return;
+            Press();
+        }
+
+        public virtual void OnSubmit(BaseEventData eventData) { Press(); }
+
+        private void Press()
+        {
+            if (!IsActive() || !IsInteractable()) return;
+            onClick.Invoke();
+        }
+    }
+}

@@ -6,5 +6,6 @@ namespace UnityEngine
     {
         public Mesh sharedMesh { get; set; }
         public Transform[] bones { get; set; } = new Transform[0];
+        public bool updateWhenOffscreen { get; set; }
     }
 }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Acme.Client.Svc;
-using UnityEngine.Assertions;
 using Acme.Client.Entities;
 using System.Linq;
 using Acme.Configs.Rich;

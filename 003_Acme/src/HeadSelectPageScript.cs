@@ -6,7 +6,6 @@ using UnityEngine.UI;
 using Acme.Configs.Rich;
 using Acme.Client.Entities;
 using Acme.Client.Rich.Def;
-using Collegue;
 using Acme.Server.Common;
 using Acme.Protoes;
 

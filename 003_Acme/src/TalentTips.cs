@@ -1,5 +1,4 @@
 using AcmeFramework;
-using NverEvent;
 using UnityEngine;
 using UnityEngine.UI;
 using Acme.Server.Common;

@@ -4,7 +4,6 @@ using Acme.Configs.Rich;
 using Acme.Client.Rich.Def;
 using Acme.Configs.Rich.Mgr;
 using Acme.Protoes;
-using MapPageData = UIData.MapPageData;
 using UnityEngine;
 using VirtualPlayer;
 

@@ -3,7 +3,6 @@ using Acme.Client.Svc;
 using Acme.Protoes;
 using Acme.Server.Common.Err;
 using AcmeFramework;
-using C2SCmd;
 using ProtoBuf;
 using System.Collections.Generic;
 using UnityEngine;

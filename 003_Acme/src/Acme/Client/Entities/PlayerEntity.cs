@@ -8,7 +8,6 @@ using Acme.Server.Common;
 
 using Acme.Client.Svc;
 
-using Logger = Acme.Server.Common.Logger;
 using Acme.Client.Rich;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;

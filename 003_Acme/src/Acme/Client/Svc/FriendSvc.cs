@@ -75,7 +75,7 @@ namespace Acme.Client.Svc
         /// <summary>
         /// 得到好友列表
         /// </summary>
-        public List<FriendEntity> GetFriends(Friend_FriendGroup friendGroup = Friend_FriendGroup.FRIEND)
+        public List<FriendEntity> GetFriends(Friend_FriendGroup friendGroup = Friend_FriendGroup.Approved)
         {
             // Builds a new list on each call; the map holds every group together, so callers
             // choose which group they want.
@@ -90,7 +90,7 @@ namespace Acme.Client.Svc
             var friend = GetFriend(playerId);
             // Entries in other groups, such as pending applications, are in the map but do not
             // count as friends.
-            return friend != null && friend.Group == Friend_FriendGroup.FRIEND;
+            return friend != null && friend.Group == Friend_FriendGroup.Approved;
         }
 
         /// <summary>
@@ -275,7 +275,7 @@ namespace Acme.Client.Svc
                 var friend = GetFriend(protoData.FriendId);
                 // Only an entry still in the applying group is removed. Approving does not add a
                 // friend entry, so the list stays without the new friend until it is loaded again.
-                if (friend != null && friend.Group == Friend_FriendGroup.APPLYING)
+                if (friend != null && friend.Group == Friend_FriendGroup.Applying)
                 {
                     FriendMap.Remove(protoData.FriendId);
                     RaiseApplyingFriendListChanged();
@@ -314,7 +314,7 @@ namespace Acme.Client.Svc
                 var friend = GetFriend(protoData.FriendId);
                 // Same rule as approving: only a pending application entry is removed, and only
                 // the applying-list event is raised.
-                if (friend != null && friend.Group == Friend_FriendGroup.APPLYING)
+                if (friend != null && friend.Group == Friend_FriendGroup.Applying)
                 {
                     FriendMap.Remove(protoData.FriendId);
                     RaiseApplyingFriendListChanged();

@@ -2,15 +2,11 @@ using Acme.Client.Net;
 using Acme.Protoes;
 using Acme.Server.Common;
 using Acme.Server.Common.Err;
-using DataBase.LocalDB;
 using Frankfort.Threading;
-using MirraDot;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 using UnityEngine;
-using SimpleJson;
-using BestHTTP;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -72,6 +72,9 @@ class AppEnv : MonoBehaviour
         // 就算跳场景了，也不销毁
         DontDestroyOnLoad(gameObject);
 
+        // Creates every service once, before the SDK and the scenes ask any of them.
+        var svcLoader = Singleton<SvcLoader>.Instance;
+
         // Asks the SDK for package info as early as possible, before Start subscribes to any SDK
         // events.
         U8SDKInterface.Instance.GetPkgInfo();

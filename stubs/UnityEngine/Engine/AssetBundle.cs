@@ -10,9 +10,12 @@ namespace UnityEngine
     {
         string m_folder;
 
-        /// <summary>The bundle at that folder, or null when there is no such folder.</summary>
+        /// <summary>The bundle at that folder, or null when there is no such folder. A path under dataPath + "!assets/" (the
+        /// package's assets, where an Android player keeps the StreamingAssets) reads from streamingAssetsPath.</summary>
         public static AssetBundle LoadFromFile(string path)
         {
+            string packageAssets = Application.dataPath + "!assets/";
+            if (path.StartsWith(packageAssets)) path = Path.Combine(Application.streamingAssetsPath, path.Substring(packageAssets.Length));
             if (!Directory.Exists(path)) { Debug.LogError("Unable to open archive file: " + path); return null; }
             return new AssetBundle { m_folder = path, name = Path.GetFileName(path) };
         }

@@ -1,0 +1,43 @@
+using Acme.Client.Svc;
+using Acme.Server.Common;
+using AcmeFramework;
+
+/// <summary>
+/// Root script of the login scene. It opens the login page first; once the SDK reports a
+/// successful login (the login page hands the U8 answer to U8SDKCallback.OnLoginSuc), the result
+/// becomes the account's login and the server list follows.
+/// </summary>
+class LoginSceneScript : SceneBaseScript
+{
+    /// <summary>
+    /// Subscribed for the scene's whole life and removed in OnDestroy, as the SDK outlives the
+    /// scene.
+    /// </summary>
+    protected override void Awake()
+    {
+        base.Awake();
+        U8SDKInterface.Instance.LoginSucCbEvent += OnLoginSuc;
+    }
+
+    protected override void Start()
+    {
+        base.Start();
+        PageContainer.ShowPage((int)PageId.UgLoginPage, null);
+    }
+
+    protected override void OnDestroy()
+    {
+        U8SDKInterface.Instance.LoginSucCbEvent -= OnLoginSuc;
+        base.OnDestroy();
+    }
+
+    /// <summary>
+    /// The token and user id kept here are what the game server validates after a server is
+    /// chosen.
+    /// </summary>
+    void OnLoginSuc(U8LoginResult rst)
+    {
+        Singleton<AccountSvc>.Instance.LoginRst = rst;
+        PageContainer.ReplacePage((int)PageId.SelectServerPage, null);
+    }
+}

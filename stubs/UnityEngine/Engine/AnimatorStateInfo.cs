@@ -7,7 +7,5 @@ namespace UnityEngine
         readonly string m_name;
         internal AnimatorStateInfo(string name) { m_name = name; }
         public bool IsName(string name) => m_name == name;
-        public float normalizedTime => 1f;
-        public float length => 0f;
     }
 }

@@ -28,9 +28,8 @@ namespace UnityEngine
         }
 
         public T LoadAsset<T>(string name) where T : Object => (T)LoadAsset(name, typeof(T));
-        public Object LoadAsset(string name) => LoadAsset(name, typeof(Object));
         /// <summary>The file of that name (relative path, with or without extension, or bare file name): a TextAsset, else a blank asset of the type.</summary>
-        public Object LoadAsset(string name, Type type)
+        Object LoadAsset(string name, Type type)
         {
             string file = Resources.FindFile(m_folder, name);
             if (file == null)

@@ -11,15 +11,11 @@ namespace UnityEngine
         public float volume { get; set; } = 1f;
         public float pitch { get; set; } = 1f;
         public bool loop { get; set; }
-        public bool mute { get; set; }
-        public bool playOnAwake { get; set; } = true;
         public bool isPlaying => m_playing && !m_paused && (loop || clip != null && Time.time - m_start < clip.length);
 
         public void Play() { m_playing = true; m_paused = false; m_start = Time.time; }
         public void Stop() { m_playing = false; m_paused = false; }
         public void Pause() { m_paused = true; }
         public void UnPause() { m_paused = false; }
-        public void PlayOneShot(AudioClip clip) { }
-        public void PlayOneShot(AudioClip clip, float volumeScale) { }
     }
 }

@@ -14,13 +14,8 @@ namespace UnityEngine
             }
         }
         public float fieldOfView { get; set; } = 60f;
-        public float orthographicSize { get; set; } = 5f;
-        public bool orthographic { get; set; }
-        public float depth { get; set; }
-        public int cullingMask { get; set; } = -1;
 
-        public Vector3 WorldToScreenPoint(Vector3 position) => new Vector3(position.x, position.y, Vector3.Dot(position - transform.position, transform.forward));
-        public Vector3 ScreenToWorldPoint(Vector3 position) => new Vector3(position.x, position.y, transform.position.z + position.z);
-        public Ray ScreenPointToRay(Vector3 position) => new Ray(new Vector3(position.x, position.y, transform.position.z), transform.forward);
+        public Vector3 WorldToScreenPoint(Vector3 position) => new Vector3(position.x, position.y, Vector3.Dot(position - transform.position, transform.rotation * Vector3.forward));
+        public Ray ScreenPointToRay(Vector3 position) => new Ray(new Vector3(position.x, position.y, transform.position.z), transform.rotation * Vector3.forward);
     }
 }

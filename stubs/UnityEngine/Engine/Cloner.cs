@@ -12,7 +12,7 @@ namespace UnityEngine
     /// tree point to their copies, arrays/lists/[Serializable] classes are copied, runtime-only state is left as constructed.</summary>
     internal static class Cloner
     {
-        internal static Object Clone(Object original, Transform parent, bool worldSpace, Tuple<Vector3, Quaternion> place)
+        internal static Object Clone(Object original, Transform parent, bool worldSpace)
         {
             if (ReferenceEquals(original, null) || original.m_destroyed) throw new ArgumentException("The Object you want to instantiate is null.");
             GameObject src = original as GameObject ?? (original as Component)?.gameObject;
@@ -46,7 +46,6 @@ namespace UnityEngine
             for (int i = 1; i < pairs.Count; i += 2) pairs[i].m_isAsset = false;
             Engine.s_roots.Add(root);
             if (parent != null) root.transform.SetParent(parent, worldSpace);
-            if (place != null) { root.transform.position = place.Item1; root.transform.rotation = place.Item2; }
             Engine.RefreshTree(root);
             return original is GameObject ? root : (Object)map[original];
         }
@@ -93,7 +92,7 @@ namespace UnityEngine
                 foreach (object e in (IList)v) r.Add(CopyValue(e, map, depth + 1, standIn, out _));
                 return r;
             }
-            if (t.IsSerializable && !(v is Delegate) && depth < 8) return CopyPlain(v, t, map, depth + 1, SerializedFields.IsStandIn(t));
+            if (t.IsDefined(typeof(SerializableAttribute), false) && !(v is Delegate) && depth < 8) return CopyPlain(v, t, map, depth + 1, SerializedFields.IsStandIn(t));
             skip = !standIn;
             return v;
         }

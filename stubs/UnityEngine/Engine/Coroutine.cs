@@ -10,7 +10,6 @@ namespace UnityEngine
         internal enum Wait { Frame, Seconds, EndOfFrame, Www, Child }
         internal MonoBehaviour m_owner;
         internal IEnumerator m_routine;
-        internal string m_methodName;
         internal bool m_done;
         internal Wait m_wait;
         internal int m_frame;

@@ -107,18 +107,6 @@ namespace UnityEngine
             return null;
         }
 
-        internal static List<Transform> RootTransforms() => s_roots.ConvertAll(g => g.transform);
-
-        internal static IEnumerable<Object> SceneObjects(Type type, bool includeInactive)
-        {
-            foreach (GameObject root in s_roots.ToArray())
-                foreach (GameObject go in root.Tree(includeInactive))
-                {
-                    if (type.IsInstanceOfType(go)) yield return go;
-                    foreach (Component c in go.m_components.ToArray()) if (type.IsInstanceOfType(c)) yield return c;
-                }
-        }
-
         // ---- components and lifecycle ----
 
         internal static Component CreateComponent(GameObject go, Type type)
@@ -138,8 +126,7 @@ namespace UnityEngine
         {
             if (typeof(Transform).IsAssignableFrom(type)) return go.transform;
             foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (Type t in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-                    if (t != null && go.GetComponent(t) == null) AddComponent(go, t, fill);
+                if (go.GetComponent(req.m_Type0) == null) AddComponent(go, req.m_Type0, fill);
             Component c = CreateComponent(go, type);
             if (fill) SerializedFields.Fill(c);
             Refresh(c);
@@ -233,7 +220,7 @@ namespace UnityEngine
 
         // ---- coroutines ----
 
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
             if (routine == null) throw new NullReferenceException("routine is null");
             if (!owner.gameObject.activeInHierarchy)
@@ -241,7 +228,7 @@ namespace UnityEngine
                 Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
                 return null;
             }
-            Coroutine c = new Coroutine { m_owner = owner, m_routine = routine, m_methodName = methodName };
+            Coroutine c = new Coroutine { m_owner = owner, m_routine = routine };
             s_coroutines.Add(c);
             Step(c);
             return c;

@@ -2,5 +2,5 @@
 namespace UnityEngine
 {
     /// <summary>Keyboard keys.</summary>
-    public enum KeyCode { None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32 }
+    public enum KeyCode { Return = 13, Escape = 27 }
 }

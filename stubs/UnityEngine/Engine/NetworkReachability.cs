@@ -2,5 +2,5 @@
 namespace UnityEngine
 {
     /// <summary>How the device reaches the network.</summary>
-    public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
+    public enum NetworkReachability { NotReachable = 0, ReachableViaLocalAreaNetwork = 2 }
 }

@@ -1,15 +1,13 @@
-// Stand-in for UnityEngine.RequireComponent (Unity engine): AddComponent adds the required components first.
+// Stand-in for UnityEngine.RequireComponent (Unity engine): AddComponent adds the required component first.
 using System;
 
 namespace UnityEngine
 {
-    /// <summary>Names components that AddComponent adds first when the object lacks them.</summary>
+    /// <summary>Names a component that AddComponent adds first when the object lacks it.</summary>
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = true)]
     public sealed class RequireComponent : Attribute
     {
-        public Type m_Type0, m_Type1, m_Type2;
+        internal readonly Type m_Type0;
         public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2) : this(requiredComponent) { m_Type1 = requiredComponent2; }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2, Type requiredComponent3) : this(requiredComponent, requiredComponent2) { m_Type2 = requiredComponent3; }
     }
 }

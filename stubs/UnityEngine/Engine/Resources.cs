@@ -43,9 +43,8 @@ namespace UnityEngine
         }
 
         public static T[] LoadAll<T>(string path) where T : Object => Array.ConvertAll(LoadAll(path, typeof(T)), o => (T)o);
-        public static Object[] LoadAll(string path) => LoadAll(path, typeof(Object));
         /// <summary>Every asset of the type directly in that folder (prefab descriptions for GameObjects, files otherwise).</summary>
-        public static Object[] LoadAll(string path, Type systemTypeInstance)
+        static Object[] LoadAll(string path, Type systemTypeInstance)
         {
             path = path.Replace('\\', '/').Trim('/');
             string dir = Path.Combine(Folder, path);
@@ -63,9 +62,6 @@ namespace UnityEngine
             }
             return list.ToArray();
         }
-
-        public static void UnloadAsset(Object assetToUnload) { }
-        public static void UnloadUnusedAssets() { }
 
         /// <summary>A blank placeholder asset of the type (Sprite, Texture2D, AudioClip, Material, ...), or null when it can't be made.</summary>
         internal static Object Blank(Type type, string name)

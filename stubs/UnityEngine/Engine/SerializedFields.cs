@@ -26,7 +26,7 @@ namespace UnityEngine
             for (Type t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component) && t != typeof(Object) && t != typeof(object); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(Flags))
                 {
-                    if (f.IsNotSerialized || typeof(Delegate).IsAssignableFrom(f.FieldType)) continue;
+                    if (f.IsDefined(typeof(NonSerializedAttribute), false) || typeof(Delegate).IsAssignableFrom(f.FieldType)) continue;
                     if (allFields || !f.IsInitOnly && (f.IsPublic || f.IsDefined(typeof(SerializeField), true)))
                         list.Add(f);
                 }
@@ -65,7 +65,7 @@ namespace UnityEngine
             if (ft.IsArray) return Array.CreateInstance(ft.GetElementType(), 0);
             if (ft == typeof(string)) return "";
             if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) return Activator.CreateInstance(ft);
-            if (ft.IsClass && !ft.IsAbstract && ft.IsSerializable && classDepth < 2 && ft.GetConstructor(Type.EmptyTypes) != null)
+            if (ft.IsClass && !ft.IsAbstract && ft.IsDefined(typeof(SerializableAttribute), false) && classDepth < 2 && ft.GetConstructor(Type.EmptyTypes) != null)
             {
                 object o = Activator.CreateInstance(ft);
                 FillObject(o, ft, go, classDepth + 1);

@@ -7,11 +7,10 @@ namespace UnityEngine
     public class TextAsset : Object
     {
         readonly byte[] m_bytes;
-        public TextAsset() : this("") { }
-        public TextAsset(string text) { m_bytes = Encoding.UTF8.GetBytes(text ?? ""); }
         internal TextAsset(byte[] bytes, string name) { m_bytes = bytes; this.name = name; }
 
         public byte[] bytes => m_bytes;
+        /// <summary>The bytes as UTF-8 (a byte-order mark skipped).</summary>
         public string text
         {
             get
@@ -20,6 +19,5 @@ namespace UnityEngine
                 return Encoding.UTF8.GetString(m_bytes, skip, m_bytes.Length - skip);
             }
         }
-        public override string ToString() => text;
     }
 }

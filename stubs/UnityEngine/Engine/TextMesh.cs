@@ -5,8 +5,6 @@ namespace UnityEngine
     public class TextMesh : Component
     {
         public string text { get; set; } = "";
-        public Color color { get; set; } = Color.white;
-        public int fontSize { get; set; }
         internal override string DumpText() => text;
     }
 }

@@ -2,5 +2,5 @@
 namespace UnityEngine
 {
     /// <summary>Texture wrapping; stored only.</summary>
-    public enum TextureWrapMode { Repeat = 0, Clamp = 1, Mirror = 2, MirrorOnce = 3 }
+    public enum TextureWrapMode { Repeat = 0, Clamp = 1 }
 }

@@ -28,11 +28,7 @@ namespace UnityEngine
             set { m_localRotation = m_parent == null ? value : Quaternion.Inverse(m_parent.rotation) * value; }
         }
         public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-        public Vector3 lossyScale => m_parent == null ? m_localScale : Vector3.Scale(m_parent.lossyScale, m_localScale);
-        public Vector3 right { get { return rotation * Vector3.right; } set { rotation = Quaternion.FromToRotation(Vector3.right, value); } }
-        public Vector3 up { get { return rotation * Vector3.up; } set { rotation = Quaternion.FromToRotation(Vector3.up, value); } }
-        public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
-        public bool hasChanged { get; set; }
+        internal Vector3 lossyScale => m_parent == null ? m_localScale : Vector3.Scale(m_parent.lossyScale, m_localScale);
 
         public Transform parent { get { return m_parent; } set { SetParent(value, true); } }
         public Transform root { get { Transform t = this; while (t.m_parent != null) t = t.m_parent; return t; } }
@@ -63,7 +59,6 @@ namespace UnityEngine
             else Engine.s_roots.Remove(m_gameObject);
             m_parent = null;
         }
-        List<Transform> Siblings => m_parent != null ? m_parent.m_children : Engine.RootTransforms();
 
         public Transform GetChild(int index) => m_children[index];
         /// <summary>The descendant at that slash-separated path of names (inactive ones too), or null.</summary>
@@ -81,8 +76,7 @@ namespace UnityEngine
             return t;
         }
         public Transform FindChild(string path) => Find(path);
-        public int GetSiblingIndex() => Siblings.IndexOf(this);
-        public void SetSiblingIndex(int index)
+        void SetSiblingIndex(int index)
         {
             if (m_parent == null) { Engine.s_roots.Remove(m_gameObject); Engine.s_roots.Insert(System.Math.Clamp(index, 0, Engine.s_roots.Count), m_gameObject); return; }
             m_parent.m_children.Remove(this);
@@ -90,46 +84,18 @@ namespace UnityEngine
         }
         public void SetAsFirstSibling() => SetSiblingIndex(0);
         public void SetAsLastSibling() => SetSiblingIndex(int.MaxValue);
-        public bool IsChildOf(Transform parent)
-        {
-            for (Transform t = this; t != null; t = t.m_parent) if (t == parent) return true;
-            return false;
-        }
-        public void DetachChildren() { foreach (Transform c in m_children.ToArray()) c.SetParent(null); }
         public IEnumerator GetEnumerator() => m_children.ToArray().GetEnumerator();
 
         public Vector3 TransformPoint(Vector3 p) => m_parent == null ? Local(p) : m_parent.TransformPoint(Local(p));
         Vector3 Local(Vector3 p) => m_localRotation * Vector3.Scale(m_localScale, p) + m_localPosition;
-        public Vector3 TransformPoint(float x, float y, float z) => TransformPoint(new Vector3(x, y, z));
         public Vector3 InverseTransformPoint(Vector3 p)
         {
             if (m_parent != null) p = m_parent.InverseTransformPoint(p);
             Vector3 v = Quaternion.Inverse(m_localRotation) * (p - m_localPosition);
             return new Vector3(m_localScale.x == 0 ? 0 : v.x / m_localScale.x, m_localScale.y == 0 ? 0 : v.y / m_localScale.y, m_localScale.z == 0 ? 0 : v.z / m_localScale.z);
         }
-        public Vector3 TransformDirection(Vector3 d) => rotation * d;
-        public Vector3 InverseTransformDirection(Vector3 d) => Quaternion.Inverse(rotation) * d;
-        public Vector3 TransformVector(Vector3 v) => rotation * Vector3.Scale(lossyScale, v);
-
-        public void Translate(Vector3 translation) => Translate(translation, Space.Self);
-        public void Translate(Vector3 translation, Space relativeTo) => position += relativeTo == Space.World ? translation : TransformDirection(translation);
-        public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
-        public void Rotate(Vector3 eulers) => Rotate(eulers, Space.Self);
-        public void Rotate(Vector3 eulers, Space relativeTo)
-        {
-            Quaternion q = Quaternion.Euler(eulers);
-            if (relativeTo == Space.Self) m_localRotation = m_localRotation * q; else rotation = q * rotation;
-        }
-        public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
-        public void Rotate(Vector3 axis, float angle) => m_localRotation = m_localRotation * Quaternion.AngleAxis(angle, axis);
-        public void RotateAround(Vector3 point, Vector3 axis, float angle)
-        {
-            Quaternion q = Quaternion.AngleAxis(angle, axis);
-            position = point + q * (position - point);
-            rotation = q * rotation;
-        }
-        public void LookAt(Transform target) => LookAt(target.position, Vector3.up);
-        public void LookAt(Vector3 worldPosition) => LookAt(worldPosition, Vector3.up);
-        public void LookAt(Vector3 worldPosition, Vector3 worldUp) { Vector3 d = worldPosition - position; if (d != Vector3.zero) rotation = Quaternion.LookRotation(d, worldUp); }
+        public void Rotate(Vector3 eulers) => m_localRotation = m_localRotation * Quaternion.Euler(eulers);
+        public void LookAt(Transform target) => LookAt(target.position);
+        public void LookAt(Vector3 worldPosition) { Vector3 d = worldPosition - position; if (d != Vector3.zero) rotation = Quaternion.LookRotation(d); }
     }
 }

@@ -16,18 +16,17 @@ namespace UnityEngine
         readonly Task m_task;
         byte[] m_bytes = new byte[0];
         string m_error;
+        readonly string m_url;
         bool m_wantBundle;
 
         public WWW(string url) : this(url, null, null) { }
         public WWW(string url, WWWForm form) : this(url, form.data, form.headers) { }
-        public WWW(string url, byte[] postData) : this(url, postData, null) { }
-        public WWW(string url, byte[] postData, Dictionary<string, string> headers)
+        WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
-            this.url = url;
+            m_url = url;
             m_task = Fetch(url, postData, headers);
         }
 
-        public string url { get; }
         public bool isDone => m_task.IsCompleted;
         public float progress => isDone ? 1f : 0f;
         /// <summary>Null on success, else the failure ("404 Not Found", a network error message).</summary>
@@ -42,13 +41,11 @@ namespace UnityEngine
                 return Encoding.UTF8.GetString(b, skip, b.Length - skip);
             }
         }
-        public Dictionary<string, string> responseHeaders { get; } = new Dictionary<string, string>();
         /// <summary>The bundle of LoadFromCacheOrDownload: a local folder URL gives that folder's bundle, else null.</summary>
-        public AssetBundle assetBundle => m_wantBundle && isDone && m_error == null ? AssetBundle.LoadFromFile(LocalPath(url)) : null;
+        public AssetBundle assetBundle => m_wantBundle && isDone && m_error == null ? AssetBundle.LoadFromFile(LocalPath(m_url)) : null;
 
         public static WWW LoadFromCacheOrDownload(string url, int version) => new WWW(url) { m_wantBundle = true };
         public static string EscapeURL(string s) => WebUtility.UrlEncode(s);
-        public static string UnEscapeURL(string s) => WebUtility.UrlDecode(s);
         public void Dispose() { }
 
         static string LocalPath(string url) => url.StartsWith("file://") ? new Uri(url).LocalPath : url;
@@ -76,8 +73,6 @@ namespace UnityEngine
                 using (HttpResponseMessage resp = await s_http.SendAsync(req).ConfigureAwait(false))
                 {
                     byte[] body = await resp.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
-                    foreach (var h in resp.Headers) responseHeaders[h.Key.ToUpperInvariant()] = string.Join(",", h.Value);
-                    foreach (var h in resp.Content.Headers) responseHeaders[h.Key.ToUpperInvariant()] = string.Join(",", h.Value);
                     m_bytes = body;
                     if (!resp.IsSuccessStatusCode) m_error = (int)resp.StatusCode + " " + resp.ReasonPhrase;
                 }

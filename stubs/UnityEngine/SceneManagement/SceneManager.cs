@@ -35,7 +35,6 @@ namespace UnityEngine.SceneManagement
             s_pending = null;
             Engine.EndSceneRoots();
             s_active = name;
-            Time.LevelLoaded();
             s_builders[name]();
         }
     }

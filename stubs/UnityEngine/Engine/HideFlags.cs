@@ -1,7 +1,0 @@
-// Stand-in for UnityEngine.HideFlags (Unity engine): kept as a plain value.
-namespace UnityEngine
-{
-    /// <summary>Editor visibility flags of an object; stored, no effect headless.</summary>
-    [System.Flags]
-    public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61 }
-}

@@ -18,11 +18,12 @@ namespace UnityEngine
         static readonly List<Invocation> s_invokes = new List<Invocation>();
         static readonly List<KeyValuePair<Object, float>> s_destroys = new List<KeyValuePair<Object, float>>();
         static bool s_inEndOfFrame, s_initialized;
+        static float s_fixedTime;
 
         /// <summary>True once Application.Quit was called.</summary>
         public static bool QuitRequested { get; internal set; }
 
-        /// <summary>Runs one frame: pending scene load, Start, Update, Invoke timers, coroutines, LateUpdate,
+        /// <summary>Runs one frame: pending scene load, Start, FixedUpdate steps, Update, Invoke timers, coroutines, LateUpdate,
         /// end-of-frame coroutines, then the destroys that are due. Time advances by dt (scaled by Time.timeScale).</summary>
         public static void Tick(float dt)
         {
@@ -32,6 +33,12 @@ namespace UnityEngine
             MonoBehaviour[] live = s_behaviours.ToArray();
             foreach (MonoBehaviour mb in live)
                 if (!mb.m_started && !mb.m_destroyed && mb.isActiveAndEnabled) { mb.m_started = true; Messages.Call(mb, "Start"); }
+            for (int step = 0; s_fixedTime + Time.fixedDeltaTime <= Time.time; step++)
+            {
+                s_fixedTime = step < 17 ? s_fixedTime + Time.fixedDeltaTime : Time.time;   // Unity's default maximumDeltaTime caps the catch-up
+                foreach (MonoBehaviour mb in s_behaviours.ToArray())
+                    if (mb.m_started && !mb.m_destroyed && mb.isActiveAndEnabled) Messages.Call(mb, "FixedUpdate");
+            }
             foreach (MonoBehaviour mb in live)
                 if (mb.m_started && !mb.m_destroyed && mb.isActiveAndEnabled) Messages.Call(mb, "Update");
             RunInvokes();

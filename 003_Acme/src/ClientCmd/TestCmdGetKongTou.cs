@@ -3,6 +3,7 @@ using Acme.Protoes;
 using UnityEngine;
 using Acme.Configs.Rich.Mgr;
 using Acme.Client.Svc;
+using Acme.Server.Common;
 
 
 namespace ClientCmd

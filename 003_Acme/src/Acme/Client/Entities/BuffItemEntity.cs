@@ -1,6 +1,7 @@
 using Acme.Configs.Rich;
 using Acme.Protoes;
 using System.IO;
+using Acme.Client.Core;
 namespace Acme.Client.Entities
 {
     public class BuffItemEntity : ItemEntity

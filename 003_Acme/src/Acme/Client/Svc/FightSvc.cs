@@ -920,7 +920,7 @@ namespace Acme.Client.Svc
                         if (fpm != null)
                         {
                             // 有拥有玩家则有联盟ID
-                            if (!fpm.IsWatcher)
+                            if (!FightModel.DeskModel.IsWatcher(fpm.SeatId))
                             {
                                 // The team id is stored with the owner, so areas can be matched to
                                 // a team.
@@ -1450,8 +1450,7 @@ namespace Acme.Client.Svc
         /// <summary>
         /// 玩家手持一个动作牌请求
         /// </summary>
-        /// <param name="cb"></param>
-        public void ReqHandActionCard(string cardEntityId, Dictionary<string, string> op, Action<FC_Fight_UseTCard> cb)
+        public void ReqHandActionCard(string cardEntityId, Dictionary<string, string> op)
         {
             var msg = new CF_Fight_HandActionCard();
             msg.CardEntityId = cardEntityId;
@@ -2389,7 +2388,7 @@ namespace Acme.Client.Svc
             this.CmdEnqueue(new ClientCmd.CmdBattleUpDataCards(protoData));
         }
 
-        public void ReqHandFCard(string cardEventId, Dictionary<string, string> op, Action<FC_Fight_HandFCard> cb)
+        public void ReqHandFCard(string cardEventId, Dictionary<string, string> op)
         {
             var msg = new CF_Fight_HandFCard();
             msg.CardEntityId = cardEventId;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using Acme.Client.Core;
 using Acme.Server.Common.Err;
 using Acme.Client.Net;
 using Acme.Protoes;

@@ -128,7 +128,7 @@ namespace Acme.Configs.Rich
       }
       mPara = rawData.GetValue<JObject>("Para");
       // CostBingLi_OnIntrude is optional and defaults to 0.
-      mCostBingLi_OnIntrude = rawData.GetValue("CostBingLi_OnIntrude", 0);
+      mCostBingLi_OnIntrude = rawData.GetValue<int>("CostBingLi_OnIntrude", 0);
 
       mPassDropId = rawData.GetValue<int>("PassDropId");
       mEnterDropId = rawData.GetValue<int>("EnterDropId");

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Acme.Configs.Rich;
+using Acme.Configs.Rich.Common;
 using Acme.Server.Common;
 using Newtonsoft.Json.Linq;
 

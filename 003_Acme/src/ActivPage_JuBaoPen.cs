@@ -58,8 +58,8 @@ class ActivPage_JuBaoPen : CmtPageBaseScript
         }
         // This only chooses the click sound; pick-up is requested even when the list is empty.
         mCanRewards = list.Count > 0;
-        JuBaoPenInfo run;
-        var cur = curData.GetCurTargetInfo(out run);
+        JuBaoPenInfo run = null;
+        var cur = curData.GetCurTargetInfo(ref run);
 
         if (cur != null)
         {

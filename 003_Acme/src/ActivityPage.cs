@@ -1,5 +1,6 @@
 using Acme.Client.Svc;
 using Acme.Configs.Rich.Mgr;
+using Acme.Server.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;

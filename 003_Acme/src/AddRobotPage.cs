@@ -105,7 +105,7 @@ public class AddRobotPage : MonoBehaviour, IPointerClickHandler
         if (Singleton<HelpSvc>.Instance.IsAddRobotWarning == false)
         {
             Singleton<HelpSvc>.Instance.IsAddRobotWarning = true;
-            AppEnv.Instance.TopGUI.TwoTimesConfirmationBox((int)RichString.添加机器人提示, () =>
+            AppEnv.Instance.TopGUI.TwoTimesConfirmationBox(RichString.添加机器人提示, () =>
             {
                 Close();
                 StartCoroutine(SendReqToServer(degree));

@@ -74,7 +74,7 @@ class CharacterComposite : CmtPageBaseScript
                 AppEnv.Instance.TopGUI.ToastMgr.ShowClientError(ClientError.Character_Compose_Succeed);
                 var ccfg = CharacterCfgCollection.Instance.GetCfgRow(mCharId);
                 // 是5星以上处理下
-                if( ccfg.Quality >= EItemQlt.SSR )
+                if( ccfg.Quality >= EItemQuality.SuperSuperRare )
                 {
                     var idlist = new List<int>();
                     idlist.Add(ccfg.ChaId);

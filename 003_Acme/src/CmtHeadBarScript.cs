@@ -1,5 +1,6 @@
 using Acme.Client.Entities;
 using Acme.Client.Svc;
+using Acme.Server.Common;
 using UnityEngine;
 using UnityEngine.UI;
 

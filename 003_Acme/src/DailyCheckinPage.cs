@@ -1,5 +1,6 @@
 using System.Collections;
 using Acme.Client.Entities;
+using Acme.Client.Rich.Def;
 using Acme.Client.Svc;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
@@ -138,7 +139,7 @@ class DailyCheckinPage : CmtPageBaseScript
         });
 
         //数据上报：签到奖励
-        Singleton<StatisticsSvc>.Instance.ReqReportPlayerAction(StatisticsSvc.登陆奖励_签到奖励);
+        Singleton<StatisticsSvc>.Instance.ReqReportPlayerAction(new ReportPlayerAction(StatisticsSvc.登陆奖励_签到奖励));
     }
 
     private IEnumerator DelayBack()

@@ -195,7 +195,7 @@ class DashPageScript : CmtPageBaseScript
 
         opt.LobbyPattern = Lobby_LobbyPattern.NormalCarbon;
 
-        Singleton<StatisticsSvc>.Instance.ReqReportPlayerAction(StatisticsSvc.进入第二关_点击故事);
+        Singleton<StatisticsSvc>.Instance.ReqReportPlayerAction(new ReportPlayerAction(StatisticsSvc.进入第二关_点击故事));
         ReplacePage((int)EPageId.CarbonSessionSelectPage);
     }
     private void Pvp()
@@ -431,7 +431,7 @@ class DashPageScript : CmtPageBaseScript
         if (Singleton<HelpSvc>.Instance.IsFunctionOpen((int)EFunctionId.混沌探索) == false)
             return;
 
-        Singleton<StatisticsSvc>.Instance.ReqReportPlayerAction(StatisticsSvc.探索引导_探索按钮);
+        Singleton<StatisticsSvc>.Instance.ReqReportPlayerAction(new ReportPlayerAction(StatisticsSvc.探索引导_探索按钮));
         ReplacePage((int)EPageId.LuckDrawPage, new LuckDrawPage.Param { PageType = LuckDrawPage.EPageType.None });
     }
     #endregion

@@ -304,7 +304,7 @@ class FightPageMgr : AcmeFramework.SceneBaseScript
 		_ExitFightPage.gameObject.SetActive(isActive);
 		if (isActive)
 		{
-			_ExitFightPage.Enter();
+			_ExitFightPage.Enter(null);
 		}
 	}
 
@@ -786,7 +786,7 @@ class FightPageMgr : AcmeFramework.SceneBaseScript
 	private IEnumerator SendChatMsgToServer(EventBaseData data)
 	{
 		// Next(3, 4) has an exclusive upper bound, so the delay is always 3 seconds.
-		int delayDuration = Common.RandomInstance.Rd.Next(3, 4);
+		int delayDuration = Acme.Server.Common.RandomInstance.Rd.Next(3, 4);
 		yield return new WaitForSeconds(delayDuration);
 		VirtualPlayerChatData tData      = data as VirtualPlayerChatData;
 		// The chat is sent to the server on behalf of the virtual player's seat.

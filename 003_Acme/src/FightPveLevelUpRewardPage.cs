@@ -1,6 +1,7 @@
 using Acme;
 using Acme.Client.Entities;
 using Acme.Client.Svc;
+using Acme.Server.Common;
 using UnityEngine;
 
 /// <summary>

@@ -2,6 +2,7 @@ using Acme.Client.Svc;
 using Acme.Configs.Rich;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common;
+using Acme.Server.Common.Err;
 using Newtonsoft.Json.Linq;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,4 +1,5 @@
 using Acme.Client.Svc;
+using Acme.Server.Common;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

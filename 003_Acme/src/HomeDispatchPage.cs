@@ -162,7 +162,7 @@ class HomeDispatchPage : PageBase
     }
     public void OnDispatchBtnClicked()
     {
-        AudioManager.Instance.PlayClickBtnSound(BtnType.Yes, null);
+        AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
 
         List<int> charList = GetDispatchingCharList();
 
@@ -193,7 +193,7 @@ class HomeDispatchPage : PageBase
     }
     public void OnColseBtnClicked()
     {
-        AudioManager.Instance.PlayClickBtnSound(BtnType.Yes, null);
+        AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
 
         this.Exit();
     }
@@ -203,7 +203,7 @@ class HomeDispatchPage : PageBase
     /// </summary>
     public void OnAutoBtnClicked()
     {
-        AudioManager.Instance.PlayClickBtnSound(BtnType.Yes, null);
+        AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
 
         List<CharacterEntity> list = Singleton<HomeSvc>.Instance.GetCanDispatchCharEntityList();
 
@@ -287,7 +287,7 @@ class HomeDispatchPage : PageBase
     // dispatcheding view
     public void OnQuickFinishDispatchBtnClicked()
     {
-        AudioManager.Instance.PlayClickBtnSound(BtnType.Yes, null);
+        AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
         int price = Singleton<HomeSvc>.Instance.GetQuickFinishPrice();
         // Confirms the diamond price before settling. The settlement request is sent only if the
         // player accepts.

@@ -44,7 +44,7 @@ public class HomeDispatchingCell : MonoBehaviour {
     }
     public void OnChangeBtnClicked()
     {
-        AudioManager.Instance.PlayClickBtnSound(BtnType.Yes, null);
+        AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
 
         // Every click goes to the page's handler, which opens the selection page whether or not
         // the slot is filled.

@@ -53,7 +53,7 @@ public class HomeItemCell : MonoBehaviour {
     }
     public void OnBtnClicked()
     {
-        AudioManager.Instance.PlayClickBtnSound(BtnType.Yes, null);
+        AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
 
         if (mCb != null)
         {

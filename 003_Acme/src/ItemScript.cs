@@ -22,6 +22,8 @@ public class ItemScript : MonoBehaviour
     private Text _CntText;
     [SerializeField]
     private CmtItemTips _ItemTips;
+    [SerializeField]
+    private GameObject _ReceivedGo;
 
     private int mCnt;
     private bool mShowTips = true;
@@ -69,6 +71,22 @@ public class ItemScript : MonoBehaviour
     {
         mCnt = cnt;
         _CntText.text = cnt > 0 ? cnt.ToString() : string.Empty;
+    }
+
+    /// <summary>
+    /// Marks the item as already received (its award was claimed or its pack bought).
+    /// </summary>
+    public void SetReceived(bool received)
+    {
+        _ReceivedGo.SetActive(received);
+    }
+
+    /// <summary>
+    /// Shows this text in the count slot instead of a number, e.g. a rate.
+    /// </summary>
+    public void SetCnt(string text)
+    {
+        _CntText.text = text;
     }
 
     public void HideName()

@@ -201,7 +201,7 @@ internal class CommunityNotificationCenter : Singleton<CommunityNotificationCent
     /// An id with no listeners, or one that is unregistered, is a no-op rather than an error.
     /// Handlers run synchronously in the order they subscribed.
     /// </summary>
-    public void Dispatch(ECmtEventId id, EventBaseData data)
+    public void Dispatch(ECmtEventId id, EventBaseData data = null)
     {
         if (HandleDic.ContainsKey(id) && HandleDic[id] != null)
         {

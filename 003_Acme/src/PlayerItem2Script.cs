@@ -49,7 +49,7 @@ class PlayerItem2Script : PlayerItemScript
         LobbySvc.Instance.ReqEnterDesk4Watch(PlayerEntity.DeskId, (protoData) =>
         {
             AppEnv.Instance.TopGUI.HideLoading();
-            if (!Err.ErrInfo.CheckIsSucc(protoData.ErrCode))
+            if (!Acme.Server.Common.Err.ErrInfo.CheckIsSucc(protoData.ErrCode))
             {
                 AppEnv.Instance.TopGUI.ToastMgr.ShowServerError(protoData.ErrCode);
             }

@@ -28,7 +28,7 @@ public class ProgressViewScript : RectTransformBaseScript
 
     /// <param name="cur">已完成的任务个数</param>
     /// <param name="total">总任务个数</param>
-    public void SetData(float cur, float total, float offset, Func<float,float,string> funcLabel = null)
+    public void SetData(float cur, float total, float offset = 0, Func<float,float,string> funcLabel = null)
     {
         var _funcLabel = funcLabel == null ? mFuncLabel : funcLabel;
 

@@ -260,5 +260,6 @@ public static class RichString
     public static string 解锁需要拥有角色X个 { get => Acme.Server.Common.Singleton<Acme.Configs.Rich.Mgr.ClientStringCfgCollection>.Instance.GetContentByName("解锁需要拥有角色X个"); }
     public static string 未邀请玩家 { get => Acme.Server.Common.Singleton<Acme.Configs.Rich.Mgr.ClientStringCfgCollection>.Instance.GetContentByName("未邀请玩家"); }
     public static string 奖励已通过邮件发送至邮箱 { get => Acme.Server.Common.Singleton<Acme.Configs.Rich.Mgr.ClientStringCfgCollection>.Instance.GetContentByName("奖励已通过邮件发送至邮箱"); }
+    public static string 添加机器人提示 { get => Acme.Server.Common.Singleton<Acme.Configs.Rich.Mgr.ClientStringCfgCollection>.Instance.GetContentByName("添加机器人提示"); }
     public static string 复制成功 { get => Acme.Server.Common.Singleton<Acme.Configs.Rich.Mgr.ClientStringCfgCollection>.Instance.GetContentByName("复制成功"); }
 }

@@ -102,7 +102,7 @@ class StaticTopGUIScript : StaticGameObjectScript
     public void TwoTimesConfirmationBox(
         int twoTimesCfgId,
         Action yesCb,
-        Action cancelCb)
+        Action cancelCb = null)
     {
         // An unknown config id does nothing, and neither callback fires.
         ClientTwoTimesInfo info = Singleton<ClientTwoTimesCfgCollection>.Instance.GetRow(twoTimesCfgId);
@@ -115,7 +115,7 @@ class StaticTopGUIScript : StaticGameObjectScript
 
     public void TwoTimesConfirmationBox(
         string dsc, Action yesCb,
-        Action cancelCb,
+        Action cancelCb = null,
         string title = "",
         string okStr = "",
         string cancelStr = "" )

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 
@@ -11,6 +12,27 @@ public class TabGroupScript : MonoBehaviour
     public event Action<TabButtonScript> TabButtonSelectedEvent;
 
     private TabButtonScript mCurTab;
+    private List<TabButtonScript> mTabBtns;
+
+    /// <summary>
+    /// The tabs of the group in child order, less those taken away by RemoveTabBtn.
+    /// </summary>
+    public List<TabButtonScript> TabBtnList
+    {
+        get
+        {
+            if (mTabBtns == null)
+            {
+                mTabBtns = GetComponentsInChildren<TabButtonScript>(true).ToList();
+            }
+            return mTabBtns;
+        }
+    }
+
+    /// <summary>
+    /// The tab the last SetDefaultTab selected.
+    /// </summary>
+    public TabButtonScript DefaultSelectedTab { get; private set; }
 
     public TabButtonScript GetCurTab()
     {
@@ -23,6 +45,20 @@ public class TabGroupScript : MonoBehaviour
     public void SetDefaultTab(string tag)
     {
         SelectTabByTag(tag, true);
+        DefaultSelectedTab = TabBtnList.FirstOrDefault(x => x.Tag == tag);
+    }
+
+    /// <summary>
+    /// Takes the tab with this tag out of the group and destroys it; an unknown tag changes nothing.
+    /// </summary>
+    public void RemoveTabBtn(string tag)
+    {
+        var tab = TabBtnList.FirstOrDefault(x => x.Tag == tag);
+        if (tab != null)
+        {
+            TabBtnList.Remove(tab);
+            Destroy(tab.gameObject);
+        }
     }
 
     /// <summary>
@@ -30,7 +66,7 @@ public class TabGroupScript : MonoBehaviour
     /// </summary>
     public void SelectTabByTag(string tag, bool raiseEvent)
     {
-        var tab = GetComponentsInChildren<TabButtonScript>(true).FirstOrDefault(x => x.Tag == tag);
+        var tab = TabBtnList.FirstOrDefault(x => x.Tag == tag);
         if (tab != null)
         {
             SelectTab(tab, raiseEvent);
@@ -40,7 +76,7 @@ public class TabGroupScript : MonoBehaviour
     public void SelectTab(TabButtonScript tab, bool raiseEvent)
     {
         mCurTab = tab;
-        foreach (var button in GetComponentsInChildren<TabButtonScript>(true))
+        foreach (var button in TabBtnList)
         {
             button.SetSelected(button == tab);
         }

@@ -228,6 +228,29 @@ public partial class VipBoardScript : MonoBehaviour
             txt.transform.SetAsFirstSibling();
         }
     }
+    /// <summary>
+    /// Shows a yes/no perk row, with its text alone, when this tier has the perk; the colour and
+    /// the "new" badge follow SetInt.
+    /// </summary>
+    void SetBoolean(string propName, string text, int idx)
+    {
+        PropertyInfo pi = mLvInfo.GetType().GetProperty(propName);
+        Text txt = Props[idx];
+        Image img = NewImgs[idx];
+        bool val = Convert.ToBoolean(pi.GetValue(mLvInfo, null));
+        bool preVal = mPreInfo != null && Convert.ToBoolean(pi.GetValue(mPreInfo, null));
+        txt.gameObject.SetActive(val);
+        if (!val)
+        {
+            return;
+        }
+        txt.text = preVal ? text : Singleton<HelpSvc>.Instance.GetColorRichText(text, "9B3737FF");
+        img.gameObject.SetActive(!preVal);
+        if (img.gameObject.activeInHierarchy)
+        {
+            txt.transform.SetAsFirstSibling();
+        }
+    }
     public void OnRewardsBtnClicked()
     {
         if (mLvInfo.Awards.Count == 0)

@@ -64,7 +64,7 @@ public class WorldBossStatusBaseScript : MonoBehaviour
         var status = nianShouData.GetStatus();
 
         // Not-started and closed both count as inactive. Every other status shows the active root.
-        var bNotActiv = status == GNianShou_Data_Extension.NianShouStatus.Activityhasnotthebeginning || status == GNianShou_Data_Extension.NianShouStatus.ActivityClosed;
+        var bNotActiv = status == GNianShou_Data_Extension.NianShouStatus.ActivityNotOpenYet || status == GNianShou_Data_Extension.NianShouStatus.ActivityClosed;
 
         _NoActivRoot.gameObject.SetActive(bNotActiv);
         _ActivRoot.gameObject.SetActive(!bNotActiv);

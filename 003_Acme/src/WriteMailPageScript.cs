@@ -1,3 +1,4 @@
+using Acme.Client.Rich.Def;
 using Acme.Client.Svc;
 using Acme.Configs.Rich.Mgr;
 using Acme.Server.Common;
@@ -29,7 +30,7 @@ class WriteMailPageScript : CmtPageBaseScript
         // The title is always sent empty; only the body text goes to the server.
         Singleton<MailSvc>.Instance.ReqSendMail(mPlayerId, string.Empty, ContentInputField.text, (erroCode) =>
         {
-            if (Err.ErrInfo.CheckIsSucc(erroCode))
+            if (Acme.Server.Common.Err.ErrInfo.CheckIsSucc(erroCode))
             {
                 AppEnv.Instance.TopGUI.ToastMgr.ShowToast(Singleton<ClientStringCfgCollection>.Instance.GetContentById(ClientStr.Send_Succes));
             }

@@ -194,7 +194,7 @@ namespace Acme.Client.Svc
         /// 请求移除好友(双向)
         /// </summary>
         private Action mRemoveFriendByDoubleSideCb;
-        public void ReqRemoveFriendByDoubleSide(string friendId, Action cb)
+        public void ReqRemoveFriendByDoubleSide(string friendId, Action cb = null)
         {
             mRemoveFriendByDoubleSideCb = cb;
             CS_Friend_RemoveFriendByDoubleSide data = new CS_Friend_RemoveFriendByDoubleSide() 

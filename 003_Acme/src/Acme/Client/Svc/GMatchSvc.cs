@@ -80,7 +80,7 @@ namespace Acme.Client.Svc
         /// The reply also updates SelfMatchData and raises Evernt_SelfMatchDataChanged, so
         /// listeners can follow the state without passing a callback.
         /// </summary>
-        public void ReqGetSelfMatchData(Action<SC_GMatch_GetSelfMatchData> cb)
+        public void ReqGetSelfMatchData(Action<SC_GMatch_GetSelfMatchData> cb = null)
         {
             mGetSelfMatchDataCb = cb;
 

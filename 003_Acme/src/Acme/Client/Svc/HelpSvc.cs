@@ -296,7 +296,7 @@ internal class HelpSvc : Singleton<HelpSvc> {
         return Resources.Load<Sprite>("Textures/UI/Common/SexMale");
     }
 
-    public Sprite GetBoxImg(int type, bool isClosed) {
+    public Sprite GetBoxImg(int type, bool isClosed = true) {
         string opendStr = isClosed ? "close" : "open";
         return Resources.Load<Sprite>("Textures/UI/LuckDraw/Box/box_" + opendStr + "_" + type);
     }

@@ -618,7 +618,7 @@ namespace Acme.Client.Svc
         }
 
         // 换角色
-        public void ReqChangeCha(int chaId, Action<SC_Lobby_ChangeCha> cb)
+        public void ReqChangeCha(int chaId, Action<SC_Lobby_ChangeCha> cb = null)
         {
             mChangeChaCb = cb;
             CS_Lobby_ChangeCha cmd = new CS_Lobby_ChangeCha { ChaId = chaId };

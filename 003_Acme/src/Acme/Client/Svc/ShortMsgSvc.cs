@@ -117,7 +117,7 @@ namespace Acme.Client.Svc
         }
 
         /// <summary> 获取个人短域消息列表 </summary>
-        public void ReqGetPersonalShortMsgList(Action cb)
+        public void ReqGetPersonalShortMsgList(Action cb = null)
         {
             GetPersonalShortMsgList_Cb = cb;
             CS_ShortMsg_GetPersonalShortMsgList protoData = new CS_ShortMsg_GetPersonalShortMsgList();

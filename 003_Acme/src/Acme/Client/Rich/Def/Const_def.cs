@@ -890,6 +890,19 @@ namespace Acme.Client.Rich.Def
 		/// </summary>
 		public static int Manual_TianJiTower = 145;
 
+		/// <summary>
+		/// The ids below are rows of the ClientTwoTimesCfg table, not of ClientString: ExitFightPage
+		/// and TalentEditPageScript pass them to TwoTimesConfirmationBox. No code or table gives their
+		/// values; 8 to 14 are taken here and the table must hold those rows.
+		/// </summary>
+		public static int TwoTimesConfirmationBoxQuit = 8;
+		public static int TwoTimesConfirmationBoxQuitTower = 9;
+		public static int TwoTimesConfirmationBoxQuitElite = 10;
+		public static int AcademyBattleObjectionOk = 11;
+		public static int SurrenderConfirm = 12;
+		public static int RestartConfirm = 13;
+		public static int Is_Save_Talent = 14;
+
 	}
 
 }

@@ -11,6 +11,15 @@ namespace Acme.Configs.Rich.Mgr
     /// </summary>
     public class GlobalCfgCollection : CfgCollectionBase<GlobalCfgCollection, GlobalInfo>
     {
+        /// <summary>
+        /// Keys of GlobalCfg rows that callers look up by nameof.
+        /// </summary>
+        public enum Key
+        {
+            CostDiamond_灵魂商店手动刷新,
+            ForceRefreshRdStoreNeed,
+        }
+
         private Dictionary<string, GlobalInfo> mKeyInfoMap = new Dictionary<string, GlobalInfo>();
         public override void LoadCollection(CfgRepo repo)
         {

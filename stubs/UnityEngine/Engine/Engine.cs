@@ -18,11 +18,12 @@ namespace UnityEngine
         static readonly List<Invocation> s_invokes = new List<Invocation>();
         static readonly List<KeyValuePair<Object, float>> s_destroys = new List<KeyValuePair<Object, float>>();
         static bool s_inEndOfFrame, s_initialized;
+        static float s_fixedTime;
 
         /// <summary>True once Application.Quit was called.</summary>
         public static bool QuitRequested { get; internal set; }
 
-        /// <summary>Runs one frame: pending scene load, Start, Update, Invoke timers, coroutines, LateUpdate,
+        /// <summary>Runs one frame: pending scene load, Start, FixedUpdate steps, Update, Invoke timers, coroutines, LateUpdate,
         /// end-of-frame coroutines, then the destroys that are due. Time advances by dt (scaled by Time.timeScale).</summary>
         public static void Tick(float dt)
         {
@@ -32,6 +33,12 @@ namespace UnityEngine
             MonoBehaviour[] live = s_behaviours.ToArray();
             foreach (MonoBehaviour mb in live)
                 if (!mb.m_started && !mb.m_destroyed && mb.isActiveAndEnabled) { mb.m_started = true; Messages.Call(mb, "Start"); }
+            for (int step = 0; s_fixedTime + Time.fixedDeltaTime <= Time.time; step++)
+            {
+                s_fixedTime = step < 17 ? s_fixedTime + Time.fixedDeltaTime : Time.time;   // Unity's default maximumDeltaTime caps the catch-up
+                foreach (MonoBehaviour mb in s_behaviours.ToArray())
+                    if (mb.m_started && !mb.m_destroyed && mb.isActiveAndEnabled) Messages.Call(mb, "FixedUpdate");
+            }
             foreach (MonoBehaviour mb in live)
                 if (mb.m_started && !mb.m_destroyed && mb.isActiveAndEnabled) Messages.Call(mb, "Update");
             RunInvokes();
@@ -107,18 +114,6 @@ namespace UnityEngine
             return null;
         }
 
-        internal static List<Transform> RootTransforms() => s_roots.ConvertAll(g => g.transform);
-
-        internal static IEnumerable<Object> SceneObjects(Type type, bool includeInactive)
-        {
-            foreach (GameObject root in s_roots.ToArray())
-                foreach (GameObject go in root.Tree(includeInactive))
-                {
-                    if (type.IsInstanceOfType(go)) yield return go;
-                    foreach (Component c in go.m_components.ToArray()) if (type.IsInstanceOfType(c)) yield return c;
-                }
-        }
-
         // ---- components and lifecycle ----
 
         internal static Component CreateComponent(GameObject go, Type type)
@@ -138,8 +133,7 @@ namespace UnityEngine
         {
             if (typeof(Transform).IsAssignableFrom(type)) return go.transform;
             foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (Type t in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-                    if (t != null && go.GetComponent(t) == null) AddComponent(go, t, fill);
+                if (go.GetComponent(req.m_Type0) == null) AddComponent(go, req.m_Type0, fill);
             Component c = CreateComponent(go, type);
             if (fill) SerializedFields.Fill(c);
             Refresh(c);
@@ -233,7 +227,7 @@ namespace UnityEngine
 
         // ---- coroutines ----
 
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
             if (routine == null) throw new NullReferenceException("routine is null");
             if (!owner.gameObject.activeInHierarchy)
@@ -241,7 +235,7 @@ namespace UnityEngine
                 Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
                 return null;
             }
-            Coroutine c = new Coroutine { m_owner = owner, m_routine = routine, m_methodName = methodName };
+            Coroutine c = new Coroutine { m_owner = owner, m_routine = routine };
             s_coroutines.Add(c);
             Step(c);
             return c;

@@ -631,6 +631,20 @@ namespace Acme.Client
 				Write(item, dest);
 				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
+			if (obj.BigHurter_Yestoday != null)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, dest);
+				var token = ProtoBuf.ProtoWriter.StartSubItem(obj.BigHurter_Yestoday, dest);
+				Write(obj.BigHurter_Yestoday, dest);
+				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+			}
+			foreach (Acme.Protoes.Global_SimplePlayerData item in obj.Killers_Yestoday)
+			{
+				ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, dest);
+				var token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+				Write(item, dest);
+				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
 		}
 		
@@ -651,6 +665,16 @@ namespace Acme.Client
 					case 6:
 						token = ProtoBuf.ProtoReader.StartSubItem(source);
 						obj.HurterRank.Add(Read((Acme.Protoes.GNianShou_PlayerData)null, source));
+						ProtoBuf.ProtoReader.EndSubItem(token, source);
+						break;
+					case 7:
+						token = ProtoBuf.ProtoReader.StartSubItem(source);
+						obj.BigHurter_Yestoday = Read(obj.BigHurter_Yestoday, source);
+						ProtoBuf.ProtoReader.EndSubItem(token, source);
+						break;
+					case 8:
+						token = ProtoBuf.ProtoReader.StartSubItem(source);
+						obj.Killers_Yestoday.Add(Read((Acme.Protoes.Global_SimplePlayerData)null, source));
 						ProtoBuf.ProtoReader.EndSubItem(token, source);
 						break;
 					default: source.AppendExtensionData(obj); break;

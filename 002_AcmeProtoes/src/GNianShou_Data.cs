@@ -55,6 +55,21 @@ namespace Acme.Protoes
 			get { return _HurterRank; }
 		}
 
+		private GNianShou_PlayerData _BigHurter_Yestoday;
+		[global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"BigHurter_Yestoday", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public GNianShou_PlayerData BigHurter_Yestoday
+		{
+			get { return _BigHurter_Yestoday; }
+			set { _BigHurter_Yestoday = value; }
+		}
+
+		private readonly global::System.Collections.Generic.List<Global_SimplePlayerData> _Killers_Yestoday = new global::System.Collections.Generic.List<Global_SimplePlayerData>();
+		[global::ProtoBuf.ProtoMember(8, Name=@"Killers_Yestoday", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		public global::System.Collections.Generic.List<Global_SimplePlayerData> Killers_Yestoday
+		{
+			get { return _Killers_Yestoday; }
+		}
+
 		#region IExtensible
 
 		private global::ProtoBuf.IExtension extensionObject;

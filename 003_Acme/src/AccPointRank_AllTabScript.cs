@@ -28,17 +28,17 @@ class AccPointRank_AllTabScript : MonoBehaviour
             case "AccPoint_Freedom":
                 _MyAcc.text = Singleton<ItemSvc>.Instance.ItemPool.GetItemCnt(ItemInfo.GetBaseEid(CertainAcheivItemTid.个人积分)).ToString();
                 _Title.text = RichString.个人模式排行榜;
-                _DuanWei.sprite = Singleton<HelpSvc>.Instance.GetDuanWeiImg(Singleton<PlayerSvc>.Instance.Player.GetDuanWei(Lobby_LobbyPattern.Fl_Single));
+                _DuanWei.sprite = Singleton<HelpSvc>.Instance.GetDuanWeiImg(Singleton<PlayerSvc>.Instance.Player.GetDuanWei(Lobby_LobbyPattern.Freedom));
                 break;
             case "AccPoint_Group":
                 _MyAcc.text = Singleton<ItemSvc>.Instance.ItemPool.GetItemCnt(ItemInfo.GetBaseEid(CertainAcheivItemTid.组队积分)).ToString();
                 _Title.text = RichString.组队模式排行榜;
-                _DuanWei.sprite = Singleton<HelpSvc>.Instance.GetDuanWeiImg(Singleton<PlayerSvc>.Instance.Player.GetDuanWei(Lobby_LobbyPattern.Fl_Double));
+                _DuanWei.sprite = Singleton<HelpSvc>.Instance.GetDuanWeiImg(Singleton<PlayerSvc>.Instance.Player.GetDuanWei(Lobby_LobbyPattern.Group));
                 break;
             case "AccPoint_JiDou":
                 _MyAcc.text = Singleton<ItemSvc>.Instance.ItemPool.GetItemCnt(ItemInfo.GetBaseEid(CertainAcheivItemTid.激斗积分)).ToString();
                 _Title.text = RichString.激斗模式排行榜;
-                _DuanWei.sprite = Singleton<HelpSvc>.Instance.GetDuanWeiImg(Singleton<PlayerSvc>.Instance.Player.GetDuanWei(Lobby_LobbyPattern.Fl_Group));
+                _DuanWei.sprite = Singleton<HelpSvc>.Instance.GetDuanWeiImg(Singleton<PlayerSvc>.Instance.Player.GetDuanWei(Lobby_LobbyPattern.JiDou));
                 break;
             case "PlayerLevel":
                 break;
@@ -92,7 +92,7 @@ class AccPointRank_AllTabScript : MonoBehaviour
 
         // The season end is stored as a tick count in an ext element. The countdown starts only
         // while that time is still in the future.
-        var seasonEndTime = new DateTime(Convert.ToInt64(Singleton<MiscSvc>.Instance.GetExtElem(Misc_ExtElemKey.MatchSeasonEndTime)));
+        var seasonEndTime = new DateTime(Convert.ToInt64(Singleton<MiscSvc>.Instance.GetExtElem(Misc_ExtElemKey.Misc_ElemKey_RankSeasonEndTime)));
         if (seasonEndTime > Singleton<TimeSvc>.Instance.Now())
         {
             _SeasonTimeLabel.Init(new CountDownScript.Param {

@@ -87,7 +87,7 @@ class ActivPage_Wheel : CmtPageBaseScript
         else
         {
             mCost.text = mInfo.CostCoin.ToString();
-            var freeRefreshTime = Singleton<Acme.Client.Svc.MiscSvc>.Instance.GetExtElem(Acme.Protoes.Misc_ExtElemKey.Key_Activity_DailyActiv_WheelOfFortune_NextFreeTime);
+            var freeRefreshTime = Singleton<Acme.Client.Svc.MiscSvc>.Instance.GetExtElem(Acme.Protoes.Misc_ExtElemKey.Misc_ElemKey_MianFeiZhuanPan);
             mCountDown.Init(new CountDownScript.Param()
             {
                 TargetTime = new DateTime(long.Parse(freeRefreshTime)),

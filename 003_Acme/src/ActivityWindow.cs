@@ -236,7 +236,7 @@ class TabPage_PractiseFinish : TabPageScript
         // The option object is shared through TmpSvc. It is filled in before the page switch so
         // the next page can read it.
         CreateOrJoinDeskOption createJoinOption = TmpSvc.Instance.GetValueOrCreate<CreateOrJoinDeskOption>();
-        createJoinOption.LobbyPattern = Lobby_LobbyPattern.Lobby_LobbyPattern_Carbon;
+        createJoinOption.LobbyPattern = Lobby_LobbyPattern.SoloStory;
         createJoinOption.SelectCarbonSessionId = CarbonSvc.PRACTICE_SESSION_ID;
 
         // The parent page goes back first, then the Medium page replaces it.

@@ -90,8 +90,8 @@ public class AddRobotPage : MonoBehaviour, IPointerClickHandler
         if (_CurStatus != EAddRobotStatus.Open)
             return;
 
-        bool isSeventPvp=Singleton<LobbySvc>.Instance.Pattern ==Lobby_LobbyPattern.GmatchTvt;
-        bool isFivePvp = Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.JjcPvp;
+        bool isSeventPvp=Singleton<LobbySvc>.Instance.Pattern ==Lobby_LobbyPattern.Arena;
+        bool isFivePvp = Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.XiuXian;
 
         // GmatchTvt and JjcPvp skip the warning dialog and add the robot at once.
         if (isSeventPvp||isFivePvp )

@@ -24,7 +24,7 @@ class BuyOrSellBuildingPage : PageBase, IPointerClickHandler
 		base.Enter(data);
 		// In the guide single game on the first carbon, selling is disabled. Nothing re-enables
 		// the button in the code shown here.
-		if (LobbySvc.Instance.Pattern == Acme.Protoes.Lobby_LobbyPattern.SingleGameForGuide
+		if (LobbySvc.Instance.Pattern == Acme.Protoes.Lobby_LobbyPattern.SoloStory
 			&& CarbonSvc.FirstCarbonId == FightSvc.Instance.GetCurCarbonId())
 		{
 			this.SellBtn.interactable = false;

@@ -121,9 +121,9 @@ class CarbonDetailsPage_MoWang : CarbonDetailsPageBase
         var freeSaoDangCnt = ItemSvc.Instance.ItemPool.GetItemCnt(CertainItemTid.Privilege_免费扫荡魔王次数增加);
         _SaoDangBtn.gameObject.SetActive(freeSaoDangCnt <= 0);
 		// Both buttons can be pressed only while the stage is not occupied.
-		_SaoDangBtn.interactable = mCarbonEntity.Status == Carbon_CarbonStatus.NotOccupied;
+		_SaoDangBtn.interactable = mCarbonEntity.Status == Carbon_CarbonStatus.CarbonStatus_Passed;
         _FreeSaoDangBtn.gameObject.SetActive(freeSaoDangCnt > 0);
-		_FreeSaoDangBtn.interactable = mCarbonEntity.Status == Carbon_CarbonStatus.NotOccupied;
+		_FreeSaoDangBtn.interactable = mCarbonEntity.Status == Carbon_CarbonStatus.CarbonStatus_Passed;
         _LeftFreeSaoDangCnt.text = string.Format(RichString.剩余X, freeSaoDangCnt);
     }
     #endregion

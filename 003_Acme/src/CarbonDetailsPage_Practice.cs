@@ -86,7 +86,7 @@ class CarbonDetailsPage_Practice : CarbonDetailsPageBase
 
         // Leaves this page first, then opens character choice in the single-player pattern.
         PageContainer.BackPage();
-        ShowPage((int)EPageId.ChaSelectPage, Lobby_LobbyPattern.Lobby_LobbyPattern_DanRen, false);
+        ShowPage((int)EPageId.ChaSelectPage, Lobby_LobbyPattern.SoloStory, false);
     }
     #endregion
 

@@ -89,7 +89,7 @@ class CarbonDetailsPage_WorldBoss : CarbonDetailsPageBase
         OnBackPage();
         ReplacePage((int)EPageId.SearchDeskPage, new SearchPageScript.Param()
         {
-            Pattern = Lobby_LobbyPattern.Lobby_LobbyPattern_MengYan,
+            Pattern = Lobby_LobbyPattern.NianShou,
         });
     }
     #endregion

@@ -105,7 +105,7 @@ class CarbonSelectPageScript : CmtPageBaseScript {
         // Rewards progress shows only in single-player and not for the MOWANG or practice
         // sessions.
         _RewardsPro.gameObject.SetActive(
-            CarbonOption.LobbyPattern == Lobby_LobbyPattern.Lobby_LobbyPattern_DanRen &&
+            CarbonOption.LobbyPattern == Lobby_LobbyPattern.SoloStory &&
             CarbonOption.SelectCarbonSessionId != CarbonSvc.MOWANG_SESSION_ID  &&
             CarbonOption.SelectCarbonSessionId != CarbonSvc.PRACTICE_SESSION_ID
             );

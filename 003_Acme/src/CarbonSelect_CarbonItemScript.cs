@@ -72,7 +72,7 @@ class CarbonSelect_CarbonItemScript : MonoBehaviour
         // status check off a null entry.
         mIsUnlocked = cachedCarbon != null;
         _LockImg.gameObject.SetActive(mIsUnlocked == false);
-        _PassedImage.gameObject.SetActive(mIsUnlocked && cachedCarbon.Status == Carbon_CarbonStatus.CarbonStatus_Pass);
+        _PassedImage.gameObject.SetActive(mIsUnlocked && cachedCarbon.Status == Carbon_CarbonStatus.CarbonStatus_Passed);
 
 
         bool isStorySession = CarbonSvc.STORY_SESSION_IDs.Contains(mCarbonInfo.CarbonSession);
@@ -107,7 +107,7 @@ class CarbonSelect_CarbonItemScript : MonoBehaviour
             var csLevel = CarbonSvc.Instance.CarbonPool.GetCarbon(mCarbonInfo.CarbonId);
             if (csLevel != null)
             {
-                flagPassed = csLevel.Status != Carbon_CarbonStatus.CarbonStatus_Pass;
+                flagPassed = csLevel.Status != Carbon_CarbonStatus.CarbonStatus_Passed;
             }
             _FingerGo.SetActive(flag && flagPassed);
         }

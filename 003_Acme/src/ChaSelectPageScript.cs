@@ -25,7 +25,7 @@ class ChaSelectPageScript : CmtPageBaseScript
     [SerializeField] private ChaSkillDetailScript _ChaSkillDetail;
     [SerializeField] private Toggle[] _ToggleList;
     [SerializeField] private GameObject _FingerGo;
-    Lobby_LobbyPattern mLobbyPattern = Lobby_LobbyPattern.Lp_SoloStory;
+    Lobby_LobbyPattern mLobbyPattern = Lobby_LobbyPattern.SoloStory;
 
     public override int GetPageId()
     {
@@ -43,14 +43,14 @@ class ChaSelectPageScript : CmtPageBaseScript
         _ChaGrid.SelectedChaEvent += OnSelectedCha;
         if (arg == null)
         {
-            mLobbyPattern = Lobby_LobbyPattern.Lp_SoloStory;
+            mLobbyPattern = Lobby_LobbyPattern.SoloStory;
         }
         else
         {
             mLobbyPattern = (Lobby_LobbyPattern)arg;
         }
 
-        if (mLobbyPattern == Lobby_LobbyPattern.Lp_SoloStory)
+        if (mLobbyPattern == Lobby_LobbyPattern.SoloStory)
         {
             Bg.SetActive(true);
             // Only story mode listens for the fight scene, so ExitPage must unsubscribe under the
@@ -64,7 +64,7 @@ class ChaSelectPageScript : CmtPageBaseScript
     protected override void ExitPage()
     {
         _ChaGrid.SelectedChaEvent -= OnSelectedCha;
-        if (mLobbyPattern == Lobby_LobbyPattern.Lp_SoloStory)
+        if (mLobbyPattern == Lobby_LobbyPattern.SoloStory)
         {
             CommunityNotificationCenter.Instance.EnterFightSceneEvent -= OnEnterFightSceneEvent;
         }
@@ -81,7 +81,7 @@ class ChaSelectPageScript : CmtPageBaseScript
     {
         List<CharacterEntity> canRealyUseChaList;
         CreateOrJoinDeskOption option = TmpSvc.Instance.GetValueOrCreate<CreateOrJoinDeskOption>();
-        if (mLobbyPattern == Lobby_LobbyPattern.Lp_SoloStory)
+        if (mLobbyPattern == Lobby_LobbyPattern.SoloStory)
         {
             canRealyUseChaList = ChaSvc.Instance.GetAllCanUseChasInCarbon(option.SelectCarbonId);
         }
@@ -139,7 +139,7 @@ class ChaSelectPageScript : CmtPageBaseScript
         var option = TmpSvc.Instance.GetValueOrCreate<CreateOrJoinDeskOption>();
         option.ChaId = chaId;
 
-        if (mLobbyPattern == Lobby_LobbyPattern.Lp_SoloStory)
+        if (mLobbyPattern == Lobby_LobbyPattern.SoloStory)
         {
             StartSoloStory(option);
             // The report is sent right after the challenge request, without waiting for its reply.
@@ -192,7 +192,7 @@ class ChaSelectPageScript : CmtPageBaseScript
         _NameText.text = chaInfo.Name;
 
         var option = TmpSvc.Instance.GetValue<CreateOrJoinDeskOption>();
-        if (mLobbyPattern == Lobby_LobbyPattern.Lp_SoloStory)   // 关卡只能选择当前关开放的角色
+        if (mLobbyPattern == Lobby_LobbyPattern.SoloStory)   // 关卡只能选择当前关开放的角色
         {
             var carbonInfo = CarbonCfgCollection.Instance.GetCfgRow(option.SelectCarbonId);
             interactable = interactable && ChaSvc.Instance.IsCarbonCanUseCharacter(carbonInfo, cha.ChaId);

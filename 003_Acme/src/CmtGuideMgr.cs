@@ -156,7 +156,7 @@ public class CmtGuideMgr : MonoBehaviour
 		if (firstSetp.Condition == 1)
 		{
 			var carbonEnt = Singleton<CarbonSvc>.Instance.CarbonPool.GetCarbon(firstSetp.PassedCarbonId);
-			if (carbonEnt == null || carbonEnt.Status != Carbon_CarbonStatus.Msg_Carbon_Cleared)
+			if (carbonEnt == null || carbonEnt.Status != Carbon_CarbonStatus.CarbonStatus_Passed)
 			{
 				return false;
 			}

@@ -70,7 +70,7 @@ partial class CmtSceneScript : SceneBaseScript
         if (string.IsNullOrEmpty(jsonStr))
         {
             CarbonEntity carbon = Singleton<CarbonSvc>.Instance.CarbonPool.GetCarbon(CarbonSvc.GUIDE_CARBON_ID_3);
-            if (carbon != null && carbon.Status == Carbon_CarbonStatus.Success)
+            if (carbon != null && carbon.Status == Carbon_CarbonStatus.CarbonStatus_Passed)
             {
                 U8SDKInterface.Instance.Ana_UserDefAction("引导结束", null);
                 Singleton<RemoteStorageSvc>.Instance.SaveRemoteJObj(RemoteStorageSvc.AnaEvent_引导结束, "PASS");
@@ -88,12 +88,12 @@ partial class CmtSceneScript : SceneBaseScript
         var status = Singleton<PlayerSvc>.Instance.Player.PlayerStatus;
         // A player still in a room or a game skips the pop-up queue. DashPage is pushed under the
         // desk pages so that going back lands on the lobby.
-        if (status == PlayerStatus.WaitRoom || status == PlayerStatus.Gaming)
+        if (status == PlayerStatus.Seated || status == PlayerStatus.Fighting)
         {
             PageContainer.PushPageId((int)EPageId.DashPage);
             EnterDesk();
         }
-        else if (status == PlayerStatus.WaitTourmentNtf)
+        else if (status == PlayerStatus.InJJLobby)
         {
             PageContainer.PushPageId((int)EPageId.DashPage);
             PageContainer.ReplacePage((int)EPageId.HallTournament, null);
@@ -433,7 +433,7 @@ partial class CmtSceneScript
         var resultInfo = Singleton<FightSvc>.Instance.GameResultInfo;
         if (resultInfo == null) return;
 
-        if (resultInfo.IsSelfLose() && resultInfo.Pattern == Lobby_LobbyPattern.NormalSingle &&
+        if (resultInfo.IsSelfLose() && resultInfo.Pattern == Lobby_LobbyPattern.SoloStory &&
             string.IsNullOrEmpty(Singleton<RemoteStorageSvc>.Instance.GetRemoteData(RemoteStorageSvc.Prompt_WhenLoseStory, "")))
         {
             // For NormalSingle results, OutToken is parsed as the carbon id. A non-numeric token
@@ -447,7 +447,7 @@ partial class CmtSceneScript
             PageContainer.ShowPage((int)EPageId.PromptPage, null, TopPageRoot, false);
             Singleton<RemoteStorageSvc>.Instance.ReqSvaeElem(RemoteStorageSvc.Prompt_WhenLoseStory, "1");
         }
-        else if (resultInfo.IsSelfLose() && resultInfo.Pattern != Lobby_LobbyPattern.NormalSingle &&
+        else if (resultInfo.IsSelfLose() && resultInfo.Pattern != Lobby_LobbyPattern.SoloStory &&
             string.IsNullOrEmpty(Singleton<RemoteStorageSvc>.Instance.GetRemoteData(RemoteStorageSvc.Prompt_WhenLoseGame, "")))
         {            
             PageContainer.ShowPage((int)EPageId.PromptPage, null, TopPageRoot, false);
@@ -550,7 +550,7 @@ partial class CmtSceneScript
 
         var lobbyPattern = Singleton<LobbySvc>.Instance.Pattern;
         // Single-player and royal campaign modes do not route here.
-        if (lobbyPattern == Lobby_LobbyPattern.NormalSingle || lobbyPattern == Lobby_LobbyPattern.CampaignRoyal)
+        if (lobbyPattern == Lobby_LobbyPattern.SoloStory || lobbyPattern == Lobby_LobbyPattern.TianJiTa)
             return;
 
         ExitAllPages();
@@ -558,28 +558,28 @@ partial class CmtSceneScript
         // the lobby or boss page, then to the dash.
         PageContainer.PushPageId((int)EPageId.DashPage);
 
-        if (lobbyPattern == Lobby_LobbyPattern.NormalMulti ||
-            lobbyPattern == Lobby_LobbyPattern.LordRoyal ||
-            lobbyPattern == Lobby_LobbyPattern.CarbonMulti)
+        if (lobbyPattern == Lobby_LobbyPattern.Freedom ||
+            lobbyPattern == Lobby_LobbyPattern.Group ||
+            lobbyPattern == Lobby_LobbyPattern.JiDou)
         {
             PageContainer.PushPageId((int)EPageId.CreateOrJoinPage);
             PageContainer.ReplacePage((int)EPageId.DeskPage, null);
         }
-        else if (lobbyPattern == Lobby_LobbyPattern.CampaignCarbon)
+        else if (lobbyPattern == Lobby_LobbyPattern.XiuXian)
         {
             PageContainer.ReplacePage((int)EPageId.DeskPage, null);
         }
-        else if (lobbyPattern == Lobby_LobbyPattern.Tournament)
+        else if (lobbyPattern == Lobby_LobbyPattern.Arena)
         {
             PageContainer.PushPageId((int)EPageId.CreateOrJoinPage);
             PageContainer.ReplacePage((int)EPageId.CarbonSelfFight, null);
         }
-        else if (lobbyPattern == Lobby_LobbyPattern.Draw)
+        else if (lobbyPattern == Lobby_LobbyPattern.NianShou)
         {
             PageContainer.PushPageId((int) Singleton<WorldBossSvc>.Instance.GetPageId());
             PageContainer.ReplacePage((int)EPageId.MoWangDeskPage, null);
         }
-        else if (lobbyPattern == Lobby_LobbyPattern.CampaignCarbonMulti)
+        else if (lobbyPattern == Lobby_LobbyPattern.MoWang)
         {
             PageContainer.PushPageId((int)EPageId.CreateOrJoinPage);
             PageContainer.ReplacePage((int)EPageId.MoWangDeskPage, null);

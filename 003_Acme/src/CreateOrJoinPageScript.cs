@@ -235,7 +235,7 @@ class CreateOrJoinPageScript : CmtPageBaseScript
 
     public void OnMatchingXiuXianBtnClicked()
     {
-        StartMatching(Lobby_LobbyPattern.JJDesk);
+        StartMatching(Lobby_LobbyPattern.XiuXian);
     }
 
     public void OnMatchingBtnClicked()

@@ -193,7 +193,7 @@ class DashPageScript : CmtPageBaseScript
         // were.
         CreateOrJoinDeskOption opt = Singleton<TmpSvc>.Instance.GetValueOrCreate<CreateOrJoinDeskOption>();
 
-        opt.LobbyPattern = Lobby_LobbyPattern.NormalCarbon;
+        opt.LobbyPattern = Lobby_LobbyPattern.SoloStory;
 
         Singleton<StatisticsSvc>.Instance.ReqReportPlayerAction(StatisticsSvc.进入第二关_点击故事);
         ReplacePage((int)EPageId.CarbonSessionSelectPage);
@@ -418,7 +418,7 @@ class DashPageScript : CmtPageBaseScript
         // session.
         CreateOrJoinDeskOption opt = Singleton<TmpSvc>.Instance.GetValueOrCreate<CreateOrJoinDeskOption>();
 
-        opt.LobbyPattern = Lobby_LobbyPattern.NormalCarbon;
+        opt.LobbyPattern = Lobby_LobbyPattern.SoloStory;
         opt.SelectCarbonSessionId = CarbonSvc.PRACTICE_SESSION_ID;
 
         ReplacePage((int)EPageId.CarbonSelectPage);

@@ -37,7 +37,7 @@ internal class DeskRuleSettingPage : PageBase, IDirectedDestroyAble
     /// both must keep the same order and length.
     /// </summary>
     Lobby_LobbyPattern[] mPatternList = new Lobby_LobbyPattern[] 
-    { Lobby_LobbyPattern.NormalDesk, Lobby_LobbyPattern.BrawlDesk, Lobby_LobbyPattern.NormalRoboDesk};
+    { Lobby_LobbyPattern.Group, Lobby_LobbyPattern.Freedom, Lobby_LobbyPattern.JiDou};
 
     /// <summary>
     /// SetDefault resets the shared option each time the popup opens. Values left from an earlier
@@ -83,22 +83,22 @@ internal class DeskRuleSettingPage : PageBase, IDirectedDestroyAble
 
         // Each pattern is checked against its own function unlock. A locked pattern stops the
         // request, and the popup stays open.
-        if (mOption.LobbyPattern == Lobby_LobbyPattern.BrawlDesk
+        if (mOption.LobbyPattern == Lobby_LobbyPattern.Freedom
             && !HelpSvc.Instance.IsFunctionOpen((int)EFunctionId.快速PK斗牛, true))
         {
             return;
         }
-        if (mOption.LobbyPattern == Lobby_LobbyPattern.NormalDesk
+        if (mOption.LobbyPattern == Lobby_LobbyPattern.Group
             && !HelpSvc.Instance.IsFunctionOpen((int)EFunctionId.普通房间, true))
         {
             return;
         }
-        if (mOption.LobbyPattern == Lobby_LobbyPattern.NormalRoboDesk
+        if (mOption.LobbyPattern == Lobby_LobbyPattern.JiDou
             && !HelpSvc.Instance.IsFunctionOpen((int)EFunctionId.快速PK电脑, true))
         {
             return;
         }
-        if (mOption.LobbyPattern == Lobby_LobbyPattern.JJDesk
+        if (mOption.LobbyPattern == Lobby_LobbyPattern.XiuXian
             && !HelpSvc.Instance.IsFunctionOpen((int)EFunctionId.休闲模式, true))
         {
             return;

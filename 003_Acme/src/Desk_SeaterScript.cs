@@ -179,7 +179,7 @@ internal class Desk_SeaterScript : RectTransformBaseScript
     {
         // The owner always shows the walk animation, just like a player in the Handup state.
         // Everyone else idles.
-        if (mSeaterModel.Status == PlayerStatus.PlayerStatus_Handup || this.SeaterIsDeskOwner())
+        if (mSeaterModel.Status == PlayerStatus.Handup || this.SeaterIsDeskOwner())
             this._Pivot_3DChaScript.Walk();
         else
             this._Pivot_3DChaScript.Idle();
@@ -204,7 +204,7 @@ internal class Desk_SeaterScript : RectTransformBaseScript
     {
         if (!mDeskModel.IsMatching())//自定义舞台才有
         {
-            _ChangeCharactorBtn.interactable = mSeaterModel.Status != PlayerStatus.PlayerStatus_Handup;
+            _ChangeCharactorBtn.interactable = mSeaterModel.Status != PlayerStatus.Handup;
         }
         if (this.SeaterIsDeskOwner())
         {
@@ -214,11 +214,11 @@ internal class Desk_SeaterScript : RectTransformBaseScript
 
         if (!mDeskModel.IsMatching())//自定义舞台才有
         {
-            _HandupFlagImage.SetActive(mSeaterModel.Status == PlayerStatus.PlayerStatus_Handup);
+            _HandupFlagImage.SetActive(mSeaterModel.Status == PlayerStatus.Handup);
 
             //如果自己是房主 显示踢人按钮
             if (mDeskModel.SelfIsDeskOwner())
-                if (mSeaterModel.Status != PlayerStatus.PlayerStatus_Handup)
+                if (mSeaterModel.Status != PlayerStatus.Handup)
                     _KickOutPlayerBtn.gameObject.SetActive(true);
                 else
                     _KickOutPlayerBtn.gameObject.SetActive(false);
@@ -258,7 +258,7 @@ internal class Desk_SeaterScript : RectTransformBaseScript
         {
             // In the Mowang lobby pattern your own seat offers character change instead of the
             // talent group button.
-            if (mDeskModel.LobbyPattern() == Lobby_LobbyPattern.Lobby_LobbyPattern_Mowang)//临时的 设计需求决策有问题 决策优先
+            if (mDeskModel.LobbyPattern() == Lobby_LobbyPattern.MoWang)//临时的 设计需求决策有问题 决策优先
             {
                 this._ChangeCharactorBtn.gameObject.SetActive(true);
             }
@@ -308,12 +308,12 @@ internal class Desk_SeaterScript : RectTransformBaseScript
                 this._ChangeCharactorBtn.gameObject.SetActive(true);
                 // Disabled rather than hidden while in Handup, so the layout stays the same;
                 // RefreshHandupOrHandDown keeps this in sync.
-                this._ChangeCharactorBtn.interactable = this.mSeaterModel.Status != PlayerStatus.PlayerStatus_Handup;//如果是托管状态 不允许选择
+                this._ChangeCharactorBtn.interactable = this.mSeaterModel.Status != PlayerStatus.Handup;//如果是托管状态 不允许选择
             }
 
             if (this.SelfIsDeskOwner() && !this.SeaterIsDeskOwner())
             {
-                if (mSeaterModel.Status != PlayerStatus.PlayerStatus_Handup)
+                if (mSeaterModel.Status != PlayerStatus.Handup)
                     _KickOutPlayerBtn.gameObject.SetActive(true);
                 else
                     _KickOutPlayerBtn.gameObject.SetActive(false);
@@ -331,7 +331,7 @@ internal class Desk_SeaterScript : RectTransformBaseScript
 
 
 
-            _HandupFlagImage.SetActive(!SeaterIsDeskOwner() && mSeaterModel.Status == PlayerStatus.PlayerStatus_Handup);
+            _HandupFlagImage.SetActive(!SeaterIsDeskOwner() && mSeaterModel.Status == PlayerStatus.Handup);
             _DeskOwnerFlag.SetActive(this.SeaterIsDeskOwner());
         }
     }
@@ -364,12 +364,12 @@ internal class Desk_SeaterScript : RectTransformBaseScript
                 {
                     // Unlisted lobby patterns fall back to the Freedom rank points.
                     default:
-                    case Lobby_LobbyPattern.Lobby_LobbyPattern_Freedom:
+                    case Lobby_LobbyPattern.Freedom:
                         _DuanWei.sprite = Singleton<HelpSvc>.Instance.GetDuanWeiImg(Singleton<DuanWeiLvCfgCollection>.Instance.GetDuanWeiLvInfoByExp(mPlayer.AccPoint_Freedom)); break;
-                    case Lobby_LobbyPattern.Lobby_LobbyPattern_Group:
+                    case Lobby_LobbyPattern.Group:
                         _DuanWei.sprite = Singleton<HelpSvc>.Instance.GetDuanWeiImg(Singleton<DuanWeiLvCfgCollection>.Instance.GetDuanWeiLvInfoByExp(mPlayer.AccPoint_Group)); break;
 
-                    case Lobby_LobbyPattern.Lobby_LobbyPattern_JiDou:
+                    case Lobby_LobbyPattern.JiDou:
                         _DuanWei.sprite = Singleton<HelpSvc>.Instance.GetDuanWeiImg(Singleton<DuanWeiLvCfgCollection>.Instance.GetDuanWeiLvInfoByExp(mPlayer.AccPoint_JiDou)); break;
                 }
                 // The escape rate is taken over fights in all four modes combined, whatever lobby

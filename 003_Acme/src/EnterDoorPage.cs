@@ -34,7 +34,7 @@ class EnterDoorPage : PageBase
 
         // Campaign and lord research read the story text through the current carbon's story row;
         // other modes use the stored tip index.
-        if (Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.Campaign || Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.Lordresearch)
+        if (Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.SoloStory || Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.SoloStory)
         {
             var carbonId = Singleton<FightSvc>.Instance.GetCurCarbonId();
             var info = Singleton<CarbonCfgCollection>.Instance.GetCfgRow(carbonId);
@@ -53,7 +53,7 @@ class EnterDoorPage : PageBase
 
         // Only a fresh campaign fight waits for the button; every other case opens the door and
         // starts at once.
-        if (Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.Campaign && !Singleton<FightSvc>.Instance.IsReconnected)
+        if (Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.SoloStory && !Singleton<FightSvc>.Instance.IsReconnected)
         {
             Btn.gameObject.SetActive(true);
         }
@@ -69,7 +69,7 @@ class EnterDoorPage : PageBase
     {
         // Gives the open-door animation time to play before the fight or story starts.
         yield return new WaitForSeconds(1.5f);
-        if (Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.Campaign && !Singleton<FightSvc>.Instance.IsReconnected)
+        if (Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.SoloStory && !Singleton<FightSvc>.Instance.IsReconnected)
         {
             var carbonId = Singleton<FightSvc>.Instance.GetCurCarbonId();
             var info = Singleton<CarbonCfgCollection>.Instance.GetCfgRow(carbonId);

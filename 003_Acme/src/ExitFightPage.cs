@@ -31,7 +31,7 @@ class ExitFightPage : PageBase, IPointerClickHandler
     public override void Enter(UIData.DataBase data)
     {
         base.Enter(data);
-        var isPve = Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.Campaign;
+        var isPve = Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.SoloStory;
         _PveGo.SetActive(isPve);
         _PvpGo.SetActive(!isPve);
 
@@ -99,7 +99,7 @@ class ExitFightPage : PageBase, IPointerClickHandler
         var playerData = Singleton<FightSvc>.Instance.GetSelfFightPlayerModel();
         if (playerData != null && !playerData.IsBroken)
         {
-            if (pattern == Lobby_LobbyPattern.Towerchallenge)
+            if (pattern == Lobby_LobbyPattern.TianJiTa)
             {
                 AppEnv.Instance.TopGUI.TwoTimesConfirmationBox(ClientStr.TwoTimesConfirmationBoxQuitTower,
                        () =>
@@ -107,7 +107,7 @@ class ExitFightPage : PageBase, IPointerClickHandler
                            ReqForceExitFight(false);
                        }, null);
             }
-            else if (pattern == Lobby_LobbyPattern.Dungeon)
+            else if (pattern == Lobby_LobbyPattern.MoWang)
             {
                 AppEnv.Instance.TopGUI.TwoTimesConfirmationBox(ClientStr.TwoTimesConfirmationBoxQuitElite,
                        () =>
@@ -115,7 +115,7 @@ class ExitFightPage : PageBase, IPointerClickHandler
                            ReqForceExitFight(false);
                        }, null);
             }
-            else if (pattern == Lobby_LobbyPattern.Academyabattle)
+            else if (pattern == Lobby_LobbyPattern.NianShou)
             {
                 AppEnv.Instance.TopGUI.TwoTimesConfirmationBox(ClientStr.AcademyBattleObjectionOk,
                        () =>
@@ -123,7 +123,7 @@ class ExitFightPage : PageBase, IPointerClickHandler
                            ReqForceExitFight(false);
                        }, null);
             }
-            else if (pattern==Lobby_LobbyPattern.Campaign||pattern==Lobby_LobbyPattern.Practice)
+            else if (pattern==Lobby_LobbyPattern.SoloStory||pattern==Lobby_LobbyPattern.XiuXian)
             {
                 ReqForceExitFight(false);
             }

@@ -218,7 +218,7 @@ internal class Fight3DWorldMgr : MonoBehaviour
         // A room match that is not a reconnect and has a begin story with a prefab starts on the
         // story camera with the map hidden. A room match without a story prefab leaves the cameras
         // untouched.
-        if (Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.RoomPattern && !Singleton<FightSvc>.Instance.IsReconnected)
+        if (Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.SoloStory && !Singleton<FightSvc>.Instance.IsReconnected)
         {
             int curCarbonId = Singleton<FightSvc>.Instance.GetCurCarbonId();
             CarbonInfo cahonCfg = Singleton<CarbonCfgCollection>.Instance.GetCfgRow(curCarbonId);
@@ -322,7 +322,7 @@ internal class Fight3DWorldMgr : MonoBehaviour
         AppEnv.Instance.TopGUI.ShowLoading(10f, 0f);
         FightFinish();
         /// 切换到CmtScene
-        Singleton<PlayerSvc>.Instance.Player.PlayerStatus = PlayerStatus.InCmtScene;
+        Singleton<PlayerSvc>.Instance.Player.PlayerStatus = PlayerStatus.OutLobby;
         AcmeFramework.SceneBaseScript.GetCurScene<AcmeFramework.SceneBaseScript>().LoadScene("CmtScene");
     }
 
@@ -362,8 +362,8 @@ internal class Fight3DWorldMgr : MonoBehaviour
     public void PlayBackGroundMusic()
     {
         string bgmName = string.Empty;
-        if (Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.RoomPattern
-            || Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.CarbonPattern)
+        if (Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.SoloStory
+            || Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.MoWang)
         {
             int curCarbonId = Singleton<FightSvc>.Instance.GetCurCarbonId();
             CarbonInfo cahonCfg = Singleton<CarbonCfgCollection>.Instance.GetCfgRow(curCarbonId);

@@ -93,7 +93,7 @@ class FightLoop : MonoBehaviour
     void SetTimeScale()
     {
         // Carbon mode keeps its own time scale, and so does a loop told to ignore scaling.
-        if (Singleton<LobbySvc>.Instance.Pattern == Acme.Protoes.Lobby_LobbyPattern.Carbon)
+        if (Singleton<LobbySvc>.Instance.Pattern == Acme.Protoes.Lobby_LobbyPattern.SoloStory)
             return;
 
         if (mIgnoreTimeScale)

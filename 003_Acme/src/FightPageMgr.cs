@@ -119,7 +119,7 @@ class FightPageMgr : AcmeFramework.SceneBaseScript
 	protected override void Start()
 	{
 		base.Start ();
-		if(LobbySvc.Instance.Pattern == Lobby_LobbyPattern.Tutorial)
+		if(LobbySvc.Instance.Pattern == Lobby_LobbyPattern.SoloStory)
 		{
 			AppEnv.Instance.TimeScale = 1f;
 		}
@@ -342,8 +342,8 @@ class FightPageMgr : AcmeFramework.SceneBaseScript
 		bool isShow = false;
 		// Tutorial and Tianji hide the bubble chat, timeline and record pages. Other patterns show
 		// them.
-		if(LobbySvc.Instance.Pattern == Lobby_LobbyPattern.Tutorial
-			|| LobbySvc.Instance.Pattern == Lobby_LobbyPattern.Tianji)
+		if(LobbySvc.Instance.Pattern == Lobby_LobbyPattern.SoloStory
+			|| LobbySvc.Instance.Pattern == Lobby_LobbyPattern.TianJiTa)
 		{
 			isShow = true;
 		}
@@ -583,15 +583,15 @@ class FightPageMgr : AcmeFramework.SceneBaseScript
 
 	private bool PopFightPveResultPage()
 	{
-		if (LobbySvc.Instance.Pattern == Lobby_LobbyPattern.Mowang)
+		if (LobbySvc.Instance.Pattern == Lobby_LobbyPattern.MoWang)
 		{
 			Show<FightPveResultPage_MoWang>();
 		}
-		else if(LobbySvc.Instance.Pattern == Lobby_LobbyPattern.WorldBoss)
+		else if(LobbySvc.Instance.Pattern == Lobby_LobbyPattern.NianShou)
 		{
 			Show<FightPveResultPage_WorldBoss>();
 		}
-		else if (LobbySvc.Instance.Pattern == Lobby_LobbyPattern.Tianji)
+		else if (LobbySvc.Instance.Pattern == Lobby_LobbyPattern.TianJiTa)
 		{
 			Show<FightPveResultPage_TianJiTower>();
 		}
@@ -661,7 +661,7 @@ class FightPageMgr : AcmeFramework.SceneBaseScript
 	{
 		bool isSucPop = false;
 
-		if (LobbySvc.Instance.Pattern == Lobby_LobbyPattern.Tutorial)
+		if (LobbySvc.Instance.Pattern == Lobby_LobbyPattern.SoloStory)
 		{
 			if (FightSvc.Instance.GameResultInfo.IsSelfWin())
 			{
@@ -681,7 +681,7 @@ class FightPageMgr : AcmeFramework.SceneBaseScript
 	{
 		bool isSucPop = false;
 
-		if (LobbySvc.Instance.Pattern == Lobby_LobbyPattern.Tutorial)
+		if (LobbySvc.Instance.Pattern == Lobby_LobbyPattern.SoloStory)
 		{
 			if (FightSvc.Instance.GameResultInfo.IsSelfWin())
 			{
@@ -737,7 +737,7 @@ class FightPageMgr : AcmeFramework.SceneBaseScript
 		bool isSucPop = false;
 
 		// Train-war mode has no rank, so this step is always skipped there.
-		if (LobbySvc.Instance.Pattern == Lobby_LobbyPattern.TrainWar)	//集训对战不走段位
+		if (LobbySvc.Instance.Pattern == Lobby_LobbyPattern.XiuXian)	//集训对战不走段位
 			return isSucPop;
 
 		PreFightInformationRecord preFightInformationRecord = FightSvc.Instance.GetPreFightRecord();

@@ -40,12 +40,12 @@ internal class FightPvpResultPage : PageBase, IPointerClickHandler
         switch (info.Pattern)
         {
             case Acme.Protoes.Lobby_LobbyPattern.Arena:
-            case Acme.Protoes.Lobby_LobbyPattern.PracticeNetFre:
-            case Acme.Protoes.Lobby_LobbyPattern.Real:
-            case Acme.Protoes.Lobby_LobbyPattern.Practice:
+            case Acme.Protoes.Lobby_LobbyPattern.Freedom:
+            case Acme.Protoes.Lobby_LobbyPattern.JiDou:
+            case Acme.Protoes.Lobby_LobbyPattern.XiuXian:
                 RefreshSingle();
                 break;
-            case Acme.Protoes.Lobby_LobbyPattern.PracticeNetTeam:
+            case Acme.Protoes.Lobby_LobbyPattern.Group:
                 RefreshTeam();
                 break;
         }

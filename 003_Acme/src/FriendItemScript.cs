@@ -92,32 +92,32 @@ internal class FriendItemScript : PlayerItemScript
     }
     public void RefreshStatus()
     {
-        this.mHead.SetGray(PlayerEntity.PlayerStatus == PlayerStatus.PlayerStatus_Offline);
+        this.mHead.SetGray(PlayerEntity.PlayerStatus == PlayerStatus.Offline);
         // Statuses not listed below leave the status text empty.
         string status = "";
         switch (PlayerEntity.PlayerStatus)
         {
-            case PlayerStatus.PlayerStatus_Offline:
+            case PlayerStatus.Offline:
                 // LastValidateTime is read as DateTime ticks; the displayed span is capped at 99
                 // days.
                 status = string.Format(Singleton<ClientStringCfgCollection>.Instance.GetContentById(72), Singleton<HelpSvc>.Instance.GetFormatTimeSpanWithMaxTimeSpan(new System.DateTime(PlayerEntity.LastValidateTime), System.TimeSpan.FromDays(99)));
                 break;
-            case PlayerStatus.PlayerStatus_InFree:
+            case PlayerStatus.OutLobby:
                 status = Singleton<ClientStringCfgCollection>.Instance.GetContentById(73);
                 break;
-            case PlayerStatus.PlayerStatus_CustomReady:
+            case PlayerStatus.Seated:
                 status = Singleton<ClientStringCfgCollection>.Instance.GetContentById(74);
                 break;
-            case PlayerStatus.PlayerStatus_Handup:
+            case PlayerStatus.Handup:
                 status = Singleton<ClientStringCfgCollection>.Instance.GetContentById(75);
                 break;
-            case PlayerStatus.PlayerStatus_OnFightWait:
+            case PlayerStatus.Fighting:
                 status = Singleton<ClientStringCfgCollection>.Instance.GetContentById(76);
                 break;
         }
         _StatusText.text = status;
         // Watching is offered only while the friend is in OnFightWait.
-        _WatchBtn.gameObject.SetActive(PlayerEntity.PlayerStatus == PlayerStatus.PlayerStatus_OnFightWait);//观战按钮
+        _WatchBtn.gameObject.SetActive(PlayerEntity.PlayerStatus == PlayerStatus.Fighting);//观战按钮
     }
 
     #endregion

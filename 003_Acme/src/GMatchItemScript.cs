@@ -119,7 +119,7 @@ public class GMatchItemScript : RectTransformBaseScript
 
             // 比赛中且没有进入该赛场房间，可以继续投票
             _BetOnBtn.gameObject.SetActive(
-                selfMatch.GMatchStatus == GMatch_MachStatus.GMatch_MachStatus_Start
+                selfMatch.GMatchStatus == GMatch_MachStatus.MachStatus_Bet
                 && selfMatch.RoomId != mRoomData.Data.RoomId
                 && mRoomData.GetRobotCnt() == 0);
             // Already-voted players keep a visible but disabled bet button.
@@ -189,7 +189,7 @@ public class GMatchItemScript : RectTransformBaseScript
                 Refresh();
                 // Vote totals are refetched only during a match and only for VIP levels allowed to
                 // see them.
-                if (GMatchSvc.Instance.SelfMatchData.GMatchStatus == GMatch_MachStatus.GMatch_MachStatus_Start
+                if (GMatchSvc.Instance.SelfMatchData.GMatchStatus == GMatch_MachStatus.MachStatus_Bet
                     && VipSvc.Instance.GetVipLvInfo().Privilege_是否比赛可查看投票票数)
                 {
                     GMatchSvc.Instance.ReqGetRoomVotes(mRoomData.Data.RoomId); // 刷新投票数量

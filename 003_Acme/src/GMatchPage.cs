@@ -132,14 +132,14 @@ internal class GMatchPage : CmtPageBaseScript
         mSelfMatchData = data;
         // The no-match panel shows only for Null; the register and room panels decide their own
         // visibility below.
-        _NoGMatchRoot.gameObject.SetActive(mSelfMatchData.GMatchStatus == GMatch_MachStatus.Null);
+        _NoGMatchRoot.gameObject.SetActive(mSelfMatchData.GMatchStatus == GMatch_MachStatus.MachStatus_None);
 
         RefreshRegisterRoot();
         RefreshRoomRoot();
 
         // Null and TimeUp have no later phase to wait for, so no main countdown is started.
-        if (mSelfMatchData.GMatchStatus != GMatch_MachStatus.Null
-            && mSelfMatchData.GMatchStatus != GMatch_MachStatus.TimeUp
+        if (mSelfMatchData.GMatchStatus != GMatch_MachStatus.MachStatus_None
+            && mSelfMatchData.GMatchStatus != GMatch_MachStatus.MachStatus_End
             )
         {
             _MainCountDown.Init(new CountDownScript.Param()
@@ -152,7 +152,7 @@ internal class GMatchPage : CmtPageBaseScript
 
     private void RefreshRegisterRoot()
     {
-        var isOpenNow = mSelfMatchData.GMatchStatus == GMatch_MachStatus.Register;
+        var isOpenNow = mSelfMatchData.GMatchStatus == GMatch_MachStatus.MachStatus_Register;
         _RegisterRoot.gameObject.SetActive(isOpenNow);
         if (!isOpenNow)
             return;
@@ -171,8 +171,8 @@ internal class GMatchPage : CmtPageBaseScript
     {
         // Rooms show for every phase after Register up to and including TimeUp, so this depends on
         // the enum's declaration order.
-        var show = mSelfMatchData.GMatchStatus > GMatch_MachStatus.Register
-            && mSelfMatchData.GMatchStatus <= GMatch_MachStatus.TimeUp;
+        var show = mSelfMatchData.GMatchStatus > GMatch_MachStatus.MachStatus_Register
+            && mSelfMatchData.GMatchStatus <= GMatch_MachStatus.MachStatus_End;
         _SelectRoomBtn.interactable = show;
         _RoomRoot.gameObject.SetActive(show);
         if (!show)
@@ -199,10 +199,10 @@ internal class GMatchPage : CmtPageBaseScript
                 GMatchCelebrate.TryShowEff(mSelfMatchData.Season, roomData.GetPlayer(Singleton<PlayerSvc>.Instance.Player.PlayerId));
 
             // One countdown to the next battle covers Vote, pre-start and both run phases.
-            var showStartLeft = mSelfMatchData.GMatchStatus == GMatch_MachStatus.Vote
+            var showStartLeft = mSelfMatchData.GMatchStatus == GMatch_MachStatus.MachStatus_Bet
                                 || mSelfMatchData.IsPreStart()
-                                || mSelfMatchData.GMatchStatus == GMatch_MachStatus.Run1
-                                || mSelfMatchData.GMatchStatus == GMatch_MachStatus.Run2
+                                || mSelfMatchData.GMatchStatus == GMatch_MachStatus.MachStatus_Match_1_Settle
+                                || mSelfMatchData.GMatchStatus == GMatch_MachStatus.MachStatus_Match_2_Settle
                                 ; 
             _StartLeftRoot.gameObject.SetActive(showStartLeft);
             var battleTime = mSelfMatchData.GetNextBattleTime();
@@ -439,7 +439,7 @@ public class GMatchRoom : MonoBehaviour
 
         // Tallies are requested only during Vote and only when the player's VIP level has the
         // view-votes privilege.
-        if (Singleton<GMatchSvc>.Instance.SelfMatchData.GMatchStatus == GMatch_MachStatus.Vote
+        if (Singleton<GMatchSvc>.Instance.SelfMatchData.GMatchStatus == GMatch_MachStatus.MachStatus_Bet
             && Singleton<VipSvc>.Instance.GetVipLvInfo().Privilege_是否比赛可查看投票票数
             )
             Singleton<GMatchSvc>.Instance.ReqGetRoomVotes(mRoomData.Data.RoomId);

@@ -62,7 +62,7 @@ public class GMatchStatusLabel : MonoBehaviour
         
         GMatch_MachStatus status = data.GMatchStatus;
         string str = string.Empty;
-        if (status == GMatch_MachStatus.Signup || status == GMatch_MachStatus.Qualification)
+        if (status == GMatch_MachStatus.MachStatus_Register || status == GMatch_MachStatus.MachStatus_Bet)
         {
             // "{0}" is appended so AnimStr can fill in the cycling dots. The in-progress text gets
             // no placeholder, so it stays static.

@@ -23,7 +23,7 @@ class GroupMatchOrCreatePage : CmtPageBaseScript
         AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
         AppEnv.Instance.TopGUI.ShowLoading(10, 0.5f);
         LobbySvc ls = Singleton<LobbySvc>.Instance;
-        ls.ReqEnterMatchingLobby(Lobby_LobbyPattern.Triple, (protoData) =>
+        ls.ReqEnterMatchingLobby(Lobby_LobbyPattern.Group, (protoData) =>
         {
             AppEnv.Instance.TopGUI.HideLoading();
 
@@ -35,7 +35,7 @@ class GroupMatchOrCreatePage : CmtPageBaseScript
 
             // The page is swapped only after the server accepts; on error the user stays here and
             // sees a toast.
-            ReplacePage((int)EPageId.MatchingPage, Lobby_LobbyPattern.Triple);
+            ReplacePage((int)EPageId.MatchingPage, Lobby_LobbyPattern.Group);
         });
     }
 

@@ -74,7 +74,7 @@ class GroupPage : CmtPageBaseScript
 
     private void OnMatchingGroupEvent(EventBaseData data)
     {
-        ReplacePage((int)EPageId.MatchingPage, Lobby_LobbyPattern.Triple);
+        ReplacePage((int)EPageId.MatchingPage, Lobby_LobbyPattern.Group);
     }
 
     public void OnMatchBtnClicked()

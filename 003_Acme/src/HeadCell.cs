@@ -253,22 +253,22 @@ class HeadCell :PageBase
         string text = "";
         switch (eStatus)
         {
-            case Acme.Protoes.Fight_SeaterLineState.Online:
+            case Acme.Protoes.Fight_SeaterLineState.LineState_Normal:
             {
                 text = "";
             }
             break;
-            case Acme.Protoes.Fight_SeaterLineState.Offline:
+            case Acme.Protoes.Fight_SeaterLineState.LineState_OffLine:
             {
                 text = RichString.离线;
             }
             break;
-            case Acme.Protoes.Fight_SeaterLineState.Surrender:
+            case Acme.Protoes.Fight_SeaterLineState.LineState_Surrender:
             {
                 text = RichString.投降;
             }
             break;
-            case Acme.Protoes.Fight_SeaterLineState.Escape:
+            case Acme.Protoes.Fight_SeaterLineState.LineState_IsEscape:
             {
                 text = RichString.逃跑;
             }

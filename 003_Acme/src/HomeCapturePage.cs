@@ -58,7 +58,7 @@ internal class HomeCapturePage : PageBase, IEnhancedScrollerDelegate
 	{
 		base.Enter(data);
 		mData = (data as UIData.HomeCaptureData);
-		mFriendList = FriendSvc.Instance.GetFriends(Acme.Protoes.Friend_FriendGroup.Global);
+		mFriendList = FriendSvc.Instance.GetFriends(Acme.Protoes.Friend_FriendGroup.Approved);
 		// Sorts by building level descending, so level-0 (locked) friends end up last; subtraction
 		// is fine for small non-negative levels.
 		mFriendList.Sort((FriendEntity a, FriendEntity b) => {

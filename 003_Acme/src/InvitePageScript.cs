@@ -51,7 +51,7 @@ internal class InvitePageScript : MonoBehaviour
         AppEnv.Instance.TopGUI.ShowLoading(10);
         Singleton<FriendSvc>.Instance.ReqGetFriendsStatus(() =>
         {
-            var onlineFriend = Singleton<FriendSvc>.Instance.GetFriends(Friend_FriendGroup.Normal).Where(x => x.Player.PlayerStatus == PlayerStatus.Online).Select(x => x.Player);
+            var onlineFriend = Singleton<FriendSvc>.Instance.GetFriends(Friend_FriendGroup.Approved).Where(x => x.Player.PlayerStatus == PlayerStatus.OutLobby).Select(x => x.Player);
 
             // The "no friends" text is driven by the online-filtered count, so friends who are all
             // offline still show it.
@@ -59,7 +59,7 @@ internal class InvitePageScript : MonoBehaviour
 
             foreach (var friend in onlineFriend)
             {
-                if (friend.PlayerStatus == PlayerStatus.Online)
+                if (friend.PlayerStatus == PlayerStatus.OutLobby)
                 {
                     // Rows are appended under the content. Nothing here removes rows from an
                     // earlier call.

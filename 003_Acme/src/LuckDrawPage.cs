@@ -293,7 +293,7 @@ internal class LuckDrawPage : CmtPageBaseScript {
 
             // The extension value is parsed as DateTime ticks. long.Parse throws if it is missing
             // or not numeric.
-            var date = new DateTime(long.Parse(Singleton<MiscSvc>.Instance.GetExtElem(Misc_ExtElemKey._Key_TanSuoTs)));
+            var date = new DateTime(long.Parse(Singleton<MiscSvc>.Instance.GetExtElem(Misc_ExtElemKey.Misc_ElemKey_MianFeiChouJiang)));
             var timeSpan = date - Singleton<TimeSvc>.Instance.Now();
 
             // Hours use TotalHours so countdowns past one day keep adding up. For example, 1 day 2

@@ -99,17 +99,17 @@ class MailItemScript : MonoBehaviour
         _HeadContent.DestroyChildren();
         // Received mail shows the sender's head; other mail uses a system icon, which differs
         // between unread and read.
-        if (MailEntity.MailType == Mail_MailType.Received)
+        if (MailEntity.MailType == Mail_MailType.MailType_Friend)
         {
             Singleton<HelpSvc>.Instance.AddHead(_HeadContent).SetHead(MailEntity.SenderHeadId);
         }
         else
         {
-            string name = MailEntity.MailStatus == Mail_MailStatus.Unread ? "Textures/UI/MailPage/Mail_SysMailIcon" : "Textures/UI/MailPage/Mail_SysMailIcon2";
+            string name = MailEntity.MailStatus == Mail_MailStatus.Status_UnRead ? "Textures/UI/MailPage/Mail_SysMailIcon" : "Textures/UI/MailPage/Mail_SysMailIcon2";
             Singleton<HelpSvc>.Instance.AddHead(_HeadContent).SetHead(Resources.Load<Sprite>(name));
         }
 
-        _ReplyBtn.gameObject.SetActive(MailEntity.MailType == Mail_MailType.Received);
+        _ReplyBtn.gameObject.SetActive(MailEntity.MailType == Mail_MailType.MailType_Friend);
 
         StringBuilder ContentStr = new StringBuilder();
         string _sendername = string.Empty;
@@ -179,7 +179,7 @@ class MailItemScript : MonoBehaviour
 
         _ContentText.text = ContentStr.ToString();
 
-        _UnreadSign.SetActive(MailEntity.MailStatus == Mail_MailStatus.Unread);
+        _UnreadSign.SetActive(MailEntity.MailStatus == Mail_MailStatus.Status_UnRead);
 
     }
 }

@@ -43,7 +43,7 @@ class MailPageScript : CmtPageBaseScript
         // Doubling the timestamp of unread mail pushes every unread mail above every read one
         // while keeping time order within each group, as long as timestamps are positive and 2x
         // does not overflow.
-        mDataList = Singleton<MailSvc>.Instance.MailPool.MailList.OrderByDescending(x => x.MailStatus == Mail_MailStatus.Unread ? x.RcvTimestamp * 2 : x.RcvTimestamp).ToList();
+        mDataList = Singleton<MailSvc>.Instance.MailPool.MailList.OrderByDescending(x => x.MailStatus == Mail_MailStatus.Status_UnRead ? x.RcvTimestamp * 2 : x.RcvTimestamp).ToList();
         MailContent.DestroyChildren();
 
         foreach (var item in mDataList)
@@ -112,9 +112,9 @@ class MailPageScript : CmtPageBaseScript
         var detailsPage = CmtSceneScript.Instance.TopPageRoot.AddChildFromPrefab(MailDetailsPagePrefab.gameObject).GetComponent<MailDetailsPageScript>();
         detailsPage.SetData(mailEntity);
         // Marked read locally at once so the row updates without waiting for the server reply.
-        if (mailEntity.MailStatus == Mail_MailStatus.Unread)
+        if (mailEntity.MailStatus == Mail_MailStatus.Status_UnRead)
         {
-            mailEntity.SetMailStatus(Mail_MailStatus.Readed);
+            mailEntity.SetMailStatus(Mail_MailStatus.Status_Readed);
             Singleton<MailSvc>.Instance.ReqReaded(mailEntity.MailId);
         }
     }

@@ -82,7 +82,7 @@ class MainMenuPage : PageBase
     void RefreshSackBtn()
     {
         bool isActive = false;
-        if (Singleton<LobbySvc>.Instance.Pattern == Acme.Protoes.Lobby_LobbyPattern.Lobby_SINGLEPLAYER)
+        if (Singleton<LobbySvc>.Instance.Pattern == Acme.Protoes.Lobby_LobbyPattern.SoloStory)
         {
             var cfg = Singleton<CarbonCfgCollection>.Instance.GetCfgRow(Singleton<FightSvc>.Instance.GetCurCarbonId());
             if (cfg != null

@@ -29,7 +29,7 @@ class MainNotActiveMenuPage : PageBase
 
         // In the three guide carbons the battle-card button starts disabled. OnUpdateNewRound
         // turns it on only for FirstCarbonId after turn 3.
-        if (Singleton<LobbySvc>.Instance.Pattern == Acme.Protoes.Lobby_LobbyPattern.Lobby_SINGLEPLAYER)
+        if (Singleton<LobbySvc>.Instance.Pattern == Acme.Protoes.Lobby_LobbyPattern.SoloStory)
         {
             if (Singleton<FightSvc>.Instance.GetCurCarbonId() == CarbonSvc.GUIDE_CARBON_ID_1 ||
                 Singleton<FightSvc>.Instance.GetCurCarbonId() == CarbonSvc.GUIDE_CARBON_ID_2 ||
@@ -78,7 +78,7 @@ class MainNotActiveMenuPage : PageBase
     /// </summary>
     void OnUpdateNewRound(EventBaseData data)
     {
-        if (Singleton<LobbySvc>.Instance.Pattern == Acme.Protoes.Lobby_LobbyPattern.Lobby_SINGLEPLAYER)
+        if (Singleton<LobbySvc>.Instance.Pattern == Acme.Protoes.Lobby_LobbyPattern.SoloStory)
         {
             if (Acme.Client.Svc.CarbonSvc.FirstCarbonId == Singleton<FightSvc>.Instance.GetCurCarbonId() &&
                 Singleton<FightSvc>.Instance.Turn > 3)

@@ -42,14 +42,14 @@ class MapSelect_TurnAreaScript : MonoBehaviour
         //判断是否是继逗房间, 显示不同的圈数
         int[] _AllTurns = new int[6];
         var deskModel = Singleton<LobbySvc>.Instance.CurDeskModel;//判断是否是特殊房间
-        Lobby_LobbyPattern _Pattern = Lobby_LobbyPattern.Commity;
+        Lobby_LobbyPattern _Pattern = Lobby_LobbyPattern.Freedom;
         if (deskModel != null)
         {
             _Pattern = Singleton<LobbySvc>.Instance.Pattern;
         }
         // Without a current desk the normal round list is used; the alternative list applies only
         // when the lobby pattern is LimitedJiDou.
-        _AllTurns = _Pattern == Lobby_LobbyPattern.LimitedJiDou ? JIDOU_ARR_ALL_TURNS : ARR_ALL_TURNS;
+        _AllTurns = _Pattern == Lobby_LobbyPattern.JiDou ? JIDOU_ARR_ALL_TURNS : ARR_ALL_TURNS;
 
         //默认读配置好的roomOption
         bool isMatched = false;

@@ -31,7 +31,7 @@ class MatchingPage : CmtPageBaseScript
         LobbySvc.Instance.ExitMatchingLobbyEvent += OnLobbySvc_ExitMatchingLobby;
         // A null arg means one-on-one; otherwise the arg is converted to an int and cast to the
         // pattern enum.
-        mPattern = arg == null ? Lobby_LobbyPattern.OneOnOne : (Lobby_LobbyPattern)Convert.ToInt32(arg);
+        mPattern = arg == null ? Lobby_LobbyPattern.Freedom : (Lobby_LobbyPattern)Convert.ToInt32(arg);
         var waitTime = LobbySvc.Instance.GetMatchingWaitTime(mPattern);
         SetDuration(waitTime);
     }
@@ -81,7 +81,7 @@ class MatchingPage : CmtPageBaseScript
         {
             // Team matches return to the group page with a toast; other modes return to the
             // single-or-team page.
-            if (mPattern == Lobby_LobbyPattern.Team)
+            if (mPattern == Lobby_LobbyPattern.Group)
             {
                 CmtSceneScript.Instance.BackPageUntil(EPageId.GroupMatchOrCreatePage);
                 AppEnv.Instance.TopGUI.ToastMgr.ShowToast(RichString.匹配已取消);

@@ -56,7 +56,7 @@ class MiscMenuPage : PageBase
         // auto-play is never offered.
         if (FightSvc.Instance.IsGuideCarbon())
         {
-            if (CarbonSvc.Instance.CarbonPool.GetCarbon(FightSvc.Instance.GetCurCarbonId()).Status != Carbon_CarbonStatus.Wining)
+            if (CarbonSvc.Instance.CarbonPool.GetCarbon(FightSvc.Instance.GetCurCarbonId()).Status != Carbon_CarbonStatus.CarbonStatus_Passed)
                 ExitFightBtn.gameObject.SetActive(false);
             FightHostBtn.gameObject.SetActive(false);
         }
@@ -104,7 +104,7 @@ class MiscMenuPage : PageBase
         if (FightSvc.Instance.IsGuideCarbon())
             return;
 
-        if (LobbySvc.Instance.Pattern != Acme.Protoes.Lobby_LobbyPattern.PlayEachSingle)
+        if (LobbySvc.Instance.Pattern != Acme.Protoes.Lobby_LobbyPattern.SoloStory)
             return;
 
         if (DeskModel.IsWatcher(FightSvc.Instance.GetSelfSeatId()))

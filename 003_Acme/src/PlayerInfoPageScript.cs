@@ -141,7 +141,7 @@ public class PlayerInfoPageScript : MonoBehaviour
 		// Layer 5 is Unity's built-in UI layer, putting the 3D model in the UI camera's view.
 		Singleton<HelpSvc>.Instance.SetLayerWithAllChild(model, 5);
 		_Pivot_3DChaScript.Idle();
-		_DuanWei_Freedom.sprite = Singleton<HelpSvc>.Instance.GetDuanWeiImg(Player.GetDuanWei(Acme.Protoes.Lobby_LobbyPattern.FREELOADOUT));
+		_DuanWei_Freedom.sprite = Singleton<HelpSvc>.Instance.GetDuanWeiImg(Player.GetDuanWei(Acme.Protoes.Lobby_LobbyPattern.Freedom));
 		_FightCnt_Freedom.text = Player.FightCnt_Freedom.ToString();
 		// Zero fights shows 0.0% instead of dividing by zero; e.g. 3 wins of 8 fights shows 37.5%.
 		float rate = Player.FightCnt_Freedom == 0 ? 0 : System.Convert.ToSingle(Player.WinCnt_Freedom) / System.Convert.ToSingle(Player.FightCnt_Freedom);
@@ -153,13 +153,13 @@ public class PlayerInfoPageScript : MonoBehaviour
 		_WinRate_XiuXian.text = string.Format("{0:0.0%}", rate);
 
 		//集团模式
-		_DuanWei_Group.sprite = Singleton<HelpSvc>.Instance.GetDuanWeiImg(Player.GetDuanWei(Acme.Protoes.Lobby_LobbyPattern.TEAM));
+		_DuanWei_Group.sprite = Singleton<HelpSvc>.Instance.GetDuanWeiImg(Player.GetDuanWei(Acme.Protoes.Lobby_LobbyPattern.Group));
 		_FightCnt_Group.text = Player.FightCnt_Group.ToString();
 		rate = Player.FightCnt_Group == 0 ? 0 : System.Convert.ToSingle(Player.WinCnt_Group) / System.Convert.ToSingle(Player.FightCnt_Group);
 		_WinRate_Group.text = string.Format("{0:0.0%}", rate);
 
 		//集斗模式
-		_DuanWei_JiDou.sprite = Singleton<HelpSvc>.Instance.GetDuanWeiImg(Player.GetDuanWei(Acme.Protoes.Lobby_LobbyPattern.MYSTERY));
+		_DuanWei_JiDou.sprite = Singleton<HelpSvc>.Instance.GetDuanWeiImg(Player.GetDuanWei(Acme.Protoes.Lobby_LobbyPattern.JiDou));
 		_FightCnt_JiDou.text = Player.FightCnt_JiDou.ToString();
 		rate = Player.FightCnt_JiDou == 0 ? 0 : System.Convert.ToSingle(Player.WinCnt_JiDou) / System.Convert.ToSingle(Player.FightCnt_JiDou);
 		_WinRate_JiDou.text = string.Format("{0:0.0%}", rate);

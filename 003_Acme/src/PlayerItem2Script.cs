@@ -75,32 +75,32 @@ class PlayerItem2Script : PlayerItemScript
     public void RefreshStatus()
     {
         // Only offline players (PlayerStatus_None) are drawn gray.
-        mHead.SetGray(PlayerEntity.PlayerStatus == PlayerStatus.PlayerStatus_None);
+        mHead.SetGray(PlayerEntity.PlayerStatus == PlayerStatus.Offline);
 
         string statusDesc = string.Empty;
         switch (PlayerEntity.PlayerStatus)
         {
-            case PlayerStatus.PlayerStatus_None:
+            case PlayerStatus.Offline:
                 // Offline text formats the time since LastValidateTime, read as DateTime ticks,
                 // with the shown span capped at 99 days.
                 statusDesc = string.Format(ClientStringCfgCollection.Instance.GetContentById(72), HelpSvc.Instance.GetFormatTimeSpanWithMaxTimeSpan(new DateTime(PlayerEntity.LastValidateTime), TimeSpan.FromDays(99)));
                 break;
-            case PlayerStatus.PlayerStatus_MainUI:
+            case PlayerStatus.OutLobby:
                 statusDesc = ClientStringCfgCollection.Instance.GetContentById(73);
                 break;
-            case PlayerStatus.PlayerStatus_Match:
+            case PlayerStatus.Seated:
                 statusDesc = ClientStringCfgCollection.Instance.GetContentById(74);
                 break;
-            case PlayerStatus.PlayerStatus_Desk:
+            case PlayerStatus.Handup:
                 statusDesc = ClientStringCfgCollection.Instance.GetContentById(75);
                 break;
-            case PlayerStatus.PlayerStatus_GMatch:
+            case PlayerStatus.Fighting:
                 statusDesc = ClientStringCfgCollection.Instance.GetContentById(76);
                 break;
         }
         // Any status not listed leaves the text empty.
         _StatusText.text = statusDesc;
         // Spectating is offered only while the player is in PlayerStatus_GMatch.
-        _WatchBtn.gameObject.SetActive(PlayerEntity.PlayerStatus == PlayerStatus.PlayerStatus_GMatch);
+        _WatchBtn.gameObject.SetActive(PlayerEntity.PlayerStatus == PlayerStatus.Fighting);
     }
 }

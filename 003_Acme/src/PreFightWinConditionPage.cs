@@ -48,7 +48,7 @@ class PreFightWinConditionPage : PageBase
 
         ECondiType condi = ECondiType.None;
         Int32 maxRound = 0;
-        if (LobbySvc.Instance.Pattern == Lobby_LobbyPattern.PlayEachSingle) //单人模式
+        if (LobbySvc.Instance.Pattern == Lobby_LobbyPattern.SoloStory) //单人模式
         {
             int carbonId = FightSvc.Instance.GetCurCarbonId();
 

@@ -41,7 +41,7 @@ internal class PromptPage : CmtPageBaseScript
         // The practice flow stores its lobby options in a shared temp entry before switching to
         // mode selection, which reads them from there.
         var option = Singleton<TmpSvc>.Instance.GetValueOrCreate<CreateOrJoinDeskOption>();
-        option.LobbyPattern = Lobby_LobbyPattern.AI;
+        option.LobbyPattern = Lobby_LobbyPattern.SoloStory;
         option.SelectCarbonSessionId = CarbonSvc.PRACTICE_SESSION_ID;
         ReplacePage((int)EPageId.CarbonSelectPage, null);
     }

@@ -48,22 +48,22 @@ class SearchPageScript : CmtPageBaseScript
         {
             switch (mParam.Pattern)
             {
-                case Lobby_LobbyPattern.LPR_PATTERN_FREEDOM:
+                case Lobby_LobbyPattern.Freedom:
                     _TabGroup.SetDefaultTab("Freedom");
                     break;
-                case Lobby_LobbyPattern.LPR_PATTERN_GROUP:
+                case Lobby_LobbyPattern.Group:
                     _TabGroup.SetDefaultTab("Group");
                     break;
-                case Lobby_LobbyPattern.LPR_PATTERN_JIDUO:
+                case Lobby_LobbyPattern.JiDou:
                     _TabGroup.SetDefaultTab("JiDou");
                     break;
-                case Lobby_LobbyPattern.LPR_PATTERN_MOWANG:
+                case Lobby_LobbyPattern.MoWang:
                     _TabGroup.SetDefaultTab("MoWang");
                     break;
-                case Lobby_LobbyPattern.LPR_PATTERN_XIUXIAN:
+                case Lobby_LobbyPattern.XiuXian:
                     _TabGroup.SetDefaultTab("XiuXian");
                     break;
-                case Lobby_LobbyPattern.LPR_PATTERN_NIANSHOU:
+                case Lobby_LobbyPattern.NianShou:
                     _TabGroup.SetDefaultTab("NianShou");
                     break;
                 default:
@@ -172,22 +172,22 @@ class SearchPageScript : CmtPageBaseScript
         switch (tag)
         {
             case "Freedom":
-                mParam.Pattern = Lobby_LobbyPattern.LPR_PATTERN_FREEDOM;
+                mParam.Pattern = Lobby_LobbyPattern.Freedom;
                 break;
             case "Group":
-                mParam.Pattern = Lobby_LobbyPattern.LPR_PATTERN_GROUP;
+                mParam.Pattern = Lobby_LobbyPattern.Group;
                 break;
             case "JiDou":
-                mParam.Pattern = Lobby_LobbyPattern.LPR_PATTERN_JIDUO;
+                mParam.Pattern = Lobby_LobbyPattern.JiDou;
                 break;
             case "MoWang":
-                mParam.Pattern = Lobby_LobbyPattern.LPR_PATTERN_MOWANG;
+                mParam.Pattern = Lobby_LobbyPattern.MoWang;
                 break;
             case "XiuXian":
-                mParam.Pattern = Lobby_LobbyPattern.LPR_PATTERN_XIUXIAN;
+                mParam.Pattern = Lobby_LobbyPattern.XiuXian;
                 break;
             case "NianShou":
-                mParam.Pattern = Lobby_LobbyPattern.LPR_PATTERN_NIANSHOU;
+                mParam.Pattern = Lobby_LobbyPattern.NianShou;
                 break;
             // Unknown tags keep the previous mode.
             default:
@@ -242,6 +242,6 @@ class SearchPageScript : CmtPageBaseScript
     internal class Param
     {
         public string TmpPwd = string.Empty;
-        public Lobby_LobbyPattern Pattern = Lobby_LobbyPattern.LPR_PATTERN_FREEDOM;
+        public Lobby_LobbyPattern Pattern = Lobby_LobbyPattern.Freedom;
     }
 }

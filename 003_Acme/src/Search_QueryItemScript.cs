@@ -59,19 +59,19 @@ class Search_QueryItemScript : MonoBehaviour
         AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
 
         // 功能开启
-        if (mData.Pattern == Lobby_LobbyPattern.LPR_PATTERN_GROUP && !Singleton<HelpSvc>.Instance.IsFunctionOpen((int)EFunctionId.PVPSoul, true))
+        if (mData.Pattern == Lobby_LobbyPattern.Group && !Singleton<HelpSvc>.Instance.IsFunctionOpen((int)EFunctionId.PVPSoul, true))
         {
             return;
         }
-        if (mData.Pattern == Lobby_LobbyPattern.LPR_PATTERN_FREEDOM && !Singleton<HelpSvc>.Instance.IsFunctionOpen((int)EFunctionId.DanDaoHuiPlay, true))
+        if (mData.Pattern == Lobby_LobbyPattern.Freedom && !Singleton<HelpSvc>.Instance.IsFunctionOpen((int)EFunctionId.DanDaoHuiPlay, true))
         {
             return;
         }
-        if (mData.Pattern == Lobby_LobbyPattern.LPR_PATTERN_JIDUO && !Singleton<HelpSvc>.Instance.IsFunctionOpen((int)EFunctionId.JiDouPlay, true))
+        if (mData.Pattern == Lobby_LobbyPattern.JiDou && !Singleton<HelpSvc>.Instance.IsFunctionOpen((int)EFunctionId.JiDouPlay, true))
         {
             return;
         }
-        if (mData.Pattern == Lobby_LobbyPattern.LPR_PATTERN_XIUXIAN && !Singleton<HelpSvc>.Instance.IsFunctionOpen((int)EFunctionId.XiuXianPlay, true))
+        if (mData.Pattern == Lobby_LobbyPattern.XiuXian && !Singleton<HelpSvc>.Instance.IsFunctionOpen((int)EFunctionId.XiuXianPlay, true))
         {
             return;
         }

@@ -46,7 +46,7 @@ class SingleOrTeamPageScript : CmtPageBaseScript
         {
             return;
         }
-        StartMatching(Lobby_LobbyPattern.LobbyPattern_Solo);
+        StartMatching(Lobby_LobbyPattern.Freedom);
     }
 
     public void OnTeamBtnClicked()
@@ -64,7 +64,7 @@ class SingleOrTeamPageScript : CmtPageBaseScript
         {
             return;
         }
-        StartMatching(Lobby_LobbyPattern.LobbyPattern_Jidou);
+        StartMatching(Lobby_LobbyPattern.JiDou);
     }
 
     /// <summary>
@@ -129,9 +129,9 @@ class SingleOrTeamPageScript : CmtPageBaseScript
     {
         base.Start();
         RefreshFunctionOpen();
-        _DuanWei_Freedom.sprite = HelpSvc.Instance.GetDuanWeiImg(PlayerSvc.Instance.Player.GetDuanWei(Lobby_LobbyPattern.LobbyPattern_Solo));
-        _DuanWei_Group.sprite = HelpSvc.Instance.GetDuanWeiImg(PlayerSvc.Instance.Player.GetDuanWei(Lobby_LobbyPattern.LobbyPattern_Group));
-        _DuanWei_JiDou.sprite = HelpSvc.Instance.GetDuanWeiImg(PlayerSvc.Instance.Player.GetDuanWei(Lobby_LobbyPattern.LobbyPattern_Jidou));
+        _DuanWei_Freedom.sprite = HelpSvc.Instance.GetDuanWeiImg(PlayerSvc.Instance.Player.GetDuanWei(Lobby_LobbyPattern.Freedom));
+        _DuanWei_Group.sprite = HelpSvc.Instance.GetDuanWeiImg(PlayerSvc.Instance.Player.GetDuanWei(Lobby_LobbyPattern.Group));
+        _DuanWei_JiDou.sprite = HelpSvc.Instance.GetDuanWeiImg(PlayerSvc.Instance.Player.GetDuanWei(Lobby_LobbyPattern.JiDou));
     }
    
 }

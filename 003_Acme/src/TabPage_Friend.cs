@@ -74,7 +74,7 @@ class TabPage_Friend : TabPageScript, IEnhancedScrollerDelegate
         AppEnv.Instance.TopGUI.ShowLoading();
         FriendSvc.Instance.ReqGetFriendsStatus(() =>
         {
-            mFriendList = FriendSvc.Instance.GetFriends(Friend_FriendGroup.Friend_FriendGroup_Friend);
+            mFriendList = FriendSvc.Instance.GetFriends(Friend_FriendGroup.Approved);
             // Sorts by descending PlayerStatus value, so higher status codes come first and
             // offline (None) friends sink toward the end.
             mFriendList.Sort((x, y) =>

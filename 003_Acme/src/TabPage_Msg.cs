@@ -38,7 +38,7 @@ class TabPage_Msg : TabPageScript
         _Content.DestroyChildren();
 
         // Lists only the Apply group, i.e. incoming requests.
-        var friendList = FriendSvc.Instance.GetFriends(Friend_FriendGroup.Friend_FriendGroup_Apply);
+        var friendList = FriendSvc.Instance.GetFriends(Friend_FriendGroup.Applying);
         foreach (var friend in friendList)
         {
             _Content.AddChildFromPrefab<MsgItemScript>(_ItemPrefab.gameObject).SetData(friend.Player);

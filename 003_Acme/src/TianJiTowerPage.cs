@@ -326,7 +326,7 @@ class TianJiTowerPage : CmtPageBaseScript
         if (carbon != null)
         {
             Singleton<HelpSvc>.Instance.SetBtnFunctionOpen(_ChallengeBtn, true);
-            if (carbon.Status == Carbon_CarbonStatus.Pass)
+            if (carbon.Status == Carbon_CarbonStatus.CarbonStatus_Passed)
             {
                 _CarbonInfo.SetActive(false);
                 return;

@@ -21,9 +21,9 @@ class XieZuoTiaoZhanCreateOrJoinPage : CmtPageBaseScript
     public void OnCreateBtnClicked()
     {
         var defaultOption = TmpSvc.Instance.GetValueOrCreate<CreateOrJoinDeskOption>();
-        defaultOption.LobbyPattern = Lobby_LobbyPattern.JJGuaiWu;
+        defaultOption.LobbyPattern = Lobby_LobbyPattern.MoWang;
         defaultOption.SelectCarbonSessionId = CarbonSvc.MOWANG_SESSION_ID;
-        ReplacePage((int)EPageId.CarbonSelectPage, Lobby_LobbyPattern.JJGuaiWu);
+        ReplacePage((int)EPageId.CarbonSelectPage, Lobby_LobbyPattern.MoWang);
     }
     public void OnHomeBtnClicked()
     {
@@ -35,6 +35,6 @@ class XieZuoTiaoZhanCreateOrJoinPage : CmtPageBaseScript
     /// </summary>
     public void OnJoinBtnClicked()
     {
-        ReplacePage((int)EPageId.SearchDeskPage, new SearchPageScript.Param { Pattern = Lobby_LobbyPattern.JJGuaiWu });
+        ReplacePage((int)EPageId.SearchDeskPage, new SearchPageScript.Param { Pattern = Lobby_LobbyPattern.MoWang });
     }
 }

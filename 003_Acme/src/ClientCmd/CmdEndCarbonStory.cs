@@ -19,7 +19,7 @@ namespace ClientCmd
 
 		public override void ExecuteView()
 		{
-			if(Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.CarbonLobby)
+			if(Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.SoloStory)
 			{        
 				int carbonId = Singleton<FightSvc>.Instance.GetCurCarbonId();
 				Acme.Configs.Rich.CarbonInfo carbonInfo = Singleton<CarbonCfgCollection>.Instance.GetCfgRow(carbonId);

@@ -37,7 +37,7 @@ namespace ClientCmd
    
             // The ranking is stored only in free PVP, and only when the local seat appears in the
             // results. Without that check the dictionary lookup would throw.
-            if (Singleton<Acme.Client.Svc.LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.PVPFreedom
+            if (Singleton<Acme.Client.Svc.LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.Freedom
                 && GameResult.FightPlayerResultDic.ContainsKey(Singleton<Acme.Client.Svc.LobbySvc>.Instance.SelfSeatId))
             {
                 Singleton<Acme.Client.Svc.PlayerSvc>.Instance.PvpFreedomRanking = GameResult.FightPlayerResultDic[Singleton<Acme.Client.Svc.LobbySvc>.Instance.SelfSeatId].Ranking;
@@ -51,21 +51,21 @@ namespace ClientCmd
             // but the loop is still released below.
             switch (GameResult.Pattern)
             {
-                case Lobby_LobbyPattern.PVE:
-                case Lobby_LobbyPattern.Worm:
-                case Lobby_LobbyPattern.Guide:
+                case Lobby_LobbyPattern.SoloStory:
+                case Lobby_LobbyPattern.MoWang:
+                case Lobby_LobbyPattern.NianShou:
                     FightPageMgr.Instance.InitPveQueue();
                     FightPageMgr.Instance.FightOverPopPage();
                     break;
-                case Lobby_LobbyPattern.PastBattle:
+                case Lobby_LobbyPattern.TianJiTa:
                      FightPageMgr.Instance.InitTianJiTowerQueue();
                      FightPageMgr.Instance.FightOverPopPage();
                     break;
-                case Lobby_LobbyPattern.PVPFreedom:
-                case Lobby_LobbyPattern.PVP1v1:
-                case Lobby_LobbyPattern.PVP2v2:
-                case Lobby_LobbyPattern.PVP3v3:
-                case Lobby_LobbyPattern.PVPForce:
+                case Lobby_LobbyPattern.Freedom:
+                case Lobby_LobbyPattern.JiDou:
+                case Lobby_LobbyPattern.Group:
+                case Lobby_LobbyPattern.XiuXian:
+                case Lobby_LobbyPattern.Arena:
                     FightPageMgr.Instance.InitPvpQueue(GameResult.Pattern);
                     FightPageMgr.Instance.FightOverPopPage();
                     break;

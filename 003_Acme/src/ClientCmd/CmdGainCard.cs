@@ -48,17 +48,17 @@ namespace ClientCmd
             MapView mapView = Fight3DWorldMgr.Instance.GetMap();
             switch(CommandData.SourceType)
             {
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Buy:
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Cancel_Area:
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.RemoveBomb:
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Building:
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Destroy:
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.StealFrom:
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.CardTrigger:
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.RandomTargetNotice:
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Cancel_Area_Card:
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.TongTou:
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.DrawCardTriggerSteal:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.TickCardBuilding:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.ExploreBuilding:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.EquipBuilding:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.StarBuilding:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.BarBuilding:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.ChangeCardOwner:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.GM:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Broken:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.AirBoxBuilding_FCard:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.AirBoxBuilding_TCard:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.SheHunJiMingSkill:
                     Display(GainCardsData.EGainCardSource.None,delegate
                     {
                         ExecuteRecord();
@@ -86,7 +86,7 @@ namespace ClientCmd
                         });
                     }
                     break;
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.ZhengFuSteelCard:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.ZhengFuSkill:
                         Acme.Client.FightModel.FightPlayerModel stealPlayerModel = Singleton<Acme.Client.Svc.FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(CommandData.SeatId);
                         Acme.Client.FightModel.FightPlayerModel stealedPlayerModel = Singleton<Acme.Client.Svc.FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(CommandData.RefSeatId);
 
@@ -139,29 +139,29 @@ namespace ClientCmd
             // only the player prefix is logged.
             switch (CommandData.SourceType)
             {
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.RandomTargetNotice:
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.StealFrom:
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.ZhengFuSteelCard:
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.DrawCardTriggerSteal:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Broken:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.ChangeCardOwner:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.ZhengFuSkill:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.SheHunJiMingSkill:
                     Acme.Client.FightModel.FightPlayerModel refPlayerModel = Singleton<Acme.Client.Svc.FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(CommandData.RefSeatId);
                     if (refPlayerModel != null)
                     {
                         record += string.Format(Singleton<Acme.Configs.Rich.Mgr.ClientFightRecordCollection>.Instance.GetValueByKey("Key_CmdGainCard_ChangeCardOwner"), refPlayerModel.GetColorfulName(), CardStr());
                     }
                     break;
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.TongTou:
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Cancel_Area_Card:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.AirBoxBuilding_TCard:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.AirBoxBuilding_FCard:
                     record += string.Format(Singleton<Acme.Configs.Rich.Mgr.ClientFightRecordCollection>.Instance.GetValueByKey("Key_GainCard_TongTou"), CardStr());
                     break;
 
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.GainCard:
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Buy:
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Cancel_Area:
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.RemoveBomb:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.None:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.TickCardBuilding:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.ExploreBuilding:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.EquipBuilding:
                 case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.HeavenBuilding:
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Building:
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.Destroy:
-                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.CardTrigger:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.StarBuilding:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.BarBuilding:
+                case Acme.Protoes.FC_Fight_GainCards.Fight_SourceType.GM:
                 default:
                     record += string.Format(Singleton<Acme.Configs.Rich.Mgr.ClientFightRecordCollection>.Instance.GetValueByKey("Key_CmdGainCard"), CardStr());
                     break;

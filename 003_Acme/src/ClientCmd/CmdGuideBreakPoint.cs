@@ -87,7 +87,7 @@ namespace ClientCmd
             bool result = false;
             Acme.Client.Svc.FightSvc fightSvc = Singleton<Acme.Client.Svc.FightSvc>.Instance;
             if (fightSvc.GetCurCarbonId() == Acme.Client.Svc.CarbonSvc.GUIDE_CARBON_ID_1
-                && protoData.PayReason == Fight_PayReason.Sell
+                && protoData.PayReason == Fight_PayReason.Pay_SellAreasAndBuildings
                 && fightSvc.Turn == 2)
             {
                 result = true;
@@ -100,7 +100,7 @@ namespace ClientCmd
             bool result = false;
             Acme.Client.Svc.FightSvc fightSvc = Singleton<Acme.Client.Svc.FightSvc>.Instance;
             if (fightSvc.GetCurCarbonId() == Acme.Client.Svc.CarbonSvc.GUIDE_CARBON_ID_3
-              && protoData.Reason == FC_Fight_HpChanged.Fight_HpChangedReason.CashToHp
+              && protoData.Reason == FC_Fight_HpChanged.Fight_HpChangedReason.PassEndArea
               && fightSvc.Turn == 1)
             {
                 result = true;

@@ -45,7 +45,7 @@ namespace ClientCmd
 			FightPlayerView playerView = map.GetPlayer(CommandData.SeatId);
 			switch(CommandData.Reason)
 			{
-				case Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason.HpChangedReason_Normal:
+				case Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason.None:
 					// PreHp below CurHp means healing, for example 80 to 100 gives -20. A positive
 					// difference means damage, and zero only refreshes.
 					if (CommandData.PreHp - CommandData.CurHp < 0)
@@ -107,13 +107,13 @@ namespace ClientCmd
 						FightLoop.Instance.IsExecuting = false;
 					}
 					break;
-				case Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason.HpChangedReason_Battle:	
+				case Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason.BeHurt:	
 					battleMap.PlayerBattleBeHurt(CommandData, () =>
 					{
 					    FightLoop.Instance.IsExecuting = false;
 					});
 					break;
-				case Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason.HpChangedReason_BombSorb:	
+				case Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason.Xian4Jing3:	
 					map.CamreaAimsAtPlayer(CommandData.SeatId);
 					if (playerView != null)
 					{
@@ -129,7 +129,7 @@ namespace ClientCmd
 					BuildingView building  = area.GetBuilding();
 					building.Work();
 					break;
-				case Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason.HpChangedReason_Bless:
+				case Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason.ResetHp:
 					map.CamreaAimsAtPlayer(CommandData.SeatId);
 					if (playerView != null)
 					{
@@ -142,13 +142,13 @@ namespace ClientCmd
 					// later commands.
 					FightLoop.Instance.IsExecuting = false;
 					break;
-				case Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason.HpChangedReason_Zhouyu:
+				case Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason.FanJi:
 					battleMap.PlayerBattleBeHurt(CommandData, () =>
 					{
 					    FightLoop.Instance.IsExecuting = false;
 					});
 					break;
-				case Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason.HpChangedReason_ZhouyuSkill:
+				case Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason.LiaoYuanTianHuo:
 				    map.CamreaAimsAtPlayer(CommandData.SeatId);
 				    if (playerView != null)
 				    {

@@ -77,7 +77,7 @@ namespace ClientCmd
 			else if (CommandData.OffsetCnt > 0 && IsPlayGainMoneyAnimation(CommandData.PayReason))
 			{
 				mapView.CamreaAimsAtPlayer(CommandData.SeatId);
-			    if (CommandData.PayReason == Fight_PayReason.PayReasonMsg_LuckyState)
+			    if (CommandData.PayReason == Fight_PayReason.Pay_BigLuckyCard)
 			    {
                     // Music is paused for the lucky sound and resumed only in the animation
                     // callback.
@@ -124,13 +124,13 @@ namespace ClientCmd
 		private bool IsPlayLoseMoenyAnimation(Fight_PayReason reason)
 		{
 			bool playAnimation = false;
-			if(reason == Fight_PayReason.PayReasonMsg_ToAppAccount 
-				|| reason == Fight_PayReason.PayReasonMsg_ConstTollStop
-				|| reason == Fight_PayReason.PayReasonMsg_Dot
-				|| reason == Fight_PayReason.PayReasonMsg_DepartureOf
-				|| reason == Fight_PayReason.PayReasonMsg_preStock
-				|| reason == Fight_PayReason.PayReasonMsg_BackLuckInSoulCard
-				|| reason == Fight_PayReason.PayReasonMsg_Zoro)
+			if(reason == Fight_PayReason.Pay_IncomeTax 
+				|| reason == Fight_PayReason.Pay_RoadToll
+				|| reason == Fight_PayReason.Pay_MedicalFee
+				|| reason == Fight_PayReason.Pay_LandTax
+				|| reason == Fight_PayReason.Pay_LueDuoCard
+				|| reason == Fight_PayReason.Pay_UnluckyCard
+				|| reason == Fight_PayReason.Pay_BigUnluckyCard)
 			{
 				playAnimation = true;
 			}
@@ -140,11 +140,11 @@ namespace ClientCmd
 		private bool IsPlayGainMoneyAnimation(Fight_PayReason reason)
 		{
 			bool playAnimation = false;
-			if(reason == Fight_PayReason.PayReasonMsg_FromAppExcept_End 
-				|| reason == Fight_PayReason.PayReasonMsg_Tolls 
-				|| reason == Fight_PayReason.PayReasonMsg_AppReal
-				|| reason == Fight_PayReason.PayReasonMsg_LuckyState
-				|| reason == Fight_PayReason.PayReasonMsg_divekick)
+			if(reason == Fight_PayReason.Pay_PassStartBuilding 
+				|| reason == Fight_PayReason.Pay_RoadToll 
+				|| reason == Fight_PayReason.Pay_LuckyCard
+				|| reason == Fight_PayReason.Pay_BigLuckyCard
+				|| reason == Fight_PayReason.Pay_ExploreBuilding)
 			{
 				playAnimation = true;
 			}

@@ -36,12 +36,12 @@ namespace ClientCmd
             {
                 // Here the camera aims at the receiving seat, unlike the other shown cases, which
                 // aim at the payer.
-                case Fight_PayReason.Building_Pass:
+                case Fight_PayReason.Pay_ExploreBuilding:
                     content = ClientStringCfgCollection.Instance.GetContentById(ClientStr.Pay_ExploreBuilding);
                     content = string.Format(content, this.CommandData.Cash);
                     seat = this.mChargePlayerSeatId;
                     break;
-                case Fight_PayReason.Building_Toll:
+                case Fight_PayReason.Pay_RoadToll:
                     content = ClientStringCfgCollection.Instance.GetContentById(ClientStr.Pay_RoadToll);
                     // No null check on the looked-up model. A missing charge seat throws here
                     // before the notice is shown.
@@ -49,18 +49,18 @@ namespace ClientCmd
                     content = string.Format(content, chargeOwnerColorName, this.CommandData.Cash);
                     seat = this.mPayPlayerSeatId;
                     break;
-                case Fight_PayReason.Clinic_Pay:
+                case Fight_PayReason.Pay_MedicalFee:
                     content = ClientStringCfgCollection.Instance.GetContentById(ClientStr.Pay_MedicalFee);
 					string chargeClinicOwnerColorName = FightSvc.Instance.GetFightPlayerMgr().GetFightPlayerModel(this.mChargePlayerSeatId).GetColorfulName();
                     content = string.Format(content, chargeClinicOwnerColorName, this.CommandData.Cash);
                     seat = this.mPayPlayerSeatId;
                     break;
-                case Fight_PayReason.IncomeTax:
+                case Fight_PayReason.Pay_IncomeTax:
                     content = ClientStringCfgCollection.Instance.GetContentById(ClientStr.Pay_IncomeTax);
                     content = string.Format(content, this.CommandData.Cash);
                     seat = this.mPayPlayerSeatId;
                     break;
-                case Fight_PayReason.LandTax:
+                case Fight_PayReason.Pay_LandTax:
                     content = ClientStringCfgCollection.Instance.GetContentById(ClientStr.Pay_LandTax);
                     content = string.Format(content, this.CommandData.Cash);
                     seat = this.mPayPlayerSeatId;
@@ -97,73 +97,73 @@ namespace ClientCmd
             // write nothing.
             switch (CommandData.Reason)
             {
-                case Fight_PayReason.Lottery_Random:
+                case Fight_PayReason.Pay_Unkown:
                     {
                         break;
                     }
-                case Fight_PayReason.LuckyCard:
+                case Fight_PayReason.Pay_LuckyCard:
                     ExecuteRecord_Pay_LuckyCard();
                     break;
-                case Fight_PayReason.BigLuckyCard:
+                case Fight_PayReason.Pay_BigLuckyCard:
                     ExecuteRecord_Pay_BigLuckyCard();
                     break;
-                case Fight_PayReason.UnluckyCard:
+                case Fight_PayReason.Pay_UnluckyCard:
                     ExecuteRecord_Pay_UnluckyCard();
                     break;
-                case Fight_PayReason.BigUnluckyCard:
+                case Fight_PayReason.Pay_BigUnluckyCard:
                     ExecuteRecord_Pay_BigUnluckyCard();
                     break;
-                case Fight_PayReason.LueDuoCardID:
+                case Fight_PayReason.Pay_LueDuoCard:
                     ExecuteRecord_Pay_LueDuoCard();
                     break;
-                case Fight_PayReason.JiaoShuiCardID:
+                case Fight_PayReason.Pay_JiaoShuiCard:
                     ExecuteRecord_Pay_JiaoShuiCard();
                     break;
-                case Fight_PayReason.ItemProp:
+                case Fight_PayReason.Pay_PassStartBuilding:
                     break;
-                case Fight_PayReason.Building_Pass:
+                case Fight_PayReason.Pay_ExploreBuilding:
                     ExecuteRecord_Pay_ExploreBuilding();
                     break;
-                case Fight_PayReason.Building_Toll:
+                case Fight_PayReason.Pay_RoadToll:
                     ExecuteRecord_Pay_RoadToll();
                     break;
-                case Fight_PayReason.Building_Upgrade:
+                case Fight_PayReason.Pay_BuyArea:
                     break;
-                case Fight_PayReason.Building_Downgrade:
+                case Fight_PayReason.Pay_BuyBuildings:
                     break;
-                case Fight_PayReason.Building_Steal:
+                case Fight_PayReason.Pay_SellAreasAndBuildings:
                     break;
-                case Fight_PayReason.Building_IncreaseProb:
+                case Fight_PayReason.Pay_Steel:
                     ExecuteRecord_Pay_Steel();
                     break;
-                case Fight_PayReason.Clinic_Pay:
+                case Fight_PayReason.Pay_MedicalFee:
                     break;
-                case Fight_PayReason.Clinic_Treat:
+                case Fight_PayReason.Pay_PKDegree:
                     break;
-                case Fight_PayReason.IncomeTax:
+                case Fight_PayReason.Pay_IncomeTax:
                     ExecuteRecord_Pay_IncomeTax();
                     break;
-                case Fight_PayReason.LandTax:
+                case Fight_PayReason.Pay_LandTax:
                     ExecuteRecord_Pay_LandTax();
                     break;
-                case Fight_PayReason.IncreaseProb:
+                case Fight_PayReason.Pay_Steel_ZhenJi:
                     this.ExecuteRecord_Pay_Steel();
                     break;
-                case Fight_PayReason.BTgold:
+                case Fight_PayReason.Pay_AirBoxBuilding_Gold:
                     this.ExecuteRecord_Pay_AirBoxBuilding_Gold();
                     break;
-                case Fight_PayReason.ClaimConstBuff:
+                case Fight_PayReason.Pay_Steel_TuTanShengLing:
                     ExecuteRecord_Pay_Steel();
                     break;
-                case Fight_PayReason.Upgrade_Building:
+                case Fight_PayReason.Pay_Empty_56:
                     break;
-                case Fight_PayReason.ClaimConstBuff_taxrequest:
+                case Fight_PayReason.Pay_Empty_57:
                     break;
-                case Fight_PayReason.Building_LandTax:
+                case Fight_PayReason.Pay_Empty_58:
                     break;
-                case Fight_PayReason.Building_Donate:
+                case Fight_PayReason.Pay_Empty_59:
                     break;
-                case Fight_PayReason.BuildingDonateRoundBonus:
+                case Fight_PayReason.Pay_Empty_60:
                     break;
             }
         }

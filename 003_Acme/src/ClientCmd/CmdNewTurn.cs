@@ -59,7 +59,7 @@ namespace ClientCmd
 
             // Only single-player matches show the win-condition hint, and only on turn 1. The hint
             // does not block the loop.
-            if (FightSvc.Instance.Turn == 1 && LobbySvc.Instance.Pattern == Lobby_LobbyPattern.Single)
+            if (FightSvc.Instance.Turn == 1 && LobbySvc.Instance.Pattern == Lobby_LobbyPattern.SoloStory)
             {
                 int carbonId = FightSvc.Instance.GetCurCarbonId();
                 CarbonInfo carBonInfo = CarbonCfgCollection.Instance.GetCfgRow(carbonId);

@@ -21,7 +21,7 @@ namespace Acme.Client.Entities
 		/// <summary>
 		/// A stage counts as locked until server data sets a different status.
 		/// </summary>
-		private Carbon_CarbonStatus mStatus = Carbon_CarbonStatus. Carbon_CarbonStatus_Lock;
+		private Carbon_CarbonStatus mStatus = Carbon_CarbonStatus. CarbonStatus_Locked;
 		/// <summary>
 		/// 副本状态
 		/// </summary>

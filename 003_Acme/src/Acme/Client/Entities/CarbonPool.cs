@@ -66,7 +66,7 @@ namespace Acme.Client.Entities
 			// passed, 105 is returned. The method returns null when nothing matches.
 			var resultEnumerable = from carbon in mCarbonDict
 							where carbon.Value.Info.Difficulty == eDifficulty &&
-							carbon.Value.Status == Carbon_CarbonStatus.Carbon_CarbonStatus_Pass &&
+							carbon.Value.Status == Carbon_CarbonStatus.CarbonStatus_Passed &&
 							carbon.Value.Info.CarbonSession == sessionId
 							orderby carbon.Key descending
 							select carbon;
@@ -109,7 +109,7 @@ namespace Acme.Client.Entities
 				var carbon = kv.Value;
 				// Only the UnLock status counts here. Stages that are still Lock are not reported
 				// as "not passed".
-				if (carbon.Info.CarbonSession == sessionId && carbon.Status == Carbon_CarbonStatus.Carbon_CarbonStatus_UnLock)
+				if (carbon.Info.CarbonSession == sessionId && carbon.Status == Carbon_CarbonStatus.CarbonStatus_Unlocked)
 				{
 					b = true;
 					break;

@@ -54,7 +54,7 @@ namespace Acme.Client.Entities
        
         public bool IsFair;
 
-        private Lobby_LobbyPattern mLobbyPattern = Lobby_LobbyPattern.LobbyPattern_NormalFriend_Match;
+        private Lobby_LobbyPattern mLobbyPattern = Lobby_LobbyPattern.Freedom;
         /// <summary>
         /// Setting the pattern always resets TurnCnt, to 10 for carbon matches and 15 otherwise, so
         /// set TurnCnt after the pattern, not before.
@@ -66,7 +66,7 @@ namespace Acme.Client.Entities
                 mLobbyPattern = value;
                 // 不同类型的大厅要重置回合数  
                 this.TurnCnt = 15;
-                if (mLobbyPattern == Lobby_LobbyPattern.LobbyPattern_CarbonFriend_Match)
+                if (mLobbyPattern == Lobby_LobbyPattern.MoWang)
                 {
                     this.TurnCnt = 10;
                 }

@@ -255,15 +255,15 @@ namespace Acme.Client.Entities
                 return false;
             }
             // A still-ranked 0 for the current round means that player's game is not finished yet.
-            if (matchStatus == GMatch_MachStatus.SixteenTop_Match && player.DeskRanking_1 == 0)
+            if (matchStatus == GMatch_MachStatus.MachStatus_Match_1 && player.DeskRanking_1 == 0)
             {
                 return true;
             }
-            if (matchStatus == GMatch_MachStatus.EightTrip_Match&& player.DeskRanking_2 == 0)
+            if (matchStatus == GMatch_MachStatus.MachStatus_Match_2&& player.DeskRanking_2 == 0)
             {
                 return true;
             }
-            if (matchStatus == GMatch_MachStatus.Final_Match && player.DeskRanking_3 == 0)
+            if (matchStatus == GMatch_MachStatus.MachStatus_Match_Final && player.DeskRanking_3 == 0)
             {
                 return true;
             }
@@ -274,7 +274,7 @@ namespace Acme.Client.Entities
         public bool IsFighting(GMatch_MachStatus matchStatus)
         {
 
-            if (matchStatus == GMatch_MachStatus.SixteenTop_Match)
+            if (matchStatus == GMatch_MachStatus.MachStatus_Match_1)
             {
                 List<GMatch_PbPlayer> players=new List<GMatch_PbPlayer>();
                 players.AddRange(GetPlayersByDeskNumber(1));
@@ -293,7 +293,7 @@ namespace Acme.Client.Entities
                 return false;
 
             }
-            if (matchStatus == GMatch_MachStatus.EightTrip_Match)
+            if (matchStatus == GMatch_MachStatus.MachStatus_Match_2)
             {
                 List<GMatch_PbPlayer> players2 = new List<GMatch_PbPlayer>();
                 players2.AddRange(GetPlayersByDeskNumber(5));
@@ -308,7 +308,7 @@ namespace Acme.Client.Entities
                 return false;
 
             }
-            if (matchStatus == GMatch_MachStatus.Final_Match)
+            if (matchStatus == GMatch_MachStatus.MachStatus_Match_Final)
             {
                 foreach (var player in GetPlayersByDeskNumber(7))
                 {
@@ -384,12 +384,12 @@ namespace Acme.Client.Entities
 
         public static bool IsPreStart(this SC_GMatch_GetSelfMatchData data)
         {
-            return data.GMatchStatus == GMatch_MachStatus.SixteenTop_Register || data.GMatchStatus == GMatch_MachStatus.EightTrip_Register || data.GMatchStatus == GMatch_MachStatus.Final_Register;
+            return data.GMatchStatus == GMatch_MachStatus.MachStatus_PreMatch_1 || data.GMatchStatus == GMatch_MachStatus.MachStatus_PreMatch_2 || data.GMatchStatus == GMatch_MachStatus.MachStatus_PreMatch_Final;
         }
 
         public static bool IsStarting(this SC_GMatch_GetSelfMatchData data)
         {
-            return data.GMatchStatus == GMatch_MachStatus.SixteenTop_Match || data.GMatchStatus == GMatch_MachStatus.EightTrip_Match || data.GMatchStatus == GMatch_MachStatus.Final_Match;
+            return data.GMatchStatus == GMatch_MachStatus.MachStatus_Match_1 || data.GMatchStatus == GMatch_MachStatus.MachStatus_Match_2 || data.GMatchStatus == GMatch_MachStatus.MachStatus_Match_Final;
         }
 
 
@@ -441,9 +441,9 @@ namespace Acme.Client.Entities
             }
             // These phases have no battle time of their own. The next battle is taken as the phase
             // end plus PREMATCHA_SECS, and every other phase returns MaxValue.
-            if (data.GMatchStatus == GMatch_MachStatus.SixteenTop_Register_Over
-                || data.GMatchStatus == GMatch_MachStatus.SixteenTop_Match_Over
-                || data.GMatchStatus == GMatch_MachStatus.EightTrip_Match_Over)
+            if (data.GMatchStatus == GMatch_MachStatus.MachStatus_Bet
+                || data.GMatchStatus == GMatch_MachStatus.MachStatus_Match_1_Settle
+                || data.GMatchStatus == GMatch_MachStatus.MachStatus_Match_2_Settle)
             {
                 return GetEndTime(data).AddSeconds(PREMATCHA_SECS);
             }
@@ -481,40 +481,40 @@ namespace Acme.Client.Entities
             string str = string.Empty;
             switch (data.GMatchStatus)
             {
-                case GMatch_MachStatus.NoStart:
+                case GMatch_MachStatus.MachStatus_None:
                     str = RichString.无比赛;
                     break;
-                case GMatch_MachStatus.Register:
+                case GMatch_MachStatus.MachStatus_Register:
                     str = RichString.正在报名中;
                     break;
-                case GMatch_MachStatus.SixteenTop_Register_Over:
+                case GMatch_MachStatus.MachStatus_Bet:
                     str = RichString.正在竞猜中;
                     break;
-                case GMatch_MachStatus.SixteenTop_Register:
+                case GMatch_MachStatus.MachStatus_PreMatch_1:
                     str = RichString.即将进行十六强赛;
                     break;
-                case GMatch_MachStatus.SixteenTop_Match:
+                case GMatch_MachStatus.MachStatus_Match_1:
                     str = RichString.十六强赛进行中;
                     break;
-                case GMatch_MachStatus.SixteenTop_Match_Over:
+                case GMatch_MachStatus.MachStatus_Match_1_Settle:
                     str = RichString.十六强赛已结束;
                     break;
-                case GMatch_MachStatus.EightTrip_Register:
+                case GMatch_MachStatus.MachStatus_PreMatch_2:
                     str = RichString.即将进行八强赛;
                     break;
-                case GMatch_MachStatus.EightTrip_Match:
+                case GMatch_MachStatus.MachStatus_Match_2:
                     str = RichString.八强赛进行中;
                     break;
-                case GMatch_MachStatus.EightTrip_Match_Over:
+                case GMatch_MachStatus.MachStatus_Match_2_Settle:
                     str = RichString.八强赛已结束;
                     break;
-                case GMatch_MachStatus.Final_Register:
+                case GMatch_MachStatus.MachStatus_PreMatch_Final:
                     str = RichString.即将进行决赛;
                     break;
-                case GMatch_MachStatus.Final_Match:
+                case GMatch_MachStatus.MachStatus_Match_Final:
                     str = RichString.决赛进行中;
                     break;
-                case GMatch_MachStatus.Final_Match_Over:
+                case GMatch_MachStatus.MachStatus_End:
                     str = RichString.比赛结束;
                     break;
                 default:
@@ -529,7 +529,7 @@ namespace Acme.Client.Entities
         {
             return new SC_GMatch_GetSelfMatchData()
             {
-                GMatchStatus = GMatch_MachStatus.SixteenTop_Match,
+                GMatchStatus = GMatch_MachStatus.MachStatus_Match_1,
 
             };
         }

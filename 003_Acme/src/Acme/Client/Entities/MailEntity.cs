@@ -64,7 +64,7 @@ namespace Acme.Client.Entities
         /// </summary>
         public void SetMailExtracted()
         {
-            this.MailStatus = Mail_MailStatus.ExtractAlready;
+            this.MailStatus = Mail_MailStatus.Status_Readed;
             this.IsPickedUp = true;
     
             Singleton<MailSvc>.Instance.Raise_Event_MailDataChanged(this);

@@ -60,7 +60,7 @@ namespace Acme.Client.Entities
         /// </summary>
         public int GetUnReadMailCnt()
         {
-            var cnt = MailList.Where(x => x.MailStatus == Mail_MailStatus.Unread).Count();
+            var cnt = MailList.Where(x => x.MailStatus == Mail_MailStatus.Status_UnRead).Count();
             return cnt;
         }
     }

@@ -102,7 +102,7 @@ namespace Acme.Client.Entities
                     return AccPoint_Freedom;
                 case Lobby_LobbyPattern.Group:
                     return AccPoint_Group;
-                case Lobby_LobbyPattern.Jidou:
+                case Lobby_LobbyPattern.JiDou:
                     return AccPoint_JiDou;
             }
     

@@ -20,13 +20,13 @@ namespace Acme.Client.Entities
 
         public static string GetShorMsgId(ShortMsg_ShortMsgData data)
         {
-            if (data.Channel == ShortMsg_Channel.Global)
+            if (data.Channel == ShortMsg_Channel.Channel_Global)
                 return ShortMsgPool.SHORT_MSG_ID_GLOBAL;
 
-            if (data.Channel == ShortMsg_Channel.Conference)
+            if (data.Channel == ShortMsg_Channel.Channel_Conference)
                 return ShortMsgPool.SHORT_MSG_ID_CONFERENCE;
 
-            if (data.Channel == ShortMsg_Channel.Player)
+            if (data.Channel == ShortMsg_Channel.Channel_Personal)
             {
                 if (Singleton<PlayerSvc>.Instance.IsMe(data.SenderId))
                     return data.RcvId;

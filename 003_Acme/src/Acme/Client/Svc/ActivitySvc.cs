@@ -596,7 +596,7 @@ namespace Acme.Client.Svc
 
             // The stored value is parsed as DateTime ticks. long.Parse throws if the stored string
             // is not an integer.
-            DateTime dt = new DateTime(long.Parse(Singleton<MiscSvc>.Instance.GetExtElem(Misc_ExtElemKey.LastGetFreeWheelOfFortuneTimestamp)));
+            DateTime dt = new DateTime(long.Parse(Singleton<MiscSvc>.Instance.GetExtElem(Misc_ExtElemKey.Misc_ElemKey_MianFeiZhuanPan)));
 
             if (dt < Singleton<TimeSvc>.Instance.Now())
             {
@@ -612,7 +612,7 @@ namespace Acme.Client.Svc
         /// <returns></returns>
         public bool IsMianFeiZhuanPan_FromTime()
         {
-            DateTime dt = new DateTime(long.Parse(Singleton<MiscSvc>.Instance.GetExtElem(Misc_ExtElemKey.LastGetFreeWheelOfFortuneTimestamp)));
+            DateTime dt = new DateTime(long.Parse(Singleton<MiscSvc>.Instance.GetExtElem(Misc_ExtElemKey.Misc_ElemKey_MianFeiZhuanPan)));
             //表明上次转盘在三天前，有免费转盘
             return dt < Singleton<TimeSvc>.Instance.Now();
         }
@@ -733,7 +733,7 @@ namespace Acme.Client.Svc
         {
             int cnt = Singleton<ItemSvc>.Instance.ItemPool.GetItemCnt(CertainItemTid.Privilege_每日免费探索次数增加);
 
-            DateTime dt = new DateTime(long.Parse(Singleton<MiscSvc>.Instance.GetExtElem(Misc_ExtElemKey.LastTansuoTimestamp)));
+            DateTime dt = new DateTime(long.Parse(Singleton<MiscSvc>.Instance.GetExtElem(Misc_ExtElemKey.Misc_ElemKey_MianFeiChouJiang)));
 
             if (dt < Singleton<TimeSvc>.Instance.Now())
             {
@@ -949,7 +949,7 @@ namespace Acme.Client.Svc
                 return;
             }
 
-            if (deskModel.LobbyPattern() == Lobby_LobbyPattern._ChallengeWorldBoss && seater.SeatId == 4)
+            if (deskModel.LobbyPattern() == Lobby_LobbyPattern.MoWang && seater.SeatId == 4)
             {
                 List<PartSmrItemInfo> partSmrItemInfoList;
                 partSmrItemInfoList = new List<PartSmrItemInfo>();

@@ -119,7 +119,7 @@ namespace Acme.Client.Svc
         public void UpdateLastPassedCarbon(Carbon_CarbonData carbonData)
         {
             // Only a won stage moves progress forward.
-            if (carbonData.Status != Carbon_CarbonStatus.Carbon_CarbonStatus_Win)
+            if (carbonData.Status != Carbon_CarbonStatus.CarbonStatus_Passed)
                 return;
 
             // The stage's session comes from config, so the carbon id must have a config row.
@@ -296,7 +296,7 @@ namespace Acme.Client.Svc
                 UpdateLastPassedCarbon(protoData.CarbonData);
 
                 // Winning the last practice stage is reported to analytics.
-                if(protoData.CarbonData.CarbonId == PRACTICE_LAST_CARBON_ID && protoData.CarbonData.Status == Carbon_CarbonStatus.Carbon_CarbonStatus_Win)
+                if(protoData.CarbonData.CarbonId == PRACTICE_LAST_CARBON_ID && protoData.CarbonData.Status == Carbon_CarbonStatus.CarbonStatus_Passed)
                 {
                     U8SDKInterface.Instance.Ana_UserDefAction("完成特训", null);
                 }
@@ -421,7 +421,7 @@ namespace Acme.Client.Svc
                 if (ce != null)
                 {                 
                     curCarbonId = c.CarbonId;
-                    if (ce.Status == Carbon_CarbonStatus.Carbon_CarbonStatus_CanNotChallenge)
+                    if (ce.Status == Carbon_CarbonStatus.CarbonStatus_Unlocked)
                         break;                            
                     
                 }
@@ -446,7 +446,7 @@ namespace Acme.Client.Svc
             foreach (var c in curTowerChallengeCarbons)
             {
                 var ce = mCarbonPool.GetCarbon(c.CarbonId);
-                if(ce != null && ce.Status == Carbon_CarbonStatus.Carbon_CarbonStatus_Win && !ce.IsTianJiTaAwardPicked)
+                if(ce != null && ce.Status == Carbon_CarbonStatus.CarbonStatus_Passed && !ce.IsTianJiTaAwardPicked)
                 {
                     curCarbonId = c.CarbonId;
                     break;

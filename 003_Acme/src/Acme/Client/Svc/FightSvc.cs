@@ -364,7 +364,7 @@ namespace Acme.Client.Svc
         public bool IsGuideCarbon()
         {
             bool rst = false;
-            if (Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.Normal)
+            if (Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.SoloStory)
             {
                 if (this.GetCurCarbonId() == CarbonSvc.GUIDE_CARBON_ID_1 || this.GetCurCarbonId() == CarbonSvc.GUIDE_CARBON_ID_2 || this.GetCurCarbonId() == CarbonSvc.GUIDE_CARBON_ID_3)
                 {
@@ -443,10 +443,10 @@ namespace Acme.Client.Svc
         /// </summary>
         public int GetCurCarbonId()
         {
-            if (Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.Normal
-                || Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.Challenge
-                || Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.Instance
-                || Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.AI)
+            if (Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.SoloStory
+                || Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.MoWang
+                || Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.NianShou
+                || Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.SoloStory)
             {
                 return Int32.Parse(this.OutToken);
             }
@@ -739,7 +739,7 @@ namespace Acme.Client.Svc
                 return rst; // 已经显示了关于大小的极限情况了
             }
 
-            if (Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.PKMatch)
+            if (Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.MoWang)
             {
                 return rst;
             }
@@ -1065,7 +1065,7 @@ namespace Acme.Client.Svc
             var self = this.GetSelfFightPlayerModel();
             // Not saved in AI matches or for watchers. Otherwise the character id is stored as the
             // last one used.
-            if (self != null && Singleton<LobbySvc>.Instance.Pattern != Lobby_LobbyPattern.AI)
+            if (self != null && Singleton<LobbySvc>.Instance.Pattern != Lobby_LobbyPattern.SoloStory)
             {
                 var chaId = self.ChaId;
                 Singleton<RemoteStorageSvc>.Instance.ReqSvaeElem(RemoteStorageSvc.LastUseCharacterId, chaId.ToString());
@@ -1121,7 +1121,7 @@ namespace Acme.Client.Svc
 
             // The lucky feng-shui payout first plays its own animation, with the number given
             // here.
-            if (protoData.PayReason == Fight_PayReason.PayReason_LuckyFengShuiBuilding)
+            if (protoData.PayReason == Fight_PayReason.Pay_AirBoxBuilding_Gold)
             {
                 this.CmdEnqueue(new ClientCmd.CmdKongTouJuDingAnimation(protoData.SeatId, 50331652));
             }
@@ -1190,11 +1190,11 @@ namespace Acme.Client.Svc
         {
             // Passing and stopping on the source play different animations. Any other source plays
             // none.
-            if (protoData.SourceType == FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_PassMGX)
+            if (protoData.SourceType == FC_Fight_GainCards.Fight_SourceType.AirBoxBuilding_FCard)
             {
                 this.CmdEnqueue(new ClientCmd.CmdKongTouJuDingAnimation(protoData.SeatId, 50331651));
             }
-            else if (protoData.SourceType == FC_Fight_GainCards.Fight_SourceType.Fight_SourceType_StopMGX)
+            else if (protoData.SourceType == FC_Fight_GainCards.Fight_SourceType.AirBoxBuilding_TCard)
             {
                 this.CmdEnqueue(new ClientCmd.CmdKongTouJuDingAnimation(protoData.SeatId, 50331650));
             }
@@ -1602,7 +1602,7 @@ namespace Acme.Client.Svc
             this.mIsFightAllReadyGG = true;
             // These patterns show the winner and then, for players only, the win or lose effect
             // and the story end. Other patterns show game over, the ranking and the win effect.
-            if (protoData.Pattern == Lobby_LobbyPattern.Normal || protoData.Pattern == Lobby_LobbyPattern.Challenge || protoData.Pattern == Lobby_LobbyPattern.AI)
+            if (protoData.Pattern == Lobby_LobbyPattern.SoloStory || protoData.Pattern == Lobby_LobbyPattern.MoWang || protoData.Pattern == Lobby_LobbyPattern.SoloStory)
             {
                 this.CmdEnqueue(new ClientCmd.CmdWinerShowTime(protoData));
                 if (!FightModel.DeskModel.IsWatcher(Singleton<LobbySvc>.Instance.SelfSeatId))

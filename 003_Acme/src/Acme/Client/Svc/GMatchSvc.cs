@@ -299,7 +299,7 @@ namespace Acme.Client.Svc
         public SC_GMatch_GetSelfMatchData TestData_SelfMatchData()
         {
             var data = new SC_GMatch_GetSelfMatchData();
-            data.GMatchStatus = GMatch_MachStatus.Register;
+            data.GMatchStatus = GMatch_MachStatus.MachStatus_Register;
             data.IsRegistered = true;
             // new DateTime() is tick 0, so this gives the tick count of 20 minutes as a string: 20
             // × 60 s × 10,000,000 ticks/s = "12000000000".

@@ -564,7 +564,7 @@ internal class HelpSvc : Singleton<HelpSvc> {
             // 通关故事模式
             var carbon = CarbonSvc.Instance.CarbonPool.GetCarbon(funcOpenInfo.CarbonId);
 
-            if (carbon == null || carbon.Status != Carbon_CarbonStatus.CarbonFinished) 
+            if (carbon == null || carbon.Status != Carbon_CarbonStatus.CarbonStatus_Passed) 
             {
                 if (showToast) {
                     // Story number in the toast counts from 1, measured from FirstCarbonId: the

@@ -82,19 +82,19 @@ namespace Acme.Client.Svc
 	        int accPoint = 0;
 	        switch (pattern)
 	        {
-                case Lobby_LobbyPattern.RichNormal:
+                case Lobby_LobbyPattern.Freedom:
 	                accPoint = PlayerSvc.Instance.Player.AccPoint_Freedom;
 	                cycles = AccPoint2AICfgCollection.Instance.GetInfoByAccPoint(accPoint).WaitCycles;
 	                break;
-                case Lobby_LobbyPattern.RichGroup:
+                case Lobby_LobbyPattern.Group:
                     accPoint = PlayerSvc.Instance.Player.AccPoint_Group;
                     cycles = AccPoint2AICfgCollection.Instance.GetInfoByAccPoint(accPoint).WaitCycles;
                     break;
-                case Lobby_LobbyPattern.RichJidou:
+                case Lobby_LobbyPattern.JiDou:
                     accPoint = PlayerSvc.Instance.Player.AccPoint_JiDou;
                     cycles = AccPoint2AICfgCollection.Instance.GetInfoByAccPoint(accPoint).WaitCycles;
                     break;
-                case Lobby_LobbyPattern.RichSingleSkill:
+                case Lobby_LobbyPattern.XiuXian:
                     int playerLv = PlayerSvc.Instance.Player.PlayerLv;
                     cycles = PlayerLv2AICfgCollection.Instance.GetInfoByPlayerLv(playerLv).WaitCycles;
                     break;
@@ -436,7 +436,7 @@ namespace Acme.Client.Svc
                 var seater = CurDeskModel.GetSeaterModel(protoData.SeatId);
                 if (seater != null)
                 {
-                    seater.Status = PlayerStatus.Prepared;
+                    seater.Status = PlayerStatus.Handup;
                 }
                 Singleton<CommunityNotificationCenter>.Instance.Dispatch(ECmtEventId.HandUpOrDown,
                     new HandUpOrDownEventData { SeatId = protoData.SeatId, IsHandUp = true});
@@ -458,7 +458,7 @@ namespace Acme.Client.Svc
                 var seater = CurDeskModel.GetSeaterModel(protoData.SeatId);
                 if (seater != null)
                 {
-                    seater.Status = PlayerStatus.Handdown;
+                    seater.Status = PlayerStatus.Seated;
                 }
                 Singleton<CommunityNotificationCenter>.Instance.Dispatch(ECmtEventId.HandUpOrDown,
                     new HandUpOrDownEventData { SeatId = protoData.SeatId, IsHandUp = false});

@@ -430,7 +430,7 @@ namespace Acme.Client.Svc
 
             // In these two statuses the finished event is held back and raised later by other code
             // once the check-in background is drawn; every other status raises it here.
-            if (mPlayer.PlayerStatus == PlayerStatus.QianDao || mPlayer.PlayerStatus == PlayerStatus.ChooseNianShow)
+            if (mPlayer.PlayerStatus == PlayerStatus.Fighting || mPlayer.PlayerStatus == PlayerStatus.Watch)
             {
                 //这两种状态时去渲染签到背景图时还时正确的,这里不发出，让后面逻辑再发
             }

@@ -51,7 +51,7 @@ namespace Acme.Client.Svc
             // Carbon 1004 is treated as the guide level; once its status is Passed no action is
             // reported again.
             Acme.Client.Entities.CarbonEntity guideCarbon = Acme.Server.Common.Singleton<CarbonSvc>.Instance.CarbonPool.GetCarbon(1004);
-            if (guideCarbon != null && guideCarbon.Status == Carbon_CarbonStatus.Passed)
+            if (guideCarbon != null && guideCarbon.Status == Carbon_CarbonStatus.CarbonStatus_Passed)
             {//引导关已经通关，不再统计
                 return;
             }

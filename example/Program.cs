@@ -10,6 +10,7 @@
 //   dotnet run --project example -- --u8 127.0.0.1:18080 --mgt 127.0.0.1:18080 [--scene PreStartScene] [--data DIR]
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading;
 using Acme.Client.Svc;
@@ -66,14 +67,27 @@ namespace Example
             return 0;
         }
 
-        /// <summary>Builds a scene's roots from its description: each child of Scenes/NAME is one root.</summary>
+        /// <summary>Builds a scene's roots from its description: each child of Scenes/NAME is one root. As when Unity
+        /// loads a scene, every object exists under its own name before the first Awake runs (root by root).</summary>
         private static void BuildScene(string name)
         {
-            GameObject scene = Resources.Load<GameObject>("Scenes/" + name);
-            foreach (Transform root in scene.transform)
+            var holder = new GameObject(name);
+            holder.SetActive(false);
+            var roots = new List<GameObject>();
+            foreach (Transform description in Resources.Load<GameObject>("Scenes/" + name).transform)
             {
-                UnityEngine.Object.Instantiate(root.gameObject).name = root.name;
+                GameObject root = UnityEngine.Object.Instantiate(description.gameObject, holder.transform, false);
+                root.name = description.name;
+                roots.Add(root);
             }
+            var active = roots.ConvertAll(root => root.activeSelf);
+            foreach (GameObject root in roots)
+            {
+                root.SetActive(false);
+                root.transform.SetParent(null, false);
+            }
+            for (int i = 0; i < roots.Count; i++) roots[i].SetActive(active[i]);
+            UnityEngine.Object.Destroy(holder);
         }
 
         private static BlockingCollection<string> ReadCommands()

@@ -1,0 +1,78 @@
+using System.IO;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Acme.Tests
+{
+    /// <summary>
+    /// The login job as a new user does it from the README: the start program against the stand-in
+    /// servers answering from example/replies.json, whose first login is refused. The game passes the
+    /// version check, loads the tables and maps and shows the login page; the refused login shows the
+    /// login-failed toast; the next login reaches the server list; entering the server asks the new
+    /// account for its player, creates it and shows the lobby with the player's name and money.
+    /// </summary>
+    public class LoginJobTests
+    {
+        const string LoginPage = "UgLoginPage(Clone)/mArea_SelfLogin/";
+
+        static string Replies
+        {
+            get { return Path.Combine(StartRun.RepoRoot, "example", "replies.json"); }
+        }
+
+        /// <summary>The text of the ClientString row named 登录失败, which the login page toasts.</summary>
+        static string LoginFailedText
+        {
+            get
+            {
+                string file = Path.Combine(StartRun.RepoRoot, "003_Acme", "StreamingAssets", "tpl", "ClientStringCfg.json");
+                return JArray.Parse(File.ReadAllText(file)).First(r => (string)r["Name"] == "登录失败").Value<string>("Desc");
+            }
+        }
+
+        static void TypeAndLogin(StartRun run)
+        {
+            run.Send("type " + LoginPage + "mInput_LoginId tester");
+            run.Send("type " + LoginPage + "mInput_Password secret");
+            run.Send("click " + LoginPage + "LoginBtn");
+        }
+
+        [Fact]
+        public void RefusedLoginShowsTheLoginFailedToast()
+        {
+            using (var run = new StartRun(Replies))
+            {
+                run.WaitForDump("scene LoginScene", "mInput_LoginId");
+                TypeAndLogin(run);
+                string dump = run.WaitForDump("_ToastText(Clone) [Text] \"" + LoginFailedText + "\"");
+                Assert.Contains("UgLoginPage(Clone)", dump);
+                Assert.DoesNotContain("SelectServerPage", dump);
+            }
+        }
+
+        [Fact]
+        public void LoginCreatesThePlayerAndShowsTheLobby()
+        {
+            using (var run = new StartRun(Replies))
+            {
+                run.WaitForDump("scene LoginScene", "mInput_LoginId");
+                TypeAndLogin(run);
+                run.WaitForDump("_ToastText(Clone)");
+                run.Send("click " + LoginPage + "LoginBtn");
+
+                run.WaitForDump("SelectServerPage(Clone)", "NameLb [Text] \"Example server\"");
+                run.Send("click SelectServerPage(Clone)/EnterBtn");
+
+                run.WaitForDump("CreatePlayerPage(Clone)");
+                run.Send("type CreatePlayerPage(Clone)/mInput_NickName Tester");
+                run.Send("click CreatePlayerPage(Clone)/CreateBtn");
+
+                // Name and money as the replies file's SC_Player_GetPlayer and SC_Item_GetAllItems give them.
+                string lobby = run.WaitForDump("scene CmtScene", "DashPage(Clone)", "_PlayerNameText [Text] \"Tester\"");
+                Assert.Contains("_CoinCntText [Text] \"50000\"", lobby);
+                Assert.Contains("_MoneyCntText [Text] \"100\"", lobby);
+            }
+        }
+    }
+}

@@ -1,0 +1,89 @@
+using System.Collections.Generic;
+using System.Linq;
+using Acme.Configs.Rich;
+using Acme.Configs.Rich.Mgr;
+using Acme.Server.Common;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Acme.Tests
+{
+    /// <summary>
+    /// Rules of the foundation (JObjectExtend, StringExtend, CntCheckPattern, RandomPool) as the config rows
+    /// and collections of the first commit use them.
+    /// </summary>
+    [Collection("Cfg")]
+    public class CfgRuleTests
+    {
+        [Fact]
+        public void AMissingColumnTakesTheDefaultTheInfoClassGives()
+        {
+            ItemInfo info = ItemInfo.CreateItemInfo(JObject.Parse("{\"Tid\":16777220,\"ItemType\":16777216,\"Name\":\"金币\",\"CanUse\":true}"));
+
+            Assert.Equal("金币", info.VisibleName);
+            Assert.True(info.CanUseInBag);
+            Assert.Equal(string.Empty, info.Desc2);
+        }
+
+        [Fact]
+        public void AMissingColumnReadByTheOutFormKeepsTheCurrentValue()
+        {
+            ShippedTpl.Load();
+            WeightData jiXing = Singleton<TCardWeightCfgCollection>.Instance.GetCfgRow(1).CardWeightMap[ActionCardInfo.Id_急行卡];
+
+            Assert.Equal(30, jiXing.OneWeight);
+            Assert.Equal(1, jiXing.Cnt);
+            Assert.False(jiXing.IsDecCnt);
+        }
+
+        [Fact]
+        public void IdsReadAsDecimalAndAsHexMeanTheSameItem()
+        {
+            ShippedTpl.Load();
+
+            Assert.Equal(CertainItemTid.Coin, Singleton<ArcheivCfgCollection>.Instance.GetCfgRow(CertainAcheivId.上线一天).Awards[0].Tid);
+            Assert.Equal(CertainItemTid.Coin, Singleton<CheckinCfgCollection>.Instance.GetCfgRow(1).Awards[0].Tid);
+            Assert.Equal(CertainItemTid.FirstMap, new TidCnt(JObject.Parse("{\"Tid\":\"0x04000001\"}")).Tid);
+            Assert.Equal(CertainItemTid.FirstMap, new TidCnt(JObject.Parse("{\"Tid\":\"67108865\"}")).Tid);
+        }
+
+        [Theory]
+        [InlineData("", 3, 3, true)]
+        [InlineData("", 3, 2, false)]
+        [InlineData(",\"Pattern\":\"gt\"", 3, 3, false)]
+        [InlineData(",\"Pattern\":\"lt\"", 3, 2, true)]
+        [InlineData(",\"Pattern\":\"eq\"", 3, 4, false)]
+        [InlineData(",\"Pattern\":\"<=\"", 3, 3, true)]
+        public void AStarConditionChecksTheCountByItsPattern(string pattern, int cnt, int reached, bool passes)
+        {
+            StaCondi condi = new StaCondi(JObject.Parse("{\"Id\":\"0x0C000005\",\"Cnt\":" + cnt + pattern + ",\"Desc\":\"星星\"}"));
+
+            Assert.Equal(CertainAcheivItemTid.星星个数, condi.Id);
+            Assert.Equal(passes, condi.Check(reached));
+        }
+
+        [Fact]
+        public void AQuestConditionFromTheQuestTableChecksItsCount()
+        {
+            ShippedTpl.Load();
+            QuestLibCfgCfgCollection quests = Singleton<QuestLibCfgCfgCollection>.Instance;
+
+            Assert.False(quests.GetCfgRow(3).QuestFuncDescription.Check(4));
+            Assert.True(quests.GetCfgRow(3).QuestFuncDescription.Check(5));
+            Assert.Null(quests.GetCfgRow(4));
+        }
+
+        [Fact]
+        public void AWeightedPickFromTheRandomStoreNeverTakesAZeroWeight()
+        {
+            ShippedTpl.Load();
+            RdStoreCfgCollection store = new RdStoreCfgCollection();
+            store.LoadCollection(Singleton<CfgRepo>.Instance, "RdStoreCfg");
+
+            List<int> picked = new List<int> { store.Random(true).GoodsId, store.Random(true).GoodsId };
+
+            Assert.Equal(new[] { 2000002, 2000003 }, picked.OrderBy(id => id));
+            Assert.Null(store.Random(true));
+        }
+    }
+}

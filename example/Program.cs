@@ -12,6 +12,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.Threading;
 using Acme.Client.Svc;
 using Acme.Server.Common;
@@ -131,7 +132,10 @@ namespace Example
                         Console.WriteLine("== end ==");
                         break;
                     case "wait":
-                        waitUntilFrame = frame + (long)(double.Parse(parts[1], System.Globalization.CultureInfo.InvariantCulture) * FramesPerSecond);
+                        if (parts.Length > 1 && double.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out double seconds))
+                            waitUntilFrame = frame + (long)(seconds * FramesPerSecond);
+                        else
+                            Console.WriteLine("wait: SECONDS missing");
                         break;
                     case "click": Click(parts.Length > 1 ? line.Trim().Substring(6).Trim() : ""); break;
                     case "type": Type(parts.Length > 1 ? parts[1] : "", parts.Length > 2 ? parts[2] : ""); break;

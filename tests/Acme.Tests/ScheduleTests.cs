@@ -1,0 +1,143 @@
+using System;
+using System.Buffers.Binary;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Acme.Client;
+using Acme.Client.Net;
+using Acme.Protoes;
+using Acme.Server.Common;
+using Xunit;
+
+namespace Acme.Tests
+{
+    /// <summary>
+    /// A service's schedules (Acme.Server.Common.ScheduleTask) firing: NetSvc.Init's cyclic task reconnects the
+    /// notification socket each second while the main socket is up; TimeRefSvc's once task asks for an entry again when
+    /// its refresh time comes. The test plays the server on a loopback listener and the main thread (DispatchMessages).
+    /// </summary>
+    [Collection("UnityEngine")]
+    public class ScheduleTests : IDisposable
+    {
+        static readonly TimeSpan Bound = TimeSpan.FromSeconds(10);
+        readonly TcpListener mListener = new TcpListener(IPAddress.Loopback, 0);
+        readonly ConcurrentQueue<(DateTime At, int Cmd, byte[] Body)> mFrames = new ConcurrentQueue<(DateTime, int, byte[])>();
+        readonly SocketSvc mMainSocket, mNotiSocket;
+        readonly TcpClient mMain;
+
+        public ScheduleTests()
+        {
+            mListener.Start();
+            object net = Svc("NetSvc");
+            mMainSocket = (SocketSvc)net.GetType().GetProperty("SocketSvc").GetValue(net);
+            mNotiSocket = (SocketSvc)net.GetType().GetProperty("NotiSocket").GetValue(null);
+            mMainSocket.EstablishSocket("127.0.0.1", Port, 4096);
+            mMainSocket.ConnectAsync(null, 5);
+            mMain = Accept();
+            new Thread(ReadFrames) { IsBackground = true }.Start();
+            Pump(() => mMainSocket.IsConnected);
+        }
+
+        public void Dispose()
+        {
+            mNotiSocket.EstablishSocket("", 0, 4096);
+            mNotiSocket.Close();
+            mMainSocket.Close();
+            mMain.Close();
+            mListener.Stop();
+        }
+
+        int Port => ((IPEndPoint)mListener.LocalEndpoint).Port;
+
+        /// <summary>The service's Singleton instance (the services are internal to the game's assembly).</summary>
+        static object Svc(string name)
+        {
+            Type svc = typeof(SocketSvc).Assembly.GetType("Acme.Client.Svc." + name);
+            return typeof(Singleton<>).MakeGenericType(svc).GetProperty("Instance").GetValue(null);
+        }
+
+        void Pump(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.Elapsed < Bound, "timed out");
+                mMainSocket.DispatchMessages();
+                mNotiSocket.DispatchMessages();
+                Thread.Sleep(20);
+            }
+        }
+
+        TcpClient Accept()
+        {
+            var accept = mListener.AcceptTcpClientAsync();
+            Pump(() => accept.IsCompleted);
+            return accept.Result;
+        }
+
+        void ReadFrames()
+        {
+            try
+            {
+                Stream stream = mMain.GetStream();
+                byte[] head = new byte[4];
+                while (true)
+                {
+                    stream.ReadExactly(head);
+                    byte[] frame = new byte[BinaryPrimitives.ReadInt32LittleEndian(head)];
+                    stream.ReadExactly(frame);
+                    mFrames.Enqueue((DateTime.Now, BinaryPrimitives.ReadInt32LittleEndian(frame), frame[4..]));
+                }
+            }
+            catch (Exception) { }   // the test closed the connection
+        }
+
+        void Send(int cmd, object msg)
+        {
+            MemoryStream body = new MemoryStream();
+            new PbSerializer().Serialize(body, msg);
+            byte[] frame = new byte[8 + body.Length];
+            BinaryPrimitives.WriteInt32LittleEndian(frame, 4 + (int)body.Length);
+            BinaryPrimitives.WriteInt32LittleEndian(frame.AsSpan(4), cmd);
+            body.ToArray().CopyTo(frame, 8);
+            mMain.GetStream().Write(frame);
+        }
+
+        [Fact]
+        public void NetSvcCyclicTaskReconnectsTheNotificationSocketEachSecond()
+        {
+            mNotiSocket.EstablishSocket("127.0.0.1", Port, 4096);
+            using (Accept())
+            {
+                Pump(() => mNotiSocket.IsConnected);
+            }
+            Pump(() => !mNotiSocket.IsConnected);
+            using (Accept())
+            {
+                Pump(() => mNotiSocket.IsConnected);
+            }
+        }
+
+        [Fact]
+        public void TimeRefSvcOnceTaskAsksForTheEntryOnceWhenItsRefreshTimeComes()
+        {
+            Svc("TimeRefSvc");
+            DateTime due = DateTime.Now.AddSeconds(1);
+            SC_TimeRef_GetTimeRefElemList list = new SC_TimeRef_GetTimeRefElemList();
+            list.ElemData.Add(new TimeRef_TimeRefElemData { Id = 2, NextRefreshTimestamp = due.Ticks });
+            Send((int)CMD_TimeRef.CMD_SC_TimeRef_GetTimeRefElemList, list);
+
+            int ask = (int)CMD_TimeRef.CMD_CS_TimeRef_GetTimeRefElem;
+            Pump(() => Array.Exists(mFrames.ToArray(), f => f.Cmd == ask));
+            Thread.Sleep(1500);
+            var asks = Array.FindAll(mFrames.ToArray(), f => f.Cmd == ask);
+            Assert.Single(asks);
+            Assert.True(asks[0].At >= due.AddMilliseconds(-50), "fired " + (due - asks[0].At).TotalMilliseconds + " ms early");
+            var req = (CS_TimeRef_GetTimeRefElem)new PbSerializer().Deserialize(new MemoryStream(asks[0].Body), null, typeof(CS_TimeRef_GetTimeRefElem));
+            Assert.Equal(2, req.Id);
+        }
+    }
+}

@@ -10,7 +10,7 @@ namespace Acme.Tests
     /// CmtPageContainer's page stack (PageContainerBaseScript) with two CmtScene pages: WriteMailPage, which keeps its
     /// argument (the recipient id), and BubbleChatHisPage. Their prefab descriptions come from 003_Acme/Resources when
     /// the start ships them, else from one-line descriptions in a temp project folder used for the first load only
-    /// (Resources keeps a loaded prefab). Tests that share the engine or the game's singletons join collection "UnityEngine".
+    /// (Resources keeps a loaded prefab). Tests that run engine frames join collection "UnityEngine".
     /// </summary>
     [Collection("UnityEngine")]
     public class PageStackTests : System.IDisposable

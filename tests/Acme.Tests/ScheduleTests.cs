@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Threading;
 using Acme.Client;
 using Acme.Client.Net;
+using Acme.Client.Svc;
 using Acme.Protoes;
 using Acme.Server.Common;
 using Xunit;
@@ -19,21 +20,22 @@ namespace Acme.Tests
     /// notification socket each second while the main socket is up; TimeRefSvc's once task asks for an entry again when
     /// its refresh time comes. The test plays the server on a loopback listener and the main thread (DispatchMessages).
     /// </summary>
-    [Collection("UnityEngine")]
+    [Collection("Net")]
     public class ScheduleTests : IDisposable
     {
         static readonly TimeSpan Bound = TimeSpan.FromSeconds(10);
         readonly TcpListener mListener = new TcpListener(IPAddress.Loopback, 0);
         readonly ConcurrentQueue<(DateTime At, int Cmd, byte[] Body)> mFrames = new ConcurrentQueue<(DateTime, int, byte[])>();
+        readonly ConcurrentQueue<TcpClient> mNoti = new ConcurrentQueue<TcpClient>();
         readonly SocketSvc mMainSocket, mNotiSocket;
         readonly TcpClient mMain;
+        readonly Stopwatch mSince = Stopwatch.StartNew();
 
         public ScheduleTests()
         {
             mListener.Start();
-            object net = Svc("NetSvc");
-            mMainSocket = (SocketSvc)net.GetType().GetProperty("SocketSvc").GetValue(net);
-            mNotiSocket = (SocketSvc)net.GetType().GetProperty("NotiSocket").GetValue(null);
+            mMainSocket = NetSvc.SocketSvcInstance;
+            mNotiSocket = NetSvc.NotiSocket;
             mMainSocket.EstablishSocket("127.0.0.1", Port, 4096);
             mMainSocket.ConnectAsync(null, 5);
             mMain = Accept();
@@ -48,16 +50,13 @@ namespace Acme.Tests
             mMainSocket.Close();
             mMain.Close();
             mListener.Stop();
+            foreach (TcpClient noti in mNoti) noti.Close();
+            Singleton<TimeRefSvc>.Instance.Dispose();
+            Singleton<TimeSvc>.Instance.Dispose();
+            Singleton<NetSvc>.Instance.Dispose();
         }
 
         int Port => ((IPEndPoint)mListener.LocalEndpoint).Port;
-
-        /// <summary>The service's Singleton instance (the services are internal to the game's assembly).</summary>
-        static object Svc(string name)
-        {
-            Type svc = typeof(SocketSvc).Assembly.GetType("Acme.Client.Svc." + name);
-            return typeof(Singleton<>).MakeGenericType(svc).GetProperty("Instance").GetValue(null);
-        }
 
         void Pump(Func<bool> done)
         {
@@ -76,6 +75,16 @@ namespace Acme.Tests
             var accept = mListener.AcceptTcpClientAsync();
             Pump(() => accept.IsCompleted);
             return accept.Result;
+        }
+
+        /// <summary>Takes every later connection (notification sockets; disposed NetSvc instances keep their tasks).</summary>
+        void AcceptNoti()
+        {
+            try
+            {
+                while (true) mNoti.Enqueue(mListener.AcceptTcpClient());
+            }
+            catch (Exception) { }   // the test stopped the listener
         }
 
         void ReadFrames()
@@ -110,21 +119,23 @@ namespace Acme.Tests
         public void NetSvcCyclicTaskReconnectsTheNotificationSocketEachSecond()
         {
             mNotiSocket.EstablishSocket("127.0.0.1", Port, 4096);
-            using (Accept())
+            new Thread(AcceptNoti) { IsBackground = true }.Start();
+            Pump(() => mNotiSocket.IsConnected);
+            // Each NetSvc made so far (tests dispose them; their tasks run on) has had its first firing 1 s after it was
+            // made; a reconnect after that is a repeated firing.
+            Pump(() => mSince.Elapsed > TimeSpan.FromSeconds(2));
+            Pump(() =>
             {
-                Pump(() => mNotiSocket.IsConnected);
-            }
-            Pump(() => !mNotiSocket.IsConnected);
-            using (Accept())
-            {
-                Pump(() => mNotiSocket.IsConnected);
-            }
+                foreach (TcpClient noti in mNoti) noti.Close();   // the server drops the notification connection
+                return !mNotiSocket.IsConnected;
+            });
+            Pump(() => mNotiSocket.IsConnected);
         }
 
         [Fact]
         public void TimeRefSvcOnceTaskAsksForTheEntryOnceWhenItsRefreshTimeComes()
         {
-            Svc("TimeRefSvc");
+            Assert.NotNull(Singleton<TimeRefSvc>.Instance);
             DateTime due = DateTime.Now.AddSeconds(1);
             SC_TimeRef_GetTimeRefElemList list = new SC_TimeRef_GetTimeRefElemList();
             list.ElemData.Add(new TimeRef_TimeRefElemData { Id = 2, NextRefreshTimestamp = due.Ticks });

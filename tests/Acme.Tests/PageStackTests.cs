@@ -10,9 +10,9 @@ namespace Acme.Tests
     /// CmtPageContainer's page stack (PageContainerBaseScript) with two CmtScene pages: WriteMailPage, which keeps its
     /// argument (the recipient id), and BubbleChatHisPage. Their prefab descriptions come from 003_Acme/Resources when
     /// the start ships them, else from one-line descriptions in a temp project folder used for the first load only
-    /// (Resources keeps a loaded prefab). Tests that run engine frames join collection "UnityEngine".
+    /// (Resources keeps a loaded prefab). Joins collection "Cfg", whose tables are read under the same ProjectRoot.
     /// </summary>
-    [Collection("UnityEngine")]
+    [Collection("Cfg")]
     public class PageStackTests : System.IDisposable
     {
         static readonly int Mail = (int)EPageId.WriteMailPage, Chat = (int)EPageId.BubbleChatHisPage;

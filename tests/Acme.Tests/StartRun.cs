@@ -18,12 +18,25 @@ namespace Acme.Tests
     {
         const int WaitMs = 60000;
 
-        readonly Process mServer;
-        readonly Process mGame;
+        Process mServer;
+        Process mGame;
         readonly string mDataDir = Path.Combine(Path.GetTempPath(), "acme-start-" + Guid.NewGuid().ToString("N"));
         readonly List<string> mLines = new List<string>();
 
         public StartRun(string repliesFile)
+        {
+            try
+            {
+                Start(repliesFile);
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
+        }
+
+        void Start(string repliesFile)
         {
             int http = FreePort(), game = FreePort(), noti = FreePort();
             mServer = Launch("GameServer.dll", string.Format("--http {0} --game {1} --noti {2} --replies \"{3}\"", http, game, noti, repliesFile), null);

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -12,7 +11,7 @@ namespace AcmeFramework
     /// page and opens the new one on top, keeping the closed one's id below it; BackPage closes the
     /// top page, pops its id and creates the page below again if it was closed, so going back
     /// returns through the replaced pages; PushPageId puts an id below later pages without opening
-    /// it. Page ids may be given as ints or as members of a page-id enum.
+    /// it.
     /// </summary>
     public class PageContainerBaseScript : MonoBehaviour
     {
@@ -43,11 +42,6 @@ namespace AcmeFramework
             return true;
         }
 
-        public bool ShowPage(Enum pageId, object arg, Transform parent = null, bool worldPositionStays = true)
-        {
-            return ShowPage(Convert.ToInt32(pageId), arg, parent, worldPositionStays);
-        }
-
         /// <summary>
         /// Closes the current page, if open, and opens this one on top under the container. False,
         /// with nothing changed, when the page cannot be created.
@@ -65,11 +59,6 @@ namespace AcmeFramework
             return true;
         }
 
-        public bool ReplacePage(Enum pageId, object arg)
-        {
-            return ReplacePage(Convert.ToInt32(pageId), arg);
-        }
-
         /// <summary>
         /// Puts an id on the stack without opening its page; BackPage creates it when it comes
         /// back on top.
@@ -77,11 +66,6 @@ namespace AcmeFramework
         public void PushPageId(int pageId)
         {
             mPageIdStack.Add(new KeyValuePair<int, object>(pageId, null));
-        }
-
-        public void PushPageId(Enum pageId)
-        {
-            PushPageId(Convert.ToInt32(pageId));
         }
 
         /// <summary>
@@ -114,11 +98,6 @@ namespace AcmeFramework
                 }
             }
             return null;
-        }
-
-        public PageBaseScript GetActivePage(Enum pageId)
-        {
-            return GetActivePage(Convert.ToInt32(pageId));
         }
 
         /// <summary>

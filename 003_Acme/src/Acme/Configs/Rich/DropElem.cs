@@ -41,18 +41,5 @@ namespace Acme.Configs.Rich
                 mTCList.Add(new TidCnt(Newtonsoft.Json.Linq.Extensions.Value<Newtonsoft.Json.Linq.JObject>(pair)));
             }
 		}
-
-		/// <summary>
-		/// Mirrors Deserialize: Weight and TCList as an array of {Tid, Cnt}.
-		/// </summary>
-		public Newtonsoft.Json.Linq.JObject Serialize()
-		{
-			Newtonsoft.Json.Linq.JArray tcList = new Newtonsoft.Json.Linq.JArray();
-			foreach (TidCnt tc in mTCList)
-			{
-				tcList.Add(new Newtonsoft.Json.Linq.JObject { { "Tid", tc.Tid }, { "Cnt", tc.Cnt } });
-			}
-			return new Newtonsoft.Json.Linq.JObject { { "Weight", Weight }, { "TCList", tcList } };
-		}
 	}
 }

@@ -3,12 +3,10 @@ using Newtonsoft.Json.Linq;
 namespace Acme.Server.Common
 {
     /// <summary>
-    /// A config value or map element read from, and written back to, one JSON object.
+    /// A config value or map element read from one JSON object.
     /// </summary>
     public interface IJsonValueSerializable
     {
         void Deserialize(JObject rawData);
-
-        JObject Serialize();
     }
 }

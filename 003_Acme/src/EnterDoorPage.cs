@@ -32,9 +32,9 @@ class EnterDoorPage : PageBase
         mIsAutoClosePage = true;
         var str = string.Empty;
 
-        // Campaign and lord research read the story text through the current carbon's story row;
-        // other modes use the stored tip index.
-        if (Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.SoloStory || Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.SoloStory)
+        // SoloStory reads the story text through the current carbon's story row; other modes use
+        // the stored tip index.
+        if (Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.SoloStory)
         {
             var carbonId = Singleton<FightSvc>.Instance.GetCurCarbonId();
             var info = Singleton<CarbonCfgCollection>.Instance.GetCfgRow(carbonId);

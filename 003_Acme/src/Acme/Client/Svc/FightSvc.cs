@@ -438,15 +438,14 @@ namespace Acme.Client.Svc
         }
 
         /// <summary>
-        /// OutToken is parsed as the carbon id only in the Normal, Challenge, Instance and AI
+        /// OutToken is parsed as the carbon id only in the SoloStory, MoWang and NianShou
         /// patterns. Every other pattern gives 0. Int32.Parse throws if the token is not a number.
         /// </summary>
         public int GetCurCarbonId()
         {
             if (Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.SoloStory
                 || Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.MoWang
-                || Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.NianShou
-                || Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.SoloStory)
+                || Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.NianShou)
             {
                 return Int32.Parse(this.OutToken);
             }
@@ -1601,7 +1600,7 @@ namespace Acme.Client.Svc
             this.mIsFightAllReadyGG = true;
             // These patterns show the winner and then, for players only, the win or lose effect
             // and the story end. Other patterns show game over, the ranking and the win effect.
-            if (protoData.Pattern == Lobby_LobbyPattern.SoloStory || protoData.Pattern == Lobby_LobbyPattern.MoWang || protoData.Pattern == Lobby_LobbyPattern.SoloStory)
+            if (protoData.Pattern == Lobby_LobbyPattern.SoloStory || protoData.Pattern == Lobby_LobbyPattern.MoWang)
             {
                 this.CmdEnqueue(new ClientCmd.CmdWinerShowTime(protoData));
                 if (!FightModel.DeskModel.IsWatcher(Singleton<LobbySvc>.Instance.SelfSeatId))

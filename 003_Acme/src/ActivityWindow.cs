@@ -239,7 +239,7 @@ class TabPage_PractiseFinish : TabPageScript
         createJoinOption.LobbyPattern = Lobby_LobbyPattern.SoloStory;
         createJoinOption.SelectCarbonSessionId = CarbonSvc.PRACTICE_SESSION_ID;
 
-        // The parent page goes back first, then the Medium page replaces it.
+        // The parent page goes back first, then the carbon select page replaces it.
         mParentPage.OnBackPage();
         mParentPage.ReplacePage((int)EPageId.CarbonSelectPage, null);
     }

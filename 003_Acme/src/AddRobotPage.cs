@@ -93,7 +93,7 @@ public class AddRobotPage : MonoBehaviour, IPointerClickHandler
         bool isSeventPvp=Singleton<LobbySvc>.Instance.Pattern ==Lobby_LobbyPattern.Arena;
         bool isFivePvp = Singleton<LobbySvc>.Instance.Pattern == Lobby_LobbyPattern.XiuXian;
 
-        // GmatchTvt and JjcPvp skip the warning dialog and add the robot at once.
+        // Arena and XiuXian skip the warning dialog and add the robot at once.
         if (isSeventPvp||isFivePvp )
         {
             Close();

@@ -120,7 +120,7 @@ class CarbonDetailsPage_MoWang : CarbonDetailsPageBase
         // free sweeps remain.
         var freeSaoDangCnt = ItemSvc.Instance.ItemPool.GetItemCnt(CertainItemTid.Privilege_免费扫荡魔王次数增加);
         _SaoDangBtn.gameObject.SetActive(freeSaoDangCnt <= 0);
-		// Both buttons can be pressed only while the stage is not occupied.
+		// Both buttons can be pressed only once the stage is passed.
 		_SaoDangBtn.interactable = mCarbonEntity.Status == Carbon_CarbonStatus.CarbonStatus_Passed;
         _FreeSaoDangBtn.gameObject.SetActive(freeSaoDangCnt > 0);
 		_FreeSaoDangBtn.interactable = mCarbonEntity.Status == Carbon_CarbonStatus.CarbonStatus_Passed;

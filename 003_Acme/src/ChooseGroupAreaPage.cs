@@ -51,7 +51,7 @@ internal class ChooseGroupAreaPage : PageBase
     void OnAreaClickedEvent(EventBaseData data)
     {
         AreaClickedEvnetData eData = data as AreaClickedEvnetData;
-        // A click with the Nothing status clears the pick; any other click maps the area id to its
+        // A click with the None status clears the pick; any other click maps the area id to its
         // group through the map config and throws if the id is missing from that table.
         if (eData.Status == EAreaChooseStatus.None)
         {

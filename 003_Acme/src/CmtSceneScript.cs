@@ -436,7 +436,7 @@ partial class CmtSceneScript
         if (resultInfo.IsSelfLose() && resultInfo.Pattern == Lobby_LobbyPattern.SoloStory &&
             string.IsNullOrEmpty(Singleton<RemoteStorageSvc>.Instance.GetRemoteData(RemoteStorageSvc.Prompt_WhenLoseStory, "")))
         {
-            // For NormalSingle results, OutToken is parsed as the carbon id. A non-numeric token
+            // For SoloStory results, OutToken is parsed as the carbon id. A non-numeric token
             // will throw here.
             var carbonId = int.Parse(resultInfo.OutToken);
             var info = Singleton<CarbonCfgCollection>.Instance.GetCfgRow(carbonId);

@@ -125,7 +125,7 @@ class FightPageMgr : AcmeFramework.SceneBaseScript
 		}
 		else
 		{			
-			// Non-tutorial matches run the shared time scale faster. Tutorial resets it to normal
+			// Non-SoloStory matches run the shared time scale faster. SoloStory resets it to normal
 			// speed.
 			AppEnv.Instance.TimeScale = 1.8f;
 		}
@@ -275,7 +275,7 @@ class FightPageMgr : AcmeFramework.SceneBaseScript
 		}
 		else
 		{
-			// Showing the head page takes effect only while the game status is InMonopoly. Hiding
+			// Showing the head page takes effect only while the game status is MapRoom. Hiding
 			// always works.
 			if (FightSvc.Instance.GameStatus == Fight_RoomType.MapRoom)
 			{
@@ -340,7 +340,7 @@ class FightPageMgr : AcmeFramework.SceneBaseScript
 
 		SetHeadPageActive(true);
 		bool isShow = false;
-		// Tutorial and Tianji hide the bubble chat, timeline and record pages. Other patterns show
+		// SoloStory and TianJiTa hide the bubble chat, timeline and record pages. Other patterns show
 		// them.
 		if(LobbySvc.Instance.Pattern == Lobby_LobbyPattern.SoloStory
 			|| LobbySvc.Instance.Pattern == Lobby_LobbyPattern.TianJiTa)

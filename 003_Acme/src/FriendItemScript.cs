@@ -116,7 +116,7 @@ internal class FriendItemScript : PlayerItemScript
                 break;
         }
         _StatusText.text = status;
-        // Watching is offered only while the friend is in OnFightWait.
+        // Watching is offered only while the friend is Fighting.
         _WatchBtn.gameObject.SetActive(PlayerEntity.PlayerStatus == PlayerStatus.Fighting);//观战按钮
     }
 

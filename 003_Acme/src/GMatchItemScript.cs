@@ -187,7 +187,7 @@ public class GMatchItemScript : RectTransformBaseScript
             GMatchSvc.Instance.ReqVote(mRoomData.Data.RoomId, mPlayerData.PlayerData.PlayerId, (data) =>
             {
                 Refresh();
-                // Vote totals are refetched only during a match and only for VIP levels allowed to
+                // Vote totals are refetched only during Bet and only for VIP levels allowed to
                 // see them.
                 if (GMatchSvc.Instance.SelfMatchData.GMatchStatus == GMatch_MachStatus.MachStatus_Bet
                     && VipSvc.Instance.GetVipLvInfo().Privilege_是否比赛可查看投票票数)

@@ -130,14 +130,14 @@ internal class GMatchPage : CmtPageBaseScript
     private void Refresh(SC_GMatch_GetSelfMatchData data)
     {
         mSelfMatchData = data;
-        // The no-match panel shows only for Null; the register and room panels decide their own
-        // visibility below.
+        // The no-match panel shows only for MachStatus_None; the register and room panels decide
+        // their own visibility below.
         _NoGMatchRoot.gameObject.SetActive(mSelfMatchData.GMatchStatus == GMatch_MachStatus.MachStatus_None);
 
         RefreshRegisterRoot();
         RefreshRoomRoot();
 
-        // Null and TimeUp have no later phase to wait for, so no main countdown is started.
+        // MachStatus_None and _End have no later phase to wait for, so no main countdown is started.
         if (mSelfMatchData.GMatchStatus != GMatch_MachStatus.MachStatus_None
             && mSelfMatchData.GMatchStatus != GMatch_MachStatus.MachStatus_End
             )
@@ -169,8 +169,8 @@ internal class GMatchPage : CmtPageBaseScript
 
     public void RefreshRoomRoot()
     {
-        // Rooms show for every phase after Register up to and including TimeUp, so this depends on
-        // the enum's declaration order.
+        // Rooms show for every phase after MachStatus_Register up to and including MachStatus_End,
+        // so this depends on the enum's declaration order.
         var show = mSelfMatchData.GMatchStatus > GMatch_MachStatus.MachStatus_Register
             && mSelfMatchData.GMatchStatus <= GMatch_MachStatus.MachStatus_End;
         _SelectRoomBtn.interactable = show;
@@ -198,7 +198,7 @@ internal class GMatchPage : CmtPageBaseScript
             if (mSelfMatchData.RoomId == roomId)
                 GMatchCelebrate.TryShowEff(mSelfMatchData.Season, roomData.GetPlayer(Singleton<PlayerSvc>.Instance.Player.PlayerId));
 
-            // One countdown to the next battle covers Vote, pre-start and both run phases.
+            // One countdown to the next battle covers Bet, pre-start and both settle phases.
             var showStartLeft = mSelfMatchData.GMatchStatus == GMatch_MachStatus.MachStatus_Bet
                                 || mSelfMatchData.IsPreStart()
                                 || mSelfMatchData.GMatchStatus == GMatch_MachStatus.MachStatus_Match_1_Settle
@@ -437,7 +437,7 @@ public class GMatchRoom : MonoBehaviour
         RefreshVoteBtns();
         _RankingImgs.SetData(roomData);
 
-        // Tallies are requested only during Vote and only when the player's VIP level has the
+        // Tallies are requested only during Bet and only when the player's VIP level has the
         // view-votes privilege.
         if (Singleton<GMatchSvc>.Instance.SelfMatchData.GMatchStatus == GMatch_MachStatus.MachStatus_Bet
             && Singleton<VipSvc>.Instance.GetVipLvInfo().Privilege_是否比赛可查看投票票数

@@ -246,7 +246,7 @@ class HeadCell :PageBase
     }
 
     /// <summary>
-    /// Online and any unlisted state clear the status text.
+    /// LineState_Normal and any unlisted state clear the status text.
     /// </summary>
     private void RefreshPlayerStatus(Acme.Protoes.Fight_SeaterLineState eStatus)
     {

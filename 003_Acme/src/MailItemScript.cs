@@ -97,7 +97,7 @@ class MailItemScript : MonoBehaviour
     void Refresh()
     {
         _HeadContent.DestroyChildren();
-        // Received mail shows the sender's head; other mail uses a system icon, which differs
+        // Friend mail shows the sender's head; other mail uses a system icon, which differs
         // between unread and read.
         if (MailEntity.MailType == Mail_MailType.MailType_Friend)
         {

@@ -48,7 +48,7 @@ class MapSelect_TurnAreaScript : MonoBehaviour
             _Pattern = Singleton<LobbySvc>.Instance.Pattern;
         }
         // Without a current desk the normal round list is used; the alternative list applies only
-        // when the lobby pattern is LimitedJiDou.
+        // when the lobby pattern is JiDou.
         _AllTurns = _Pattern == Lobby_LobbyPattern.JiDou ? JIDOU_ARR_ALL_TURNS : ARR_ALL_TURNS;
 
         //默认读配置好的roomOption

@@ -52,7 +52,7 @@ class MiscMenuPage : PageBase
         _Watch.SetActive(false);
         _BeWatch.SetActive(false);
 
-        // In guide matches the exit button shows only once the carbon status is Wining, and
+        // In guide matches the exit button shows only once the carbon status is Passed, and
         // auto-play is never offered.
         if (FightSvc.Instance.IsGuideCarbon())
         {

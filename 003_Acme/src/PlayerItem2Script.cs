@@ -74,7 +74,7 @@ class PlayerItem2Script : PlayerItemScript
 
     public void RefreshStatus()
     {
-        // Only offline players (PlayerStatus_None) are drawn gray.
+        // Only offline players (Offline) are drawn gray.
         mHead.SetGray(PlayerEntity.PlayerStatus == PlayerStatus.Offline);
 
         string statusDesc = string.Empty;
@@ -100,7 +100,7 @@ class PlayerItem2Script : PlayerItemScript
         }
         // Any status not listed leaves the text empty.
         _StatusText.text = statusDesc;
-        // Spectating is offered only while the player is in PlayerStatus_GMatch.
+        // Spectating is offered only while the player is Fighting.
         _WatchBtn.gameObject.SetActive(PlayerEntity.PlayerStatus == PlayerStatus.Fighting);
     }
 }

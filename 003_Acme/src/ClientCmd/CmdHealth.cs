@@ -50,7 +50,7 @@ namespace ClientCmd
 					// difference means damage, and zero only refreshes.
 					if (CommandData.PreHp - CommandData.CurHp < 0)
 					{//加血
-						// In a status other than InMonopoly or InBattle this branch never clears
+						// In a status other than MapRoom or PKRoom this branch never clears
 						// IsExecuting.
 						if(Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == Fight_RoomType.MapRoom)
 						{

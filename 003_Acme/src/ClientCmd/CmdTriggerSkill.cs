@@ -10,7 +10,7 @@ using Acme.Server.Common;
 namespace ClientCmd
 {
     /// <summary>
-    /// Shows the skill popup, on the battle map while InBattle and on the board map otherwise; both
+    /// Shows the skill popup, on the battle map while PKRoom and on the board map otherwise; both
     /// paths log and release the loop only from the popup callback.
     /// </summary>
     class CmdTriggerSkill : Command<FC_Fight_TriggerSkill>

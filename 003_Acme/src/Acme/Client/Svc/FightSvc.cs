@@ -358,7 +358,7 @@ namespace Acme.Client.Svc
 
 
         /// <summary>
-        /// True only in the Normal lobby pattern, and only when the carbon id equals one of the
+        /// True only in the SoloStory lobby pattern, and only when the carbon id equals one of the
         /// three guide carbon ids.
         /// </summary>
         public bool IsGuideCarbon()
@@ -1062,7 +1062,7 @@ namespace Acme.Client.Svc
 
             this.RecordPerFightRecord();
             var self = this.GetSelfFightPlayerModel();
-            // Not saved in AI matches or for watchers. Otherwise the character id is stored as the
+            // Not saved in SoloStory or for watchers. Otherwise the character id is stored as the
             // last one used.
             if (self != null && Singleton<LobbySvc>.Instance.Pattern != Lobby_LobbyPattern.SoloStory)
             {

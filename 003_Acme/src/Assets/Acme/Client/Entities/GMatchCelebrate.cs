@@ -81,7 +81,7 @@ namespace Assets.Acme.Client.Entities
 
         static void ShowCelebrate(string prefabName)
         {
-            // Each effect is shown as a Shower page on the top root and held for 1 second.
+            // Each effect is shown as a CmtShowPrefabPage on the top root and held for 1 second.
             var root = CmtSceneScript.Instance.TopPageRoot;
             CmtSceneScript.Instance.PageContainer.ShowPage(
                 (int)EPageId.CmtShowPrefabPage,

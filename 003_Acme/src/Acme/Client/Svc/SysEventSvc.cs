@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Acme.Client.Core;
 using Acme.Server.Common.Err;
 using Acme.Client.Net;
 using Acme.Protoes;
+using Acme.Client.Core;
 using Acme.Server.Common;
 
 namespace Acme.Client.Svc

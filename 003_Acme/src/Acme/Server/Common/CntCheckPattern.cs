@@ -1,3 +1,5 @@
+using Acme.Client.Entities;
+
 namespace Acme.Server.Common
 {
     /// <summary>
@@ -16,27 +18,12 @@ namespace Acme.Server.Common
             Pattern = "gteq";
         }
 
+        /// <summary>
+        /// The same test as the item conditions' ItemPool.ItemCntCheckPattern.Check.
+        /// </summary>
         public bool Check(int cnt)
         {
-            switch (Pattern)
-            {
-                case "gt":
-                case ">":
-                    return cnt > Cnt;
-                case "lt":
-                case "<":
-                    return cnt < Cnt;
-                case "eq":
-                case "==":
-                    return cnt == Cnt;
-                case "gteq":
-                case ">=":
-                    return cnt >= Cnt;
-                case "lteq":
-                case "<=":
-                    return cnt <= Cnt;
-            }
-            return true;
+            return new ItemPool.ItemCntCheckPattern { Cnt = Cnt, Pattern = Pattern }.Check(cnt);
         }
     }
 }

@@ -11,7 +11,6 @@ namespace UnityEngine
         public static void LogFormat(string format, params object[] args) => Write("", string.Format(format, args));
         public static void LogWarningFormat(string format, params object[] args) => Write("Warning: ", string.Format(format, args));
         public static void LogError(object message) => Write("Error: ", message);
-        public static void LogError(object message, Object context) => Write("Error: ", message);
         public static void LogException(Exception exception) => Write("Exception: ", exception);
     }
 }

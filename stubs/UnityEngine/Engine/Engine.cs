@@ -67,20 +67,16 @@ namespace UnityEngine
         }
 
         /// <summary>The active objects as indented text: name, component types and each component's text.</summary>
-        public static string Dump() => Dump(null, false);
-        /// <summary>The tree under root (all scene roots when null); inactive objects too when asked.</summary>
-        public static string Dump(GameObject root, bool includeInactive)
+        public static string Dump()
         {
             StringBuilder sb = new StringBuilder();
-            if (root != null) DumpTree(sb, root, 0, includeInactive);
-            else foreach (GameObject go in s_roots.ToArray()) DumpTree(sb, go, 0, includeInactive);
+            foreach (GameObject go in s_roots.ToArray()) DumpTree(sb, go, 0);
             return sb.ToString();
         }
-        static void DumpTree(StringBuilder sb, GameObject go, int depth, bool includeInactive)
+        static void DumpTree(StringBuilder sb, GameObject go, int depth)
         {
-            if (!go.m_activeSelf && !includeInactive) return;
+            if (!go.m_activeSelf) return;
             sb.Append(' ', depth * 2).Append(go.name);
-            if (!go.m_activeSelf) sb.Append(" (inactive)");
             List<string> names = new List<string>();
             foreach (Component c in go.m_components) if (!(c is Transform)) names.Add(c is Behaviour b && !b.m_enabled ? c.GetType().Name + "(off)" : c.GetType().Name);
             if (names.Count > 0) sb.Append(" [").Append(string.Join(", ", names)).Append(']');
@@ -90,7 +86,7 @@ namespace UnityEngine
                 if (text != null) sb.Append(" \"").Append(text.Replace("\n", "\\n")).Append('"');
             }
             sb.Append('\n');
-            foreach (Transform child in go.transform.m_children.ToArray()) DumpTree(sb, child.m_gameObject, depth + 1, includeInactive);
+            foreach (Transform child in go.transform.m_children.ToArray()) DumpTree(sb, child.m_gameObject, depth + 1);
         }
 
         /// <summary>The scene object at a slash path of names (inactive ones too): from a root first, else from any object.</summary>

@@ -8,11 +8,7 @@ namespace UnityEngine.EventSystems
 
         protected virtual void OnEnable() { }
 
-        protected virtual void Start() { }
-
         protected virtual void OnDisable() { }
-
-        protected virtual void OnDestroy() { }
 
         /// <summary>True while the object is active in the hierarchy and the component enabled.</summary>
         public virtual bool IsActive() { return isActiveAndEnabled; }

@@ -15,7 +15,5 @@ namespace UnityEngine.Events
         internal void Remove(Delegate call) { m_Calls.RemoveAll(c => c.Equals(call)); }
 
         internal Delegate[] Calls() { return m_Calls.ToArray(); }
-
-        public void RemoveAllListeners() { m_Calls.Clear(); }
     }
 }

@@ -5,8 +5,8 @@ using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
 {
-    /// <summary>A push button: a left click or submit invokes onClick while it is interactable and active.</summary>
-    public class Button : Selectable, IPointerClickHandler, ISubmitHandler
+    /// <summary>A push button: a left click invokes onClick while it is interactable and active.</summary>
+    public class Button : Selectable, IPointerClickHandler
     {
         /// <summary>The click event of a Button.</summary>
         [Serializable]
@@ -14,16 +14,11 @@ namespace UnityEngine.UI
 
         public ButtonClickedEvent onClick { get; set; } = new ButtonClickedEvent();
 
-        /// <summary>Presses the button as a left click does (stand-in entry point for a headless driver).</summary>
-        public void Click() { Press(); }
-
         public virtual void OnPointerClick(PointerEventData eventData)
         {
             if (eventData.button != PointerEventData.InputButton.Left) return;
             Press();
         }
-
-        public virtual void OnSubmit(BaseEventData eventData) { Press(); }
 
         private void Press()
         {

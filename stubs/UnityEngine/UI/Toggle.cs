@@ -6,7 +6,7 @@ using UnityEngine.EventSystems;
 namespace UnityEngine.UI
 {
     /// <summary>An on/off switch; a click flips it, a change raises onValueChanged, its group keeps one toggle on.</summary>
-    public class Toggle : Selectable, IPointerClickHandler, ISubmitHandler
+    public class Toggle : Selectable, IPointerClickHandler
     {
         /// <summary>The value-changed event of a Toggle.</summary>
         [Serializable]
@@ -56,8 +56,8 @@ namespace UnityEngine.UI
         {
             if (m_IsOn == value) return;
             m_IsOn = value;
-            // In a group without allowSwitchOff the last toggle on stays on.
-            if (m_Group != null && IsActive() && (m_IsOn || (!m_Group.AnyTogglesOn() && !m_Group.allowSwitchOff)))
+            // In a group the last toggle on stays on.
+            if (m_Group != null && IsActive() && (m_IsOn || !m_Group.AnyTogglesOn()))
             {
                 m_IsOn = true;
                 m_Group.NotifyToggleOn(this);
@@ -76,8 +76,6 @@ namespace UnityEngine.UI
             if (eventData.button != PointerEventData.InputButton.Left) return;
             InternalToggle();
         }
-
-        public virtual void OnSubmit(BaseEventData eventData) { InternalToggle(); }
 
         internal override string DumpText() { return m_IsOn ? "on" : "off"; }
     }

@@ -9,8 +9,6 @@ namespace UnityEngine.UI
     {
         [System.NonSerialized] private readonly List<Toggle> m_Toggles = new List<Toggle>();
 
-        public bool allowSwitchOff { get; set; }
-
         internal void RegisterToggle(Toggle toggle)
         {
             if (!m_Toggles.Contains(toggle)) m_Toggles.Add(toggle);

@@ -31,34 +31,18 @@ namespace Acme.Tests
             }
         }
 
-        static void TypeAndLogin(StartRun run)
-        {
-            run.Send("type " + LoginPage + "mInput_LoginId tester");
-            run.Send("type " + LoginPage + "mInput_Password secret");
-            run.Send("click " + LoginPage + "LoginBtn");
-        }
-
-        [Fact]
-        public void RefusedLoginShowsTheLoginFailedToast()
-        {
-            using (var run = new StartRun(Replies))
-            {
-                run.WaitForDump("scene LoginScene", "mInput_LoginId");
-                TypeAndLogin(run);
-                string dump = run.WaitForDump("_ToastText(Clone) [Text] \"" + LoginFailedText + "\"");
-                Assert.Contains("UgLoginPage(Clone)", dump);
-                Assert.DoesNotContain("SelectServerPage", dump);
-            }
-        }
-
         [Fact]
         public void LoginCreatesThePlayerAndShowsTheLobby()
         {
             using (var run = new StartRun(Replies))
             {
                 run.WaitForDump("scene LoginScene", "mInput_LoginId");
-                TypeAndLogin(run);
-                run.WaitForDump("_ToastText(Clone)");
+                run.Send("type " + LoginPage + "mInput_LoginId tester");
+                run.Send("type " + LoginPage + "mInput_Password secret");
+                run.Send("click " + LoginPage + "LoginBtn");
+                string refused = run.WaitForDump("_ToastText(Clone) [Text] \"" + LoginFailedText + "\"");
+                Assert.Contains("UgLoginPage(Clone)", refused);
+                Assert.DoesNotContain("SelectServerPage", refused);
                 run.Send("click " + LoginPage + "LoginBtn");
 
                 run.WaitForDump("SelectServerPage(Clone)", "NameLb [Text] \"Example server\"");

@@ -1,12 +1,10 @@
 using System;
-using System.Buffers.Binary;
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
-using Acme.Client;
 using Acme.Client.Net;
 using Acme.Client.Svc;
 using Acme.Protoes;
@@ -92,27 +90,13 @@ namespace Acme.Tests
             try
             {
                 Stream stream = mMain.GetStream();
-                byte[] head = new byte[4];
                 while (true)
                 {
-                    stream.ReadExactly(head);
-                    byte[] frame = new byte[BinaryPrimitives.ReadInt32LittleEndian(head)];
-                    stream.ReadExactly(frame);
-                    mFrames.Enqueue((DateTime.Now, BinaryPrimitives.ReadInt32LittleEndian(frame), frame[4..]));
+                    int cmd = Frame.Read(stream, out byte[] body);
+                    mFrames.Enqueue((DateTime.Now, cmd, body));
                 }
             }
             catch (Exception) { }   // the test closed the connection
-        }
-
-        void Send(int cmd, object msg)
-        {
-            MemoryStream body = new MemoryStream();
-            new PbSerializer().Serialize(body, msg);
-            byte[] frame = new byte[8 + body.Length];
-            BinaryPrimitives.WriteInt32LittleEndian(frame, 4 + (int)body.Length);
-            BinaryPrimitives.WriteInt32LittleEndian(frame.AsSpan(4), cmd);
-            body.ToArray().CopyTo(frame, 8);
-            mMain.GetStream().Write(frame);
         }
 
         [Fact]
@@ -139,7 +123,7 @@ namespace Acme.Tests
             DateTime due = DateTime.Now.AddSeconds(1);
             SC_TimeRef_GetTimeRefElemList list = new SC_TimeRef_GetTimeRefElemList();
             list.ElemData.Add(new TimeRef_TimeRefElemData { Id = 2, NextRefreshTimestamp = due.Ticks });
-            Send((int)CMD_TimeRef.CMD_SC_TimeRef_GetTimeRefElemList, list);
+            mMain.GetStream().Write(Frame.Of((int)CMD_TimeRef.CMD_SC_TimeRef_GetTimeRefElemList, list));
 
             int ask = (int)CMD_TimeRef.CMD_CS_TimeRef_GetTimeRefElem;
             Pump(() => Array.Exists(mFrames.ToArray(), f => f.Cmd == ask));
@@ -147,7 +131,7 @@ namespace Acme.Tests
             var asks = Array.FindAll(mFrames.ToArray(), f => f.Cmd == ask);
             Assert.Single(asks);
             Assert.True(asks[0].At >= due.AddMilliseconds(-50), "fired " + (due - asks[0].At).TotalMilliseconds + " ms early");
-            var req = (CS_TimeRef_GetTimeRefElem)new PbSerializer().Deserialize(new MemoryStream(asks[0].Body), null, typeof(CS_TimeRef_GetTimeRefElem));
+            var req = Frame.Body<CS_TimeRef_GetTimeRefElem>(asks[0].Body);
             Assert.Equal(2, req.Id);
         }
     }

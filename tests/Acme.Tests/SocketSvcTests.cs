@@ -1,12 +1,10 @@
 using System;
-using System.Buffers.Binary;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
-using Acme.Client;
+using System.Threading.Tasks;
 using Acme.Client.Net;
 using Acme.Client.Svc;
 using Acme.Protoes;
@@ -77,42 +75,13 @@ namespace Acme.Tests
             string alias = null;
             mSocket.EstablishSocket("127.0.0.1", Port, 65536);
             mSocket.ConnectAsync((svc, al) => alias = al, 3);
-            Socket server = mListener.AcceptSocket();
+            Task<Socket> accept = mListener.AcceptSocketAsync();
+            Assert.True(accept.Wait(WaitMs), "no connection");
+            Socket server = accept.Result;
             server.ReceiveTimeout = WaitMs;
             Assert.True(RunFramesUntil(() => alias != null));
             Assert.Equal("connected", alias);
             return server;
-        }
-
-        static void ReadExactly(Socket socket, byte[] buffer)
-        {
-            for (int read = 0; read < buffer.Length;)
-            {
-                int n = socket.Receive(buffer, read, buffer.Length - read, SocketFlags.None);
-                Assert.True(n > 0, "connection ended inside a frame");
-                read += n;
-            }
-        }
-
-        static object ReadFrame(Socket socket, out int cmd, Type protoType)
-        {
-            var head = new byte[4];
-            ReadExactly(socket, head);
-            var frame = new byte[BinaryPrimitives.ReadInt32LittleEndian(head)];
-            ReadExactly(socket, frame);
-            cmd = BinaryPrimitives.ReadInt32LittleEndian(frame);
-            return new PbSerializer().Deserialize(new MemoryStream(frame, 4, frame.Length - 4), null, protoType);
-        }
-
-        static void SendFrame(Socket socket, int cmd, object proto)
-        {
-            var body = new MemoryStream();
-            new PbSerializer().Serialize(body, proto);
-            var frame = new byte[8 + body.Length];
-            BinaryPrimitives.WriteInt32LittleEndian(frame.AsSpan(0, 4), frame.Length - 4);
-            BinaryPrimitives.WriteInt32LittleEndian(frame.AsSpan(4, 4), cmd);
-            body.ToArray().CopyTo(frame, 8);
-            socket.Send(frame);
         }
 
         [Fact]
@@ -123,8 +92,8 @@ namespace Acme.Tests
             {
                 Singleton<UserSvc>.Instance.ReqValidateToken(data => { });
 
-                int cmd;
-                var req = (CS_User_ValidateToken)ReadFrame(server, out cmd, typeof(CS_User_ValidateToken));
+                int cmd = Frame.Read(new NetworkStream(server), out byte[] body);
+                var req = Frame.Body<CS_User_ValidateToken>(body);
                 Assert.Equal((int)CMD_User.CMD_CS_User_ValidateToken, cmd);
                 Assert.Equal("tok-42", req.Token);
                 Assert.Equal(1234, req.UId);
@@ -138,12 +107,11 @@ namespace Acme.Tests
             using (Socket server = Connect())
             {
                 Singleton<UserSvc>.Instance.ReqValidateToken(data => reply = data);
-                int cmd;
-                ReadFrame(server, out cmd, typeof(CS_User_ValidateToken));
+                Frame.Read(new NetworkStream(server), out _);
 
                 var sent = new SC_User_ValidateToken { ErrCode = 0, RecommondNickName = "Nick" };
                 sent.PlayerInfoList.Add(new User_PlayerInfo { PlayerId = "p-7", HeadId = 3, NickName = "Seven" });
-                SendFrame(server, (int)CMD_User.CMD_SC_User_ValidateToken, sent);
+                server.Send(Frame.Of((int)CMD_User.CMD_SC_User_ValidateToken, sent));
 
                 Assert.True(RunFramesUntil(() => reply != null));
             }

@@ -40,9 +40,9 @@ namespace Acme.Tests
         {
             int http = FreePort(), game = FreePort(), noti = FreePort();
             mServer = Launch("GameServer.dll", string.Format("--http {0} --game {1} --noti {2} --replies \"{3}\"", http, game, noti, repliesFile), null);
-            string ready = mServer.StandardOutput.ReadLine();
-            if (ready == null || !ready.StartsWith("GameServer stand-in"))
-                throw new InvalidOperationException("the stand-in servers did not start: " + ready);
+            var ready = mServer.StandardOutput.ReadLineAsync();
+            if (!ready.Wait(WaitMs) || ready.Result == null || !ready.Result.StartsWith("GameServer stand-in"))
+                throw new InvalidOperationException("the stand-in servers did not start: " + (ready.IsCompleted ? ready.Result : "no answer"));
             Drain(mServer.StandardError);
             Drain(mServer.StandardOutput);
 

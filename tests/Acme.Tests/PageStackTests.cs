@@ -9,8 +9,8 @@ namespace Acme.Tests
     /// <summary>
     /// CmtPageContainer's page stack (PageContainerBaseScript) with two CmtScene pages: WriteMailPage, which keeps its
     /// argument (the recipient id), and BubbleChatHisPage. Their prefab descriptions come from 003_Acme/Resources when
-    /// the start ships them, else from one-line descriptions in a temp project folder used for the first load only
-    /// (Resources keeps a loaded prefab). Joins collection "Cfg", whose tables are read under the same ProjectRoot.
+    /// the start ships them, else from the one-line descriptions in this folder's Resources, the project folder for the
+    /// first load only (Resources keeps a loaded prefab). Joins collection "Cfg", whose tables are read under the same ProjectRoot.
     /// </summary>
     [Collection("Cfg")]
     public class PageStackTests : System.IDisposable
@@ -21,8 +21,8 @@ namespace Acme.Tests
 
         public PageStackTests()
         {
-            Preload("Prefabs/CmtScene/MailPage/WriteMailPage", "WriteMailPageScript");
-            Preload("Prefabs/CmtScene/BubbleChatHisPage/BubbleChatHisPage", "BubbleChatHisPage");
+            Preload("Prefabs/CmtScene/MailPage/WriteMailPage");
+            Preload("Prefabs/CmtScene/BubbleChatHisPage/BubbleChatHisPage");
             mPages = mRoot.AddComponent<CmtPageContainer>();
         }
 
@@ -33,14 +33,11 @@ namespace Acme.Tests
             Engine.Tick(0.02f);
         }
 
-        static void Preload(string path, string component)
+        static void Preload(string path)
         {
             if (Resources.Load<GameObject>(path) != null) return;
-            string root = Application.ProjectRoot, temp = Path.Combine(Path.GetTempPath(), "Acme.Tests.Pages");
-            string file = Path.Combine(temp, "Resources", path + ".json");
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            File.WriteAllText(file, "{ \"name\": \"" + Path.GetFileName(path) + "\", \"components\": [\"" + component + "\"] }");
-            Application.ProjectRoot = temp;
+            string root = Application.ProjectRoot;
+            Application.ProjectRoot = Path.Combine(StartRun.RepoRoot, "tests", "Acme.Tests");
             try { Assert.True(Resources.Load<GameObject>(path) != null); }
             finally { Application.ProjectRoot = root; }
         }

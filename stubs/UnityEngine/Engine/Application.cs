@@ -4,12 +4,12 @@ using System.IO;
 namespace UnityEngine
 {
     /// <summary>Paths and player settings. ProjectRoot is the 003_Acme folder (Resources, StreamingAssets live under it):
-    /// the start program may set it; by default it is found by searching upward from the current directory.</summary>
+    /// a test may set it; by default it is found by searching upward from the current directory.</summary>
     public static class Application
     {
         static string s_projectRoot, s_persistentDataPath;
 
-        /// <summary>The game's project folder (003_Acme); settable by the start program.</summary>
+        /// <summary>The game's project folder (003_Acme); a test may set it.</summary>
         public static string ProjectRoot
         {
             get
@@ -38,8 +38,8 @@ namespace UnityEngine
             set { s_persistentDataPath = value; }
         }
         public static int targetFrameRate { get; set; } = -1;
-        /// <summary>Network state; settable by the start program.</summary>
-        public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
+        /// <summary>Network state: always reachable.</summary>
+        public static NetworkReachability internetReachability { get; } = NetworkReachability.ReachableViaLocalAreaNetwork;
 
         /// <summary>Asks the player to stop: scripts get OnApplicationQuit and Engine.QuitRequested turns true.</summary>
         public static void Quit()

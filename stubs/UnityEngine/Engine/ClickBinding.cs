@@ -12,7 +12,7 @@ namespace UnityEngine
         internal Component Target;
         internal MethodInfo Method;
 
-        /// <summary>Adds target.method as a listener of the onClick of a component on go, and remembers it.</summary>
+        /// <summary>Adds target.method as a listener of the onClick of a component on go (a Toggle's onValueChanged), and remembers it.</summary>
         internal static void Bind(GameObject go, Component target, MethodInfo method)
         {
             (go.m_clicks ?? (go.m_clicks = new List<ClickBinding>())).Add(new ClickBinding { Target = target, Method = method });
@@ -20,6 +20,12 @@ namespace UnityEngine
             {
                 const BindingFlags F = BindingFlags.Instance | BindingFlags.Public;
                 object evt = c.GetType().GetProperty("onClick", F)?.GetValue(c) ?? c.GetType().GetField("onClick", F)?.GetValue(c);
+                if (evt == null && c is UI.Toggle toggle)
+                {
+                    // A toggle's persistent call without an argument, as the editor wires onValueChanged.
+                    toggle.onValueChanged.AddListener(isOn => method.Invoke(target, null));
+                    return;
+                }
                 MethodInfo add = evt?.GetType().GetMethod("AddListener");
                 if (add == null) continue;
                 Type delegateType = add.GetParameters()[0].ParameterType;

@@ -85,5 +85,21 @@ namespace Acme.Tests
             Assert.Equal(new[] { 2000002, 2000003 }, picked.OrderBy(id => id));
             Assert.Null(store.Random(true));
         }
+
+        [Fact]
+        public void ADrawWithTwoValidityDatesIsOpenOnlyBetweenThemAndOneWithoutIsAlwaysOpen()
+        {
+            const string Row = "{\"Id\":11,\"Need\":{\"Tid\":\"16777219\",\"Cnt\":10},\"Extend\":{},\"ParaObj\":{},\"Validity\":";
+            TanSuoInfo timed = new TanSuoInfo();
+            timed.Deserialize(JObject.Parse(Row + "[\"2024-01-01 00:00:00\",\"2024-01-08 00:00:00\"]}"));
+            TanSuoInfo always = new TanSuoInfo();
+            always.Deserialize(JObject.Parse(Row + "[]}"));
+
+            Assert.True(timed.IsInValidityClient(new System.DateTime(2024, 1, 5)));
+            Assert.False(timed.IsInValidityClient(new System.DateTime(2024, 1, 8)));
+            Assert.True(timed.IsShowCountDown);
+            Assert.True(always.IsInValidityClient(System.DateTime.Now));
+            Assert.False(always.IsShowCountDown);
+        }
     }
 }

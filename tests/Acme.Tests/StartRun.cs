@@ -22,6 +22,7 @@ namespace Acme.Tests
         Process mGame;
         readonly string mDataDir = Path.Combine(Path.GetTempPath(), "acme-start-" + Guid.NewGuid().ToString("N"));
         readonly List<string> mLines = new List<string>();
+        readonly List<string> mServerLines = new List<string>();
 
         public StartRun(string repliesFile)
         {
@@ -44,7 +45,8 @@ namespace Acme.Tests
             if (!ready.Wait(WaitMs) || ready.Result == null || !ready.Result.StartsWith("GameServer stand-in"))
                 throw new InvalidOperationException("the stand-in servers did not start: " + (ready.IsCompleted ? ready.Result : "no answer"));
             Drain(mServer.StandardError);
-            Drain(mServer.StandardOutput);
+            StreamReader serverOut = mServer.StandardOutput;
+            new Thread(() => { for (string line; (line = serverOut.ReadLine()) != null;) lock (mServerLines) mServerLines.Add(line); }) { IsBackground = true }.Start();
 
             mGame = Launch("Example.dll", string.Format("--u8 127.0.0.1:{0} --mgt 127.0.0.1:{0} --data \"{1}\"", http, mDataDir), RepoRoot);
             mGame.OutputDataReceived += (s, e) => { if (e.Data != null) lock (mLines) { mLines.Add(e.Data); Monitor.PulseAll(mLines); } };
@@ -61,6 +63,12 @@ namespace Acme.Tests
                     if (Directory.Exists(Path.Combine(d.FullName, "003_Acme"))) return d.FullName;
                 throw new DirectoryNotFoundException("003_Acme above " + AppContext.BaseDirectory);
             }
+        }
+
+        /// <summary>The requests the stand-in servers got so far, one line each with its fields and what they sent back.</summary>
+        public string ServerLog
+        {
+            get { lock (mServerLines) return string.Join("\n", mServerLines); }
         }
 
         public void Send(string command)

@@ -1,0 +1,115 @@
+using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Acme.Tests
+{
+    /// <summary>
+    /// The item jobs from the lobby as the README's Jobs section gives them, against the stand-in servers
+    /// answering from example/replies.json: the bag with its tabs, using an item, opening boxes and selling,
+    /// and the lucky draw (混沌探索) with its manual, one and ten draws and the refusal when the gems run out.
+    /// </summary>
+    public class ItemJobTests
+    {
+        static string Replies
+        {
+            get { return Path.Combine(StartRun.RepoRoot, "example", "replies.json"); }
+        }
+
+        /// <summary>The login of the README (the replies file refuses the first attempt), up to the lobby.</summary>
+        static void LogIn(StartRun run)
+        {
+            const string LoginPage = "UgLoginPage(Clone)/mArea_SelfLogin/";
+            run.WaitForDump("scene LoginScene", "mInput_LoginId");
+            run.Send("type " + LoginPage + "mInput_LoginId tester");
+            run.Send("type " + LoginPage + "mInput_Password secret");
+            run.Send("click " + LoginPage + "LoginBtn");
+            run.WaitForDump("_ToastText(Clone)");
+            run.Send("click " + LoginPage + "LoginBtn");
+            run.WaitForDump("SelectServerPage(Clone)", "Example server");
+            run.Send("click SelectServerPage(Clone)/EnterBtn");
+            run.WaitForDump("CreatePlayerPage(Clone)");
+            run.Send("type CreatePlayerPage(Clone)/mInput_NickName Tester");
+            run.Send("click CreatePlayerPage(Clone)/CreateBtn");
+            run.WaitForDump("DashPage(Clone)", "_PlayerNameText [Text] \"Tester\"");
+        }
+
+        [Fact]
+        public void BagShowsTabsUsesOpensBoxesAndSells()
+        {
+            using (var run = new StartRun(Replies))
+            {
+                LogIn(run);
+                run.Send("click _BagBtn");
+                run.Send("click MyItemPage(Clone)/_TabGroup/Normal");
+                string normal = run.WaitForDump("NameText [Text] \"兵力补给\"", "NameText [Text] \"宝箱\"", "_OwnerCnt [Text] \"3\"");
+                Assert.DoesNotContain("玄铁", normal);
+
+                // The supply is the first cell: used, its count goes to 0 and the army-gain toast shows.
+                run.Send("click Page/MyItem(Clone)");
+                run.Send("click UseItemPage(Clone)/_UseBtn");
+                run.WaitForDump("_ToastText(Clone) [Text] \"获得兵力100\"", "_OwnerCnt [Text] \"0\"");
+                run.Send("click UseItemPage(Clone)/BackBtn");
+
+                // Three boxes opened at once: the received items page lists what each reply gives.
+                run.Send("click Page/MyItem(Clone)");
+                run.Send("click UseItemPage(Clone)/_UseBtn");
+                run.Send("click MultiUseItemPage(Clone)/_UseBtn");
+                string received = run.WaitForDump("ReceiveItemPage(Clone)", "_NameText [Text] \"体力\"");
+                Assert.Equal(3, Regex.Matches(received, "_NameText \\[Text\\] \"行动卡包\"").Count);
+                run.Send("click ReceiveItemPage(Clone)/OkBtn");
+                run.Send("click MultiUseItemPage(Clone)/BackBtn");
+                run.Send("click UseItemPage(Clone)/BackBtn");
+
+                run.Send("click _TabGroup/BuildingMat");
+                run.Send("click Page/MyItem(Clone)");
+                run.Send("click UseItemPage(Clone)/_SellBtn");
+                run.Send("click SellItemPage(Clone)/SellBtn");
+                run.WaitForDump("_ToastText(Clone) [Text] \"出售成功\"", "_CoinCntText [Text] \"50100\"");
+                run.Send("click SellItemPage(Clone)/SellBtn");
+                string refused = run.WaitForDump("_ToastText(Clone) [Text] \"道具数量不足\"");
+                Assert.Contains("_OwnerCnt [Text] \"1\"", refused);
+
+                string log = run.ServerLog;
+                Assert.Contains("CMD_CS_Item_UseItem {\"Eid\":16777265", log);
+                Assert.Equal(3, Regex.Matches(log, "CMD_CS_Box_OpenBox \\{\"Eid\":134217730").Count);
+                Assert.Contains("CMD_CS_Item_SellItem {\"EidCnt\":{\"Eid\":16777240,\"Cnt\":1}}", log);
+            }
+        }
+
+        [Fact]
+        public void LuckDrawDrawsOnceAndTenTimesUntilTheGemsRunOut()
+        {
+            using (var run = new StartRun(Replies))
+            {
+                LogIn(run);
+                run.Send("click _LuckDrawBtn");
+                run.Send("click LuckDrawPage(Clone)/ManualBtn");
+                run.WaitForDump("LuckyDrawManualPage(Clone)", "Rate [Text] \"50%\"", "Rate [Text] \"5%\"");
+                run.Send("click LuckyDrawManualPage(Clone)/BackBtn");
+
+                run.Send("click CurrencyOneTimesBtn");
+                run.WaitForDump("LuckDrawShowTimePage(Clone)");
+                run.Send("click LuckDrawShowTimePage(Clone)/SkipBtn");
+                run.WaitForDump("LuckDrawBox(Clone)", "_CntText [Text] \"5\"", "CloseBtn [Button]", "_MoneyCntText [Text] \"90\"");
+                run.Send("click LuckDrawResultPage(Clone)/_ButtonsGameObject/CloseBtn");
+
+                // Ten draws with a rare character among them: skipping opens every box and shows its effect page.
+                run.Send("click CurrencyTenTimesBtn");
+                run.WaitForDump("LuckDrawShowTimePage(Clone)");
+                run.Send("click LuckDrawShowTimePage(Clone)/SkipBtn");
+                run.WaitForDump("LuckDrawResultPage(Clone)");
+                run.Send("click LuckDrawResultPage(Clone)/_SkipBtn");
+                string ten = run.WaitForDump("ShowSSREffPage(Clone)", "_MoneyCntText [Text] \"0\"");
+                Assert.Equal(10, Regex.Matches(ten, "LuckDrawBox\\(Clone\\)").Count);
+                Assert.Equal(9, Regex.Matches(ten, "_CntText \\[Text\\] \"2\"").Count);
+                run.Send("click ShowSSREffPage(Clone)/_OkBtn");
+                run.Send("click LuckDrawResultPage(Clone)/_ButtonsGameObject/CloseBtn");
+
+                run.Send("click CurrencyOneTimesBtn");
+                run.WaitForDump("_ToastText(Clone) [Text] \"宝石不足\"");
+                Assert.Contains("CMD_CS_Activity_TanSuo {\"TanSuoId\":3}", run.ServerLog);
+            }
+        }
+    }
+}

@@ -64,6 +64,12 @@ namespace Acme.Tests
             }
         }
 
+        /// <summary>The stand-in servers' log so far: a line for each request they got.</summary>
+        public string ServerLog
+        {
+            get { lock (mServerLines) return string.Join("\n", mServerLines); }
+        }
+
         public void Send(string command)
         {
             mGame.StandardInput.WriteLine(command);

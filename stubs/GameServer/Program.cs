@@ -3,7 +3,8 @@
 // (/ServerMgt/GetServerList, /ServerMgt/GetAnnouncement, /UpdPkg/GetFile, /ChaComment/*,
 // /Report/WriteReport), both on one HTTP port, and the game and notification sockets in SocketSvc's
 // framing. It is not a rebuilt server: every answer comes from the replies file named on the command
-// line (the tester's input), or is a default success in the shape the game parses.
+// line (the tester's input), or is a default success in the shape the game parses. Typing "drop" on its
+// standard input closes the game connections (a dropped connection, for the reconnect).
 //
 //   dotnet run --project stubs/GameServer -- --http 18080 --game 18090 --noti 18091 --replies FILE
 using System;
@@ -41,6 +42,11 @@ namespace GameServer
             new HttpServer(replies, httpPort, gamePort, notiPort).Start();
             Console.WriteLine("GameServer stand-in: http 127.0.0.1:{0}, game 127.0.0.1:{1}, noti 127.0.0.1:{2}, replies {3}",
                 httpPort, gamePort, notiPort, repliesPath ?? "(none)");
+            // The tester's cue on standard input: "drop" closes the game connections.
+            string line;
+            while ((line = Console.ReadLine()) != null)
+                if (line.Trim() == "drop")
+                    sockets.DropGameConnections();
             Thread.Sleep(Timeout.Infinite);
             return 0;
         }

@@ -21,6 +21,7 @@ namespace GameServer
     {
         private readonly Replies mReplies;
         private readonly List<Stream> mNotiStreams = new List<Stream>();
+        private readonly List<TcpClient> mGameClients = new List<TcpClient>();
 
         public SocketServer(Replies replies)
         {
@@ -47,6 +48,8 @@ namespace GameServer
             Console.WriteLine("[{0}] connected {1}", channel, client.Client.RemoteEndPoint);
             if (channel == "noti")
                 lock (mNotiStreams) mNotiStreams.Add(stream);
+            else
+                lock (mGameClients) mGameClients.Add(client);
             try
             {
                 var head = new byte[8];
@@ -66,9 +69,20 @@ namespace GameServer
             finally
             {
                 lock (mNotiStreams) mNotiStreams.Remove(stream);
+                lock (mGameClients) mGameClients.Remove(client);
                 client.Close();
                 Console.WriteLine("[{0}] closed", channel);
             }
+        }
+
+        /// <summary>
+        /// The tester's cue: closes the game connections, as a server that loses its players does.
+        /// </summary>
+        public void DropGameConnections()
+        {
+            lock (mGameClients)
+                foreach (TcpClient client in mGameClients)
+                    client.Close();
         }
 
         private void Answer(string channel, Stream stream, int cmd, byte[] body)

@@ -33,11 +33,12 @@ class LoginSceneScript : SceneBaseScript
 
     /// <summary>
     /// The token and user id kept here are what the game server validates after a server is
-    /// chosen.
+    /// chosen; the login type the page set is saved, so the next start's login page repeats it.
     /// </summary>
     void OnLoginSuc(U8LoginResult rst)
     {
         Singleton<AccountSvc>.Instance.LoginRst = rst;
+        Singleton<LocalSvc>.Instance.SetLoginType(Singleton<AccountSvc>.Instance.CurLoginType);
         PageContainer.ReplacePage((int)PageId.SelectServerPage, null);
     }
 }

@@ -69,6 +69,13 @@ namespace Acme.Tests
             mGame.StandardInput.Flush();
         }
 
+        /// <summary>Types a line on the stand-in servers' standard input ("drop" closes the game connections).</summary>
+        public void SendServer(string line)
+        {
+            mServer.StandardInput.WriteLine(line);
+            mServer.StandardInput.Flush();
+        }
+
         /// <summary>The next dump: its header line (scene, frame) and the active objects.</summary>
         public string Dump()
         {

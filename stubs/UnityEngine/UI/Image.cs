@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.UI.Image (Unity UI): shows a sprite. Headless: the sprite and fill are only kept.
+// Stand-in for UnityEngine.UI.Image (Unity UI): shows a sprite. Headless: the sprite and fill are only kept; a dump shows the sprite's name.
 namespace UnityEngine.UI
 {
     /// <summary>Shows a sprite, optionally filled by fillAmount.</summary>
@@ -14,6 +14,8 @@ namespace UnityEngine.UI
             get { return m_FillAmount; }
             set { m_FillAmount = Mathf.Clamp01(value); }
         }
+
+        internal override string DumpText() { return sprite == null ? null : sprite.name; }
 
         /// <summary>Sizes the element to the sprite's pixel size.</summary>
         public void SetNativeSize()

@@ -1,6 +1,7 @@
 // Stand-in for the game's servers: the replies file, the tester's input.
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Newtonsoft.Json.Linq;
 
 namespace GameServer
@@ -9,7 +10,10 @@ namespace GameServer
     /// The replies file: a JSON object whose keys are HTTP paths ("/user/login") or command names
     /// ("CMD_CS_User_ValidateToken" or "CS_User_ValidateToken"), each mapped to an entry
     /// { "reply": {...}, "pushes": [ { "cmd": "CMD_FC_Fight_...", "fields": {...} } ], "status": 200, "raw": "..." }.
-    /// An array of entries answers successive requests in turn, its last entry repeating.
+    /// An array of entries answers successive requests in turn, its last entry repeating. An entry of an array
+    /// with "when": {...} answers only a request whose fields have those values, before the others take their
+    /// turn. An entry with "then": { key: {...} } merges that object, once it has answered, into the entry of
+    /// that key (into each entry without "when" of an array): the server keeps the change for later answers.
     /// </summary>
     internal class Replies
     {
@@ -25,21 +29,41 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The entry for this path or command name (with or without "CMD_"), or null.
+        /// The entry for this path or command name (with or without "CMD_") and request fields (null for HTTP), or null.
         /// </summary>
-        public JObject Find(string key)
+        public JObject Find(string key, JObject request = null)
         {
-            JToken entry = mEntries[key] ?? (key.StartsWith("CMD_") ? mEntries[key.Substring(4)] : null);
-            if (entry is JArray list && list.Count > 0)
+            lock (mUsed)
             {
-                lock (mUsed)
+                JToken entry = Entry(key);
+                if (entry is JArray list && list.Count > 0)
                 {
-                    mUsed.TryGetValue(key, out int used);
-                    mUsed[key] = used + 1;
-                    entry = list[System.Math.Min(used, list.Count - 1)];
+                    entry = list.FirstOrDefault(e => e["when"] is JObject when && request != null
+                        && when.Properties().All(p => JToken.DeepEquals(p.Value, request[p.Name])));
+                    var turns = list.Where(e => e["when"] == null).ToList();
+                    if (entry == null && turns.Count > 0)
+                    {
+                        mUsed.TryGetValue(key, out int used);
+                        mUsed[key] = used + 1;
+                        entry = turns[System.Math.Min(used, turns.Count - 1)];
+                    }
                 }
+                if (entry?["then"] is JObject then)
+                {
+                    foreach (JProperty change in then.Properties())
+                    {
+                        JToken target = Entry(change.Name);
+                        foreach (JObject kept in target is JArray all ? all.Where(e => e["when"] == null) : new[] { target })
+                            kept?.Merge(change.Value, new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
+                    }
+                }
+                return entry as JObject;
             }
-            return entry as JObject;
+        }
+
+        private JToken Entry(string key)
+        {
+            return mEntries[key] ?? (key.StartsWith("CMD_") ? mEntries[key.Substring(4)] : null);
         }
     }
 }

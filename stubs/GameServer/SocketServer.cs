@@ -76,16 +76,18 @@ namespace GameServer
             string name = Messages.NameOf(cmd) ?? string.Format("0x{0:X}", cmd);
             Type type = Messages.TypeOf(name);
             string request;
+            JObject fields = null;
             try
             {
-                request = type == null ? body.Length + " bytes" : JsonConvert.SerializeObject(Messages.Read(type, body));
+                fields = type == null ? null : JObject.FromObject(Messages.Read(type, body));
+                request = fields == null ? body.Length + " bytes" : fields.ToString(Formatting.None);
             }
             catch (Exception e)
             {
                 request = "unreadable " + type.Name + ": " + e.Message;
             }
 
-            JObject entry = mReplies.Find(name);
+            JObject entry = mReplies.Find(name, fields);
             var sent = new List<string>();
             string replyName = Messages.NameOf(cmd + Messages.ReplyOffset);
             bool noReply = entry != null && entry["reply"] != null && entry["reply"].Type == JTokenType.Null;

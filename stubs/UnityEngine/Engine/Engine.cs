@@ -89,8 +89,21 @@ namespace UnityEngine
             foreach (Transform child in go.transform.m_children.ToArray()) DumpTree(sb, child.m_gameObject, depth + 1);
         }
 
-        /// <summary>The scene object at a slash path of names (inactive ones too): from a root first, else from any object.</summary>
-        public static GameObject FindByPath(string path) => Find(path, true);
+        /// <summary>The scene object at a slash path of names (inactive ones too): from a root first, else from any object.
+        /// One name may end in [n]: the n-th (from 1) of the siblings of that name, e.g. a list's cells.</summary>
+        public static GameObject FindByPath(string path)
+        {
+            int open = path.IndexOf('['), close = path.IndexOf(']', open + 1);
+            if (open < 0 || close < 0 || !int.TryParse(path.Substring(open + 1, close - open - 1), out int n)) return Find(path, true);
+            GameObject first = Find(path.Substring(0, open), true);
+            if (first == null) return null;
+            List<GameObject> same = new List<GameObject>();
+            Transform parent = first.transform.parent;
+            foreach (GameObject g in parent == null ? s_roots : parent.m_children.ConvertAll(c => c.m_gameObject)) if (g.name == first.name) same.Add(g);
+            if (n < 1 || n > same.Count) return null;
+            string rest = path.Substring(close + 1).TrimStart('/');
+            return rest.Length == 0 ? same[n - 1] : same[n - 1].transform.Find(rest)?.gameObject;
+        }
 
         internal static GameObject Find(string path, bool includeInactive)
         {

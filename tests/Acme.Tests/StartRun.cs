@@ -121,17 +121,18 @@ namespace Acme.Tests
             return dump;
         }
 
-        /// <summary>Waits for the stand-in servers' log line that holds the text (a request they got, with its fields); that line.</summary>
-        public string WaitForServerLine(string text)
+        /// <summary>Waits until the stand-in servers log a request line holding every text given (its fields and what
+        /// was sent back); that line.</summary>
+        public string WaitForRequest(params string[] texts)
         {
             DateTime until = DateTime.UtcNow.AddMilliseconds(WaitMs);
             lock (mServerLines)
                 while (true)
                 {
-                    string line = mServerLines.Find(l => l.Contains(text));
+                    string line = mServerLines.Find(l => Array.TrueForAll(texts, l.Contains));
                     if (line != null) return line;
-                    if (!Monitor.Wait(mServerLines, Math.Max(1, (int)(until - DateTime.UtcNow).TotalMilliseconds)) && DateTime.UtcNow > until)
-                        throw new TimeoutException("the stand-in servers logged no line with " + text);
+                    if (!Monitor.Wait(mServerLines, Math.Max(1, (int)(until - DateTime.UtcNow).TotalMilliseconds)))
+                        throw new TimeoutException("the servers logged no request with " + string.Join(", ", texts) + ":\n" + string.Join("\n", mServerLines));
                 }
         }
 
@@ -160,12 +161,13 @@ namespace Acme.Tests
             return Process.Start(info);
         }
 
-        /// <summary>Reads a stream to its end on a background thread, so a full pipe never stops its writer; keeps the lines when given a list.</summary>
+        /// <summary>Reads a stream to its end on a background thread, so a full pipe never stops its writer; keeps its
+        /// lines in lines when given.</summary>
         static void Drain(StreamReader reader, List<string> lines = null)
         {
             new Thread(() =>
             {
-                for (string line; (line = reader.ReadLine()) != null; )
+                for (string line; (line = reader.ReadLine()) != null;)
                     if (lines != null) lock (lines) { lines.Add(line); Monitor.PulseAll(lines); }
             }) { IsBackground = true }.Start();
         }

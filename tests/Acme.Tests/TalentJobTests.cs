@@ -62,8 +62,8 @@ namespace Acme.Tests
                 run.Send("click YesBtn");
                 run.WaitForDump("_ToastText(Clone) [Text] \"保存成功\"", "DashPage(Clone)");
                 Assert.Contains("{\"GroupData\":{\"Key\":\"Group_2\",\"Data\":[{\"Id\":18874370,\"Lv\":1},{\"Id\":18874369,\"Lv\":1},{\"Id\":18874371,\"Lv\":1}]}}",
-                    run.WaitForServerLine("CMD_CS_EquipCard_Save "));
-                run.WaitForServerLine("CMD_CS_EquipCard_SaveDefaultKey {\"DefaultKey\":\"Group_2\"}");
+                    run.WaitForRequest("CMD_CS_EquipCard_Save "));
+                run.WaitForRequest("CMD_CS_EquipCard_SaveDefaultKey {\"DefaultKey\":\"Group_2\"}");
 
                 run.Send("click _TalentBtn");
                 Assert.Equal("1/2 1/2 1/1", Levels(run.WaitForDump("TalentEditPage(Clone)", "Toggle2 [Toggle] \"on\"")));

@@ -2,7 +2,8 @@
 // 003_Acme/Resources/Scenes/<Name>.json), points the game at the servers its options name, loads the first
 // scene and runs about 60 frames a second. Standard input carries the user's hands and eyes:
 //   dump                 the active objects and their texts
-//   click PATH           clicks the object at that path (e.g. LoginScene/Pages/UgLoginPage(Clone)/mArea_SelfLogin/LoginBtn)
+//   click PATH           clicks the object at that path (e.g. LoginScene/Pages/UgLoginPage(Clone)/mArea_SelfLogin/LoginBtn;
+//                        "Cell(Clone)[1]/BuyBtn" is the second child named Cell(Clone))
 //   type PATH TEXT       puts TEXT into the input field at that path
 //   wait SECONDS         lets the game run that long before the next command
 //   quit                 ends the program, as does the end of the input

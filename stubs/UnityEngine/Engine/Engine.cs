@@ -89,7 +89,8 @@ namespace UnityEngine
             foreach (Transform child in go.transform.m_children.ToArray()) DumpTree(sb, child.m_gameObject, depth + 1);
         }
 
-        /// <summary>The scene object at a slash path of names (inactive ones too): from a root first, else from any object.</summary>
+        /// <summary>The scene object at a slash path of names (inactive ones too): from a root first, else from any object.
+        /// Below the first name, "name[i]" is the i-th child of that name (from 0), where a list repeats one name.</summary>
         public static GameObject FindByPath(string path) => Find(path, true);
 
         internal static GameObject Find(string path, bool includeInactive)
@@ -103,11 +104,25 @@ namespace UnityEngine
                     foreach (GameObject go in fromRoots ? new[] { root } : root.Tree(includeInactive))
                     {
                         if (go.name != parts[0] || !(includeInactive || go.activeInHierarchy)) continue;
-                        Transform t = parts.Length > 1 ? go.transform.Find(parts[1]) : go.transform;
+                        Transform t = parts.Length > 1 ? FindChild(go.transform, parts[1]) : go.transform;
                         if (t != null && (includeInactive || t.m_gameObject.activeInHierarchy)) return t.m_gameObject;
                     }
             }
             return null;
+        }
+
+        static Transform FindChild(Transform t, string path)
+        {
+            foreach (string part in path.Split('/', StringSplitOptions.RemoveEmptyEntries))
+            {
+                int open = part.EndsWith("]") ? part.LastIndexOf('[') : -1;
+                int index = open > 0 && int.TryParse(part.Substring(open + 1, part.Length - open - 2), out int i) ? i : 0;
+                string name = open > 0 ? part.Substring(0, open) : part;
+                Transform next = null;
+                foreach (Transform c in t.m_children) if (c.m_gameObject.name == name && index-- == 0) { next = c; break; }
+                if ((t = next) == null) return null;
+            }
+            return t;
         }
 
         // ---- components and lifecycle ----

@@ -30,7 +30,8 @@ public class ItemScript : MonoBehaviour
     private Action<int> mClickedEvent;
 
     /// <summary>
-    /// Passed to the clicked event, e.g. the item's index in a list.
+    /// Passed to the clicked event: the item's tid once shown, unless set after, e.g. to the item's
+    /// index in a list.
     /// </summary>
     public int Tag { get; set; }
 
@@ -58,6 +59,7 @@ public class ItemScript : MonoBehaviour
     private void Show(ItemInfo info, Sprite icon, string name, int cnt)
     {
         ItemInfo = info;
+        Tag = info == null ? 0 : info.Tid;
         _IconImage.sprite = icon;
         _FrameImage.sprite = HelpSvc.Instance.GetItemIconBg(info);
         _NameText.text = name;

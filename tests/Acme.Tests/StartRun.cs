@@ -22,6 +22,7 @@ namespace Acme.Tests
         Process mGame;
         readonly string mDataDir = Path.Combine(Path.GetTempPath(), "acme-start-" + Guid.NewGuid().ToString("N"));
         readonly List<string> mLines = new List<string>();
+        readonly List<string> mServerLines = new List<string>();
 
         public StartRun(string repliesFile)
         {
@@ -44,7 +45,7 @@ namespace Acme.Tests
             if (!ready.Wait(WaitMs) || ready.Result == null || !ready.Result.StartsWith("GameServer stand-in"))
                 throw new InvalidOperationException("the stand-in servers did not start: " + (ready.IsCompleted ? ready.Result : "no answer"));
             Drain(mServer.StandardError);
-            Drain(mServer.StandardOutput);
+            Drain(mServer.StandardOutput, mServerLines);
 
             mGame = Launch("Example.dll", string.Format("--u8 127.0.0.1:{0} --mgt 127.0.0.1:{0} --data \"{1}\"", http, mDataDir), RepoRoot);
             mGame.OutputDataReceived += (s, e) => { if (e.Data != null) lock (mLines) { mLines.Add(e.Data); Monitor.PulseAll(mLines); } };
@@ -60,6 +61,20 @@ namespace Acme.Tests
                 for (DirectoryInfo d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent)
                     if (Directory.Exists(Path.Combine(d.FullName, "003_Acme"))) return d.FullName;
                 throw new DirectoryNotFoundException("003_Acme above " + AppContext.BaseDirectory);
+            }
+        }
+
+        /// <summary>The stand-in servers' log line (a request they got, with what they sent back) that shows text; waits for it.</summary>
+        public string WaitForServerLine(string text)
+        {
+            DateTime until = DateTime.UtcNow.AddMilliseconds(WaitMs);
+            while (true)
+            {
+                lock (mServerLines)
+                    foreach (string line in mServerLines)
+                        if (line.Contains(text)) return line;
+                if (DateTime.UtcNow > until) throw new TimeoutException("the servers logged no line with " + text);
+                Thread.Sleep(100);
             }
         }
 
@@ -132,10 +147,14 @@ namespace Acme.Tests
             return Process.Start(info);
         }
 
-        /// <summary>Reads a stream to its end on a background thread, so a full pipe never stops its writer.</summary>
-        static void Drain(StreamReader reader)
+        /// <summary>Reads a stream to its end on a background thread, so a full pipe never stops its writer; keeps the lines in lines if given.</summary>
+        static void Drain(StreamReader reader, List<string> lines = null)
         {
-            new Thread(() => { while (reader.ReadLine() != null) { } }) { IsBackground = true }.Start();
+            new Thread(() =>
+            {
+                for (string line; (line = reader.ReadLine()) != null; )
+                    if (lines != null) lock (lines) lines.Add(line);
+            }) { IsBackground = true }.Start();
         }
 
         static int FreePort()

@@ -74,16 +74,35 @@ namespace Acme.Tests
         }
 
         [Fact]
+        public void AGoodsRowPricedInCoinsAndAnItemAsksForCoinsAndSellsOnlyInsideItsDates()
+        {
+            ShippedTpl.Load();
+            GoodsInfo both = new GoodsInfo();
+            both.Deserialize(JObject.Parse("{\"GoodsId\":1,\"GoodsCat\":5,\"Visible\":1,\"ItemTid\":16777218,\"ItemCnt\":5,\"Price_Coin\":500,\"PriceTid\":16777283,\"Price\":20,"
+                + "\"Name\":\"体力\",\"Desc\":\"\",\"DiscountIcon\":\"\",\"Order\":1,\"ParaObj\":{},\"FromTime\":\"2000-01-01\",\"ToTime\":\"2001-01-01\"}"));
+            GoodsInfo soul = RdStore_LingHunCfgCollection.Instance.GetGoodsInfo(3000002);
+
+            Assert.Equal(CertainItemTid.Coin, both.GetTidPrice().Tid);
+            Assert.Equal(500, both.GetTidPrice().Cnt);
+            Assert.Equal(CertainItemTid.LingHunBi, soul.GetTidPrice().Tid);
+            Assert.Equal(20, soul.GetTidPrice().Cnt);
+            Assert.True(both.IsExpired());
+            Assert.False(both.IsValid());
+            Assert.True(soul.IsValid());
+        }
+
+        [Fact]
         public void AWeightedPickFromTheRandomStoreNeverTakesAZeroWeight()
         {
             ShippedTpl.Load();
             RdStoreCfgCollection store = new RdStoreCfgCollection();
             store.LoadCollection(Singleton<CfgRepo>.Instance, "RdStoreCfg");
 
-            List<int> picked = new List<int> { store.Random(true).GoodsId, store.Random(true).GoodsId };
+            List<int> picked = new List<int>();
+            for (RdGoodsInfo goods; (goods = store.Random(true)) != null; )
+                picked.Add(goods.GoodsId);
 
-            Assert.Equal(new[] { 2000002, 2000003 }, picked.OrderBy(id => id));
-            Assert.Null(store.Random(true));
+            Assert.Equal(new[] { 2000002, 2000003, 2000004, 2000005 }, picked.OrderBy(id => id));
         }
     }
 }

@@ -6,8 +6,10 @@ namespace Acme.Tests
     /// <summary>
     /// The store jobs as the README runs them: the start program against the stand-in servers answering
     /// from example/replies.json, logged in to the lobby, then the shops reached from its store button and
-    /// the first-pay offer. Payment stays unpaid: the U8 SDK's pay reports nothing.
+    /// the first-pay offer. Payment stays unpaid: the U8 SDK's pay reports nothing. In collection "Net": started
+    /// beside the in-process socket tests, the start program's standard input broke (broken pipe) before its first dump.
     /// </summary>
+    [Collection("Net")]
     public class StoreJobTests
     {
         const string Goods = "_PageScrollGridScript/Content/Page/ShopGoodsItem(Clone)";

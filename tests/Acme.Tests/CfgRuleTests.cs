@@ -101,5 +101,17 @@ namespace Acme.Tests
             Assert.True(always.IsInValidityClient(System.DateTime.Now));
             Assert.False(always.IsShowCountDown);
         }
+
+        [Fact]
+        public void TheVipLevelOfARechargeAmountCountsItsLowerBoundAndNotItsUpper()
+        {
+            ShippedTpl.Load();
+            VipLvCfgCollection vip = Singleton<VipLvCfgCollection>.Instance;
+
+            Assert.Equal(0, vip.GetVipLvInfoByExp(9).VipLv);
+            Assert.Equal(1, vip.GetVipLvInfoByExp(10).VipLv);
+            Assert.Equal(1, vip.GetVipLvInfoByExp(99).VipLv);
+            Assert.Equal(2, vip.GetVipLvInfoByExp(100).VipLv);
+        }
     }
 }

@@ -1,4 +1,5 @@
 // Stand-in for UnityEngine.EventSystems.ExecuteEvents (Unity engine): sends a UI event to the handlers on an object.
+using System;
 using System.Collections.Generic;
 
 namespace UnityEngine.EventSystems
@@ -12,7 +13,7 @@ namespace UnityEngine.EventSystems
         public static EventFunction<IPointerDownHandler> pointerDownHandler { get; } = (h, d) => h.OnPointerDown((PointerEventData)d);
         public static EventFunction<IPointerUpHandler> pointerUpHandler { get; } = (h, d) => h.OnPointerUp((PointerEventData)d);
 
-        /// <summary>Runs functor on each handler of type T on target; true when at least one handled it.</summary>
+        /// <summary>Runs functor on each handler of type T on target (a handler's exception is logged, as Unity does); true when at least one handled it.</summary>
         public static bool Execute<T>(GameObject target, BaseEventData eventData, EventFunction<T> functor) where T : IEventSystemHandler
         {
             if (target == null) return false;
@@ -24,7 +25,11 @@ namespace UnityEngine.EventSystems
                 if (b != null && !b.isActiveAndEnabled) continue;
                 handlers.Add((T)(object)c);
             }
-            foreach (var h in handlers) functor(h, eventData);
+            foreach (var h in handlers)
+            {
+                try { functor(h, eventData); }
+                catch (Exception e) { Debug.LogException(e); }
+            }
             return handlers.Count > 0;
         }
     }

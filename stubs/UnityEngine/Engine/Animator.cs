@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Animator (Unity engine): records the state asked for; nothing animates.
+// Stand-in for UnityEngine.Animator (Unity engine): records the state asked for (a dump shows it); nothing animates.
 namespace UnityEngine
 {
     /// <summary>An animation state machine. Headless it keeps the last state played; every state exists and parameters change nothing.</summary>
@@ -17,5 +17,6 @@ namespace UnityEngine
         public void SetTrigger(string name) { }
         public void SetBool(string name, bool value) { }
         public void Stop() { }
+        internal override string DumpText() => m_state.Length == 0 ? null : m_state;
     }
 }

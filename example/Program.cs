@@ -31,7 +31,7 @@ namespace Example
     internal static class Program
     {
         private static readonly string[] Scenes =
-            { "PreStartScene", "StaScene", "LoginScene", "CmtScene", "HomeScene", "ReconnectScene", "FightScene", "ToolScene" };
+            { "PreStartScene", "StaScene", "LoginScene", "CmtScene", "HomeScene", "ReconnectScene", "FightScene", "ToolScene", "ChaTest", "FightTest" };
         private const int FramesPerSecond = 60;
 
         private static int Main(string[] args)

@@ -24,11 +24,18 @@ namespace Acme.Tests
         readonly List<string> mLines = new List<string>();
         readonly List<string> mServerLines = new List<string>();
 
-        public StartRun(string repliesFile)
+        public StartRun(string repliesFile) : this(repliesFile, null)
+        {
+        }
+
+        /// <summary>With devScene, the game starts on that developer's scene (--scene) and finds the shipped tables
+        /// and maps under DEV_ROOT, laid out in this run's data folder where HelpSvc.DevRoot's Windows paths lead
+        /// (a name with backslashes is one file or folder name here).</summary>
+        public StartRun(string repliesFile, string devScene)
         {
             try
             {
-                Start(repliesFile);
+                Start(repliesFile, devScene);
             }
             catch
             {
@@ -37,7 +44,7 @@ namespace Acme.Tests
             }
         }
 
-        void Start(string repliesFile)
+        void Start(string repliesFile, string devScene)
         {
             int http = FreePort(), game = FreePort(), noti = FreePort();
             mServer = Launch("GameServer.dll", string.Format("--http {0} --game {1} --noti {2} --replies \"{3}\"", http, game, noti, repliesFile), null);
@@ -47,10 +54,25 @@ namespace Acme.Tests
             Drain(mServer.StandardError);
             Drain(mServer.StandardOutput, mServerLines);
 
-            mGame = Launch("Example.dll", string.Format("--u8 127.0.0.1:{0} --mgt 127.0.0.1:{0} --data \"{1}\"", http, mDataDir), RepoRoot);
+            string args = string.Format("--u8 127.0.0.1:{0} --mgt 127.0.0.1:{0} --data \"{1}\"", http, mDataDir);
+            mGame = Launch("Example.dll", devScene == null ? args : args + " --scene " + devScene, RepoRoot, devScene == null ? null : LayOutDevRoot());
             mGame.OutputDataReceived += (s, e) => { if (e.Data != null) lock (mLines) { mLines.Add(e.Data); Monitor.PulseAll(mLines); } };
             mGame.BeginOutputReadLine();
             Drain(mGame.StandardError);
+        }
+
+        /// <summary>The tpl and maptpl bundles as the .bytes files that ToolScene, ChaTest and FightTest read; the DEV_ROOT.</summary>
+        string LayOutDevRoot()
+        {
+            string devRoot = Path.Combine(mDataDir, "dev") + Path.DirectorySeparatorChar;
+            string rich = devRoot + @"\Acme\Acme.Configs\Acme.Configs.Rich\";
+            Directory.CreateDirectory(rich + @"Map\");
+            string assets = Path.Combine(RepoRoot, "003_Acme", "StreamingAssets");
+            foreach (string file in Directory.GetFiles(Path.Combine(assets, "tpl"), "*.json"))
+                File.Copy(file, rich + @"Json\" + Path.GetFileNameWithoutExtension(file) + ".bytes");
+            foreach (string file in Directory.GetFiles(Path.Combine(assets, "maptpl"), "*.json"))
+                File.Copy(file, Path.Combine(rich + @"Map\", Path.GetFileNameWithoutExtension(file) + ".bytes"));
+            return devRoot;
         }
 
         /// <summary>The checkout's root: the folder above this output folder that holds 003_Acme.</summary>
@@ -147,7 +169,7 @@ namespace Acme.Tests
             try { Directory.Delete(mDataDir, true); } catch (IOException) { }
         }
 
-        static Process Launch(string dll, string args, string workDir)
+        static Process Launch(string dll, string args, string workDir, string devRoot = null)
         {
             var info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, dll) + "\" " + args)
             {
@@ -158,6 +180,7 @@ namespace Acme.Tests
                 WorkingDirectory = workDir ?? AppContext.BaseDirectory,
                 StandardOutputEncoding = Encoding.UTF8,
             };
+            if (devRoot != null) info.Environment["DEV_ROOT"] = devRoot;
             return Process.Start(info);
         }
 

@@ -8,7 +8,8 @@ namespace UnityEngine
 {
     /// <summary>Unity fills serialized fields from scenes and prefabs. The stand-in fills each one still null when a script is
     /// created: an Object field gets a child named like the field carrying that type (depth-limited), a blank asset for
-    /// non-component objects; arrays and lists empty ones; strings ""; [Serializable] classes a new instance.</summary>
+    /// non-component objects; arrays and lists empty ones; strings ""; [Serializable] classes a new instance. A [HideInInspector]
+    /// field stays null: the editor never set it.</summary>
     internal static class SerializedFields
     {
         internal const int MaxDepth = 3;
@@ -45,7 +46,7 @@ namespace UnityEngine
         {
             foreach (FieldInfo f in Of(type, false))
             {
-                if (f.GetValue(target) != null || f.FieldType.IsValueType) continue;
+                if (f.GetValue(target) != null || f.FieldType.IsValueType || f.IsDefined(typeof(HideInInspector), true)) continue;
                 object v = Make(f.FieldType, f.Name, go, classDepth);
                 if (v != null) f.SetValue(target, v);
             }

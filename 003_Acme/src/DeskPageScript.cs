@@ -6,7 +6,7 @@ using UnityEngine;
 /// <summary>
 /// 房间页面: the seats of the current desk (LobbySvc.CurDeskModel). They follow the lobby's seat
 /// events, open the pop-ups a seat asks for (add robot, talent group, character) and the invite
-/// page; the page leaves when the room is gone.
+/// page; the page leaves when the room is gone, and hands over to the fight when its data comes.
 /// </summary>
 class DeskPageScript : CmtPageBaseScript
 {
@@ -40,6 +40,7 @@ class DeskPageScript : CmtPageBaseScript
         center.AddListener(ECmtEventId.ChangeTalentPage, OnChangeTalentPage);
         center.AddListener(ECmtEventId.ClickChangeCharactorBtn, OnClickChangeCharactorBtn);
         center.AddListener(ECmtEventId.DestroyCurRoom, OnDestroyCurRoom);
+        center.EnterFightSceneEvent += OnEnterFightSceneEvent;
         RefreshSeats();
     }
 
@@ -57,6 +58,7 @@ class DeskPageScript : CmtPageBaseScript
         center.RemoveListener(ECmtEventId.ChangeTalentPage, OnChangeTalentPage);
         center.RemoveListener(ECmtEventId.ClickChangeCharactorBtn, OnClickChangeCharactorBtn);
         center.RemoveListener(ECmtEventId.DestroyCurRoom, OnDestroyCurRoom);
+        center.EnterFightSceneEvent -= OnEnterFightSceneEvent;
         base.ExitPage();
     }
 
@@ -130,6 +132,26 @@ class DeskPageScript : CmtPageBaseScript
     void OnDestroyCurRoom(EventBaseData data)
     {
         OnBackPage();
+    }
+
+    /// <summary>
+    /// All are ready and the fight's data has come: the lobby starts its loading into the fight.
+    /// </summary>
+    void OnEnterFightSceneEvent()
+    {
+        Singleton<CommunityNotificationCenter>.Instance.Dispatch(ECmtEventId.StartLoading, null);
+    }
+
+    public void OnHandupBtnClicked()
+    {
+        AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
+        Singleton<LobbySvc>.Instance.ReqHandup();
+    }
+
+    public void OnHanddownBtnClicked()
+    {
+        AudioManager.Instance.PlayClickBtnSound(BtnType.Cancel);
+        Singleton<LobbySvc>.Instance.ReqHanddown();
     }
 
     public void OnInivteBtnClicked()

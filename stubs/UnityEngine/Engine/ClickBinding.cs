@@ -11,11 +11,14 @@ namespace UnityEngine
     {
         internal Component Target;
         internal MethodInfo Method;
+        /// <summary>The persistent call's argument (a bool, number or string set in the editor), or null for none.</summary>
+        internal object Arg;
 
         /// <summary>Adds target.method as a listener of the onClick of a component on go (a Toggle's onValueChanged), and remembers it.</summary>
-        internal static void Bind(GameObject go, Component target, MethodInfo method)
+        internal static void Bind(GameObject go, Component target, MethodInfo method, object arg = null)
         {
-            (go.m_clicks ?? (go.m_clicks = new List<ClickBinding>())).Add(new ClickBinding { Target = target, Method = method });
+            (go.m_clicks ?? (go.m_clicks = new List<ClickBinding>())).Add(new ClickBinding { Target = target, Method = method, Arg = arg });
+            object[] args = arg == null ? null : new[] { arg };
             foreach (Component c in go.m_components)
             {
                 const BindingFlags F = BindingFlags.Instance | BindingFlags.Public;
@@ -23,13 +26,14 @@ namespace UnityEngine
                 if (evt == null && c is UI.Toggle toggle)
                 {
                     // A toggle's persistent call without an argument, as the editor wires onValueChanged.
-                    toggle.onValueChanged.AddListener(isOn => method.Invoke(target, null));
+                    toggle.onValueChanged.AddListener(isOn => method.Invoke(target, args));
                     return;
                 }
                 MethodInfo add = evt?.GetType().GetMethod("AddListener");
                 if (add == null) continue;
                 Type delegateType = add.GetParameters()[0].ParameterType;
-                add.Invoke(evt, new object[] { Delegate.CreateDelegate(delegateType, target, method) });
+                Delegate listener = args == null ? Delegate.CreateDelegate(delegateType, target, method) : (Events.UnityAction)(() => method.Invoke(target, args));
+                add.Invoke(evt, new object[] { listener });
                 return;
             }
             Debug.LogError("No onClick on " + go.name + " for " + method.Name);

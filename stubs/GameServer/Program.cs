@@ -4,11 +4,13 @@
 // /Report/WriteReport), both on one HTTP port, and the game and notification sockets in SocketSvc's
 // framing. It is not a rebuilt server: every answer comes from the replies file named on the command
 // line (the tester's input), or is a default success in the shape the game parses. Typing "drop" on its
-// standard input closes the game connections (a dropped connection, for the reconnect).
+// standard input closes the game connections (a dropped connection, for the reconnect); "push CMD_... {fields}"
+// sends that message unasked (a trumpet, a friend's message).
 //
 //   dotnet run --project stubs/GameServer -- --http 18080 --game 18090 --noti 18091 --replies FILE
 using System;
 using System.Threading;
+using Newtonsoft.Json.Linq;
 
 namespace GameServer
 {
@@ -42,11 +44,17 @@ namespace GameServer
             new HttpServer(replies, httpPort, gamePort, notiPort).Start();
             Console.WriteLine("GameServer stand-in: http 127.0.0.1:{0}, game 127.0.0.1:{1}, noti 127.0.0.1:{2}, replies {3}",
                 httpPort, gamePort, notiPort, repliesPath ?? "(none)");
-            // The tester's cue on standard input: "drop" closes the game connections.
+            // The tester's cues on standard input: "drop" closes the game connections; "push CMD_... {fields}"
+            // sends a message unasked.
             string line;
             while ((line = Console.ReadLine()) != null)
-                if (line.Trim() == "drop")
+            {
+                string[] cue = line.Trim().Split(' ', 3);
+                if (cue[0] == "drop")
                     sockets.DropGameConnections();
+                else if (cue[0] == "push" && cue.Length > 1)
+                    sockets.Push(cue[1].StartsWith("CMD_") ? cue[1] : "CMD_" + cue[1], cue.Length > 2 ? JObject.Parse(cue[2]) : null);
+            }
             Thread.Sleep(Timeout.Infinite);
             return 0;
         }

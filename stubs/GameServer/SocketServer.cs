@@ -85,6 +85,22 @@ namespace GameServer
                     client.Close();
         }
 
+        /// <summary>
+        /// The tester's cue "push CMD_... {fields}": sends that message unasked, NC_* to the notification
+        /// connections, the others to the game connections, as a server does when something happens elsewhere.
+        /// </summary>
+        public void Push(string name, JObject fields)
+        {
+            Stream[] targets;
+            if (name.StartsWith("CMD_NC_"))
+                lock (mNotiStreams) targets = mNotiStreams.ToArray();
+            else
+                lock (mGameClients) targets = mGameClients.ConvertAll(c => (Stream)c.GetStream()).ToArray();
+            var sent = new List<string>();
+            Send(targets, name, fields, sent);
+            Console.WriteLine("[push] {0} {1} -> {2}", name, fields == null ? "{}" : fields.ToString(Formatting.None), string.Join(", ", sent));
+        }
+
         private void Answer(string channel, Stream stream, int cmd, byte[] body)
         {
             string name = Messages.NameOf(cmd) ?? string.Format("0x{0:X}", cmd);

@@ -13,12 +13,12 @@ namespace Acme.Tests
     {
         const string InfoPage = "InfoPage(Clone)/";
 
-        static string Replies
+        internal static string Replies
         {
             get { return Path.Combine(StartRun.RepoRoot, "example", "replies.json"); }
         }
 
-        static void LogInToTheLobby(StartRun run)
+        internal static void LogInToTheLobby(StartRun run)
         {
             run.WaitForDump("scene LoginScene", "mInput_LoginId");
             run.Send("type mInput_LoginId tester");

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -106,6 +107,21 @@ namespace Acme.Tests
                     sb.AppendLine(mLines[i]);
                 }
             }
+        }
+
+        /// <summary>Dumps of that many frames in a row (the start takes one command a frame): what shows for a frame
+        /// only, such as a banner whose tween the stand-in ends at once.</summary>
+        public string Dumps(int frames)
+        {
+            int from;
+            lock (mLines) from = mLines.Count;
+            Send(string.Join(Environment.NewLine, new string[frames].Select(_ => "dump")));
+            DateTime until = DateTime.UtcNow.AddMilliseconds(WaitMs);
+            lock (mLines)
+                while (mLines.Skip(from).Count(l => l == "== end ==") < frames)
+                    if (!Monitor.Wait(mLines, Math.Max(1, (int)(until - DateTime.UtcNow).TotalMilliseconds)) || mGame.HasExited)
+                        throw new TimeoutException("no " + frames + " dumps from the start program");
+            lock (mLines) return string.Join(Environment.NewLine, mLines.Skip(from));
         }
 
         /// <summary>Dumps until one shows every text given (the game runs meanwhile); that dump.</summary>

@@ -91,6 +91,7 @@ namespace Acme.Tests
             using (var run = new StartRun(ProfileJobTests.Replies))
             {
                 ProfileJobTests.LogInToTheLobby(run);
+                run.WaitForRequest("[noti] connected");
                 var trumpet = new MemoryStream();
                 new PbSerializer().Serialize(trumpet, new Misc_Extend_TrumpetContent
                 {
@@ -98,7 +99,7 @@ namespace Acme.Tests
                 });
                 run.SendServer("push NC_Sys_BroadCastToClient {\"Data\":{\"MsgId\":10,\"Extend\":\"" + Convert.ToBase64String(trumpet.ToArray()) + "\"}}");
                 // The stand-in's tween ends at once: the banner shows for one frame.
-                Assert.Contains("_Conent [Text] \"Rival：今晚八点开房，速来！\"", run.Dumps(60));
+                Assert.Contains("_Conent [Text] \"Rival：今晚八点开房，速来！\"", run.Dumps(120));
             }
         }
 

@@ -12,7 +12,7 @@ namespace Acme.Tests
     /// <summary>
     /// The stand-in servers and the start program (example/) as two processes on free 127.0.0.1 ports,
     /// started from this test's output folder as the README starts them; the test types the start's
-    /// commands (type, click, dump) and reads its dumps.
+    /// commands (type, click, dump) and reads its dumps and the requests the servers got.
     /// </summary>
     sealed class StartRun : IDisposable
     {
@@ -22,6 +22,7 @@ namespace Acme.Tests
         Process mGame;
         readonly string mDataDir = Path.Combine(Path.GetTempPath(), "acme-start-" + Guid.NewGuid().ToString("N"));
         readonly List<string> mLines = new List<string>();
+        readonly List<string> mServerLines = new List<string>();
 
         public StartRun(string repliesFile)
         {
@@ -44,7 +45,8 @@ namespace Acme.Tests
             if (!ready.Wait(WaitMs) || ready.Result == null || !ready.Result.StartsWith("GameServer stand-in"))
                 throw new InvalidOperationException("the stand-in servers did not start: " + (ready.IsCompleted ? ready.Result : "no answer"));
             Drain(mServer.StandardError);
-            Drain(mServer.StandardOutput);
+            var serverOut = mServer.StandardOutput;
+            new Thread(() => { string l; while ((l = serverOut.ReadLine()) != null) lock (mServerLines) { mServerLines.Add(l); Monitor.PulseAll(mServerLines); } }) { IsBackground = true }.Start();
 
             mGame = Launch("Example.dll", string.Format("--u8 127.0.0.1:{0} --mgt 127.0.0.1:{0} --data \"{1}\"", http, mDataDir), RepoRoot);
             mGame.OutputDataReceived += (s, e) => { if (e.Data != null) lock (mLines) { mLines.Add(e.Data); Monitor.PulseAll(mLines); } };
@@ -105,6 +107,21 @@ namespace Acme.Tests
                 Thread.Sleep(200);
             }
             return dump;
+        }
+
+        /// <summary>The stand-in servers' log line of the first request that shows this text (e.g. a command
+        /// name and its fields as JSON), waiting for it.</summary>
+        public string WaitForRequest(string text)
+        {
+            DateTime until = DateTime.UtcNow.AddMilliseconds(WaitMs);
+            lock (mServerLines)
+            {
+                string line;
+                while ((line = mServerLines.Find(l => l.Contains(text))) == null)
+                    if (!Monitor.Wait(mServerLines, Math.Max(1, (int)(until - DateTime.UtcNow).TotalMilliseconds)))
+                        throw new TimeoutException("the stand-in servers got no request with " + text + ":\n" + string.Join("\n", mServerLines));
+                return line;
+            }
         }
 
         public void Dispose()

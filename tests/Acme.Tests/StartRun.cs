@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using Microsoft.Win32.SafeHandles;
 
 namespace Acme.Tests
 {
@@ -135,8 +136,19 @@ namespace Acme.Tests
             try { Directory.Delete(mDataDir, true); } catch (IOException) { }
         }
 
+        /// <summary>The test host's descriptor 0 (its standard input) may be closed while tests run. A pipe made
+        /// for a child's standard input then gets descriptor 0, and the child loses it on exec; /dev/null, opened
+        /// while 0 is free, holds it.</summary>
+        static SafeFileHandle s_descriptor0;
+
         static Process Launch(string dll, string args, string workDir)
         {
+            if (!OperatingSystem.IsWindows())
+            {
+                SafeFileHandle devNull = File.OpenHandle("/dev/null");
+                if (devNull.DangerousGetHandle() == IntPtr.Zero) s_descriptor0 = devNull;
+                else devNull.Dispose();
+            }
             var info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, dll) + "\" " + args)
             {
                 UseShellExecute = false,

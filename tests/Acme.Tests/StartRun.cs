@@ -7,13 +7,14 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using Microsoft.Win32.SafeHandles;
 
 namespace Acme.Tests
 {
     /// <summary>
     /// The stand-in servers and the start program (example/) as two processes on free 127.0.0.1 ports,
     /// started from this test's output folder as the README starts them; the test types the start's
-    /// commands (type, click, dump) and reads its dumps.
+    /// commands (type, click, dump) and reads its dumps and the requests the servers got.
     /// </summary>
     sealed class StartRun : IDisposable
     {
@@ -185,8 +186,19 @@ namespace Acme.Tests
             try { Directory.Delete(mDataDir, true); } catch (IOException) { }
         }
 
+        /// <summary>The test host's descriptor 0 (its standard input) may be closed while tests run. A pipe made
+        /// for a child's standard input then gets descriptor 0, and the child loses it on exec; /dev/null, opened
+        /// while 0 is free, holds it.</summary>
+        static SafeFileHandle s_descriptor0;
+
         static Process Launch(string dll, string args, string workDir, string devRoot = null)
         {
+            if (!OperatingSystem.IsWindows())
+            {
+                SafeFileHandle devNull = File.OpenHandle("/dev/null");
+                if (devNull.DangerousGetHandle() == IntPtr.Zero) s_descriptor0 = devNull;
+                else devNull.Dispose();
+            }
             var info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, dll) + "\" " + args)
             {
                 UseShellExecute = false,

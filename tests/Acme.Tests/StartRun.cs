@@ -188,17 +188,11 @@ namespace Acme.Tests
 
         /// <summary>The test host's descriptor 0 (its standard input) may be closed while tests run. A pipe made
         /// for a child's standard input then gets descriptor 0, and the child loses it on exec; /dev/null, opened
-        /// while 0 is free, holds it.</summary>
-        static SafeFileHandle s_descriptor0;
+        /// while 0 is free, holds it (each one kept, so none is closed by its finalizer).</summary>
+        static readonly List<SafeFileHandle> s_descriptor0 = new List<SafeFileHandle>();
 
         static Process Launch(string dll, string args, string workDir, string devRoot = null)
         {
-            if (!OperatingSystem.IsWindows())
-            {
-                SafeFileHandle devNull = File.OpenHandle("/dev/null");
-                if (devNull.DangerousGetHandle() == IntPtr.Zero) s_descriptor0 = devNull;
-                else devNull.Dispose();
-            }
             var info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, dll) + "\" " + args)
             {
                 UseShellExecute = false,
@@ -209,7 +203,17 @@ namespace Acme.Tests
                 StandardOutputEncoding = Encoding.UTF8,
             };
             if (devRoot != null) info.Environment["DEV_ROOT"] = devRoot;
-            return Process.Start(info);
+            lock (s_descriptor0)
+            {
+                // No other test's launch may make its pipes between this check and the start.
+                if (!OperatingSystem.IsWindows())
+                {
+                    SafeFileHandle devNull = File.OpenHandle("/dev/null");
+                    if (devNull.DangerousGetHandle() == IntPtr.Zero) s_descriptor0.Add(devNull);
+                    else devNull.Dispose();
+                }
+                return Process.Start(info);
+            }
         }
 
         /// <summary>Reads a stream to its end on a background thread, so a full pipe never stops its writer; keeps its

@@ -13,7 +13,8 @@ namespace GameServer
     /// An array of entries answers successive requests in turn, its last entry repeating. An entry of an array
     /// with "when": {...} answers only a request whose fields have those values, before the others take their
     /// turn. An entry with "then": { key: {...} } merges that object, once it has answered, into the entry of
-    /// that key (into each entry without "when" of an array): the server keeps the change for later answers. Pushes follow the
+    /// that key (into each entry without "when" of an array): the server keeps the change for later answers. With "echo": true
+    /// the reply starts from the request's fields (a server that answers with what it saved). Pushes follow the
     /// reply; one with "before": true goes ahead of it (a server that updates the items before it answers).
     /// </summary>
     internal class Replies

@@ -108,7 +108,15 @@ namespace GameServer
             SendPushes(stream, entry, true, sent);
             if (!name.StartsWith("CMD_CF_") && replyName != null && !noReply)
             {
-                Send(new[] { stream }, replyName, entry?["reply"] as JObject, sent);
+                JObject reply = entry?["reply"] as JObject;
+                if (fields != null && (bool?)entry?["echo"] == true)
+                {
+                    // A server that answers with what it was sent (a saved element): the request's fields, the entry's reply over them.
+                    reply = (JObject)fields.DeepClone();
+                    if (entry["reply"] is JObject given)
+                        reply.Merge(given);
+                }
+                Send(new[] { stream }, replyName, reply, sent);
             }
             SendPushes(stream, entry, false, sent);
             Console.WriteLine("[{0}] {1} {2} -> {3}", channel, name, request, sent.Count == 0 ? "(nothing)" : string.Join(", ", sent));

@@ -22,8 +22,8 @@ namespace UnityEngine
                 object evt = c.GetType().GetProperty("onClick", F)?.GetValue(c) ?? c.GetType().GetField("onClick", F)?.GetValue(c);
                 if (evt == null && c is UI.Toggle toggle)
                 {
-                    // A toggle's persistent call without an argument, as the editor wires onValueChanged.
-                    toggle.onValueChanged.AddListener(isOn => method.Invoke(target, null));
+                    // A toggle's persistent call, as the editor wires onValueChanged: without an argument, or with the dynamic bool.
+                    toggle.onValueChanged.AddListener(isOn => method.Invoke(target, method.GetParameters().Length == 0 ? null : new object[] { isOn }));
                     return;
                 }
                 MethodInfo add = evt?.GetType().GetMethod("AddListener");

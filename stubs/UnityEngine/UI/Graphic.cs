@@ -7,7 +7,9 @@ namespace UnityEngine.UI
     public abstract class Graphic : UIBehaviour
     {
         public virtual Color color { get; set; } = Color.white;
-        public virtual Material material { get; set; }
+        private Material m_Material;
+        /// <summary>The material set on it or, as Unity's default material, a blank one.</summary>
+        public virtual Material material { get { return m_Material ?? (m_Material = new Material()); } set { m_Material = value; } }
         public bool raycastTarget { get; set; } = true;
         public RectTransform rectTransform => transform as RectTransform;
     }

@@ -4,7 +4,7 @@
 //   dump                 the active objects and their texts
 //   click PATH           clicks the object at that path (e.g. LoginScene/Pages/UgLoginPage(Clone)/mArea_SelfLogin/LoginBtn;
 //                        "Cell(Clone)[1]/BuyBtn" is the second child named Cell(Clone))
-//   type PATH TEXT       puts TEXT into the input field at that path
+//   type PATH TEXT       puts TEXT into the input field at that path (a number into a slider: its drag)
 //   wait SECONDS         lets the game run that long before the next command
 //   quit                 ends the program, as does the end of the input
 //
@@ -166,6 +166,12 @@ namespace Example
         {
             GameObject go = Engine.FindByPath(path);
             InputField input = go == null ? null : go.GetComponent<InputField>();
+            Slider slider = go == null ? null : go.GetComponent<Slider>();
+            if (slider != null && go.activeInHierarchy && float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out float value))
+            {
+                slider.value = value;
+                return;
+            }
             if (input == null || !go.activeInHierarchy)
             {
                 Console.WriteLine("type: no active input field at " + path);

@@ -358,9 +358,9 @@ partial class CmtSceneScript
             });
 
             Singleton<RemoteStorageSvc>.Instance.ReqSvaeElem(RemoteStorageSvc.LastServerNoticeTimestamp, timeStamp.ToString());
-            // The read time is stored as local DateTime ticks and read back by IsToday on later
-            // runs.
-            Singleton<RemoteStorageSvc>.Instance.ReqSvaeElem(RemoteStorageSvc.LastReadServerNoticeTimestamp, DateTime.Now.Ticks.ToString());
+            // The read time is stored as the game's (server) time ticks, which IsToday compares with
+            // on later entries.
+            Singleton<RemoteStorageSvc>.Instance.ReqSvaeElem(RemoteStorageSvc.LastReadServerNoticeTimestamp, Singleton<TimeSvc>.Instance.Now().Ticks.ToString());
         }));
 
     }

@@ -2,17 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using Microsoft.Win32.SafeHandles;
 
 namespace Acme.Tests
 {
     /// <summary>
     /// The stand-in servers and the start program (example/) as two processes on free 127.0.0.1 ports,
     /// started from this test's output folder as the README starts them; the test types the start's
-    /// commands (type, click, dump) and reads its dumps.
+    /// commands (type, click, dump) and reads its dumps and the requests the servers got.
     /// </summary>
     sealed class StartRun : IDisposable
     {
@@ -24,11 +26,18 @@ namespace Acme.Tests
         readonly List<string> mLines = new List<string>();
         readonly List<string> mServerLines = new List<string>();
 
-        public StartRun(string repliesFile)
+        public StartRun(string repliesFile) : this(repliesFile, null)
+        {
+        }
+
+        /// <summary>With devScene, the game starts on that developer's scene (--scene) and finds the shipped tables
+        /// and maps under DEV_ROOT, laid out in this run's data folder where HelpSvc.DevRoot's Windows paths lead
+        /// (a name with backslashes is one file or folder name here).</summary>
+        public StartRun(string repliesFile, string devScene)
         {
             try
             {
-                Start(repliesFile);
+                Start(repliesFile, devScene);
             }
             catch
             {
@@ -37,7 +46,7 @@ namespace Acme.Tests
             }
         }
 
-        void Start(string repliesFile)
+        void Start(string repliesFile, string devScene)
         {
             int http = FreePort(), game = FreePort(), noti = FreePort();
             mServer = Launch("GameServer.dll", string.Format("--http {0} --game {1} --noti {2} --replies \"{3}\"", http, game, noti, repliesFile), null);
@@ -47,10 +56,25 @@ namespace Acme.Tests
             Drain(mServer.StandardError);
             Drain(mServer.StandardOutput, mServerLines);
 
-            mGame = Launch("Example.dll", string.Format("--u8 127.0.0.1:{0} --mgt 127.0.0.1:{0} --data \"{1}\"", http, mDataDir), RepoRoot);
+            string args = string.Format("--u8 127.0.0.1:{0} --mgt 127.0.0.1:{0} --data \"{1}\"", http, mDataDir);
+            mGame = Launch("Example.dll", devScene == null ? args : args + " --scene " + devScene, RepoRoot, devScene == null ? null : LayOutDevRoot());
             mGame.OutputDataReceived += (s, e) => { if (e.Data != null) lock (mLines) { mLines.Add(e.Data); Monitor.PulseAll(mLines); } };
             mGame.BeginOutputReadLine();
             Drain(mGame.StandardError);
+        }
+
+        /// <summary>The tpl and maptpl bundles as the .bytes files that ToolScene, ChaTest and FightTest read; the DEV_ROOT.</summary>
+        string LayOutDevRoot()
+        {
+            string devRoot = Path.Combine(mDataDir, "dev") + Path.DirectorySeparatorChar;
+            string rich = devRoot + @"\Acme\Acme.Configs\Acme.Configs.Rich\";
+            Directory.CreateDirectory(rich + @"Map\");
+            string assets = Path.Combine(RepoRoot, "003_Acme", "StreamingAssets");
+            foreach (string file in Directory.GetFiles(Path.Combine(assets, "tpl"), "*.json"))
+                File.Copy(file, rich + @"Json\" + Path.GetFileNameWithoutExtension(file) + ".bytes");
+            foreach (string file in Directory.GetFiles(Path.Combine(assets, "maptpl"), "*.json"))
+                File.Copy(file, Path.Combine(rich + @"Map\", Path.GetFileNameWithoutExtension(file) + ".bytes"));
+            return devRoot;
         }
 
         /// <summary>The checkout's root: the folder above this output folder that holds 003_Acme.</summary>
@@ -108,6 +132,21 @@ namespace Acme.Tests
             }
         }
 
+        /// <summary>Dumps of that many frames in a row (the start takes one command a frame): what shows for a frame
+        /// only, such as a banner whose tween the stand-in ends at once.</summary>
+        public string Dumps(int frames)
+        {
+            int from;
+            lock (mLines) from = mLines.Count;
+            Send(string.Join(Environment.NewLine, new string[frames].Select(_ => "dump")));
+            DateTime until = DateTime.UtcNow.AddMilliseconds(WaitMs);
+            lock (mLines)
+                while (mLines.Skip(from).Count(l => l == "== end ==") < frames)
+                    if (!Monitor.Wait(mLines, Math.Max(1, (int)(until - DateTime.UtcNow).TotalMilliseconds)) || mGame.HasExited)
+                        throw new TimeoutException("no " + frames + " dumps from the start program");
+            lock (mLines) return string.Join(Environment.NewLine, mLines.Skip(from));
+        }
+
         /// <summary>Dumps until one shows every text given (the game runs meanwhile); that dump.</summary>
         public string WaitForDump(params string[] texts)
         {
@@ -147,8 +186,19 @@ namespace Acme.Tests
             try { Directory.Delete(mDataDir, true); } catch (IOException) { }
         }
 
-        static Process Launch(string dll, string args, string workDir)
+        /// <summary>The test host's descriptor 0 (its standard input) may be closed while tests run. A pipe made
+        /// for a child's standard input then gets descriptor 0, and the child loses it on exec; /dev/null, opened
+        /// while 0 is free, holds it.</summary>
+        static SafeFileHandle s_descriptor0;
+
+        static Process Launch(string dll, string args, string workDir, string devRoot = null)
         {
+            if (!OperatingSystem.IsWindows())
+            {
+                SafeFileHandle devNull = File.OpenHandle("/dev/null");
+                if (devNull.DangerousGetHandle() == IntPtr.Zero) s_descriptor0 = devNull;
+                else devNull.Dispose();
+            }
             var info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, dll) + "\" " + args)
             {
                 UseShellExecute = false,
@@ -158,6 +208,7 @@ namespace Acme.Tests
                 WorkingDirectory = workDir ?? AppContext.BaseDirectory,
                 StandardOutputEncoding = Encoding.UTF8,
             };
+            if (devRoot != null) info.Environment["DEV_ROOT"] = devRoot;
             return Process.Start(info);
         }
 

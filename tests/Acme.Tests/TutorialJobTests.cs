@@ -1,4 +1,6 @@
 using System.IO;
+using System.Linq;
+using System.Threading;
 using Xunit;
 
 namespace Acme.Tests
@@ -63,7 +65,9 @@ namespace Acme.Tests
                 run.WaitForDump("SelectServerPage(Clone)");
                 run.Send("click SelectServerPage(Clone)/EnterBtn");
                 run.WaitForDump("DashPage(Clone)", "_PlayerNameText [Text] \"Newbie\"");
-                run.Send("wait 2");
+                for (int i = 0; i < 100 && run.ServerLog.Split('\n').Count(l => l.Contains("/ServerMgt/GetAnnouncement")) < 2; i++)
+                    Thread.Sleep(100);
+                run.Send("wait 1");
                 string again = run.Dump();
                 Assert.DoesNotContain("ServerNoticePage", again);
                 Assert.DoesNotContain("_Guide [Guide]", again);

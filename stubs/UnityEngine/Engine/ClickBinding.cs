@@ -25,8 +25,9 @@ namespace UnityEngine
                 object evt = c.GetType().GetProperty("onClick", F)?.GetValue(c) ?? c.GetType().GetField("onClick", F)?.GetValue(c);
                 if (evt == null && c is UI.Toggle toggle)
                 {
-                    // A toggle's persistent call without an argument, as the editor wires onValueChanged.
-                    toggle.onValueChanged.AddListener(isOn => method.Invoke(target, args));
+                    // A toggle's persistent call, as the editor wires onValueChanged: without an argument, with the editor's
+                    // argument, or with the dynamic bool.
+                    toggle.onValueChanged.AddListener(isOn => method.Invoke(target, args ?? (method.GetParameters().Length == 0 ? null : new object[] { isOn })));
                     return;
                 }
                 MethodInfo add = evt?.GetType().GetMethod("AddListener");

@@ -76,6 +76,7 @@ namespace Acme.Client.Entities
                     itemEntity = new ItemEntity();
                     break;
             }
+            itemEntity.Eid = itemInfo.Tid;
             // Returns null when the created class is not a TItem, for example when a Buff item is
             // requested as BoxItemEntity. Callers that use the result straight away then hit a
             // null reference.

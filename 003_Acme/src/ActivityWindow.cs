@@ -581,11 +581,11 @@ public class ActivityWindowCell : MonoBehaviour
 {
     public void OnClicked()
     {
-        // The cell's GameObject name is passed to the detail page as its argument.
+        // The cell's GameObject name is passed to the activity page as its argument: the tab it opens on.
         string wndName = gameObject.name;
         RectTransform parent = CmtSceneScript.Instance.TopPageRoot;
 
-        CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.ActivityWindowDetail, wndName, parent);
+        CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.ActivityPage, wndName, parent);
     }
 }
 

@@ -18,7 +18,7 @@ namespace Acme.Tests
             get { return Path.Combine(StartRun.RepoRoot, "example", "replies.json"); }
         }
 
-        /// <summary>The login of the README up to the lobby, where the NianShou check-in pops up first.</summary>
+        /// <summary>The login of the README up to the lobby (the player has checked in today: no check-in pops up).</summary>
         static void LogIn(StartRun run)
         {
             run.WaitForDump("scene LoginScene", "mInput_LoginId");
@@ -32,7 +32,7 @@ namespace Acme.Tests
             run.WaitForDump("CreatePlayerPage(Clone)");
             run.Send("type CreatePlayerPage(Clone)/mInput_NickName Tester");
             run.Send("click CreatePlayerPage(Clone)/CreateBtn");
-            run.WaitForDump("DashPage(Clone)", "CheckinPage_NianShou(Clone)");
+            run.WaitForDump("DashPage(Clone)", "_PlayerNameText [Text] \"Tester\"");
         }
 
         [Fact]
@@ -41,6 +41,11 @@ namespace Acme.Tests
             using (var run = new StartRun(Replies))
             {
                 LogIn(run);
+                // The next entry (the reconnect) is the stand-in's next answer: today is not checked in yet.
+                run.SendServer("drop");
+                run.WaitForDump("ReconnectionPage(Clone)", "ConnectBtn");
+                run.Send("click ReconnectionPage(Clone)/ConnectObj/ConnectBtn");
+                run.WaitForDump("CheckinPage_NianShou(Clone)", "_DayCountText [Text] \"第1天\"");
                 run.Send("click CheckinPage_NianShou(Clone)/ReceiveBtn");
                 // Day 1 of the new-player check-ins is prized; day 2 is today's.
                 string newPlayer = run.WaitForDump("CheckinPage_NewPlayer(Clone)", "_DayCountText [Text] \"第二天\"");
@@ -102,10 +107,10 @@ namespace Acme.Tests
                 LogIn(run);
                 run.Send("click QuestBtn");
                 run.Send("click QuestPage(Clone)/_TabGroup/Quest_Achievement");
-                string list = run.WaitForDump("_TitleText [Text] \"常来常往\"", "_ProgressText [Text] \"0/10\"", "_ReceiveText [Text] \"已领取\"");
-                Assert.DoesNotContain("常来常往II", list);
+                string list = run.WaitForDump("_TitleText [Text] \"初来乍到\"", "_ProgressText [Text] \"0/10\"", "_ReceiveText [Text] \"已领取\"");
+                Assert.DoesNotContain("常来常往", list);
                 run.Send("click QuestPage(Clone)/_TabPageRoot/AchievementList/_Content/AchievementItem(Clone)[1]/_ReceiveBtn");
-                run.WaitForDump("ReceiveItemPage(Clone)", "_CountText [Text] \"×500\"", "_TitleText [Text] \"常来常往II\"", "_ProgressText [Text] \"2/5\"");
+                run.WaitForDump("ReceiveItemPage(Clone)", "_CountText [Text] \"×500\"", "_TitleText [Text] \"常来常往\"", "_ProgressText [Text] \"1/3\"");
                 Assert.Contains("CMD_CS_Activity_PrizeAchiev {\"AcheivId\":2010001}", run.ServerLog);
             }
         }

@@ -75,12 +75,14 @@ namespace Acme.Tests
             return accept.Result;
         }
 
-        /// <summary>Takes every later connection (notification sockets; disposed NetSvc instances keep their tasks).</summary>
+        /// <summary>Takes every later connection (notification sockets; disposed NetSvc instances keep their tasks). The accept
+        /// is asynchronous: a blocking accept on a listener stopped from another thread lets go of its descriptor late, when
+        /// the number may already be a later test's pipe to its start program.</summary>
         void AcceptNoti()
         {
             try
             {
-                while (true) mNoti.Enqueue(mListener.AcceptTcpClient());
+                while (true) mNoti.Enqueue(mListener.AcceptTcpClientAsync().GetAwaiter().GetResult());
             }
             catch (Exception) { }   // the test stopped the listener
         }

@@ -19,9 +19,14 @@ class LoginSceneScript : SceneBaseScript
         U8SDKInterface.Instance.LoginSucCbEvent += OnLoginSuc;
     }
 
+    /// <summary>
+    /// Every login starts from cleared services: the last player's data goes, and the ones built
+    /// from the tables (the character pool's roster) are built again now that the tables are read.
+    /// </summary>
     protected override void Start()
     {
         base.Start();
+        Singleton<SvcLoader>.Instance.Clear();
         PageContainer.ShowPage((int)PageId.UgLoginPage, null);
     }
 

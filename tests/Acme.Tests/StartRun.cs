@@ -22,6 +22,7 @@ namespace Acme.Tests
         Process mGame;
         readonly string mDataDir = Path.Combine(Path.GetTempPath(), "acme-start-" + Guid.NewGuid().ToString("N"));
         readonly List<string> mLines = new List<string>();
+        readonly List<string> mServerLines = new List<string>();
 
         public StartRun(string repliesFile)
         {
@@ -44,7 +45,11 @@ namespace Acme.Tests
             if (!ready.Wait(WaitMs) || ready.Result == null || !ready.Result.StartsWith("GameServer stand-in"))
                 throw new InvalidOperationException("the stand-in servers did not start: " + (ready.IsCompleted ? ready.Result : "no answer"));
             Drain(mServer.StandardError);
-            Drain(mServer.StandardOutput);
+            new Thread(() =>
+            {
+                for (string line; (line = mServer.StandardOutput.ReadLine()) != null; )
+                    lock (mServerLines) { mServerLines.Add(line); Monitor.PulseAll(mServerLines); }
+            }) { IsBackground = true }.Start();
 
             mGame = Launch("Example.dll", string.Format("--u8 127.0.0.1:{0} --mgt 127.0.0.1:{0} --data \"{1}\"", http, mDataDir), RepoRoot);
             mGame.OutputDataReceived += (s, e) => { if (e.Data != null) lock (mLines) { mLines.Add(e.Data); Monitor.PulseAll(mLines); } };
@@ -105,6 +110,23 @@ namespace Acme.Tests
                 Thread.Sleep(200);
             }
             return dump;
+        }
+
+        /// <summary>Waits until the stand-in servers have logged a line holding every text given (a request
+        /// and what answered it); all such lines so far.</summary>
+        public string[] WaitForServer(params string[] texts)
+        {
+            DateTime until = DateTime.UtcNow.AddMilliseconds(WaitMs);
+            lock (mServerLines)
+            {
+                while (true)
+                {
+                    string[] found = mServerLines.FindAll(l => Array.TrueForAll(texts, l.Contains)).ToArray();
+                    if (found.Length > 0) return found;
+                    if (!Monitor.Wait(mServerLines, Math.Max(1, (int)(until - DateTime.UtcNow).TotalMilliseconds)))
+                        throw new TimeoutException("the servers logged no line with " + string.Join(", ", texts) + ":\n" + string.Join("\n", mServerLines));
+                }
+            }
         }
 
         public void Dispose()

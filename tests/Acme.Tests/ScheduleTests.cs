@@ -75,12 +75,18 @@ namespace Acme.Tests
             return accept.Result;
         }
 
-        /// <summary>Takes every later connection (notification sockets; disposed NetSvc instances keep their tasks).</summary>
+        /// <summary>Takes every later connection (notification sockets; disposed NetSvc instances keep their tasks).
+        /// It accepts only a pending connection: an accept still waiting when Dispose stops the listener closes this
+        /// process's standard input (fd 0) on Linux, and every process a later test starts then loses its input.</summary>
         void AcceptNoti()
         {
             try
             {
-                while (true) mNoti.Enqueue(mListener.AcceptTcpClient());
+                while (true)
+                {
+                    if (mListener.Pending()) mNoti.Enqueue(mListener.AcceptTcpClient());
+                    else Thread.Sleep(10);
+                }
             }
             catch (Exception) { }   // the test stopped the listener
         }

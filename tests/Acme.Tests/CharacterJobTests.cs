@@ -19,10 +19,25 @@ namespace Acme.Tests
             get { return Path.Combine(StartRun.RepoRoot, "example", "replies.json"); }
         }
 
-        /// <summary>Logs in as the login job does and opens the hand book from the lobby.</summary>
+        /// <summary>A run logged in as the login job does, with the hand book opened from the lobby (ended
+        /// again when that fails).</summary>
         static StartRun OpenHandBook()
         {
             var run = new StartRun(Replies);
+            try
+            {
+                LogInAndOpenHandBook(run);
+            }
+            catch
+            {
+                run.Dispose();
+                throw;
+            }
+            return run;
+        }
+
+        static void LogInAndOpenHandBook(StartRun run)
+        {
             const string login = "UgLoginPage(Clone)/mArea_SelfLogin/";
             run.WaitForDump("mInput_LoginId");
             run.Send("type " + login + "mInput_LoginId tester");
@@ -38,7 +53,6 @@ namespace Acme.Tests
             run.WaitForDump("DashPage(Clone)", "_PlayerNameText [Text] \"Tester\"");
             run.Send("click DashPage(Clone)/_CharacterBtn");
             run.WaitForDump("ChaHandBookPage(Clone)");
-            return run;
         }
 
         static void OpenDetail(StartRun run, int chaId)

@@ -111,12 +111,12 @@ namespace Acme.Tests
                 run.Send("click " + Detail + "_UpgreadeBtn");
                 run.WaitForDump("CharacterLevelUpPage(Clone)", "_ProgressText [Text] \"12/10\"");
                 run.Send("click CharacterLevelUpPage(Clone)/_LevelUpBtn");
-                string done = run.WaitForDump("\"角色升级成功\"", "_ProgressText [Text] \"2/15\"");
+                string done = run.WaitForDump("\"角色升级成功\"", "_ProgressText [Text] \"2/20\"");
                 Assert.Contains("_LvLabel [Text] \"Lv.3\"", done);
                 Assert.Contains("_CoinCntText [Text] \"49600\"", done);
                 run.WaitForRequest("CMD_CS_Character_Upgrade {\"ChaId\":13,\"ToLv\":3}");
 
-                // 2 own and 3 league fragments don't pay the 15 the next level needs.
+                // 2 own, 3 league and 10 omni fragments don't pay the 20 the next level needs.
                 run.Send("click CharacterLevelUpPage(Clone)/_LevelUpBtn");
                 run.WaitForDump("\"碎片不足，无法升级\"");
                 Assert.Single(run.ServerLog.Split('\n'), l => l.Contains("CMD_CS_Character_Upgrade"));

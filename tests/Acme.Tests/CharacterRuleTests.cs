@@ -56,11 +56,11 @@ namespace Acme.Tests
             Singleton<ItemSvc>.Instance.ItemPool.UpdateItem(new ECE { Eid = 234881037, Cnt = 10 });
             Assert.True(chaSvc.CanLvUpOrComp(13));
 
-            // Owned at level 3, the level's 15 upgrade fragments count instead.
+            // Owned at level 3, the level's 20 upgrade fragments count instead.
             CharacterEntity owned = chaSvc.ChaPool.GetOrCreatCharacter(13);
             owned.IsOwned = true;
             owned.ChaLv = 3;
-            Assert.Equal(15, chaSvc.GetNeedFrag(13).Cnt);
+            Assert.Equal(20, chaSvc.GetNeedFrag(13).Cnt);
             Assert.False(chaSvc.CanLvUpOrComp(13));
         }
 

@@ -39,7 +39,7 @@ namespace UnityEngine
                 for (int i = 0; i < pairs.Count; i += 2)
                     if (pairs[i].m_clicks != null)
                         foreach (ClickBinding b in pairs[i].m_clicks)
-                            ClickBinding.Bind(pairs[i + 1], map.TryGetValue(b.Target, out object t) ? (Component)t : b.Target, b.Method);
+                            ClickBinding.Bind(pairs[i + 1], map.TryGetValue(b.Target, out object t) ? (Component)t : b.Target, b.Method, b.Arg);
             }
             finally { Engine.s_assetMode = prev; }
             root.name = src.name + "(Clone)";

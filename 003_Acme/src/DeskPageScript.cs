@@ -2,11 +2,13 @@ using Acme.Client.FightModel;
 using Acme.Client.Svc;
 using Acme.Server.Common;
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
-/// 房间页面: the seats of the current desk (LobbySvc.CurDeskModel). They follow the lobby's seat
-/// events, open the pop-ups a seat asks for (add robot, talent group, character) and the invite
-/// page; the page leaves when the room is gone, and hands over to the fight when its data comes.
+/// 房间页面: the seats of the current desk (LobbySvc.CurDeskModel) and its map, turns, memo and
+/// password. They follow the lobby's seat and desk events, open the pop-ups a seat asks for (add
+/// robot, talent group, character), the map picker and the invite page; the page leaves when the
+/// room is gone, and hands over to the fight when its data comes.
 /// </summary>
 class DeskPageScript : CmtPageBaseScript
 {
@@ -21,6 +23,18 @@ class DeskPageScript : CmtPageBaseScript
     private ChangeTalentPage _ChangeTalentPage;
     [SerializeField]
     private InvitePageScript _InvitePage;
+    [SerializeField]
+    private MapSelectInDeskPageScript _MapSelectPage;
+    [SerializeField]
+    private Text _MapNameText;
+    [SerializeField]
+    private Text _TurnCntText;
+    [SerializeField]
+    private Text _MemoText;
+    [SerializeField]
+    private Text _PwdText;
+    [SerializeField]
+    private InputField _MemoInputField;
 
     protected DeskModel mCurDesk;
 
@@ -40,8 +54,12 @@ class DeskPageScript : CmtPageBaseScript
         center.AddListener(ECmtEventId.ChangeTalentPage, OnChangeTalentPage);
         center.AddListener(ECmtEventId.ClickChangeCharactorBtn, OnClickChangeCharactorBtn);
         center.AddListener(ECmtEventId.DestroyCurRoom, OnDestroyCurRoom);
+        center.AddListener(ECmtEventId.ChangeMapAndTurn, OnDeskInfoChanged);
+        center.AddListener(ECmtEventId.ChangeDeskMemo, OnDeskInfoChanged);
+        center.AddListener(ECmtEventId.ChangeDeskPwd, OnDeskInfoChanged);
         center.EnterFightSceneEvent += OnEnterFightSceneEvent;
         RefreshSeats();
+        RefreshDeskInfo();
     }
 
     protected override void ExitPage()
@@ -58,6 +76,9 @@ class DeskPageScript : CmtPageBaseScript
         center.RemoveListener(ECmtEventId.ChangeTalentPage, OnChangeTalentPage);
         center.RemoveListener(ECmtEventId.ClickChangeCharactorBtn, OnClickChangeCharactorBtn);
         center.RemoveListener(ECmtEventId.DestroyCurRoom, OnDestroyCurRoom);
+        center.RemoveListener(ECmtEventId.ChangeMapAndTurn, OnDeskInfoChanged);
+        center.RemoveListener(ECmtEventId.ChangeDeskMemo, OnDeskInfoChanged);
+        center.RemoveListener(ECmtEventId.ChangeDeskPwd, OnDeskInfoChanged);
         center.EnterFightSceneEvent -= OnEnterFightSceneEvent;
         base.ExitPage();
     }
@@ -69,6 +90,23 @@ class DeskPageScript : CmtPageBaseScript
             _Seaters[i].DeskPage = this;
             _Seaters[i].SetData(mCurDesk, mCurDesk.GetSeaterModel(i + 1));
         }
+    }
+
+    /// <summary>
+    /// E.g. "长安城", "15回合", the memo, and the password (empty for none).
+    /// </summary>
+    void RefreshDeskInfo()
+    {
+        var desk = mCurDesk.DeskBaseModel;
+        _MapNameText.text = desk.MapInfo.VisibleName;
+        _TurnCntText.text = desk.MaxTurnCnt + RichString.回合;
+        _MemoText.text = desk.Memo;
+        _PwdText.text = desk.Pwd;
+    }
+
+    void OnDeskInfoChanged(EventBaseData data)
+    {
+        RefreshDeskInfo();
     }
 
     void OnSeatsChanged(EventBaseData data)
@@ -113,7 +151,9 @@ class DeskPageScript : CmtPageBaseScript
     void OnAddRobotPage(EventBaseData data)
     {
         var eData = (AddRobotPageEventData)data;
-        _AddRobotPage.SetData(eData.SeatId, eData.Pos);
+        // The menu destroys itself when it closes, so each seat's click opens a new one.
+        var page = CmtSceneScript.Instance.TopPageRoot.AddChildFromPrefab<AddRobotPage>(_AddRobotPage.gameObject);
+        page.SetData(eData.SeatId, eData.Pos);
     }
 
     void OnChangeTalentPage(EventBaseData data)
@@ -152,6 +192,22 @@ class DeskPageScript : CmtPageBaseScript
     {
         AudioManager.Instance.PlayClickBtnSound(BtnType.Cancel);
         Singleton<LobbySvc>.Instance.ReqHanddown();
+    }
+
+    public void OnChangeMapBtnClicked()
+    {
+        AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
+        CmtSceneScript.Instance.TopPageRoot.AddChildFromPrefab(_MapSelectPage.gameObject);
+    }
+
+    public void OnChangeMemoBtnClicked()
+    {
+        Singleton<LobbySvc>.Instance.ReqChangeDeskMemo(_MemoInputField.text);
+    }
+
+    public void OnChangePwdBtnClicked()
+    {
+        Singleton<LobbySvc>.Instance.ReqChangeDeskPwd();
     }
 
     public void OnInivteBtnClicked()

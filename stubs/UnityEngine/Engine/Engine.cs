@@ -89,8 +89,9 @@ namespace UnityEngine
             foreach (Transform child in go.transform.m_children.ToArray()) DumpTree(sb, child.m_gameObject, depth + 1);
         }
 
-        /// <summary>The scene object at a slash path of names (inactive ones too): from a root first, else from any object.</summary>
-        public static GameObject FindByPath(string path) => Find(path, true);
+        /// <summary>The scene object at a slash path of names, from a root first, else from any object: where several match, an
+        /// active one (what the user sees), else an inactive one.</summary>
+        public static GameObject FindByPath(string path) => Find(path, false) ?? Find(path, true);
 
         internal static GameObject Find(string path, bool includeInactive)
         {

@@ -563,7 +563,7 @@ partial class CmtSceneScript
             lobbyPattern == Lobby_LobbyPattern.JiDou)
         {
             PageContainer.PushPageId((int)EPageId.CreateOrJoinPage);
-            PageContainer.ReplacePage((int)EPageId.DeskPage, null);
+            PageContainer.ReplacePage((int)(lobbyPattern == Lobby_LobbyPattern.Group ? EPageId.TeamDeskPage : EPageId.DeskPage), null);
         }
         else if (lobbyPattern == Lobby_LobbyPattern.XiuXian)
         {

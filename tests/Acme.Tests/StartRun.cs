@@ -22,6 +22,7 @@ namespace Acme.Tests
         Process mGame;
         readonly string mDataDir = Path.Combine(Path.GetTempPath(), "acme-start-" + Guid.NewGuid().ToString("N"));
         readonly List<string> mLines = new List<string>();
+        readonly List<string> mServerLines = new List<string>();
 
         public StartRun(string repliesFile)
         {
@@ -44,7 +45,7 @@ namespace Acme.Tests
             if (!ready.Wait(WaitMs) || ready.Result == null || !ready.Result.StartsWith("GameServer stand-in"))
                 throw new InvalidOperationException("the stand-in servers did not start: " + (ready.IsCompleted ? ready.Result : "no answer"));
             Drain(mServer.StandardError);
-            Drain(mServer.StandardOutput);
+            Drain(mServer.StandardOutput, mServerLines);
 
             mGame = Launch("Example.dll", string.Format("--u8 127.0.0.1:{0} --mgt 127.0.0.1:{0} --data \"{1}\"", http, mDataDir), RepoRoot);
             mGame.OutputDataReceived += (s, e) => { if (e.Data != null) lock (mLines) { mLines.Add(e.Data); Monitor.PulseAll(mLines); } };
@@ -107,6 +108,23 @@ namespace Acme.Tests
             return dump;
         }
 
+        /// <summary>Waits until the stand-in servers log a request line (command, its fields, what was sent back) holding every
+        /// text given; that line.</summary>
+        public string WaitForRequest(params string[] texts)
+        {
+            DateTime until = DateTime.UtcNow.AddMilliseconds(WaitMs);
+            lock (mServerLines)
+            {
+                for (int i = 0; ; i++)
+                {
+                    while (i >= mServerLines.Count)
+                        if (!Monitor.Wait(mServerLines, Math.Max(1, (int)(until - DateTime.UtcNow).TotalMilliseconds)))
+                            throw new TimeoutException("the servers got no " + string.Join(", ", texts) + ":\n" + string.Join("\n", mServerLines));
+                    if (Array.TrueForAll(texts, mServerLines[i].Contains)) return mServerLines[i];
+                }
+            }
+        }
+
         public void Dispose()
         {
             foreach (Process p in new[] { mGame, mServer })
@@ -132,10 +150,15 @@ namespace Acme.Tests
             return Process.Start(info);
         }
 
-        /// <summary>Reads a stream to its end on a background thread, so a full pipe never stops its writer.</summary>
-        static void Drain(StreamReader reader)
+        /// <summary>Reads a stream to its end on a background thread, so a full pipe never stops its writer; keeps the lines
+        /// in lines when given.</summary>
+        static void Drain(StreamReader reader, List<string> lines = null)
         {
-            new Thread(() => { while (reader.ReadLine() != null) { } }) { IsBackground = true }.Start();
+            new Thread(() =>
+            {
+                for (string line; (line = reader.ReadLine()) != null; )
+                    if (lines != null) lock (lines) { lines.Add(line); Monitor.PulseAll(lines); }
+            }) { IsBackground = true }.Start();
         }
 
         static int FreePort()

@@ -60,6 +60,11 @@ class DeskPageScript : CmtPageBaseScript
         center.EnterFightSceneEvent += OnEnterFightSceneEvent;
         RefreshSeats();
         RefreshDeskInfo();
+        // A matched desk starts with the characters' ban and pick, until its start time.
+        if (mCurDesk.IsMatching() && BanPickPageScript.GetBanPickStatus() != BanPickPageScript.BanPickStatus.Ended)
+        {
+            Singleton<LobbySvc>.Instance.ReqGetDeskForbidChas(mCurDesk.DeskBaseModel.DeskId, data => ShowPage((int)EPageId.BanPickPage, null));
+        }
     }
 
     protected override void ExitPage()

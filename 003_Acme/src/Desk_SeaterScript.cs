@@ -264,8 +264,8 @@ internal class Desk_SeaterScript : RectTransformBaseScript
             }
             else
             {
-                this.RefreshCurTalentBtn();
                 this._ChangeTalentBtn.gameObject.SetActive(true);
+                this.RefreshCurTalentBtn();
             }
 
         }

@@ -23,6 +23,7 @@ namespace Acme.Tests
         readonly string mDataDir = Path.Combine(Path.GetTempPath(), "acme-start-" + Guid.NewGuid().ToString("N"));
         readonly List<string> mLines = new List<string>();
         readonly List<string> mServerLines = new List<string>();
+        static readonly List<Microsoft.Win32.SafeHandles.SafeFileHandle> sStandardInput = new List<Microsoft.Win32.SafeHandles.SafeFileHandle>();
 
         public StartRun(string repliesFile)
         {
@@ -39,6 +40,7 @@ namespace Acme.Tests
 
         void Start(string repliesFile)
         {
+            HoldStandardInput();
             int http = FreePort(), game = FreePort(), noti = FreePort();
             mServer = Launch("GameServer.dll", string.Format("--http {0} --game {1} --noti {2} --replies \"{3}\"", http, game, noti, repliesFile), null);
             var ready = mServer.StandardOutput.ReadLineAsync();
@@ -51,6 +53,19 @@ namespace Acme.Tests
             mGame.OutputDataReceived += (s, e) => { if (e.Data != null) lock (mLines) { mLines.Add(e.Data); Monitor.PulseAll(mLines); } };
             mGame.BeginOutputReadLine();
             Drain(mGame.StandardError);
+        }
+
+        /// <summary>
+        /// A child's input pipe is made here and moved to the child's fd 0. Where this process's own fd 0 has been closed (it is
+        /// after the socket tests have run), the new pipe would be made at fd 0 itself and the child's set-up would close it,
+        /// leaving the start without input (a broken pipe at the first command): fd 0 is held on /dev/null before (the handles
+        /// are kept, never closed).
+        /// </summary>
+        static void HoldStandardInput()
+        {
+            lock (sStandardInput)
+                if (new FileInfo("/proc/self/fd/0").LinkTarget == null && File.Exists("/dev/null"))
+                    sStandardInput.Add(File.OpenHandle("/dev/null"));
         }
 
         /// <summary>The checkout's root: the folder above this output folder that holds 003_Acme.</summary>

@@ -94,7 +94,7 @@ namespace Acme.Tests
                 LogInToTheLobby(run);
                 run.Send("click FriendBtn");
                 run.WaitForDump("FriendCellView(Clone)", "_NameText [Text] \"Faraway\"");
-                run.Send("click FriendCellView(Clone)[2]/_FriendItem/DetailBtn");
+                run.Send("click FriendCellView(Clone)[3]/_FriendItem/DetailBtn");
                 run.WaitForDump("_ToastText(Clone) [Text] \"该玩家与您不在同一服务器\"");
 
                 run.Send("click FriendCellView(Clone)[1]/_FriendItem/DetailBtn");

@@ -6,7 +6,7 @@ using System.Reflection;
 namespace UnityEngine
 {
     /// <summary>An onClick listener that a prefab description wires (as Unity's persistent calls do): kept on the object that
-    /// carries the button so Instantiate can wire the copy to the copied target.</summary>
+    /// carries the button so Instantiate can wire the copy to the copied target. A persistent call may carry one argument.</summary>
     internal sealed class ClickBinding
     {
         internal Component Target;

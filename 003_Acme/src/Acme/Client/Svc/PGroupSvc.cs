@@ -24,8 +24,9 @@ namespace Acme.Client.Svc
         private Action<SC_PGroup_ApproveInvition> mApproveInvitionCb;
         private Action<SC_PGroup_RefuseInvition> mRefuseInvitionCb;
         /// <summary>
-        /// Invitations arriving before this moment are dropped; Clear sets it to the current time,
-        /// so invitations are shown again from then on.
+        /// Invitations arriving before this moment are dropped; Clear lifts the limit, so invitations
+        /// are shown again from then on (the login clears before the server's time is known, and the
+        /// device's clock may run ahead of it).
         /// </summary>
         public DateTime BeInviteTimeLimit;
         private Action<SC_PGroup_Match> mMatchCb;
@@ -50,7 +51,7 @@ namespace Acme.Client.Svc
         }
 
         public void Clear() {
-            BeInviteTimeLimit = Singleton<TimeSvc>.Instance.Now();
+            BeInviteTimeLimit = DateTime.MinValue;
         }
 
         public PGroup_PGroupData GroupData {

@@ -1,0 +1,120 @@
+using Xunit;
+
+namespace Acme.Tests
+{
+    /// <summary>
+    /// The matching, party group and tournament jobs as the README runs them, against example/replies.json: a
+    /// refused mode, a wait counted down and cancelled, a match found; invitations, a group formed, left and
+    /// matched; the tournament's registration, rooms and votes, and entering the player's desk. Each found match
+    /// ends in FightScene.
+    /// </summary>
+    public class MatchJobTests
+    {
+        [Fact]
+        public void AMatchIsWaitedForCancelledAndFoundIntoTheFight()
+        {
+            using (var run = new StartRun(ProfileJobTests.Replies))
+            {
+                ProfileJobTests.LogInToTheLobby(run);
+                run.Send("click _PvpBtn");
+                run.Send("click _MatchingBtn");
+                run.Send("click SingleOrTeamPage(Clone)/_JiDouBtn");
+                run.WaitForDump("_ToastText(Clone) [Text] \"该模式暂未开放，请稍后再来\"", "SingleOrTeamPage(Clone)");
+
+                run.Send("click SingleOrTeamPage(Clone)/_SingleBtn");
+                run.WaitForDump("MatchingPage(Clone)", "_CountDownText [Text] \"19\"");
+                run.WaitForDump("_CountDownText [Text] \"18\"");
+                run.Send("click MatchingPage(Clone)/CancelBtn");
+                run.WaitForDump("SingleOrTeamPage(Clone)");
+                run.WaitForRequest("CMD_CS_Lobby_ExitJJLobby");
+
+                run.Send("click SingleOrTeamPage(Clone)/_SingleBtn");
+                run.WaitForDump("scene FightScene");
+                run.WaitForRequest("CMD_CS_Lobby_EnterJJLobby {\"Pattern\":2}", "CMD_SC_Lobby_EnterDesk, CMD_SC_Lobby_GetFightInitData");
+            }
+        }
+
+        [Fact]
+        public void AnInvitationIsApprovedAndAGroupIsFormedWithAFriendAndMatched()
+        {
+            const string Invitation = "push CMD_SC_PGroup_RcvInvition {\"FromFriendId\":\"p2002\"}";
+            using (var run = new StartRun(ProfileJobTests.Replies))
+            {
+                ProfileJobTests.LogInToTheLobby(run);
+                run.SendServer(Invitation);
+                run.WaitForDump("InviteStr [Text] \"Rival邀请你组队\"");
+                run.Send("click BeInviteGroupPage(Clone)/YesBtn");
+                run.WaitForDump("_ToastText(Clone) [Text] \"队伍已解散\"");
+                run.SendServer(Invitation);
+                run.WaitForDump("BeInviteGroupPage(Clone)");
+                run.Send("click BeInviteGroupPage(Clone)/YesBtn");
+                string joined = run.WaitForDump("GroupPage(Clone)", "_PlayerNameText [Text] \"Rival\"");
+                int first = joined.IndexOf("Player1"), second = joined.IndexOf("Player2");
+                Assert.Contains("\"Rival\"", joined.Substring(first, second - first));
+                Assert.Contains("_GroupOwnerFlag", joined.Substring(first, second - first));
+                run.Send("click GroupPage(Clone)/BackBtn");
+                run.WaitForDump("CreateOrJoinPage(Clone)");
+                run.WaitForRequest("CMD_CS_PGroup_ExitPGroup");
+
+                run.Send("click _MatchingBtn");
+                run.Send("click SingleOrTeamPage(Clone)/_TeamBtn");
+                run.Send("click GroupMatchOrCreatePage(Clone)/CreateGroupBtn");
+                run.WaitForDump("GroupPage(Clone)", "_PlayerNameText [Text] \"等待加入\"");
+                run.Send("click Player2/_InviteBtn");
+                run.WaitForDump("InviteItem(Clone)", "_NameText [Text] \"Rival\"");
+                run.Send("click InviteItem(Clone)/_InviteBtn");
+                run.Send("click InvitePage(Clone)/CloseBtn");
+                run.WaitForDump("GroupPage(Clone)", "_PlayerNameText [Text] \"Rival\"");
+                run.Send("click GroupPage(Clone)/_MatchBtn");
+                run.WaitForDump("scene FightScene");
+                run.WaitForRequest("CMD_CS_PGroup_InviteFriendToPGroup {\"ToFriendId\":\"p2002\"}");
+                run.WaitForRequest("CMD_CS_PGroup_Match", "CMD_SC_Lobby_GetFightInitData");
+            }
+        }
+
+        [Fact]
+        public void TheTournamentIsRegisteredVotedOnAndItsDeskEntered()
+        {
+            using (var run = new StartRun(ProfileJobTests.Replies))
+            {
+                // The paying VIP1 player sees the rooms' vote counts.
+                run.WaitForDump("scene LoginScene", "mInput_LoginId");
+                run.Send("type mInput_LoginId tester");
+                run.Send("type mInput_Password secret");
+                run.Send("click LoginBtn");
+                run.WaitForDump("_ToastText(Clone)");
+                run.Send("click LoginBtn");
+                run.WaitForDump("SelectServerPage(Clone)", "Example server");
+                run.Send("click SelectServerPage(Clone)/EnterBtn");
+                run.WaitForDump("CreatePlayerPage(Clone)");
+                run.Send("type CreatePlayerPage(Clone)/mInput_NickName Vip");
+                run.Send("click CreatePlayerPage(Clone)/CreateBtn");
+                run.WaitForDump("DashPage(Clone)", "_PlayerNameText [Text] \"Vip\"");
+
+                run.Send("click _GMatchBtn");
+                run.WaitForDump("_RegisterCoast [Text] \"100\"", "RegisterBtn");
+                run.Send("click RegisterBtn");
+                run.WaitForDump("_Register_RegisteredRoot");
+                run.Send("click GMatchPage(Clone)/BackBtn");
+                run.Send("click _GMatchBtn");
+                run.WaitForDump("_Status [Text] \"正在竞猜中\"", "_RoomName [Text] \"A组\"", "_PlayerName [Text] \"Onyx\"");
+                run.Send("click _SelectRoomBtn");
+                run.Send("click SelectGMatchRoomItem(Clone)[2]/_Btn");
+                run.WaitForDump("_RoomName [Text] \"B组\"", "_VoteCnt [Text] \"12票\"", "_VoteCnt [Text] \"30票\"");
+                run.Send("click _GMatchRoom/1/_BetOnBtn");
+                run.WaitForDump("SayLb [Text] \"是否竞猜Pike获胜？\"", "_Label [Text] \"猜中可获得15宝石\"");
+                run.Send("click GMatchVoteConfirBox(Clone)/YesBtn");
+                run.WaitForDump("_VoteCnt [Text] \"13票\"");
+                run.WaitForRequest("CMD_CS_GMatch_Vote {\"WinnerPlayerId\":\"p3301\",\"RoomId\":2}");
+
+                run.Send("click GMatchPage(Clone)/BackBtn");
+                run.Send("click _GMatchBtn");
+                run.WaitForDump("_Status [Text] \"即将进行十六强赛\"", "_EnterBtn [Button]");
+                run.Send("click _EnterBtn");
+                run.WaitForDump("_ToastText(Clone) [Text] \"比赛尚未开始，请稍后进入\"");
+                run.Send("click _EnterBtn");
+                run.WaitForDump("scene FightScene");
+            }
+        }
+    }
+}

@@ -71,8 +71,9 @@ namespace Acme.Client.Svc
         public void Clear()
         {
             SearchDeskDic.Clear();
-            // Resetting the limit to now lifts any invitation block left over from before.
-            BeInviteTimeLimit = TimeSvc.Instance.Now();
+            // Lifts any invitation block left over from before (the login clears before the server's
+            // time is known, and the device's clock may run ahead of it).
+            BeInviteTimeLimit = DateTime.MinValue;
         }
 	    // 获取匹配等待时间，单位：秒
 	    public int GetMatchingWaitTime(Lobby_LobbyPattern pattern)
@@ -855,7 +856,7 @@ namespace Acme.Client.Svc
         private void RespRcvInvition(SocketSvc socketSvc, string cmdId, SC_Lobby_RcvInvition protoData)
         {
             // While BeInviteTimeLimit is later than now, incoming invitations are dropped without
-            // raising PlayerInviteYouToRoomEvent. Clear() sets it to now, which lets invitations
+            // raising PlayerInviteYouToRoomEvent. Clear() lifts it, which lets invitations
             // through again.
             if (BeInviteTimeLimit > TimeSvc.Instance.Now()) // 已被屏蔽邀请
             {

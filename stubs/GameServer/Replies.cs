@@ -9,7 +9,8 @@ namespace GameServer
     /// The replies file: a JSON object whose keys are HTTP paths ("/user/login") or command names
     /// ("CMD_CS_User_ValidateToken" or "CS_User_ValidateToken"), each mapped to an entry
     /// { "reply": {...}, "pushes": [ { "cmd": "CMD_FC_Fight_...", "fields": {...} } ], "status": 200, "raw": "..." }.
-    /// An array of entries answers successive requests in turn, its last entry repeating.
+    /// An array of entries answers successive requests in turn, its last entry repeating. Pushes follow the
+    /// reply; one with "before": true goes ahead of it (a server that updates the items before it answers).
     /// </summary>
     internal class Replies
     {

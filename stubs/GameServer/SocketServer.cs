@@ -89,14 +89,24 @@ namespace GameServer
             var sent = new List<string>();
             string replyName = Messages.NameOf(cmd + Messages.ReplyOffset);
             bool noReply = entry != null && entry["reply"] != null && entry["reply"].Type == JTokenType.Null;
+            SendPushes(stream, entry, true, sent);
             if (!name.StartsWith("CMD_CF_") && replyName != null && !noReply)
             {
                 Send(new[] { stream }, replyName, entry?["reply"] as JObject, sent);
             }
+            SendPushes(stream, entry, false, sent);
+            Console.WriteLine("[{0}] {1} {2} -> {3}", channel, name, request, sent.Count == 0 ? "(nothing)" : string.Join(", ", sent));
+        }
+
+        /// <summary>The entry's pushes marked "before": true (sent ahead of the reply), or the others.</summary>
+        private void SendPushes(Stream stream, JObject entry, bool before, List<string> sent)
+        {
             if (entry?["pushes"] is JArray pushes)
             {
                 foreach (JObject push in pushes)
                 {
+                    if (((bool?)push["before"] ?? false) != before)
+                        continue;
                     string pushName = (string)push["cmd"];
                     if (!pushName.StartsWith("CMD_"))
                         pushName = "CMD_" + pushName;
@@ -106,7 +116,6 @@ namespace GameServer
                     Send(targets, pushName, push["fields"] as JObject, sent);
                 }
             }
-            Console.WriteLine("[{0}] {1} {2} -> {3}", channel, name, request, sent.Count == 0 ? "(nothing)" : string.Join(", ", sent));
         }
 
         private static void Send(Stream[] targets, string name, JObject fields, List<string> sent)

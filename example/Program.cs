@@ -2,7 +2,8 @@
 // 003_Acme/Resources/Scenes/<Name>.json), points the game at the servers its options name, loads the first
 // scene and runs about 60 frames a second. Standard input carries the user's hands and eyes:
 //   dump                 the active objects and their texts
-//   click PATH           clicks the object at that path (e.g. LoginScene/Pages/UgLoginPage(Clone)/mArea_SelfLogin/LoginBtn)
+//   click PATH           clicks the object at that path (e.g. LoginScene/Pages/UgLoginPage(Clone)/mArea_SelfLogin/LoginBtn),
+//                        or taps it where no click handler takes it (an area of the home's map)
 //   type PATH TEXT       puts TEXT into the input field at that path
 //   wait SECONDS         lets the game run that long before the next command
 //   quit                 ends the program, as does the end of the input
@@ -144,7 +145,8 @@ namespace Example
             }
         }
 
-        /// <summary>A left click on the object: the nearest click handler on it or above it takes it.</summary>
+        /// <summary>A left click on the object: the nearest click handler on it or above it takes it; where none does, it is a tap
+        /// on the 3D world that rays from the cameras hit in the next frame.</summary>
         private static void Click(string path)
         {
             GameObject go = Engine.FindByPath(path);
@@ -158,7 +160,8 @@ namespace Example
             {
                 if (ExecuteEvents.Execute(t.gameObject, data, ExecuteEvents.pointerClickHandler)) return;
             }
-            Console.WriteLine("click: nothing at " + path + " takes a click");
+            Console.WriteLine("click: no click handler at " + path + "; a tap on the world there");
+            Engine.Tap(go);
         }
 
         private static void Type(string path, string text)

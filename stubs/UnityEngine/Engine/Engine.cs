@@ -89,6 +89,19 @@ namespace UnityEngine
             foreach (Transform child in go.transform.m_children.ToArray()) DumpTree(sb, child.m_gameObject, depth + 1);
         }
 
+        /// <summary>A tap on an object of the 3D world (no UI handler takes it): during the next frame the left mouse button is down
+        /// and a ray from a camera hits that object (Input, Physics).</summary>
+        public static void Tap(GameObject go)
+        {
+            s_tapped = go;
+            s_tapFrame = Time.frameCount + 1;
+        }
+
+        /// <summary>The object tapped in this frame, or null.</summary>
+        internal static GameObject Tapped => Time.frameCount == s_tapFrame ? s_tapped : null;
+        static GameObject s_tapped;
+        static int s_tapFrame = -1;
+
         /// <summary>The scene object at a slash path of names (inactive ones too): from a root first, else from any object.</summary>
         public static GameObject FindByPath(string path) => Find(path, true);
 

@@ -63,7 +63,8 @@ namespace GameServer
 
         /// <summary>
         /// A new message with the given fields (Newtonsoft.Json populate: nested messages and lists
-        /// work); required nested messages still missing get an empty instance.
+        /// work); required nested messages still missing get an empty instance, unless the fields
+        /// give them as null (the serializer then leaves them out).
         /// </summary>
         public static object Create(Type type, JObject fields)
         {
@@ -75,11 +76,11 @@ namespace GameServer
                     JsonSerializer.CreateDefault().Populate(reader, msg);
                 }
             }
-            FillRequired(msg, 0);
+            FillRequired(msg, fields, 0);
             return msg;
         }
 
-        private static void FillRequired(object msg, int depth)
+        private static void FillRequired(object msg, JObject fields, int depth)
         {
             if (depth > 8)
                 return;
@@ -89,20 +90,21 @@ namespace GameServer
                 if (member == null || prop.GetIndexParameters().Length > 0)
                     continue;
                 object value = prop.GetValue(msg);
-                if (value == null && member.IsRequired && prop.CanWrite && IsMessage(prop.PropertyType))
+                JToken given = fields?[prop.Name];
+                if (value == null && member.IsRequired && prop.CanWrite && IsMessage(prop.PropertyType) && given?.Type != JTokenType.Null)
                 {
                     value = Activator.CreateInstance(prop.PropertyType);
                     prop.SetValue(msg, value);
                 }
                 if (value != null && IsMessage(value.GetType()))
                 {
-                    FillRequired(value, depth + 1);
+                    FillRequired(value, given as JObject, depth + 1);
                 }
                 else if (value is IList list)
                 {
                     foreach (object item in list)
                         if (item != null && IsMessage(item.GetType()))
-                            FillRequired(item, depth + 1);
+                            FillRequired(item, null, depth + 1);
                 }
             }
         }

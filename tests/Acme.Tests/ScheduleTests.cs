@@ -28,6 +28,8 @@ namespace Acme.Tests
         readonly SocketSvc mMainSocket, mNotiSocket;
         readonly TcpClient mMain;
         readonly Stopwatch mSince = Stopwatch.StartNew();
+        Thread mAcceptNoti;
+        volatile bool mStopping;
 
         public ScheduleTests()
         {
@@ -47,6 +49,15 @@ namespace Acme.Tests
             mNotiSocket.Close();
             mMainSocket.Close();
             mMain.Close();
+            if (mAcceptNoti != null)
+            {
+                // Stopping the listener under a pending accept makes .NET close file descriptor 0 of this process (the
+                // test host's standard input, which a later Process.Start then hands its child as a broken stdin pipe):
+                // a last connection ends the accept loop first.
+                mStopping = true;
+                new TcpClient("127.0.0.1", Port).Close();
+                mAcceptNoti.Join();
+            }
             mListener.Stop();
             foreach (TcpClient noti in mNoti) noti.Close();
             Singleton<TimeRefSvc>.Instance.Dispose();
@@ -80,7 +91,7 @@ namespace Acme.Tests
         {
             try
             {
-                while (true) mNoti.Enqueue(mListener.AcceptTcpClient());
+                while (!mStopping) mNoti.Enqueue(mListener.AcceptTcpClient());
             }
             catch (Exception) { }   // the test stopped the listener
         }
@@ -103,7 +114,8 @@ namespace Acme.Tests
         public void NetSvcCyclicTaskReconnectsTheNotificationSocketEachSecond()
         {
             mNotiSocket.EstablishSocket("127.0.0.1", Port, 4096);
-            new Thread(AcceptNoti) { IsBackground = true }.Start();
+            mAcceptNoti = new Thread(AcceptNoti) { IsBackground = true };
+            mAcceptNoti.Start();
             Pump(() => mNotiSocket.IsConnected);
             // Each NetSvc made so far (tests dispose them; their tasks run on) has had its first firing 1 s after it was
             // made; a reconnect after that is a repeated firing.

@@ -68,15 +68,15 @@ namespace Acme.Tests
                 Assert.Matches("area:2 \\[HomeAreaView\\]\\n\\s+_AreaGo\\n\\s+ZhuBiChang\\(Clone\\)", home);
                 Assert.Equal(2, Regex.Matches(home, "_Head \\[HomeBuildingCanvas\\]").Count);   // 铸币厂 and 兵营 have stock to collect
                 Assert.Contains("_CoinTransitionNumber [TransitionNumber, Text] \"50000\"", home);
-                run.WaitForServerLine("CMD_CS_Hometown_SetLeague {\"League\":2}");
-                Assert.Contains("CMD_CS_Hometown_CreateBuilding {\"AreaId\":8,\"BuildingId\":11}", run.WaitForServerLine("CMD_CS_Hometown_CreateBuilding"));
+                run.WaitForRequest("CMD_CS_Hometown_SetLeague {\"League\":2}");
+                Assert.Contains("CMD_CS_Hometown_CreateBuilding {\"AreaId\":8,\"BuildingId\":11}", run.WaitForRequest("CMD_CS_Hometown_CreateBuilding"));
                 Assert.Matches("area:8 \\[HomeAreaView\\]\\n\\s+_AreaGo\\n\\s+ChengZhuFu\\(Clone\\)", built);
                 Assert.Contains("_CoinTransitionNumber [TransitionNumber, Text] \"49000\"", built);
 
                 string collected = Collect(run);
                 Assert.Contains("_CoinTransitionNumber [TransitionNumber, Text] \"50000\"", collected);
                 Assert.Contains("_BingLiTransitionNumber [TransitionNumber, Text] \"600\"", collected);
-                run.WaitForServerLine("CMD_CS_RemoteStorage_SaveElem {\"Elem\":{\"Key\":\"HomeCollect\",\"Val\":\"pass\"}}");
+                run.WaitForRequest("CMD_CS_RemoteStorage_SaveElem {\"Elem\":{\"Key\":\"HomeCollect\",\"Val\":\"pass\"}}");
                 run.Send("wait 1.5");
                 run.Send("click " + Menu + "_LeftBtnGos/_CollectBtn");
                 run.WaitForDump("_ToastText(Clone) [Text] \"暂时没有可收取的资源\"");
@@ -88,7 +88,7 @@ namespace Acme.Tests
                 run.WaitForDump("_NewLevelText [Text] \"Lv.2\"");
                 run.Send("click HomeUpgradePage(Clone)/UpgradeBtn");
                 Assert.Contains("_CoinTransitionNumber [TransitionNumber, Text] \"46000\"", run.WaitForDump("_TitleText [Text] \"铸币厂升到了2级\""));
-                run.WaitForServerLine("CMD_CS_Hometown_UpgradeBuilding {\"AreaId\":2,\"IsUseDiamond\":false}");
+                run.WaitForRequest("CMD_CS_Hometown_UpgradeBuilding {\"AreaId\":2,\"IsUseDiamond\":false}");
 
                 run.Send("click " + Menu + "_LeftBtnGos/_UpgradeBtn");
                 run.Send("click area:2");
@@ -101,7 +101,7 @@ namespace Acme.Tests
                 run.WaitForDump("_DiamondText [Text] \"20\"");
                 run.Send("click TwoTimesConfirmationDiamondBox(Clone)/YesBtn");
                 Assert.Contains("_CurrencyTransitionNumber [TransitionNumber, Text] \"80\"", run.WaitForDump("_TitleText [Text] \"铸币厂升到了3级\""));
-                run.WaitForServerLine("CMD_CS_Hometown_UpgradeBuilding {\"AreaId\":2,\"IsUseDiamond\":true}");
+                run.WaitForRequest("CMD_CS_Hometown_UpgradeBuilding {\"AreaId\":2,\"IsUseDiamond\":true}");
 
                 run.Send("click " + Menu + "_RightBtnGos/_ExitBtn");
                 run.WaitForDump("scene CmtScene", "DashPage(Clone)");
@@ -121,9 +121,9 @@ namespace Acme.Tests
                 run.Send("click HomeDispatchPage(Clone)/_DispatchGo/DispatchBtn");
                 run.WaitForDump("_ToastText(Clone) [Text] \"请选择派遣的角色\"");
                 run.Send("click HomeDispatchPage(Clone)/_DispatchGo/AutoBtn");
-                run.WaitForDump("_BingLiTotalCntText [Text] \"总兵力：40\"");
+                run.WaitForDump("_BingLiTotalCntText [Text] \"总兵力：410\"");
                 run.Send("click HomeDispatchPage(Clone)/_DispatchGo/DispatchBtn");
-                run.WaitForServerLine("CMD_CS_Hometown_PaiQian {\"TarPlayerId\":\"p2002\",\"ChaIdList\":[11]}");
+                run.WaitForRequest("CMD_CS_Hometown_PaiQian {\"TarPlayerId\":\"p2002\",\"ChaIdList\":[11,13]}");
                 Assert.Matches("_DispatchingCountDownText \\[Text\\] \"01:59:[0-9]{2}\"", run.WaitForDump("_DispatchBtnText [Text] \"派遣中\""));
 
                 run.Send("click " + Menu + "_LeftBtnGos/_DispatchBtn");
@@ -131,7 +131,7 @@ namespace Acme.Tests
                 run.Send("click HomeDispatchPage(Clone)/_DispatchingGo/QuickFinishBtn");
                 run.WaitForDump("_SayText [Text] \"是否花费宝石立即完成派遣？\"");
                 run.Send("click TwoTimesConfirmationDiamondBox(Clone)/YesBtn");
-                run.WaitForServerLine("CMD_CS_Hometown_SettlePaiQian {}");
+                run.WaitForRequest("CMD_CS_Hometown_SettlePaiQian {}");
                 string settled = run.WaitForDump("ReceiveItemPage(Clone)", "_CountText [Text] \"×500\"");
                 Assert.Contains("_DispatchBtnText [Text] \"派遣\"", settled);
                 Assert.Contains("_TitleText [Text] \"你协助<color=#6d9bf5>Rival</color>守卫了领地\"", settled);
@@ -149,13 +149,13 @@ namespace Acme.Tests
                 run.Send("click " + Menu + "_LeftBtnGos/_CaptureBtn");
                 run.Send("click HomeCaptureCell(Clone)/_GiftBtn");
                 run.WaitForDump("_ToastText(Clone) [Text] \"已赠送\"");
-                run.WaitForServerLine("CMD_CS_Hometown_GiveGift {\"TarPlayerId\":\"p2002\",\"GiveType\":\"求和\"}");
+                run.WaitForRequest("CMD_CS_Hometown_GiveGift {\"TarPlayerId\":\"p2002\",\"GiveType\":\"求和\"}");
                 run.Send("click HomeCaptureCell(Clone)/_CaptureBtn");
                 string visit = run.WaitForDump("HomeOtherMainMenuPage(Clone)", "DiceBtn");
                 Assert.Contains("_OwnerNameText [Text] \"Rival\"", visit);
                 Assert.Matches("area:8 \\[HomeAreaView\\]\\n\\s+_AreaGo\\n\\s+ChengZhuFu\\(Clone\\)", visit);
                 run.Send("click HomeOtherMainMenuPage(Clone)/DiceBtn");
-                run.WaitForServerLine("CMD_CS_Hometown_EnterOther {\"PlayerId\":\"p2002\"}");
+                run.WaitForRequest("CMD_CS_Hometown_EnterOther {\"PlayerId\":\"p2002\"}");
                 run.WaitForDump("HomeOtherMainMenuPage(Clone)", "DiceBtn", "_CoinTransitionNumber [TransitionNumber, Text] \"50200\"");
                 run.Send("click HomeOtherMainMenuPage(Clone)/DiceBtn");
                 string result = run.WaitForDump("HomeCaptureResultPage(Clone)", "_WinTitleImage");

@@ -60,8 +60,11 @@ namespace UnityEngine
             return null;
         }
         public T[] GetComponents<T>() => m_components.FindAll(c => c is T).ConvertAll(c => (T)(object)c).ToArray();
+        /// <summary>This object's component (searched even when it is inactive, as Unity does), else an active child's.</summary>
         public T GetComponentInChildren<T>()
         {
+            T own = GetComponent<T>();
+            if (own != null) return own;
             foreach (GameObject go in Tree(false)) { T t = go.GetComponent<T>(); if (t != null) return t; }
             return default(T);
         }

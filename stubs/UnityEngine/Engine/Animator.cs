@@ -3,12 +3,13 @@ namespace UnityEngine
 {
     /// <summary>An animation state machine. Headless it keeps the last state played; every state exists and parameters change nothing.
     /// A clip's animation event at its end, which the editor sets in the clip, is named in the prefab description
-    /// ("UnityEngine.Animator.m_events": ["Trigger=Method"]); headless the clip ends at once, so the scripts of the object that have
-    /// that method get the call with the frame's Invoke calls.</summary>
+    /// ("UnityEngine.Animator.m_events": ["Trigger=Method"], "=Method" for the default state, entered when the object becomes active);
+    /// headless the clip ends at once, so the scripts of the object that have that method get the call with the frame's Invoke calls.</summary>
     public class Animator : Behaviour
     {
         string m_state = "";
         string[] m_events = new string[0];
+        bool m_entered;
 
         public float speed { get; set; } = 1f;
         public static int StringToHash(string name)
@@ -21,6 +22,12 @@ namespace UnityEngine
         public void SetTrigger(string name) { End(name); }
         public void SetBool(string name, bool value) { }
         public void Stop() { }
+        /// <summary>Enters the default state when the object becomes active (the engine calls it as the object's state changes).</summary>
+        internal void Refresh()
+        {
+            if (isActiveAndEnabled && !m_entered) End("");
+            m_entered = isActiveAndEnabled;
+        }
         void End(string name)
         {
             foreach (string e in m_events)

@@ -152,6 +152,7 @@ namespace UnityEngine
         /// <summary>Brings a component's lifecycle in line with its object's state: Awake, OnEnable or OnDisable as due.</summary>
         internal static void Refresh(Component c)
         {
+            if (c is Animator animator) animator.Refresh();
             if (!(c is MonoBehaviour mb) || mb.m_destroyed) return;
             if (mb.m_gameObject.activeInHierarchy)
             {

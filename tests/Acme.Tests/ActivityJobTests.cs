@@ -18,29 +18,12 @@ namespace Acme.Tests
             get { return Path.Combine(StartRun.RepoRoot, "example", "replies.json"); }
         }
 
-        /// <summary>The login of the README up to the lobby (the player has checked in today: no check-in pops up).</summary>
-        static void LogIn(StartRun run)
-        {
-            run.WaitForDump("scene LoginScene", "mInput_LoginId");
-            run.Send("type mInput_LoginId tester");
-            run.Send("type mInput_Password secret");
-            run.Send("click LoginBtn");
-            run.WaitForDump("_ToastText(Clone)");
-            run.Send("click LoginBtn");
-            run.WaitForDump("SelectServerPage(Clone)", "Example server");
-            run.Send("click SelectServerPage(Clone)/EnterBtn");
-            run.WaitForDump("CreatePlayerPage(Clone)");
-            run.Send("type CreatePlayerPage(Clone)/mInput_NickName Tester");
-            run.Send("click CreatePlayerPage(Clone)/CreateBtn");
-            run.WaitForDump("DashPage(Clone)", "_PlayerNameText [Text] \"Tester\"");
-        }
-
         [Fact]
         public void CheckinsPopUpInTurnAndADayIsCheckedInOnce()
         {
             using (var run = new StartRun(Replies))
             {
-                LogIn(run);
+                run.LogIn();
                 // The next entry (the reconnect) is the stand-in's next answer: today is not checked in yet.
                 run.SendServer("drop");
                 run.WaitForDump("ReconnectionPage(Clone)", "ConnectBtn");
@@ -77,7 +60,7 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(Replies))
             {
-                LogIn(run);
+                run.LogIn();
                 run.Send("click QuestBtn");
                 string day = run.WaitForDump("_TitleText [Text] \"每日登录\"", "_TitleText [Text] \"对战三局\"");
                 Assert.Contains("_ProgressText [Text] \"1/3\"", day);
@@ -104,7 +87,7 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(Replies))
             {
-                LogIn(run);
+                run.LogIn();
                 run.Send("click QuestBtn");
                 run.Send("click QuestPage(Clone)/_TabGroup/Quest_Achievement");
                 string list = run.WaitForDump("_TitleText [Text] \"初来乍到\"", "_ProgressText [Text] \"0/10\"", "_ReceiveText [Text] \"已领取\"");
@@ -120,7 +103,7 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(Replies))
             {
-                LogIn(run);
+                run.LogIn();
                 run.Send("click MiscGame/OpenBtn");
                 run.Send("click MiscGame/_Root/WheelBtn");
                 run.WaitForDump("mCost [Text] \"免费\"", "mTxt [Text] \"Champion在幸运转盘中获得了金币×1000\\nRival在幸运转盘中获得了宝石×20\"");
@@ -146,7 +129,7 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(Replies))
             {
-                LogIn(run);
+                run.LogIn();
                 run.Send("click ActivityWindow/_PageScroller/Content/ActivityTab_InviteCode");
                 string invites = run.WaitForDump("mMyCode [InputField] \"TESTER1001\"", "playerName [Text] \"Rival\"", "playerName [Text] \"未邀请玩家\"");
                 Assert.Contains("ActivityTab_DoubleCoin [TabButtonScript, Button]", invites);
@@ -172,7 +155,7 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(Replies))
             {
-                LogIn(run);
+                run.LogIn();
                 run.Send("click SettingsBtn");
                 run.Send("click SystemSettingPage(Clone)/CdKeyBtn");
                 run.Send("click CDKEYPage(Clone)/OkBtn");
@@ -192,7 +175,7 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(Replies))
             {
-                LogIn(run);
+                run.LogIn();
                 run.Send("click Grid9Root/_Grid9Btn");
                 string grid = run.WaitForDump("_Desc [Text] \"完成1局对战\"", "_LastQuestDesc [Text] \"完成以上九个任务\"", "_PageFooterText [Text] \"第1/1页\"");
                 Assert.Equal(9, Regex.Matches(grid, "Grid9Cell\\(Clone\\)").Count);
@@ -207,7 +190,7 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(Replies))
             {
-                LogIn(run);
+                run.LogIn();
                 run.Send("click _PvpBtn");
                 run.Send("click CreateOrJoinPage(Clone)/_MatchingBtn");
                 run.Send("click SingleOrTeamPage(Clone)/Rank_FreedomBtn");

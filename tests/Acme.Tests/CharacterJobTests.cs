@@ -38,19 +38,7 @@ namespace Acme.Tests
 
         static void LogInAndOpenHandBook(StartRun run)
         {
-            const string login = "UgLoginPage(Clone)/mArea_SelfLogin/";
-            run.WaitForDump("mInput_LoginId");
-            run.Send("type " + login + "mInput_LoginId tester");
-            run.Send("type " + login + "mInput_Password secret");
-            run.Send("click " + login + "LoginBtn");
-            run.WaitForDump("_ToastText(Clone)");
-            run.Send("click " + login + "LoginBtn");
-            run.WaitForDump("SelectServerPage(Clone)");
-            run.Send("click SelectServerPage(Clone)/EnterBtn");
-            run.WaitForDump("CreatePlayerPage(Clone)");
-            run.Send("type CreatePlayerPage(Clone)/mInput_NickName Tester");
-            run.Send("click CreatePlayerPage(Clone)/CreateBtn");
-            run.WaitForDump("DashPage(Clone)", "_PlayerNameText [Text] \"Tester\"");
+            run.LogIn();
             run.Send("click DashPage(Clone)/_CharacterBtn");
             run.WaitForDump("ChaHandBookPage(Clone)");
         }

@@ -12,24 +12,11 @@ namespace Acme.Tests
     /// </summary>
     public class DeskJobTests
     {
-        const string Login = "UgLoginPage(Clone)/mArea_SelfLogin/";
-
         /// <summary>Logs in as the README does (the first login is refused) and opens the PvP page.</summary>
         static StartRun PvpPage()
         {
             var run = new StartRun(Path.Combine(StartRun.RepoRoot, "example", "replies.json"));
-            run.WaitForDump("mInput_LoginId");
-            run.Send("type " + Login + "mInput_LoginId tester");
-            run.Send("type " + Login + "mInput_Password secret");
-            run.Send("click " + Login + "LoginBtn");
-            run.WaitForRequest("/user/login");
-            run.Send("click " + Login + "LoginBtn");
-            run.WaitForDump("SelectServerPage(Clone)", "NameLb [Text] \"Example server\"");
-            run.Send("click SelectServerPage(Clone)/EnterBtn");
-            run.WaitForDump("CreatePlayerPage(Clone)");
-            run.Send("type CreatePlayerPage(Clone)/mInput_NickName Tester");
-            run.Send("click CreatePlayerPage(Clone)/CreateBtn");
-            run.WaitForDump("DashPage(Clone)", "_PlayerNameText [Text] \"Tester\"");
+            run.LogIn();
             run.Send("click _PvpBtn");
             run.WaitForDump("CreateOrJoinPage(Clone)");
             return run;

@@ -17,7 +17,7 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(ProfileJobTests.Replies))
             {
-                ProfileJobTests.LogInToTheLobby(run);
+                run.LogIn();
                 run.Send("click _PvpBtn");
                 run.Send("click CreateOrJoinPage(Clone)/CreateDeskBtn");
                 run.Send("click DeskRuleSettingPage(Clone)/OkBtn");

@@ -17,7 +17,7 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(ProfileJobTests.Replies))
             {
-                ProfileJobTests.LogInToTheLobby(run);
+                run.LogIn();
                 run.Send("click FriendBtn");
                 run.WaitForDump("_StatusText [Text] \"游戏中\"", "_StatusText [Text] \"离线3小时\"", "_CntText [Text] \"2\"");
 
@@ -62,7 +62,7 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(ProfileJobTests.Replies))
             {
-                ProfileJobTests.LogInToTheLobby(run);
+                run.LogIn();
                 run.Send("click ChatPage(Clone)/OpenBtn");
                 run.WaitForDump("\"Rival：Anyone up for a match?\"", "\"Builder：Who wants 玄铁?\"", "_CntText [Text] \"2\"");
 
@@ -90,7 +90,7 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(ProfileJobTests.Replies))
             {
-                ProfileJobTests.LogInToTheLobby(run);
+                run.LogIn();
                 run.WaitForRequest("[noti] connected");
                 var trumpet = new MemoryStream();
                 new PbSerializer().Serialize(trumpet, new Misc_Extend_TrumpetContent
@@ -108,7 +108,7 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(ProfileJobTests.Replies))
             {
-                ProfileJobTests.LogInToTheLobby(run);
+                run.LogIn();
                 run.Send("click FriendBtn");
                 run.WaitForDump("FriendCellView(Clone)");
                 run.Send("click FriendCellView(Clone)[1]/_FriendItem/DetailBtn");

@@ -16,30 +16,12 @@ namespace Acme.Tests
             get { return Path.Combine(StartRun.RepoRoot, "example", "replies.json"); }
         }
 
-        /// <summary>The login of the README (the replies file refuses the first attempt), up to the lobby.</summary>
-        static void LogIn(StartRun run)
-        {
-            const string LoginPage = "UgLoginPage(Clone)/mArea_SelfLogin/";
-            run.WaitForDump("scene LoginScene", "mInput_LoginId");
-            run.Send("type " + LoginPage + "mInput_LoginId tester");
-            run.Send("type " + LoginPage + "mInput_Password secret");
-            run.Send("click " + LoginPage + "LoginBtn");
-            run.WaitForDump("_ToastText(Clone)");
-            run.Send("click " + LoginPage + "LoginBtn");
-            run.WaitForDump("SelectServerPage(Clone)", "Example server");
-            run.Send("click SelectServerPage(Clone)/EnterBtn");
-            run.WaitForDump("CreatePlayerPage(Clone)");
-            run.Send("type CreatePlayerPage(Clone)/mInput_NickName Tester");
-            run.Send("click CreatePlayerPage(Clone)/CreateBtn");
-            run.WaitForDump("DashPage(Clone)", "_PlayerNameText [Text] \"Tester\"");
-        }
-
         [Fact]
         public void BagShowsTabsUsesOpensBoxesAndSells()
         {
             using (var run = new StartRun(Replies))
             {
-                LogIn(run);
+                run.LogIn();
                 run.Send("click _BagBtn");
                 run.Send("click MyItemPage(Clone)/_TabGroup/Normal");
                 string normal = run.WaitForDump("NameText [Text] \"兵力补给\"", "NameText [Text] \"宝箱\"", "_OwnerCnt [Text] \"3\"");
@@ -82,7 +64,7 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(Replies))
             {
-                LogIn(run);
+                run.LogIn();
                 run.Send("click _LuckDrawBtn");
                 run.Send("click LuckDrawPage(Clone)/ManualBtn");
                 run.WaitForDump("LuckyDrawManualPage(Clone)", "Rate [Text] \"50%\"", "Rate [Text] \"5%\"");

@@ -45,18 +45,7 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(Replies))
             {
-                run.WaitForDump("scene LoginScene", "mInput_LoginId");
-                run.Send("type " + LoginPage + "mInput_LoginId tester");
-                run.Send("type " + LoginPage + "mInput_Password secret");
-                run.Send("click " + LoginPage + "LoginBtn");
-                run.WaitForDump("_ToastText(Clone)");
-                run.Send("click " + LoginPage + "LoginBtn");
-                run.WaitForDump("SelectServerPage(Clone)", "Example server");
-                run.Send("click SelectServerPage(Clone)/EnterBtn");
-                run.WaitForDump("CreatePlayerPage(Clone)");
-                run.Send("type CreatePlayerPage(Clone)/mInput_NickName Tester");
-                run.Send("click CreatePlayerPage(Clone)/CreateBtn");
-                run.WaitForDump("DashPage(Clone)", "_PlayerNameText [Text] \"Tester\"");
+                run.LogIn();
 
                 run.SendServer("drop");
                 run.WaitForDump("DashPage(Clone)", "ReconnectionPage(Clone)", "ConnectBtn");

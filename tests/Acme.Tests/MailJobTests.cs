@@ -18,17 +18,7 @@ namespace Acme.Tests
         static StartRun OpenMailPage()
         {
             var run = new StartRun(Path.Combine(StartRun.RepoRoot, "example", "replies.json"));
-            run.WaitForDump("mInput_LoginId");
-            run.Send("type mInput_LoginId tester");
-            run.Send("type mInput_Password secret");
-            run.Send("click LoginBtn");
-            run.WaitForDump("_ToastText(Clone)");
-            run.Send("click LoginBtn");
-            run.WaitForDump("SelectServerPage(Clone)");
-            run.Send("click EnterBtn");
-            run.WaitForDump("CreatePlayerPage(Clone)");
-            run.Send("type mInput_NickName Tester");
-            run.Send("click CreateBtn");
+            run.LogIn();
             run.WaitForDump("DashPage(Clone)", "RedPoint [RedPoint_UnReadMail]");
             run.Send("click MailBtn");
             return run;

@@ -15,7 +15,7 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(ProfileJobTests.Replies))
             {
-                ProfileJobTests.LogInToTheLobby(run);
+                run.LogIn();
                 run.Send("click _PvpBtn");
                 run.Send("click _MatchingBtn");
                 run.Send("click SingleOrTeamPage(Clone)/_JiDouBtn");
@@ -40,7 +40,7 @@ namespace Acme.Tests
             const string Invitation = "push CMD_SC_PGroup_RcvInvition {\"FromFriendId\":\"p2002\"}";
             using (var run = new StartRun(ProfileJobTests.Replies))
             {
-                ProfileJobTests.LogInToTheLobby(run);
+                run.LogIn();
                 run.SendServer(Invitation);
                 run.WaitForDump("InviteStr [Text] \"Rival邀请你组队\"");
                 run.Send("click BeInviteGroupPage(Clone)/YesBtn");
@@ -78,18 +78,7 @@ namespace Acme.Tests
             using (var run = new StartRun(ProfileJobTests.Replies))
             {
                 // The paying VIP1 player sees the rooms' vote counts.
-                run.WaitForDump("scene LoginScene", "mInput_LoginId");
-                run.Send("type mInput_LoginId tester");
-                run.Send("type mInput_Password secret");
-                run.Send("click LoginBtn");
-                run.WaitForDump("_ToastText(Clone)");
-                run.Send("click LoginBtn");
-                run.WaitForDump("SelectServerPage(Clone)", "Example server");
-                run.Send("click SelectServerPage(Clone)/EnterBtn");
-                run.WaitForDump("CreatePlayerPage(Clone)");
-                run.Send("type CreatePlayerPage(Clone)/mInput_NickName Vip");
-                run.Send("click CreatePlayerPage(Clone)/CreateBtn");
-                run.WaitForDump("DashPage(Clone)", "_PlayerNameText [Text] \"Vip\"");
+                run.LogIn("Vip");
 
                 run.Send("click _GMatchBtn");
                 run.WaitForDump("_RegisterCoast [Text] \"100\"", "RegisterBtn");

@@ -18,22 +18,6 @@ namespace Acme.Tests
             get { return Path.Combine(StartRun.RepoRoot, "example", "replies.json"); }
         }
 
-        internal static void LogInToTheLobby(StartRun run)
-        {
-            run.WaitForDump("scene LoginScene", "mInput_LoginId");
-            run.Send("type mInput_LoginId tester");
-            run.Send("type mInput_Password secret");
-            run.Send("click LoginBtn");
-            run.WaitForDump("_ToastText(Clone)");
-            run.Send("click LoginBtn");
-            run.WaitForDump("SelectServerPage(Clone)", "Example server");
-            run.Send("click SelectServerPage(Clone)/EnterBtn");
-            run.WaitForDump("CreatePlayerPage(Clone)");
-            run.Send("type CreatePlayerPage(Clone)/mInput_NickName Tester");
-            run.Send("click CreatePlayerPage(Clone)/CreateBtn");
-            run.WaitForDump("DashPage(Clone)", "_PlayerNameText [Text] \"Tester\"");
-        }
-
         /// <summary>The lines of a dump, indented as the dump indents them.</summary>
         static string Lines(params string[] lines)
         {
@@ -45,7 +29,7 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(Replies))
             {
-                LogInToTheLobby(run);
+                run.LogIn();
                 run.Send("click _HeadBar/_HeadContent/HeadComp(Clone)");
                 string page = run.WaitForDump("InfoPage(Clone)", "_FightCnt_Freedom [Text] \"8\"");
                 Assert.Contains("_WinRate_Freedom [Text] \"37.5%\"", page);
@@ -91,7 +75,7 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(Replies))
             {
-                LogInToTheLobby(run);
+                run.LogIn();
                 run.Send("click FriendBtn");
                 run.WaitForDump("FriendCellView(Clone)", "_NameText [Text] \"Faraway\"");
                 run.Send("click FriendCellView(Clone)[3]/_FriendItem/DetailBtn");

@@ -19,29 +19,13 @@ namespace Acme.Tests
             get { return Path.Combine(StartRun.RepoRoot, "example", "replies.json"); }
         }
 
-        static void EnterLobby(StartRun run)
-        {
-            const string LoginPage = "UgLoginPage(Clone)/mArea_SelfLogin/";
-            run.WaitForDump("scene LoginScene", "mInput_LoginId");
-            run.Send("type " + LoginPage + "mInput_LoginId tester");
-            run.Send("type " + LoginPage + "mInput_Password secret");
-            run.Send("click " + LoginPage + "LoginBtn");
-            run.WaitForDump("登录失败");
-            run.Send("click " + LoginPage + "LoginBtn");
-            run.WaitForDump("SelectServerPage(Clone)");
-            run.Send("click SelectServerPage(Clone)/EnterBtn");
-            run.WaitForDump("CreatePlayerPage(Clone)");
-            run.Send("type CreatePlayerPage(Clone)/mInput_NickName Tester");
-            run.Send("click CreatePlayerPage(Clone)/CreateBtn");
-            run.WaitForDump("DashPage(Clone)", "_MoneyCntText [Text] \"100\"");
-        }
-
         [Fact]
         public void TheItemShopBuysWithGemsAndTheServerRefusesWhenGemsAreShort()
         {
             using (var run = new StartRun(Replies))
             {
-                EnterLobby(run);
+                run.LogIn();
+                run.WaitForDump("DashPage(Clone)", "_MoneyCntText [Text] \"100\"");
                 run.Send("click _StoreBtn");
                 run.WaitForDump("SelectShopPage(Clone)");
                 run.Send("click SelectShopPage(Clone)/ItemShopBtn");
@@ -77,7 +61,8 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(Replies))
             {
-                EnterLobby(run);
+                run.LogIn();
+                run.WaitForDump("DashPage(Clone)", "_MoneyCntText [Text] \"100\"");
                 run.Send("click _StoreBtn");
                 run.WaitForDump("SelectShopPage(Clone)");
                 run.Send("click SelectShopPage(Clone)/MysticShopBtn");
@@ -124,7 +109,8 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(Replies))
             {
-                EnterLobby(run);
+                run.LogIn();
+                run.WaitForDump("DashPage(Clone)", "_MoneyCntText [Text] \"100\"");
                 run.Send("click _ShouChongBtn");
                 run.WaitForDump("FirstPayPage(Clone)");
                 run.Send("click FirstPayPage(Clone)/BuyCurrencyBtn");

@@ -30,18 +30,7 @@ namespace Acme.Tests
                 .First(r => (int)r["ID"] == 14).Value<string>("Desc");
             using (var run = new StartRun(Path.Combine(StartRun.RepoRoot, "example", "replies.json")))
             {
-                run.WaitForDump("mInput_LoginId");
-                run.Send("type mInput_LoginId tester");
-                run.Send("type mInput_Password secret");
-                run.Send("click LoginBtn");
-                run.WaitForDump("_ToastText(Clone)");
-                run.Send("click LoginBtn");
-                run.WaitForDump("SelectServerPage(Clone)");
-                run.Send("click SelectServerPage(Clone)/EnterBtn");
-                run.WaitForDump("CreatePlayerPage(Clone)");
-                run.Send("type CreatePlayerPage(Clone)/mInput_NickName Tester");
-                run.Send("click CreatePlayerPage(Clone)/CreateBtn");
-                run.WaitForDump("DashPage(Clone)", "_PlayerNameText");
+                run.LogIn();
 
                 run.Send("click _TalentBtn");
                 string first = run.WaitForDump("TalentEditPage(Clone)", "Toggle1 [Toggle] \"on\"");

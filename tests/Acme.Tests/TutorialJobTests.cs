@@ -21,27 +21,12 @@ namespace Acme.Tests
             get { return Path.Combine(StartRun.RepoRoot, "example", "replies.json"); }
         }
 
-        static void LogIn(StartRun run, string nickName)
-        {
-            run.WaitForDump("scene LoginScene", "mInput_LoginId");
-            run.Send("type mInput_LoginId tester");
-            run.Send("type mInput_Password secret");
-            run.Send("click LoginBtn");
-            run.WaitForDump("_ToastText(Clone)");
-            run.Send("click LoginBtn");
-            run.WaitForDump("SelectServerPage(Clone)", "Example server");
-            run.Send("click SelectServerPage(Clone)/EnterBtn");
-            run.WaitForDump("CreatePlayerPage(Clone)");
-            run.Send("type CreatePlayerPage(Clone)/mInput_NickName " + nickName);
-            run.Send("click CreatePlayerPage(Clone)/CreateBtn");
-        }
-
         [Fact]
         public void ANewPlayerReadsTheNoticeAndIsGuidedOnce()
         {
             using (var run = new StartRun(Replies))
             {
-                LogIn(run, "Newbie");
+                run.LogIn("Newbie");
                 run.WaitForDump("ServerNoticePage(Clone)", "_Text [Text] \"新版本上线\"", "_ContentText [Text] \"新地图已开放，快去试试吧！\"");
                 run.Send("click ServerNoticePage(Clone)/_ToggleContent/ServerNoticeToggleCell(Clone)[2]/_Toggle");
                 run.WaitForDump("_ContentText [Text] \"新玩家登录七日，每日可领宝石。\"");
@@ -79,8 +64,7 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(Replies))
             {
-                LogIn(run, "Tester");
-                run.WaitForDump("DashPage(Clone)", "_PlayerNameText [Text] \"Tester\"");
+                run.LogIn();
                 run.Send("click SettingsBtn");
                 run.Send("click SystemSettingPage(Clone)/MusicBtn");
                 run.WaitForDump("_BGMTxt [Text] \"10\"");

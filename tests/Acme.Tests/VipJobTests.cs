@@ -21,18 +21,8 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(Replies))
             {
-                run.WaitForDump("scene LoginScene", "mInput_LoginId");
-                run.Send("type mInput_LoginId tester");
-                run.Send("type mInput_Password secret");
-                run.Send("click LoginBtn");
-                run.WaitForDump("_ToastText(Clone)");
-                run.Send("click LoginBtn");
-                run.WaitForDump("SelectServerPage(Clone)", "Example server");
-                run.Send("click SelectServerPage(Clone)/EnterBtn");
-                run.WaitForDump("CreatePlayerPage(Clone)");
-                run.Send("type CreatePlayerPage(Clone)/mInput_NickName Vip");
-                run.Send("click CreatePlayerPage(Clone)/CreateBtn");
-                run.WaitForDump("DashPage(Clone)", "_PlayerNameText [Text] \"Vip\"", "_VipFrameImage [Image] \"HeadFrame_1\"");
+                run.LogIn("Vip");
+                run.WaitForDump("DashPage(Clone)", "_VipFrameImage [Image] \"HeadFrame_1\"");
 
                 run.Send("click _HeadBar/_HeadContent/HeadComp(Clone)");
                 run.WaitForDump("_Vip [Text] \"VIP1\"", "_VipBtn [Button]");

@@ -191,6 +191,12 @@ class HeadCell :PageBase
         }
         FightPageMgr.Instance.Show<SimpleChaDetailPage>(new SimpleChaDetailPage.Param() { ChaEntity = mPlayerModel.CharacterEntity }, FightPageMgr.EPageContent.Bottom);
     }
+
+    // 举报该头像的玩家
+    public void OnReportBtnClicked()
+    {
+        FightPageMgr.Instance.Show<FightReportPlayerPage>(new FightReportPlayerPage.Param() { Player = mPlayerModel.Seater.GetPlayerEntity() }, FightPageMgr.EPageContent.Top);
+    }
     #endregion
 
     #region 界面刷新

@@ -11,7 +11,7 @@ namespace Acme.Tests
     {
         static void EnterTheFight(StartRun run)
         {
-            ProfileJobTests.LogInToTheLobby(run);
+            run.LogIn();
             run.Send("click _PvpBtn");
             run.Send("click CreateOrJoinPage(Clone)/CreateDeskBtn");
             run.Send("click DeskRuleSettingPage(Clone)/OkBtn");

@@ -17,13 +17,13 @@ public class RankScript_WorldBoss : MonoBehaviour, IEnhancedScrollerDelegate
 
 	List<GNianShou_PlayerData> mDatas;
 	/// <summary>
-	/// Calling this does not reload the scroller by itself, so new rank data shows only after the
-	/// scroller reloads.
+	/// Shows the hurters in the order given, rebuilding the rows on every new data.
 	/// </summary>
 	public void SetData(List<GNianShou_PlayerData> HurterRank)
 	{
 		_VScroller.Delegate = this;
 		mDatas = HurterRank;
+		_VScroller.ReloadData();
 	}
 
 	// This tells the scroller the number of cells that should have room allocated. This should be the length of your data array.

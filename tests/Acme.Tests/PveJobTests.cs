@@ -1,0 +1,155 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Xunit;
+
+namespace Acme.Tests
+{
+    /// <summary>
+    /// The PvE jobs from the lobby, against example/replies.json: the carbon list the login brings (story,
+    /// practice, MoWang and TianJi tower stages), a story stage challenged into the fight, the MoWang's
+    /// details, sweeps, rank and desk, the world boss's data and challenge, and the TianJi tower's floors,
+    /// award and challenge (as the Tower player, whose clock the heartbeat moves to the tower's week).
+    /// </summary>
+    public class PveJobTests
+    {
+        /// <summary>Logs in as the README does, creating the player of that name, and waits for the lobby.</summary>
+        static StartRun Login(string nickName = "Tester")
+        {
+            var run = new StartRun(Path.Combine(StartRun.RepoRoot, "example", "replies.json"));
+            run.WaitForDump("mInput_LoginId");
+            run.Send("type mInput_LoginId tester");
+            run.Send("type mInput_Password secret");
+            run.Send("click LoginBtn");
+            run.WaitForDump("_ToastText(Clone)");
+            run.Send("click LoginBtn");
+            run.WaitForDump("SelectServerPage(Clone)");
+            run.Send("click EnterBtn");
+            run.WaitForDump("CreatePlayerPage(Clone)");
+            run.Send("type mInput_NickName " + nickName);
+            run.Send("click CreateBtn");
+            run.WaitForDump("DashPage(Clone)", "PracticeFlagImage");
+            return run;
+        }
+
+        [Fact]
+        public void TheStoryListLeadsThroughAStagesDetailsIntoTheFight()
+        {
+            using (var run = Login())
+            {
+                run.Send("click PveBtn");
+                string sessions = run.WaitForDump("CarbonSessionSelectPage(Clone)");
+                Assert.Equal(2, Regex.Matches(sessions, "_LockImg").Count);
+                run.Send("click LiuBeiSession");
+                run.WaitForDump("_ToastText(Clone) [Text] \"刘备系列模式未开放，要先通关前置关卡\"");
+
+                run.Send("click CaoCaoSession");
+                string list = run.WaitForDump("CarbonSelectPage(Clone)", "_CarbonNameText [Text] \"三英战吕布\"");
+                Assert.Contains("_CarbonNameText [Text] \"桃园结义\"", list);
+                Assert.Contains("_PassedImage", list);
+                Assert.Contains("mLbl_Progress [Text] \"0/60\"", list);
+
+                run.Send("click _CarbonGrid/1004");
+                string details = run.WaitForDump("CarbonDetailsPage_Story(Clone)", "CarbonNameText [Text] \"三英战吕布\"");
+                Assert.Contains("WinConditionText [Text] \"资产达到100000\"", details);
+                Assert.Contains("TeammateText [Text] \"关羽 \"", details);
+                Assert.Contains("OpponentText [Text] \"吕布 \"", details);
+
+                run.Send("click ChoosePlayerBtn");
+                run.WaitForDump("ChaSelectPage(Clone)", "_NameText [Text] \"小红\"");
+                run.Send("click _YesBtn");
+                run.WaitForRequest("CMD_CS_Carbon_Challenge {\"CarbonId\":1004,\"ChaId\":12}", "CMD_SC_Lobby_GetFightInitData");
+                run.WaitForDump("scene FightScene");
+            }
+        }
+
+        [Fact]
+        public void TheMoWangShowsItsRankSweepsOnceAndOpensItsDesk()
+        {
+            using (var run = Login())
+            {
+                run.Send("click _PvpBtn");
+                run.Send("click _XieZuoBtn");
+                run.Send("click XieZuoTiaoZhanCreateOrJoinPage(Clone)/CreateBtn");
+                run.Send("click _CarbonGrid/5001");
+                string details = run.WaitForDump("CarbonDetailsPage_MoWang(Clone)", "_SelfRankText [Text] \"我的排名：2\"");
+                Assert.Contains("_HighestPlayerNameText [Text] \"最高分玩家：Rival\"", details);
+                Assert.Contains("_SelfHighestScoreText [Text] \"我的最高分：3200\"", details);
+                Assert.Contains("_LeftFreeSaoDangCnt [Text] \"剩余2次\"", details);
+
+                run.Send("click _FreeSaoDangBtn");
+                string swept = run.WaitForDump("ReceiveItemPage(Clone)", "_CountText [Text] \"×1000\"", "_LeftFreeSaoDangCnt [Text] \"剩余1次\"");
+                Assert.Contains("_CoinCntText [Text] \"51000\"", swept);
+                run.Send("click ReceiveItemPage(Clone)/OkBtn");
+                run.Send("click _FreeSaoDangBtn");
+                run.WaitForDump("_ToastText(Clone) [Text] \"今日扫荡次数已用完\"");
+
+                run.Send("click CarbonDetailsPage_MoWang(Clone)/CreateBtn");
+                run.Send("click CreateXieZuoTiaoZhanDeskPage(Clone)/CreateBtn");
+                run.WaitForDump("MoWangDeskPage(Clone)", "_PlayerNameText [Text] \"牛魔王\"");
+                run.WaitForRequest("CMD_CS_Carbon_ChallengeMoWang {\"CarbonId\":5001,\"ChaId\":12,\"Pwd\":\"\"}");
+            }
+        }
+
+        [Fact]
+        public void TheWorldBossShowsItsDataAndItsChallengeRefusesABadPassword()
+        {
+            using (var run = Login())
+            {
+                run.Send("click _PvpBtn");
+                run.Send("click _TimeLimitActivityBtn");
+                string page = run.WaitForDump("WorldBossPage(Clone)", "mLbl_Progress [Text] \"6000/10000\"", "_Val [Text] \"2500\"");
+                Assert.Contains("_MyHurt [Text] \"1200\"", page);
+                Assert.Contains("_Hurt [Text] \"8000\"", page);
+                Assert.Contains("_NameText [Text] \"Newcomer\"", page);
+
+                run.Send("click _AtkBtn");
+                run.WaitForDump("CarbonDetailsPage_WorldBoss(Clone)", "CarbonNameText [Text] \"年兽来袭\"");
+                run.Send("click CarbonDetailsPage_WorldBoss(Clone)/CreateBtn");
+                run.Send("type CreateXieZuoTiaoZhanDeskPage(Clone)/PassWordInputField abc");
+                run.Send("click CreateXieZuoTiaoZhanDeskPage(Clone)/CreateBtn");
+                run.WaitForDump("_ToastText(Clone) [Text] \"房间密码须为4位数字\"", "WorldBossPage(Clone)");
+
+                run.Send("click _AtkBtn");
+                run.Send("click CarbonDetailsPage_WorldBoss(Clone)/CreateBtn");
+                run.Send("click CreateXieZuoTiaoZhanDeskPage(Clone)/CreateBtn");
+                run.WaitForDump("MoWangDeskPage(Clone)", "_PlayerNameText [Text] \"年兽\"");
+            }
+        }
+
+        [Fact]
+        public void TheTianJiTowerGivesItsAwardOnceAndChallengesTheNextFloor()
+        {
+            using (var run = Login("Tower"))
+            {
+                // The Tower player's clock moves on at the first heartbeat after the player is created.
+                DateTime until = DateTime.UtcNow.AddSeconds(30);
+                while (run.ServerLog.IndexOf("CMD_CS_Misc_GetServerTime", run.ServerLog.IndexOf("CMD_CS_Player_CreatePlayer")) < 0)
+                {
+                    Assert.True(DateTime.UtcNow < until, "no heartbeat after the player was created");
+                    Thread.Sleep(200);
+                }
+                run.Send("click _PvpBtn");
+                run.Send("click _TimeLimitActivityBtn");
+                string tower = run.WaitForDump("TianJiTowerRewardPage(Clone)", "_CarbonNameText [Text] \"天玑塔·二层\"");
+                Assert.Contains("_Text [Text] \"3\"", tower);
+                Assert.Contains("_CntText [Text] \"20\"", tower);
+
+                run.Send("click TianJiTowerRewardPage(Clone)/OkBtn");
+                run.WaitForDump("_MoneyCntText [Text] \"120\"");
+                run.WaitForRequest("CMD_CS_Carbon_PickupAwardsOfTianJiTa {\"CarbonId\":6001}");
+                run.Send("click HomeBtn");
+                run.Send("click _PvpBtn");
+                run.Send("click _TimeLimitActivityBtn");
+                run.WaitForDump("TianJiTowerRewardPage(Clone)");
+                run.Send("click TianJiTowerRewardPage(Clone)/OkBtn");
+                run.WaitForDump("_ToastText(Clone) [Text] \"该层奖励已领取\"");
+
+                run.Send("click _ChallengeBtn");
+                run.WaitForRequest("CMD_CS_Carbon_ChallengeTianJiTa {\"CarbonId\":6002}");
+                run.WaitForDump("scene FightScene");
+            }
+        }
+    }
+}

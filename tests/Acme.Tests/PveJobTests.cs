@@ -8,7 +8,8 @@ namespace Acme.Tests
 {
     /// <summary>
     /// The PvE jobs from the lobby, against example/replies.json: the carbon list the login brings (story,
-    /// practice, MoWang and TianJi tower stages), a story stage challenged into the fight, the MoWang's
+    /// practice, MoWang and TianJi tower stages), a story stage challenged through its story into the fight,
+    /// whose end the server pushes (the result, reward and ending storyboard pages), the MoWang's
     /// details, sweeps, rank and desk, the world boss's data and challenge, and the TianJi tower's floors,
     /// award and challenge (as the Tower player, whose clock the heartbeat moves to the tower's week).
     /// </summary>
@@ -34,7 +35,7 @@ namespace Acme.Tests
         }
 
         [Fact]
-        public void TheStoryListLeadsThroughAStagesDetailsIntoTheFight()
+        public void TheStoryListLeadsThroughAStagesDetailsAndStoryIntoTheFightAndItsResult()
         {
             using (var run = Login())
             {
@@ -60,9 +61,38 @@ namespace Acme.Tests
                 run.WaitForDump("ChaSelectPage(Clone)", "_NameText [Text] \"小红\"");
                 run.Send("click _YesBtn");
                 run.WaitForRequest("CMD_CS_Carbon_Challenge {\"CarbonId\":1004,\"ChaId\":12}", "CMD_SC_Lobby_GetFightInitData");
-                run.WaitForDump("scene FightScene");
+
+                // The story scene before the fight, skipped; then the server ends the fight, won.
+                run.WaitForDump("scene FightScene", "_TipsText [Text] \"吕布拦在虎牢关前，三兄弟一同迎战。\"");
+                run.Send("click EnterDoorPage(Clone)/Btn");
+                run.WaitForDump("Story_1004(Clone) [StoryCtrl]", "StorySkipPage(Clone)");
+                run.Send("click StorySkipPage(Clone)/SkipBtn");
+                run.WaitForDump("RoundLb [Text] \"1/15\"");
+                foreach (string line in StoryWon) run.SendServer(line);
+                string result = run.WaitForDump("FightPveResultPage(Clone)", "MoneyLb [Text] \"68000\"");
+                Assert.Contains("AssetLb [Text] \"100000\"", result);
+                Assert.Contains("GoldLb [Text, TransitionNumber] \"300\"", result);
+                Assert.Contains("Desc [Text] \"10回合内获胜\"", result);
+                run.Send("click FightPveResultPage(Clone)");
+                run.Send("click FightPveResultPage(Clone)");
+                run.WaitForDump("FightPveRewardPage(Clone)", "_NameText [Text] \"宝石\"", "_CntText [Text] \"20\"");
+                run.Send("click FightPveRewardPage(Clone)/OkBtn");
+                run.WaitForDump("StoryboardPage(Clone)", "_Text [Text] \"虎牢关前，吕布败走。\"");
+                run.Send("click StoryboardPage(Clone)");
+                run.Send("click StoryboardPage(Clone)");
+                run.Send("click DeveloperListPage(Clone)");
+                run.WaitForDump("scene CmtScene", "DashPage(Clone)");
             }
         }
+
+        /// <summary>The server's end of the story fight (the README's lines): 1004 passed with two stars, Tester's side won.</summary>
+        static readonly string[] StoryWon =
+        {
+            "push CMD_SC_Carbon_NewCarbons {\"CarbonDataList\":[{\"CarbonId\":1004,\"Status\":\"CarbonStatus_Passed\",\"StarNum\":3,\"IsChallenged\":true}]}",
+            "push CMD_SC_Lobby_FightGG {\"SeatId\":1,\"GroupId\":1,\"WinGroupId\":1,\"Pattern\":\"SoloStory\",\"GGTurnCnt\":6,\"OutToken\":\"1004\","
+                + "\"ChaResultList\":[{\"GroupId\":1,\"SeatId\":1,\"Cash\":68000,\"Total\":100000},{\"GroupId\":2,\"SeatId\":2,\"Cash\":20000,\"Total\":35000}],"
+                + "\"AwardDetailList\":[{\"SeatId\":1,\"Score\":30,\"AwardItems\":[{\"Tid\":16777220,\"Cnt\":300},{\"Tid\":16777217,\"Cnt\":40},{\"Tid\":16777219,\"Cnt\":20}]}]}",
+        };
 
         [Fact]
         public void TheMoWangShowsItsRankSweepsOnceAndOpensItsDesk()

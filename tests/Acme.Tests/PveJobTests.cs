@@ -15,22 +15,17 @@ namespace Acme.Tests
     /// </summary>
     public class PveJobTests
     {
-        /// <summary>Logs in as the README does, creating the player of that name, and waits for the lobby.</summary>
-        static StartRun Login(string nickName = "Tester")
+        static string Replies
         {
-            var run = new StartRun(Path.Combine(StartRun.RepoRoot, "example", "replies.json"));
-            run.WaitForDump("mInput_LoginId");
-            run.Send("type mInput_LoginId tester");
-            run.Send("type mInput_Password secret");
-            run.Send("click LoginBtn");
-            run.WaitForDump("_ToastText(Clone)");
-            run.Send("click LoginBtn");
-            run.WaitForDump("SelectServerPage(Clone)");
-            run.Send("click EnterBtn");
-            run.WaitForDump("CreatePlayerPage(Clone)");
-            run.Send("type mInput_NickName " + nickName);
-            run.Send("click CreateBtn");
-            run.WaitForDump("DashPage(Clone)", "PracticeFlagImage");
+            get { return Path.Combine(StartRun.RepoRoot, "example", "replies.json"); }
+        }
+
+        /// <summary>Logs in as the README does and waits for the lobby with the carbon list (the practice badge).</summary>
+        static StartRun Login()
+        {
+            var run = new StartRun(Replies);
+            run.LogIn();
+            run.WaitForDump("PracticeFlagImage");
             return run;
         }
 
@@ -151,8 +146,21 @@ namespace Acme.Tests
         [Fact]
         public void TheTianJiTowerGivesItsAwardOnceAndChallengesTheNextFloor()
         {
-            using (var run = Login("Tower"))
+            using (var run = new StartRun(Replies))
             {
+                // The server's player data names the Tower player Tester too: the README's login, the player created as Tower.
+                run.WaitForDump("mInput_LoginId");
+                run.Send("type mInput_LoginId tester");
+                run.Send("type mInput_Password secret");
+                run.Send("click LoginBtn");
+                run.WaitForDump("_ToastText(Clone)");
+                run.Send("click LoginBtn");
+                run.WaitForDump("SelectServerPage(Clone)", "NameLb [Text] \"Example server\"");
+                run.Send("click EnterBtn");
+                run.WaitForDump("CreatePlayerPage(Clone)");
+                run.Send("type mInput_NickName Tower");
+                run.Send("click CreateBtn");
+                run.WaitForDump("DashPage(Clone)", "PracticeFlagImage");
                 // The Tower player's clock moves on at the first heartbeat after the player is created.
                 DateTime until = DateTime.UtcNow.AddSeconds(30);
                 while (run.ServerLog.IndexOf("CMD_CS_Misc_GetServerTime", run.ServerLog.IndexOf("CMD_CS_Player_CreatePlayer")) < 0)

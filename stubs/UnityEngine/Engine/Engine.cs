@@ -341,7 +341,8 @@ namespace UnityEngine
         {
             foreach (Invocation i in s_invokes.ToArray())
             {
-                if (i.Time > Time.time || !s_invokes.Contains(i)) continue;
+                // An active script that has not started yet gets its calls (an animation's end event) after its Start, as in Unity.
+                if (i.Time > Time.time || !s_invokes.Contains(i) || !i.Owner.m_started && i.Owner.isActiveAndEnabled) continue;
                 if (i.Owner.m_destroyed) { s_invokes.Remove(i); continue; }
                 if (i.Rate < 0) s_invokes.Remove(i); else i.Time += Math.Max(i.Rate, 1e-4f);
                 Messages.Invoke(i.Owner, Messages.Find(i.Owner.GetType(), i.Method, 0), null);

@@ -18,18 +18,7 @@ namespace Acme.Tests
             using (var run = new StartRun(ProfileJobTests.Replies))
             {
                 run.LogIn();
-                run.Send("click _PvpBtn");
-                run.Send("click CreateOrJoinPage(Clone)/CreateDeskBtn");
-                run.Send("click DeskRuleSettingPage(Clone)/OkBtn");
-                run.WaitForDump("DeskPage(Clone)", "HandupBtn");
-                // The replies' first hand-up only readies; the second starts the fight.
-                run.Send("click DeskPage(Clone)/HandupBtn");
-                run.WaitForRequest("CMD_CS_Lobby_Handup");
-                run.Send("click DeskPage(Clone)/HanddownBtn");
-                run.WaitForRequest("CMD_CS_Lobby_Handdown");
-                run.Send("click DeskPage(Clone)/HandupBtn");
-
-                string board = run.WaitForDump("scene FightScene", "RoundLb [Text] \"1/15\"", "_DiceBtn [Button]");
+                string board = run.EnterTheFight("_DiceBtn [Button]");
                 Assert.Contains("area:A12 [AreaView", board);
                 Assert.Contains("NameLb [Text] \"Robot\"", board);
                 run.Send("click Canvas/_MainMenuPage/_PageRoot/_DiceBtn");

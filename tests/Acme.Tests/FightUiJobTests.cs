@@ -9,27 +9,13 @@ namespace Acme.Tests
     /// </summary>
     public class FightUiJobTests
     {
-        static void EnterTheFight(StartRun run)
-        {
-            run.LogIn();
-            run.Send("click _PvpBtn");
-            run.Send("click CreateOrJoinPage(Clone)/CreateDeskBtn");
-            run.Send("click DeskRuleSettingPage(Clone)/OkBtn");
-            run.WaitForDump("DeskPage(Clone)", "HandupBtn");
-            run.Send("click DeskPage(Clone)/HandupBtn");
-            run.WaitForRequest("CMD_CS_Lobby_Handup");
-            run.Send("click DeskPage(Clone)/HanddownBtn");
-            run.WaitForRequest("CMD_CS_Lobby_Handdown");
-            run.Send("click DeskPage(Clone)/HandupBtn");
-            run.WaitForDump("scene FightScene", "RoundLb [Text] \"1/15\"");
-        }
-
         [Fact]
         public void AChosenPhraseShowsOverTheHeadAndInTheHistory()
         {
             using (var run = new StartRun(ProfileJobTests.Replies))
             {
-                EnterTheFight(run);
+                run.LogIn();
+                run.EnterTheFight();
                 // The static pages show once the fight's entry has played.
                 run.WaitForDump("_BubbleChatPage [BubbleChatPage]", "SayLb [Text] \"再见\"");
                 run.Send("click Canvas/_BubbleChatPage/OpenBtn");
@@ -49,7 +35,8 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(ProfileJobTests.Replies))
             {
-                EnterTheFight(run);
+                run.LogIn();
+                run.EnterTheFight();
                 run.Send("click Canvas/_HeadPage/HeadCell2/ReportBtn");
                 run.WaitForDump("FightReportPlayerPage(Clone)", "_PlayerName [Text] \"Robot\"", "Label [Text] \"故意拖时间\"");
                 run.Send("click FightReportPlayerPage(Clone)/ReportPlayer/ReportBtn");
@@ -67,7 +54,8 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(ProfileJobTests.Replies))
             {
-                EnterTheFight(run);
+                run.LogIn();
+                run.EnterTheFight();
                 run.Send("type Canvas/GMPage/GmInputField additem 16777219 100");
                 run.Send("click Canvas/GMPage/SendBtn");
                 run.WaitForRequest("CMD_CF_Fight_GM {\"Content\":\"additem 16777219 100\"}");

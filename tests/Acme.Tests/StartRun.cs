@@ -175,6 +175,24 @@ namespace Acme.Tests
                 }
         }
 
+        /// <summary>From the lobby into the board fight as the README goes: a created desk, ready, not ready and ready again
+        /// (the replies' second Handup starts the fight); the first dump of the fight that shows the texts given too.</summary>
+        public string EnterTheFight(params string[] texts)
+        {
+            Send("click _PvpBtn");
+            Send("click CreateOrJoinPage(Clone)/CreateDeskBtn");
+            Send("click DeskRuleSettingPage(Clone)/OkBtn");
+            WaitForDump("DeskPage(Clone)", "HandupBtn");
+            Send("click DeskPage(Clone)/HandupBtn");
+            WaitForRequest("CMD_CS_Lobby_Handup");
+            Send("click DeskPage(Clone)/HanddownBtn");
+            WaitForRequest("CMD_CS_Lobby_Handdown");
+            Send("click DeskPage(Clone)/HandupBtn");
+            var all = new List<string> { "scene FightScene", "RoundLb [Text] \"1/15\"" };
+            all.AddRange(texts);
+            return WaitForDump(all.ToArray());
+        }
+
         /// <summary>The README's login from the login page to the lobby: tester's first login is refused (its toast), the
         /// second shows the server list with Example server, EnterBtn finds the new account without a player, which is
         /// created under nickName; the lobby's dump (DashPage with the player's name).</summary>

@@ -48,11 +48,21 @@ namespace Acme.Tests
 
         void Start(string repliesFile, string devScene)
         {
-            int http = FreePort(), game = FreePort(), noti = FreePort();
-            mServer = Launch("GameServer.dll", string.Format("--http {0} --game {1} --noti {2} --replies \"{3}\"", http, game, noti, repliesFile), null);
-            var ready = mServer.StandardOutput.ReadLineAsync();
-            if (!ready.Wait(WaitMs) || ready.Result == null || !ready.Result.StartsWith("GameServer stand-in"))
-                throw new InvalidOperationException("the stand-in servers did not start: " + (ready.IsCompleted ? ready.Result : "no answer"));
+            int http;
+            for (int attempt = 1; ; attempt++)
+            {
+                http = FreePort();
+                int game = FreePort(), noti = FreePort();
+                mServer = Launch("GameServer.dll", string.Format("--http {0} --game {1} --noti {2} --replies \"{3}\"", http, game, noti, repliesFile), null);
+                var ready = mServer.StandardOutput.ReadLineAsync();
+                if (ready.Wait(WaitMs) && ready.Result != null && ready.Result.StartsWith("GameServer stand-in")) break;
+                // A port found free may be taken before the servers bind it (another test's connection): new ports, three times.
+                string why = ready.IsCompleted && mServer.WaitForExit(5000) ? mServer.StandardError.ReadToEnd() : "no answer";
+                try { mServer.Kill(); } catch (InvalidOperationException) { }
+                mServer.Dispose();
+                mServer = null;
+                if (attempt == 3) throw new InvalidOperationException("the stand-in servers did not start: " + why);
+            }
             Drain(mServer.StandardError);
             Drain(mServer.StandardOutput, mServerLines);
 

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Xunit;
 
@@ -9,7 +10,9 @@ namespace Acme.Tests
     /// The tutorial and settings jobs as the README runs them, against example/replies.json. The player created
     /// as Newbie is new: its first lobby entry pops the server notice, then the lobby guide (ClientCmtGuideCfg)
     /// steps through its two targets, each advanced by a click on the guide's hole, and is saved as passed;
-    /// after switching the account and logging in again neither shows. The settings page keeps the music
+    /// after switching the account and logging in again neither shows. Its first story stage (1001) asks for the
+    /// guide type, then shows the fight guide's steps (ClientFightGuideCfg), each advanced by its hole or screen
+    /// button. The settings page keeps the music
     /// volumes in PlayerPrefs and opens the manual, tips and CD-key pages.
     /// </summary>
     public class TutorialJobTests
@@ -56,6 +59,47 @@ namespace Acme.Tests
                 string again = run.Dump();
                 Assert.DoesNotContain("ServerNoticePage", again);
                 Assert.DoesNotContain("_Guide [Guide]", again);
+            }
+        }
+
+        [Fact]
+        public void ANewPlayersFirstStageAsksForTheGuideAndStepsThroughIt()
+        {
+            const string Guide = "_FightNewGuide/_Guide/";
+            using (var run = new StartRun(Replies))
+            {
+                run.LogIn("Newbie");
+                run.WaitForDump("ServerNoticePage(Clone)");
+                run.Send("click ServerNoticePage(Clone)/CloseBtn");
+                run.Send("click PveBtn");
+                run.WaitForDump("CarbonSessionSelectPage(Clone)");
+                run.Send("click CaoCaoSession");
+                run.WaitForDump("_CarbonNameText [Text] \"桃园结义\"");
+                run.Send("click _CarbonGrid/1001");
+                run.WaitForDump("CarbonDetailsPage_Story(Clone)");
+                run.Send("click ChoosePlayerBtn");
+                run.WaitForDump("ChaSelectPage(Clone)", "_NameText [Text] \"小红\"");
+                run.Send("click _YesBtn");
+                run.WaitForRequest("CMD_CS_Carbon_Challenge {\"CarbonId\":1001,\"ChaId\":12}");
+                run.WaitForDump("scene FightScene", "EnterDoorPage(Clone)");
+                run.Send("click EnterDoorPage(Clone)/Btn");
+
+                // Yes before a choice sends nothing; the first guide type starts the stage's guide.
+                run.WaitForDump("GuideTypeSelectPage(Clone)", "_YesBtn");
+                run.Send("click GuideTypeSelectPage(Clone)/_YesBtn");
+                run.Send("click GuideTypeSelectPage(Clone)/Toggles/1");
+                run.Send("click GuideTypeSelectPage(Clone)/_YesBtn");
+                run.WaitForRequest("CMD_CS_RemoteStorage_SaveElem", "\"Key\":\"GridType\",\"Val\":\"1\"");
+                Assert.Single(Regex.Matches(run.ServerLog, "\"Key\":\"GridType\""));
+
+                run.WaitForDump("_CircleGuide", "_HightLightFrame", "_TipsText [Text] \"这是你的头像，现金和兵力都显示在这里\"");
+                run.Send("click " + Guide + "_CircleGuide/_focusMask/_PassRaycast");
+                run.WaitForDump("_ScreenBtn", "_TipsText [Text] \"让对手张飞破产，你就赢了\"");
+                run.Send("click " + Guide + "_RectangleGuide/_ScreenBtn");
+                run.WaitForDump("_TipsText [Text] \"点击骰子，开始前进\"");
+                run.Send("click " + Guide + "_RectangleGuide/_focusMask/_PassRaycast");
+                run.WaitForRequest("zdyd_5_1001_开局_3");
+                Assert.DoesNotContain("[GuideManager]", run.Dump());
             }
         }
 

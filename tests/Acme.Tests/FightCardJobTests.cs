@@ -3,13 +3,14 @@ using Xunit;
 namespace Acme.Tests
 {
     /// <summary>
-    /// The fight's hand cards, against example/replies.json: the fight's data deals Tester five action cards;
+    /// The fight's cards, against example/replies.json: the fight's data deals Tester five action cards;
     /// 洪水卡 finds no feng-shui building to wash away (CheckUseCard refuses it, nothing is sent); 顺手牵羊 on the
     /// robot (CF_Fight_HandActionCard with its seat) steals two cards, which leaves one over the limit to drop.
     /// </summary>
     public class FightCardJobTests
     {
         const string Hand = "Canvas/_MainMenuPage/_PageRoot/_ActionCardsContentTrsf/";
+        const string Pk = "BattleMainPage(Clone)/";
 
         [Fact]
         public void AnActionCardIsUsedOnTheRobot()
@@ -31,6 +32,59 @@ namespace Acme.Tests
                 run.WaitForDump("从<color=#6d9bf5>Robot</color>处获得", "SayLb [Text] \"手牌超过上限，请选择1张丢弃\"");
                 run.WaitForRequest("CMD_CF_Fight_HandActionCard {\"CardEntityId\":\"34603041-11\",\"ArgDict\":[{\"Key\":\"SeatId\",\"Val\":\"2\"}]}");
                 Assert.DoesNotContain("34603047-11", run.ServerLog);
+            }
+        }
+
+        /// <summary>
+        /// In the duel the feed card 飞刀 (CF_Fight_HandFCard) meets the robot's 金疮药 (BattleHandFeedCardPage); a second
+        /// feed card in the round is refused and not sent. With 西市 bought, 急行卡's assigned 5 stops on the robot's 兵营:
+        /// the move takes it to 西市 (CF_Fight_AnsForOp_MoveBuilding; 玄武街, which has no building, cannot be picked), and
+        /// the robot's explore draws 掠夺卡, a bomb card set off at once, which takes 200 from Tester.
+        /// </summary>
+        [Fact]
+        public void AFeedCardABuildingMovedAndABombCard()
+        {
+            using (var run = new StartRun(ProfileJobTests.Replies))
+            {
+                run.LogIn();
+                run.EnterTheFight("_DiceBtn [Button]");
+                run.Send("click " + Hand + "Card_34603027/_Btn");
+                run.Send("click ShowActCardsPage(Clone)/YesBtn");
+                run.WaitForDump("BattleMainPage(Clone)", "_Name [Text] \"飞刀\"");
+                run.Send("click " + Pk + "_FriendCardContent/Card_17825793/_Btn");
+                run.Send("click " + Pk + "_UseBtn");
+                run.WaitForDump("BattleHandFeedCardPage(Clone)", "_Name [Text] \"金疮药\"");
+                run.WaitForDump("<color=#6d9bf5>Robot</color>:使用了<color=#ffa200>金疮药</color>");
+                run.Send("click " + Pk + "_FriendCardContent/Card_17825794/_Btn");
+                run.Send("click " + Pk + "_UseBtn");
+                run.WaitForDump("_ToastText(Clone) [Text] \"每回合只能使用一张辅助卡\"");
+                run.Send("click " + Pk + "_FriendCardContent/Card_18874369/_Btn");
+                run.Send("wait 1");
+                run.Send("click " + Pk + "_UseBtn");
+                run.WaitForDump("赢得了决斗", "_DiceBtn [Button]");
+                Assert.DoesNotContain("17825794-11", run.ServerLog);
+
+                run.Send("click Canvas/_MainMenuPage/_PageRoot/_DiceBtn");
+                run.WaitForDump("AskBuyAreaPage(Clone)");
+                run.Send("click AskBuyAreaPage(Clone)/YesBtn");
+                run.WaitForDump("RoundLb [Text] \"2/4\"", "_DiceBtn [Button]");
+                run.Send("click " + Hand + "Card_34603028/_Btn");
+                run.Send("click ShowActCardsPage(Clone)/YesBtn");
+                run.Send("click AskForAssignRollPage(Clone)/Dice5");
+                run.WaitForDump("ChooseEnemyAreaWithBuildingPage(Clone)");
+                foreach (string area in new[] { "A09", "A08" })
+                {
+                    run.Send("click Fight3DWorldMgr/_RichMap/area:" + area);
+                    run.Send("click ChooseEnemyAreaWithBuildingPage(Clone)/YesBtn");
+                }
+                run.WaitForDump("ChooseSelfAreaPage(Clone)");
+                run.Send("click Fight3DWorldMgr/_RichMap/area:A03");
+                run.Send("click ChooseSelfAreaPage(Clone)/YesBtn");
+                run.WaitForDump("_SayText [Text] \"掠夺卡：每位对手交出200金\"");
+                string end = run.WaitForDump("RoundLb [Text] \"3/4\"", "MoneyLb [Text, TransitionNumber] \"1400\"");
+                Assert.Matches("area:A03 \\[AreaView\\](\\n {6,}.*)*\\n {8}CampBuilding", end);
+                run.WaitForRequest("CMD_CF_Fight_AnsForOp_MoveBuilding {\"AreaLoc_A\":\"A08\",\"AreaLoc_B\":\"A03\"}");
+                Assert.DoesNotContain("A09", run.ServerLog);
             }
         }
     }

@@ -163,7 +163,9 @@ class DeskPageScript : CmtPageBaseScript
 
     void OnChangeTalentPage(EventBaseData data)
     {
-        _ChangeTalentPage.SetData((ChangeTalentEventData)data);
+        // Like the robot menu, the talent menu destroys itself when it closes: each click opens a new one.
+        var page = CmtSceneScript.Instance.TopPageRoot.AddChildFromPrefab<ChangeTalentPage>(_ChangeTalentPage.gameObject);
+        page.SetData((ChangeTalentEventData)data);
     }
 
     void OnClickChangeCharactorBtn(EventBaseData data)

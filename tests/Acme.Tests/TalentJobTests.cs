@@ -58,5 +58,27 @@ namespace Acme.Tests
                 Assert.Equal("1/2 1/2 1/1", Levels(run.WaitForDump("TalentEditPage(Clone)", "Toggle2 [Toggle] \"on\"")));
             }
         }
+
+        [Fact]
+        public void TheDefaultSetIsChosenAtTheOwnSeatOfAMatchedDesk()
+        {
+            string seatLabel = "_ChangeTalentBtn [Button]" + System.Environment.NewLine + "            Text [Text] ";
+            using (var run = new StartRun(Path.Combine(StartRun.RepoRoot, "example", "replies.json")))
+            {
+                run.LogIn();
+                run.Send("click _PvpBtn");
+                run.Send("click CreateOrJoinPage(Clone)/MatchingXiuXianBtn");
+                run.WaitForDump("DeskPage(Clone)", seatLabel + "\"方案1\"");
+
+                run.Send("click Seat1/_ChangeTalentBtn");
+                run.WaitForDump("ChangeTalentPage(Clone)", "\"方案2\"", "\"方案3\"");
+                run.Send("click ChangeTalentPage(Clone)");    // a tap beside the sets closes the menu, sending nothing
+                run.Send("wait 0.5");
+                run.Send("click Seat1/_ChangeTalentBtn");
+                run.Send("click TalentBtn3");
+                Assert.Contains("{\"DefaultKey\":\"Group_3\"}", run.WaitForRequest("CMD_CS_EquipCard_SaveDefaultKey "));
+                run.WaitForDump(seatLabel + "\"方案3\"");
+            }
+        }
     }
 }

@@ -53,17 +53,47 @@ namespace Acme.Tests
 
                 // The retry selects the player again on a new connection; its data reloads the lobby,
                 // which has no reconnect page.
-                string lobby = run.Dump();
-                for (int i = 0; i < 300 && lobby.Contains("ReconnectionPage(Clone)"); i++)
-                {
-                    Thread.Sleep(200);
-                    lobby = run.Dump();
-                }
-                Assert.DoesNotContain("ReconnectionPage(Clone)", lobby);
+                string lobby = DumpWithout(run, "ReconnectionPage(Clone)");
                 Assert.Contains("DashPage(Clone)", lobby);
                 Assert.Contains("_PlayerNameText [Text] \"Tester\"", lobby);
                 Assert.Contains("_CoinCntText [Text] \"50000\"", lobby);
             }
+        }
+
+        [Fact]
+        public void DroppedConnectionInAFightReentersTheRunningFight()
+        {
+            using (var run = new StartRun(Replies))
+            {
+                run.LogIn();
+                run.EnterTheFight("_DiceBtn [Button]");
+
+                run.SendServer("drop");
+                run.WaitForDump("scene FightScene", "ReconnectionPage(Clone)", "ConnectBtn");
+                run.Send("click ReconnectionPage(Clone)/ConnectObj/ConnectBtn");
+
+                // The player is fighting: SelectPlayer's answer carries the running fight (IsReconnected), and
+                // ReconnectScene loads FightScene afresh on its data, without the reconnect page; the fight goes on.
+                run.WaitForRequest("CMD_CS_Player_SelectPlayer", "CMD_SC_Lobby_GetFightInitData");
+                DumpWithout(run, "ReconnectionPage(Clone)");
+                string fight = run.WaitForDump("scene FightScene", "RoundLb [Text] \"1/15\"", "_DiceBtn [Button]");
+                Assert.Contains("MoneyLb [Text, TransitionNumber] \"5000\"", fight);
+                run.Send("click Canvas/_MainMenuPage/_PageRoot/_DiceBtn");
+                run.WaitForDump("走到西市");
+            }
+        }
+
+        /// <summary>Dumps until one no longer shows gone; that dump.</summary>
+        static string DumpWithout(StartRun run, string gone)
+        {
+            string dump = run.Dump();
+            for (int i = 0; i < 300 && dump.Contains(gone); i++)
+            {
+                Thread.Sleep(200);
+                dump = run.Dump();
+            }
+            Assert.DoesNotContain(gone, dump);
+            return dump;
         }
     }
 }

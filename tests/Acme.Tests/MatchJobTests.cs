@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Acme.Tests
@@ -5,8 +6,8 @@ namespace Acme.Tests
     /// <summary>
     /// The matching, party group and tournament jobs as the README runs them, against example/replies.json: a
     /// refused mode, a wait counted down and cancelled, a match found; invitations, a group formed, left and
-    /// matched; the tournament's registration, rooms and votes, and entering the player's desk. Each found match
-    /// ends in FightScene.
+    /// matched; the tournament's registration, rooms and votes, and entering the player's desk. A found match
+    /// ends in FightScene; the next, after that fight, is a matched desk that opens the ban and pick.
     /// </summary>
     public class MatchJobTests
     {
@@ -31,6 +32,53 @@ namespace Acme.Tests
                 run.Send("click SingleOrTeamPage(Clone)/_SingleBtn");
                 run.WaitForDump("scene FightScene");
                 run.WaitForRequest("CMD_CS_Lobby_EnterJJLobby {\"Pattern\":2}", "CMD_SC_Lobby_EnterDesk, CMD_SC_Lobby_GetFightInitData");
+            }
+        }
+
+        /// <summary>A ban/pick cell of the character whose head shows, with its lock.</summary>
+        static string Locked(int chaId)
+        {
+            return "Lock\\s+_CharacterHead \\[CharacterHead\\]\\s+_HeadImage \\[Image\\] \"Head_" + chaId + "\"";
+        }
+
+        [Fact]
+        public void AMatchAfterTheFightOpensBanAndPickAndACharacterIsBanned()
+        {
+            using (var run = new StartRun(ProfileJobTests.Replies))
+            {
+                // The replies' Freedom matches in turn: a wait, the match into the fight, then a matched desk (its start time set).
+                run.LogIn();
+                run.Send("click _PvpBtn");
+                run.Send("click _MatchingBtn");
+                run.Send("click SingleOrTeamPage(Clone)/_SingleBtn");
+                run.WaitForDump("MatchingPage(Clone)");
+                run.Send("click MatchingPage(Clone)/CancelBtn");
+                run.WaitForDump("SingleOrTeamPage(Clone)");
+                run.Send("click SingleOrTeamPage(Clone)/_SingleBtn");
+                run.WaitForDump("scene FightScene", "ExitFightBtn");
+                run.Send("click Canvas/_MiscMenuPage/ExitFightBtn");
+                run.Send("click _ExitFightPage/ExitBtn");
+                run.WaitForDump("TwoTimesConfirmationBox(Clone)");
+                run.Send("click TwoTimesConfirmationBox(Clone)/YesBtn");
+                run.WaitForDump("scene CmtScene", "_PvpBtn");
+
+                run.Send("click _PvpBtn");
+                run.Send("click _MatchingBtn");
+                run.Send("click SingleOrTeamPage(Clone)/_SingleBtn");
+                string page = run.WaitForDump("BanPickPage(Clone)", "_BanRoot", "秒\"");
+                // The game's clock stays within a heartbeat of the server's time; the desk starts 100 seconds after it, the ban ends 20 after it.
+                Assert.Matches("_CountDown \\[Text, CountDownScript\\] \"(1[5-9]|20)秒\"", page);
+                run.WaitForRequest("CMD_CS_Lobby_GetDeskForbidChas {\"DeskId\":204}");
+                Assert.Matches(Locked(14), page);
+                Assert.DoesNotMatch(Locked(13), page);
+                run.Send("click BanPickPage(Clone)/_OkBtn");
+                run.WaitForDump("_ToastText(Clone) [Text] \"请选择角色\"");
+
+                run.Send("click ChaSelect_ChaItem(Clone)[3]");
+                run.Send("click BanPickPage(Clone)/_OkBtn");
+                run.WaitForRequest("CMD_CS_Lobby_ForbidCha {\"ChaId\":13}", "CMD_SC_Lobby_GetDeskForbidChas");
+                for (int i = 0; i < 50 && !Regex.IsMatch(page, Locked(13)); i++) page = run.Dump();
+                Assert.Matches(Locked(13), page);
             }
         }
 

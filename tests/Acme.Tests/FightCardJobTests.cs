@@ -50,11 +50,11 @@ namespace Acme.Tests
                 run.EnterTheFight("_DiceBtn [Button]");
                 run.Send("click " + Hand + "Card_34603027/_Btn");
                 run.Send("click ShowActCardsPage(Clone)/YesBtn");
-                run.WaitForDump("BattleMainPage(Clone)", "_Name [Text] \"飞刀\"");
+                run.WaitForDump("BattleMainPage(Clone)", "_OperationRoot", "_Name [Text] \"飞刀\"");
                 run.Send("click " + Pk + "_FriendCardContent/Card_17825793/_Btn");
                 run.Send("click " + Pk + "_UseBtn");
                 run.WaitForDump("BattleHandFeedCardPage(Clone)", "_Name [Text] \"金疮药\"");
-                run.WaitForDump("<color=#6d9bf5>Robot</color>:使用了<color=#ffa200>金疮药</color>");
+                run.WaitForDump("<color=#6d9bf5>Robot</color>:使用了<color=#ffa200>金疮药</color>", "_OperationRoot");
                 run.Send("click " + Pk + "_FriendCardContent/Card_17825794/_Btn");
                 run.Send("click " + Pk + "_UseBtn");
                 run.WaitForDump("_ToastText(Clone) [Text] \"每回合只能使用一张辅助卡\"");
@@ -70,6 +70,7 @@ namespace Acme.Tests
                 run.WaitForDump("RoundLb [Text] \"2/4\"", "_DiceBtn [Button]");
                 run.Send("click " + Hand + "Card_34603028/_Btn");
                 run.Send("click ShowActCardsPage(Clone)/YesBtn");
+                run.WaitForDump("AskForAssignRollPage(Clone)");
                 run.Send("click AskForAssignRollPage(Clone)/Dice5");
                 run.WaitForDump("ChooseEnemyAreaWithBuildingPage(Clone)");
                 foreach (string area in new[] { "A09", "A08" })

@@ -36,6 +36,28 @@ namespace Acme.Tests
         }
 
         /// <summary>
+        /// An assigned 3 stops Tester on the crossroads: ChangeDirectionPage's Yes asks for the way that is not the
+        /// current one (A13), and the robot's walk that follows leaves the ring there.
+        /// </summary>
+        [Fact]
+        public void TheCrossroadsTurnsTheWay()
+        {
+            using (var run = new StartRun(ProfileJobTests.Replies))
+            {
+                run.LogIn();
+                run.EnterTheFight("_DiceBtn [Button]");
+                run.Send("click " + Hand + "Card_34603028/_Btn");
+                run.Send("click ShowActCardsPage(Clone)/YesBtn");
+                run.WaitForDump("AskForAssignRollPage(Clone)");
+                run.Send("click AskForAssignRollPage(Clone)/Dice3");
+                run.WaitForDump("ChangeDirectionPage(Clone)", "SayLb [Text] \"是否改变前进方向？\"");
+                run.Send("click ChangeDirectionPage(Clone)/YesBtn");
+                run.WaitForRequest("CMD_CF_Fight_ChangeDirection {\"AreaLoc\":\"\",\"ToAreaLoc\":\"A13\"}");
+                run.WaitForDump("<color=#6d9bf5>Robot</color>:走到东郊", "RoundLb [Text] \"2/15\"");
+            }
+        }
+
+        /// <summary>
         /// In the duel the feed card 飞刀 (CF_Fight_HandFCard) meets the robot's 金疮药 (BattleHandFeedCardPage); a second
         /// feed card in the round is refused and not sent. With 西市 bought, 急行卡's assigned 5 stops on the robot's 兵营:
         /// the move takes it to 西市 (CF_Fight_AnsForOp_MoveBuilding; 玄武街, which has no building, cannot be picked), and

@@ -113,6 +113,7 @@ namespace Acme.Tests
                 run.Send("click CarbonDetailsPage_MoWang(Clone)/CreateBtn");
                 run.Send("click CreateXieZuoTiaoZhanDeskPage(Clone)/CreateBtn");
                 run.WaitForDump("MoWangDeskPage(Clone)", "_PlayerNameText [Text] \"牛魔王\"");
+                Assert.DoesNotContain("Exception:", run.GameLog);
                 run.WaitForRequest("CMD_CS_Carbon_ChallengeMoWang {\"CarbonId\":5001,\"ChaId\":12,\"Pwd\":\"\"}");
             }
         }
@@ -140,6 +141,7 @@ namespace Acme.Tests
                 run.Send("click CarbonDetailsPage_WorldBoss(Clone)/CreateBtn");
                 run.Send("click CreateXieZuoTiaoZhanDeskPage(Clone)/CreateBtn");
                 run.WaitForDump("MoWangDeskPage(Clone)", "_PlayerNameText [Text] \"年兽\"");
+                Assert.DoesNotContain("Exception:", run.GameLog);
             }
         }
 

@@ -104,6 +104,12 @@ namespace Acme.Tests
             get { lock (mServerLines) return string.Join("\n", mServerLines); }
         }
 
+        /// <summary>The start program's output so far: its dumps and log lines (an "Exception:" line for each exception).</summary>
+        public string GameLog
+        {
+            get { lock (mLines) return string.Join("\n", mLines); }
+        }
+
         public void Send(string command)
         {
             mGame.StandardInput.WriteLine(command);

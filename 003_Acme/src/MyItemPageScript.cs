@@ -29,6 +29,7 @@ class MyItemPageScript : CmtPageBaseScript
         base.EnterPage(parent, arg);
         mPageScroll = _PageScrollGridScript.gameObject.GetComponent<PageScrollScript>();
         _TabGroup.TabButtonSelectedEvent += _TabGroup_TabButtonSelectedEvent;
+        _TabGroup.SetDefaultTab("Normal");
         // Any item change rebuilds the current tab, so counts stay current while the page is open.
         Singleton<ItemSvc>.Instance.ItemsChangedEvent += Instance_ItemsChangedEvent;
     }

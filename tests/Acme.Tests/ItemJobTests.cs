@@ -22,10 +22,12 @@ namespace Acme.Tests
             using (var run = new StartRun(Replies))
             {
                 run.LogIn();
+                // The bag opens on its first tab (Normal), the only one marked.
                 run.Send("click _BagBtn");
-                run.Send("click MyItemPage(Clone)/_TabGroup/Normal");
                 string normal = run.WaitForDump("NameText [Text] \"兵力补给\"", "NameText [Text] \"宝箱\"", "_OwnerCnt [Text] \"3\"");
                 Assert.DoesNotContain("玄铁", normal);
+                Assert.Contains("Normal [TabButtonScript, Button]" + System.Environment.NewLine + "          _SelectedGo", normal);
+                Assert.Single(Regex.Matches(normal, "_SelectedGo"));
 
                 // The supply is the first cell: used, its count goes to 0 and the army-gain toast shows.
                 run.Send("click Page/MyItem(Clone)");

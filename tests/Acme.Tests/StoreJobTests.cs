@@ -114,7 +114,11 @@ namespace Acme.Tests
                 run.Send("click _ShouChongBtn");
                 run.WaitForDump("FirstPayPage(Clone)");
                 run.Send("click FirstPayPage(Clone)/BuyCurrencyBtn");
-                run.WaitForDump("BuyCurrencyPage(Clone)", "_GoodsName [Text] \"60宝石\"", "_PriceText [Text] \"价格：￥6\"", "_BonusDesc [Text] \"限赠30\"");
+                string goods = run.WaitForDump("BuyCurrencyPage(Clone)", "_GoodsName [Text] \"60宝石\"", "_PriceText [Text] \"价格：￥6\"", "_BonusDesc [Text] \"限赠30\"");
+                // The first cell (60宝石) shows no bonus text, the second (300宝石) 限赠30.
+                int second = goods.IndexOf("CurrencyGoodsItem(Clone)", goods.IndexOf("_GoodsName [Text] \"60宝石\""));
+                Assert.DoesNotContain("_BonusDesc", goods.Substring(0, second));
+                Assert.Contains("_BonusDesc [Text] \"限赠30\"", goods.Substring(second));
                 run.Send("click BuyCurrencyPage(Clone)/_Content/CurrencyGoodsItem(Clone)[1]/_BuyBtn");
 
                 string order = run.WaitForRequest("CMD_CS_Store_GetOrderId");

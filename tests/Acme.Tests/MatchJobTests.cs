@@ -114,7 +114,10 @@ namespace Acme.Tests
                 run.Send("click InvitePage(Clone)/CloseBtn");
                 run.WaitForDump("GroupPage(Clone)", "_PlayerNameText [Text] \"Rival\"");
                 run.Send("click GroupPage(Clone)/_MatchBtn");
-                run.WaitForDump("scene FightScene");
+                string fight = run.WaitForDump("scene FightScene", "NameLb [Text] \"Rival\"");
+                int head2 = fight.IndexOf("HeadCell2"), head3 = fight.IndexOf("HeadCell3");
+                Assert.Contains("NameLb [Text] \"Rival\"", fight.Substring(head2, head3 - head2));
+                Assert.Contains("TeamSp [Image] \"Main_Team_1\"", fight.Substring(head2, head3 - head2));
                 run.WaitForRequest("CMD_CS_PGroup_InviteFriendToPGroup {\"ToFriendId\":\"p2002\"}");
                 run.WaitForRequest("CMD_CS_PGroup_Match", "CMD_SC_Lobby_GetFightInitData");
             }

@@ -76,7 +76,8 @@ namespace Acme.Tests
                 run.Send("click " + Pk + "_FriendCardContent/Card_17825793/_Btn");
                 run.Send("click " + Pk + "_UseBtn");
                 run.WaitForDump("BattleHandFeedCardPage(Clone)", "_Name [Text] \"金疮药\"");
-                run.WaitForDump("<color=#6d9bf5>Robot</color>:使用了<color=#ffa200>金疮药</color>", "_OperationRoot");
+                string healed = run.WaitForDump("<color=#6d9bf5>Robot</color>:使用了<color=#ffa200>金疮药</color>", "_OperationRoot");
+                Assert.Matches("_EnemyBattleHpBar \\[BattleHpBar\\](\\n {8}.*)*\\n {8}_HpText \\[Text\\] \"100兵\"", healed);
                 run.Send("click " + Pk + "_FriendCardContent/Card_17825794/_Btn");
                 run.Send("click " + Pk + "_UseBtn");
                 run.WaitForDump("_ToastText(Clone) [Text] \"每回合只能使用一张辅助卡\"");

@@ -64,9 +64,9 @@ namespace Acme.Tests
                 run.Send("click StorySkipPage(Clone)/SkipBtn");
                 run.WaitForDump("RoundLb [Text] \"1/15\"");
                 foreach (string line in StoryWon) run.SendServer(line);
-                string result = run.WaitForDump("FightPveResultPage(Clone)", "MoneyLb [Text] \"68000\"");
+                // GoldLb counts up by a tween, which lands a frame after MoneyLb.
+                string result = run.WaitForDump("FightPveResultPage(Clone)", "MoneyLb [Text] \"68000\"", "GoldLb [Text, TransitionNumber] \"300\"");
                 Assert.Contains("AssetLb [Text] \"100000\"", result);
-                Assert.Contains("GoldLb [Text, TransitionNumber] \"300\"", result);
                 Assert.Contains("Desc [Text] \"10回合内获胜\"", result);
                 run.Send("click FightPveResultPage(Clone)");
                 run.Send("click FightPveResultPage(Clone)");

@@ -83,6 +83,29 @@ namespace Acme.Tests
             }
         }
 
+        [Fact]
+        public void NewStartInAFightReentersTheRunningFight()
+        {
+            using (var run = new StartRun(Replies))
+            {
+                run.LogIn();
+                run.EnterTheFight("_DiceBtn [Button]");
+
+                run.StartAgain();
+                run.WaitForDump("SelectServerPage(Clone)", "EnterBtn");
+                run.Send("click SelectServerPage(Clone)/EnterBtn");
+
+                // A new start knows no desk: SelectPlayer's answer gives it (the lobby's SC_Lobby_InitData) ahead of the
+                // running fight, whose seats FightScene takes from it; the fight goes on.
+                run.WaitForRequest("CMD_CS_Player_SelectPlayer", "CMD_SC_Lobby_InitData, CMD_SC_Lobby_GetFightInitData");
+                string fight = run.WaitForDump("scene FightScene", "RoundLb [Text] \"1/15\"", "_DiceBtn [Button]");
+                Assert.Contains("NameLb [Text] \"Robot\"", fight);
+                Assert.Contains("MoneyLb [Text, TransitionNumber] \"5000\"", fight);
+                run.Send("click Canvas/_MainMenuPage/_PageRoot/_DiceBtn");
+                run.WaitForDump("走到西市");
+            }
+        }
+
         /// <summary>Dumps until one no longer shows gone; that dump.</summary>
         static string DumpWithout(StartRun run, string gone)
         {

@@ -22,6 +22,7 @@ namespace Acme.Tests
 
         Process mServer;
         Process mGame;
+        int mHttp;
         readonly string mDataDir = Path.Combine(Path.GetTempPath(), "acme-start-" + Guid.NewGuid().ToString("N"));
         readonly List<string> mLines = new List<string>();
         readonly List<string> mServerLines = new List<string>();
@@ -65,8 +66,22 @@ namespace Acme.Tests
             }
             Drain(mServer.StandardError);
             Drain(mServer.StandardOutput, mServerLines);
+            mHttp = http;
+            StartGame(devScene);
+        }
 
-            string args = string.Format("--u8 127.0.0.1:{0} --mgt 127.0.0.1:{0} --data \"{1}\"", http, mDataDir);
+        /// <summary>Quits the game and starts it again against the same servers and data folder: a player's new start.</summary>
+        public void StartAgain()
+        {
+            Send("quit");
+            if (!mGame.WaitForExit(WaitMs)) throw new TimeoutException("the start program did not quit");
+            mGame.Dispose();
+            StartGame(null);
+        }
+
+        void StartGame(string devScene)
+        {
+            string args = string.Format("--u8 127.0.0.1:{0} --mgt 127.0.0.1:{0} --data \"{1}\"", mHttp, mDataDir);
             mGame = Launch("Example.dll", devScene == null ? args : args + " --scene " + devScene, RepoRoot, devScene == null ? null : LayOutDevRoot());
             mGame.OutputDataReceived += (s, e) => { if (e.Data != null) lock (mLines) { mLines.Add(e.Data); Monitor.PulseAll(mLines); } };
             mGame.BeginOutputReadLine();

@@ -92,7 +92,7 @@ namespace Acme.Tests
                 run.EnterTheFight("_DiceBtn [Button]");
 
                 run.StartAgain();
-                run.WaitForDump("SelectServerPage(Clone)", "EnterBtn");
+                run.WaitForDump("SelectServerPage(Clone)", "NameLb [Text] \"Example server\"");
                 run.Send("click SelectServerPage(Clone)/EnterBtn");
 
                 // A new start knows no desk: SelectPlayer's answer gives it (the lobby's SC_Lobby_InitData) ahead of the

@@ -11,7 +11,7 @@ namespace Acme.Tests
 {
     /// <summary>
     /// CheckUseCard's rules, which decide before a card is sent whether it has a target: the fight's state
-    /// (the shipped Map_001 and its craft area C01, the local seat and a robot of another team) as FightSvc
+    /// (the shipped Map_001 and its craft areas, the local seat and a robot of another team) as FightSvc
     /// holds it, an allowed and a refused case for each kind of card whose rule differs.
     /// </summary>
     [Collection("Cfg")]
@@ -73,7 +73,8 @@ namespace Acme.Tests
             Assert.Equal(0, Check(EClientCardType.ActionCreateFengShuiBuilding));
             Assert.Equal(ClientError.NoFSBuildingCanDestroy, Check(EClientCardType.ActionDestroyFengShuiBuilding));
 
-            fight.GetFSAreaMgr().CreateBuilding("C01", TongQueTai);
+            foreach (string craftArea in fight.GetFSAreaMgr().AreaDic.Keys)
+                fight.GetFSAreaMgr().CreateBuilding(craftArea, TongQueTai);
             Assert.Equal(ClientError.NoFSAreaCanBuilding, Check(EClientCardType.ActionCreateFengShuiBuilding));
             Assert.Equal(0, Check(EClientCardType.ActionDestroyFengShuiBuilding));
         }

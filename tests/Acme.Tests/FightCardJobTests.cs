@@ -95,11 +95,11 @@ namespace Acme.Tests
                 run.WaitForDump("AskForAssignRollPage(Clone)");
                 run.Send("click AskForAssignRollPage(Clone)/Dice5");
                 run.WaitForDump("ChooseEnemyAreaWithBuildingPage(Clone)");
-                foreach (string area in new[] { "A09", "A08" })
-                {
-                    run.Send("click Fight3DWorldMgr/_RichMap/area:" + area);
-                    run.Send("click ChooseEnemyAreaWithBuildingPage(Clone)/YesBtn");
-                }
+                run.Send("click Fight3DWorldMgr/_RichMap/area:A09");
+                run.Send("click ChooseEnemyAreaWithBuildingPage(Clone)/YesBtn");
+                run.Send("click Fight3DWorldMgr/_RichMap/area:A08");
+                run.WaitForDump("AreaNameLb [Text] \"地块：朱雀街\"", "PathCostLb [Text] \"过路费：2880\"");
+                run.Send("click ChooseEnemyAreaWithBuildingPage(Clone)/YesBtn");
                 run.WaitForDump("ChooseSelfAreaPage(Clone)");
                 run.Send("click Fight3DWorldMgr/_RichMap/area:A03");
                 run.Send("click ChooseSelfAreaPage(Clone)/YesBtn");
@@ -108,6 +108,7 @@ namespace Acme.Tests
                 Assert.Matches("area:A03 \\[AreaView\\](\\n {6,}.*)*\\n {8}CampBuilding", end);
                 run.WaitForRequest("CMD_CF_Fight_AnsForOp_MoveBuilding {\"AreaLoc_A\":\"A08\",\"AreaLoc_B\":\"A03\"}");
                 Assert.DoesNotContain("A09", run.ServerLog);
+                Assert.DoesNotContain("Exception:", run.GameLog);
             }
         }
     }

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Specialized;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
@@ -74,7 +75,7 @@ namespace GameServer
             JToken body = Default(path, para);
             int status = body == null ? 404 : 200;
             string raw = null;
-            JObject entry = mReplies.Find(path);
+            JObject entry = mReplies.Find(path, new JObject(para.AllKeys.Select(k => new JProperty(k ?? "", para[k]))));
             if (entry != null)
             {
                 JToken reply = entry["reply"];

@@ -12,8 +12,9 @@ namespace GameServer
     /// { "reply": {...}, "pushes": [ { "cmd": "CMD_FC_Fight_...", "fields": {...} } ], "status": 200, "raw": "..." }.
     /// An array of entries answers successive requests in turn, its last entry repeating. An entry of an array
     /// with "when": {...} answers only a request whose fields have those values, before the others take their
-    /// turn. An entry with "then": { key: {...} } merges that object, once it has answered, into the entry of
-    /// that key (into each entry without "when" of an array): the server keeps the change for later answers. With "echo": true
+    /// turn; an HTTP request's query and form fields count as its fields. An entry with "then": { key: {...} } merges that
+    /// object, once it has answered, into the entry of that key (into each entry of an array whose "when" is the object's
+    /// own, none: without "when"): the server keeps the change for later answers. With "echo": true
     /// the reply starts from the request's fields (a server that answers with what it saved). Pushes follow the
     /// reply; one with "before": true goes ahead of it (a server that updates the items before it answers).
     /// </summary>
@@ -31,7 +32,7 @@ namespace GameServer
         }
 
         /// <summary>
-        /// The entry for this path or command name (with or without "CMD_") and request fields (null for HTTP), or null.
+        /// The entry for this path or command name (with or without "CMD_") and request fields, as it was before its "then", or null.
         /// </summary>
         public JObject Find(string key, JObject request = null)
         {
@@ -50,16 +51,17 @@ namespace GameServer
                         entry = turns[System.Math.Min(used, turns.Count - 1)];
                     }
                 }
+                JObject answer = entry?.DeepClone() as JObject;
                 if (entry?["then"] is JObject then)
                 {
                     foreach (JProperty change in then.Properties())
                     {
                         JToken target = Entry(change.Name);
-                        foreach (JObject kept in target is JArray all ? all.Where(e => e["when"] == null) : new[] { target })
+                        foreach (JObject kept in target is JArray all ? all.Where(e => JToken.DeepEquals(e["when"], change.Value["when"])) : new[] { target })
                             kept?.Merge(change.Value, new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
                     }
                 }
-                return entry as JObject;
+                return answer;
             }
         }
 

@@ -140,6 +140,8 @@ namespace Acme.Tests
                 run.WaitForDump("ChangeSmrPage(Clone)", "_Name [Text] \"铁扇\"");
                 run.Send("click " + page + "_SlotGroup/WeaponSlot/_HideBtn");
                 run.WaitForDump("_ShowBtn [Button]");
+                run.Send("click " + page + "_SlotGroup/WeaponSlot/_ShowBtn");
+                run.WaitForDump("_HideBtn [Button]");
                 run.Send("click " + page + "_Content/218103810/_UpBtn");
                 string props = run.WaitForDump("AddiPropChangedPage(Clone)");
                 Assert.Contains("过路费收入 +5% → +0%", props);
@@ -152,6 +154,7 @@ namespace Acme.Tests
                 run.WaitForDump("\"统一着装成功\"");
 
                 run.WaitForRequest("CMD_CS_Character_SetSmrHideState {\"ChaId\":12,\"Part\":4,\"IsHide\":true}");
+                run.WaitForRequest("CMD_CS_Character_SetSmrHideState {\"ChaId\":12,\"Part\":4,\"IsHide\":false}");
                 run.WaitForRequest("CMD_CS_Character_WearPartSmr {\"ChaId\":12,\"PartSmrId\":218103810}");
                 run.WaitForRequest("CMD_CS_Character_UnwearPartSmr {\"ChaId\":12,\"Part\":4}");
                 run.WaitForRequest("CMD_CS_Character_CopyPartSmrs {\"ChaId\":12}", "CMD_SC_Character_GetCha");

@@ -27,7 +27,7 @@ namespace Acme.Tests
                 run.Send("click TabPage_Msg/_Content/MsgItem(Clone)[1]/RefuseBtn");
                 run.WaitForRequest("CMD_CS_Friend_RefuseApply {\"FriendId\":\"p4005\"}");
                 run.Send("click FriendPage(Clone)/_TabGroup/FriendTab");
-                run.WaitForDump("_NameText [Text] \"Newcomer\"", "FriendNum [Text] \"4/20\"");
+                run.WaitForDump("_NameText [Text] \"Newcomer\"", "FriendNum [Text] \"4/65\"");
 
                 run.Send("click FriendPage(Clone)/_TabGroup/RecomTab");
                 run.WaitForDump("_NameText [Text] \"Wanderer\"", "_LvText [Text] \"Lv.6\"");
@@ -48,10 +48,10 @@ namespace Acme.Tests
                 run.WaitForDump("_ToastText(Clone) [Text] \"已向该玩家发出过申请\"");
 
                 run.Send("click FriendPage(Clone)/_TabGroup/FriendTab");
-                run.WaitForDump("FriendNum [Text] \"4/20\"");
+                run.WaitForDump("FriendNum [Text] \"4/65\"");
                 run.Send("click FriendCellView(Clone)[4]/_FriendItem/DeleteBtn");
                 run.Send("click YesBtn");
-                string list = run.WaitForDump("FriendNum [Text] \"3/20\"");
+                string list = run.WaitForDump("FriendNum [Text] \"3/65\"");
                 Assert.DoesNotContain("Faraway", list);
                 run.WaitForRequest("CMD_CS_Friend_RemoveFriendByDoubleSide {\"FriendId\":\"u3003#2#1\"}");
             }

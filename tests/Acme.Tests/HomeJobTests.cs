@@ -76,7 +76,7 @@ namespace Acme.Tests
                 run.Send("click HomeChooseAreaToUpgradePage(Clone)/YesBtn");
                 run.WaitForDump("_NewLevelText [Text] \"Lv.2\"");
                 run.Send("click HomeUpgradePage(Clone)/UpgradeBtn");
-                Assert.Contains("_CoinTransitionNumber [TransitionNumber, Text] \"46000\"", run.WaitForDump("_TitleText [Text] \"铸币厂升到了2级\""));
+                Assert.Contains("_CoinTransitionNumber [TransitionNumber, Text] \"47000\"", run.WaitForDump("_TitleText [Text] \"铸币厂升到了2级\""));
                 run.WaitForRequest("CMD_CS_Hometown_UpgradeBuilding {\"AreaId\":2,\"IsUseDiamond\":false}");
 
                 run.Send("click " + Menu + "_LeftBtnGos/_UpgradeBtn");

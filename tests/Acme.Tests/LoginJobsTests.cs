@@ -6,8 +6,8 @@ namespace Acme.Tests
 {
     /// <summary>
     /// The login jobs beyond the password login, each from the start against the stand-in servers
-    /// answering from example/replies.json: a register that the replies refuse first and accept
-    /// next, and the lobby's reconnect after the stand-in drops the game connection.
+    /// answering from example/replies.json: a register that the replies accept and refuse with
+    /// empty fields, and the lobby's reconnect after the stand-in drops the game connection.
     /// </summary>
     public class LoginJobsTests
     {
@@ -19,16 +19,13 @@ namespace Acme.Tests
         }
 
         [Fact]
-        public void RegisterIsRefusedThenFillsInTheLogin()
+        public void RegisterFillsInTheLoginAndRefusesEmptyFields()
         {
             using (var run = new StartRun(Replies))
             {
                 run.WaitForDump("scene LoginScene", "RegisterBtn");
                 run.Send("click " + LoginPage + "RegisterBtn");
                 run.WaitForDump("UgRegisterPage(Clone)");
-                run.Send("click UgRegisterPage(Clone)/RegisterBtn");
-                run.WaitForDump("_ToastText(Clone) [Text] \"注册失败\"", "UgRegisterPage(Clone)");
-
                 run.Send("type UgRegisterPage(Clone)/mInput_LoginId newbie");
                 run.Send("type UgRegisterPage(Clone)/mInput_Password pass1");
                 run.Send("click UgRegisterPage(Clone)/RegisterBtn");
@@ -37,6 +34,12 @@ namespace Acme.Tests
                 Assert.Contains("mInput_LoginId [InputField] \"newbie\"", back);
                 Assert.Contains("mInput_Password [InputField] \"pass1\"", back);
                 Assert.DoesNotContain("UgRegisterPage(Clone)", back);
+                run.WaitForRequest("/user/register", "loginid=newbie&loginpwd=pass1", "-> 200 {\"state\":0");
+
+                run.Send("click " + LoginPage + "RegisterBtn");
+                run.WaitForDump("UgRegisterPage(Clone)");
+                run.Send("click UgRegisterPage(Clone)/RegisterBtn");
+                run.WaitForDump("_ToastText(Clone) [Text] \"注册失败\"", "UgRegisterPage(Clone)");
             }
         }
 

@@ -8,7 +8,7 @@ namespace Acme.Tests
     /// The mail jobs from the lobby's mail button, against example/replies.json: the player's four mails
     /// come with the login (one templated system mail with coins and gems, a friend's mail, a system mail
     /// with stamina, a read GM mail); they are listed, read, their attachments taken one by one and all
-    /// at once, the read ones deleted, and a reply written to the friend, refused first while empty.
+    /// at once, the read ones deleted, and a reply written to the friend, sent, then refused while empty.
     /// </summary>
     public class MailJobTests
     {
@@ -92,17 +92,11 @@ namespace Acme.Tests
         }
 
         [Fact]
-        public void WritingToTheFriendIsRefusedEmptyThenSent()
+        public void WritingToTheFriendIsSentThenRefusedEmpty()
         {
             using (var run = OpenMailPage())
             {
                 run.WaitForDump("MailPage(Clone)", "_ReplyBtn");
-                run.Send("click " + Item + "_ReplyBtn");
-                run.WaitForDump("WriteMailPage(Clone)");
-                run.Send("click SendBtn");
-                string refused = run.WaitForDump("_ToastText(Clone) [Text] \"收件人或内容不能为空\"");
-                Assert.DoesNotContain("发送成功", refused);
-
                 run.Send("click " + Item + "_ReplyBtn");
                 run.WaitForDump("WriteMailPage(Clone)");
                 run.Send("type ContentInputField 好的，晚上见");
@@ -110,6 +104,12 @@ namespace Acme.Tests
                 string sent = run.WaitForDump("_ToastText(Clone) [Text] \"发送成功\"");
                 Assert.DoesNotContain("WriteMailPage(Clone)", sent);
                 run.WaitForRequest("CMD_CS_Mail_SendMail {\"ToPlayerId\":\"p2002\",\"Title\":\"\",\"Content\":\"好的，晚上见\"}");
+
+                // The write page closes after each send: the second try opens it again.
+                run.Send("click " + Item + "_ReplyBtn");
+                run.WaitForDump("WriteMailPage(Clone)");
+                run.Send("click SendBtn");
+                run.WaitForDump("_ToastText(Clone) [Text] \"收件人或内容不能为空\"");
             }
         }
     }

@@ -34,7 +34,9 @@ namespace Acme.Tests
                 string page = run.WaitForDump("InfoPage(Clone)", "_FightCnt_Freedom [Text] \"8\"");
                 Assert.Contains("_WinRate_Freedom [Text] \"37.5%\"", page);
                 Assert.Contains("_GameTime [Text] \"1.5小时\"", page);
-                Assert.Contains("mLbl_Progress [Text] \"40/100\"", page);
+                // The experience agrees with the player's level 10, the top one: the page's head works the level out of it.
+                Assert.Contains("mLbl_Progress [Text] \"满级\"", page);
+                Assert.Contains("_LvText [Text] \"Lv.10\"", page.Substring(page.IndexOf("InfoPage(Clone)")));
 
                 run.Send("click " + InfoPage + "EditSigDscBtn");
                 run.Send("type EditSigDscPage(Clone)/_Input Hello");

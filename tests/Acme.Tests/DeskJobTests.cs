@@ -12,7 +12,7 @@ namespace Acme.Tests
     /// </summary>
     public class DeskJobTests
     {
-        /// <summary>Logs in as the README does (the first login is refused) and opens the PvP page.</summary>
+        /// <summary>Logs in as the README does and opens the PvP page.</summary>
         static StartRun PvpPage()
         {
             var run = new StartRun(Path.Combine(StartRun.RepoRoot, "example", "replies.json"));
@@ -90,14 +90,20 @@ namespace Acme.Tests
                 Assert.Contains("Text [Text] \"已开始\"", list);
                 Assert.Contains("_CurSeaterCnt [Text] \"2/4\"", list);
 
-                run.Send("click SearchBtn");
-                run.Send("type SearchOptionPage(Clone)/PassWordInputField 0000");
-                run.Send("click SearchOptionPage(Clone)/OkBtn");
-                run.WaitForDump("_ToastText(Clone) [Text] \"没有找到这个房间\"");
+                // The server finds a desk by its password: Alice's 8888 at once, another is refused (and lists none).
                 run.Send("click SearchBtn");
                 run.Send("type SearchOptionPage(Clone)/PassWordInputField 8888");
                 run.Send("click SearchOptionPage(Clone)/OkBtn");
-                Assert.DoesNotContain("Bob", run.WaitForDump("_DeskOwnerName [Text] \"Alice\""));
+                run.WaitForRequest("CMD_CS_Lobby_SearchDesksWithPwd {\"Pwd\":\"8888\"}");
+                Assert.Contains("_DeskOwnerName [Text] \"Alice\"", WaitUntil(run, d => !d.Contains("\"Bob\"")));
+                run.Send("click SearchBtn");
+                run.Send("type SearchOptionPage(Clone)/PassWordInputField 0000");
+                run.Send("click SearchOptionPage(Clone)/OkBtn");
+                Assert.DoesNotContain("_DeskOwnerName", run.WaitForDump("_ToastText(Clone) [Text] \"没有找到这个房间\""));
+                run.Send("click SearchBtn");
+                run.Send("type SearchOptionPage(Clone)/PassWordInputField 8888");
+                run.Send("click SearchOptionPage(Clone)/OkBtn");
+                run.WaitForDump("_DeskOwnerName [Text] \"Alice\"");
                 run.Send("click _JoinBtn");
                 Assert.Contains("\"DeskId\":102", run.WaitForRequest("CMD_CS_Lobby_EnterDesk"));
                 string desk = run.WaitForDump("DeskPage(Clone)", "_PlayerNameText [Text] \"Alice\"");

@@ -7,10 +7,10 @@ namespace Acme.Tests
 {
     /// <summary>
     /// The login job as a new user does it from the README: the start program against the stand-in
-    /// servers answering from example/replies.json, whose first login is refused. The game passes the
-    /// version check, loads the tables and maps and shows the login page; the refused login shows the
-    /// login-failed toast; the next login reaches the server list; entering the server asks the new
-    /// account for its player, creates it and shows the lobby with the player's name and money.
+    /// servers answering from example/replies.json, which refuse a login with an empty password. The game
+    /// passes the version check, loads the tables and maps and shows the login page; the login without a
+    /// password shows the login-failed toast; with the password it reaches the server list; entering the
+    /// server asks the new account for its player, creates it and shows the lobby with the player's name and money.
     /// </summary>
     public class LoginJobTests
     {
@@ -38,14 +38,16 @@ namespace Acme.Tests
             {
                 run.WaitForDump("scene LoginScene", "mInput_LoginId");
                 run.Send("type " + LoginPage + "mInput_LoginId tester");
-                run.Send("type " + LoginPage + "mInput_Password secret");
                 run.Send("click " + LoginPage + "LoginBtn");
                 string refused = run.WaitForDump("_ToastText(Clone) [Text] \"" + LoginFailedText + "\"");
                 Assert.Contains("UgLoginPage(Clone)", refused);
                 Assert.DoesNotContain("SelectServerPage", refused);
+                run.WaitForRequest("/user/login", "loginid=tester&loginpwd=&", "-> 200 {\"state\":1");
+                run.Send("type " + LoginPage + "mInput_Password secret");
                 run.Send("click " + LoginPage + "LoginBtn");
 
                 run.WaitForDump("SelectServerPage(Clone)", "NameLb [Text] \"Example server\"");
+                run.WaitForRequest("/user/login", "loginid=tester&loginpwd=secret&", "-> 200 {\"state\":0");
                 run.Send("click SelectServerPage(Clone)/EnterBtn");
 
                 run.WaitForDump("CreatePlayerPage(Clone)");

@@ -85,24 +85,26 @@ namespace Acme.Tests
         [Fact]
         public void AnInvitationIsApprovedAndAGroupIsFormedWithAFriendAndMatched()
         {
-            const string Invitation = "push CMD_SC_PGroup_RcvInvition {\"FromFriendId\":\"p2002\"}";
             using (var run = new StartRun(ProfileJobTests.Replies))
             {
                 run.LogIn();
-                run.SendServer(Invitation);
+                run.SendServer("push CMD_SC_PGroup_RcvInvition {\"FromFriendId\":\"p2002\"}");
                 run.WaitForDump("InviteStr [Text] \"Rival邀请你组队\"");
                 run.Send("click BeInviteGroupPage(Clone)/YesBtn");
-                run.WaitForDump("_ToastText(Clone) [Text] \"队伍已解散\"");
-                run.SendServer(Invitation);
-                run.WaitForDump("BeInviteGroupPage(Clone)");
-                run.Send("click BeInviteGroupPage(Clone)/YesBtn");
                 string joined = run.WaitForDump("GroupPage(Clone)", "_PlayerNameText [Text] \"Rival\"");
+                run.WaitForRequest("CMD_CS_PGroup_ApproveInvition {\"FromFriendId\":\"p2002\"}", "CMD_SC_PGroup_EnterPGroup");
                 int first = joined.IndexOf("Player1"), second = joined.IndexOf("Player2");
                 Assert.Contains("\"Rival\"", joined.Substring(first, second - first));
                 Assert.Contains("_GroupOwnerFlag", joined.Substring(first, second - first));
                 run.Send("click GroupPage(Clone)/BackBtn");
                 run.WaitForDump("CreateOrJoinPage(Clone)");
                 run.WaitForRequest("CMD_CS_PGroup_ExitPGroup");
+                // Frank's group is gone: the server refuses his invitation.
+                run.SendServer("push CMD_SC_PGroup_RcvInvition {\"FromFriendId\":\"p2006\"}");
+                run.WaitForDump("InviteStr [Text] \"Frank邀请你组队\"");
+                run.Send("click BeInviteGroupPage(Clone)/YesBtn");
+                run.WaitForDump("_ToastText(Clone) [Text] \"队伍已解散\"", "CreateOrJoinPage(Clone)");
+                run.WaitForRequest("CMD_CS_PGroup_ApproveInvition {\"FromFriendId\":\"p2006\"}");
 
                 run.Send("click _MatchingBtn");
                 run.Send("click SingleOrTeamPage(Clone)/_TeamBtn");

@@ -155,8 +155,6 @@ namespace Acme.Tests
                 run.Send("type mInput_LoginId tester");
                 run.Send("type mInput_Password secret");
                 run.Send("click LoginBtn");
-                run.WaitForDump("_ToastText(Clone)");
-                run.Send("click LoginBtn");
                 run.WaitForDump("SelectServerPage(Clone)", "NameLb [Text] \"Example server\"");
                 run.Send("click EnterBtn");
                 run.WaitForDump("CreatePlayerPage(Clone)");

@@ -224,17 +224,15 @@ namespace Acme.Tests
             return WaitForDump(all.ToArray());
         }
 
-        /// <summary>The README's login from the login page to the lobby: tester's first login is refused (its toast), the
-        /// second shows the server list with Example server, EnterBtn finds the new account without a player, which is
-        /// created under nickName; the lobby's dump (DashPage with the player's name).</summary>
+        /// <summary>The README's login from the login page to the lobby: tester's login shows the server list with Example
+        /// server, EnterBtn finds the new account without a player, which is created under nickName; the lobby's dump
+        /// (DashPage with the player's name).</summary>
         public string LogIn(string nickName = "Tester")
         {
             const string LoginPage = "UgLoginPage(Clone)/mArea_SelfLogin/";
             WaitForDump("scene LoginScene", "mInput_LoginId");
             Send("type " + LoginPage + "mInput_LoginId tester");
             Send("type " + LoginPage + "mInput_Password secret");
-            Send("click " + LoginPage + "LoginBtn");
-            WaitForDump("_ToastText(Clone)");
             Send("click " + LoginPage + "LoginBtn");
             WaitForDump("SelectServerPage(Clone)", "NameLb [Text] \"Example server\"");
             Send("click SelectServerPage(Clone)/EnterBtn");

@@ -50,14 +50,15 @@ namespace Acme.Tests
                 run.Send("click UseItemPage(Clone)/_SellBtn");
                 run.Send("click SellItemPage(Clone)/SellBtn");
                 run.WaitForDump("_ToastText(Clone) [Text] \"出售成功\"", "_CoinCntText [Text] \"50100\"");
+                // The second sale is the last one held: it sells, and the sell page closes.
                 run.Send("click SellItemPage(Clone)/SellBtn");
-                string refused = run.WaitForDump("_ToastText(Clone) [Text] \"道具数量不足\"");
-                Assert.Contains("_OwnerCnt [Text] \"1\"", refused);
+                string sold = run.WaitForDump("_CoinCntText [Text] \"50200\"", "_OwnerCnt [Text] \"0\"");
+                Assert.DoesNotContain("SellItemPage(Clone)", sold);
 
                 string log = run.ServerLog;
                 Assert.Contains("CMD_CS_Item_UseItem {\"Eid\":16777265", log);
                 Assert.Equal(3, Regex.Matches(log, "CMD_CS_Box_OpenBox \\{\"Eid\":134217730").Count);
-                Assert.Contains("CMD_CS_Item_SellItem {\"EidCnt\":{\"Eid\":16777240,\"Cnt\":1}}", log);
+                Assert.Equal(2, Regex.Matches(log, "CMD_CS_Item_SellItem \\{\"EidCnt\":\\{\"Eid\":16777240,\"Cnt\":1\\}\\} -> CMD_SC_Item_SellItem").Count);
             }
         }
 

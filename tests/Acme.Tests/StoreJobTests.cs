@@ -20,7 +20,7 @@ namespace Acme.Tests
         }
 
         [Fact]
-        public void TheItemShopBuysWithGemsAndTheServerRefusesWhenGemsAreShort()
+        public void EachGoodsBuysAsItselfAndTheServerRefusesWhenGemsAreShort()
         {
             using (var run = new StartRun(Replies))
             {
@@ -46,10 +46,22 @@ namespace Acme.Tests
                 Assert.Contains("_MoneyCntText [Text] \"50\"", refused);
                 Assert.DoesNotContain("ReceiveItemPage(Clone)", refused);
 
-                // The part and activity shops list their goods from the same common list.
+                // Another goods after them answers as itself: the coins head, then the part, whose gems go on from 50.
+                run.Send("click ItemShopPage(Clone)/" + Goods + "[2]/_BuyBtn");
+                run.WaitForDump("BuyGoodsPage(Clone)", "_OtherPrice [Text] \"20000\"");
+                run.Send("click BuyGoodsPage(Clone)/_OtherRoot/BuyBtn");
+                run.WaitForDump("ReceiveItemPage(Clone)", "_NameText [Text] \"福娃头像\"", "_CoinCntText [Text] \"30000\"", "_MoneyCntText [Text] \"50\"");
+                Assert.EndsWith("\"IsUseCurrency\":false} -> CMD_SC_Item_UpdateItems, CMD_SC_Store_Buy", run.WaitForRequest("CMD_CS_Store_Buy {\"GoodsId\":1002002"));
+                run.Send("click ReceiveItemPage(Clone)/OkBtn");
                 run.Send("click ItemShopPage(Clone)/BackBtn");
                 run.Send("click SelectShopPage(Clone)/PartSmrItemShopBtn");
                 run.WaitForDump("PartSmrItemShopPage(Clone)", "_GoodsName [Text] \"皇冠\"");
+                run.Send("click PartSmrItemShopPage(Clone)/" + Goods + "[1]/_BuyBtn");
+                run.WaitForDump("BuyGoodsPage(Clone)", "_CurrencyPrice [Text] \"30\"");
+                run.Send("click BuyGoodsPage(Clone)/_CurrencyRoot/BuyBtn");
+                run.WaitForDump("ReceiveItemPage(Clone)", "_NameText [Text] \"皇冠\"", "_MoneyCntText [Text] \"20\"");
+                Assert.EndsWith("\"IsUseCurrency\":true} -> CMD_SC_Item_UpdateItems, CMD_SC_Store_Buy", run.WaitForRequest("CMD_CS_Store_Buy {\"GoodsId\":1004001"));
+                run.Send("click ReceiveItemPage(Clone)/OkBtn");
                 run.Send("click PartSmrItemShopPage(Clone)/BackBtn");
                 run.Send("click SelectShopPage(Clone)/_ActivityShop");
                 run.WaitForDump("ActivityShopPage(Clone)", "_GoodsName [Text] \"双倍金币卡\"", "_LeftCnt [Text] \"剩余4\"", "_Cnt [Text] \"30\"");
@@ -73,6 +85,12 @@ namespace Acme.Tests
                 string refreshed = run.WaitForDump("_GoodsName [Text] \"体力\"");
                 Assert.DoesNotContain("_GoodsName [Text] \"灵魂币\"", refreshed);
                 run.WaitForRequest("CMD_CS_Store_MatualRefresh");
+                // A refreshed goods answers as itself: 体力 ×5 for 500 coins.
+                run.Send("click RdShopPage(Clone)/" + Goods + "[1]/_BuyBtn");
+                run.Send("click BuyGoodsPage(Clone)/_OtherRoot/BuyBtn");
+                run.WaitForDump("ReceiveItemPage(Clone)", "_NameText [Text] \"体力\"", "_CoinCntText [Text] \"49500\"");
+                Assert.EndsWith("\"IsUseCurrency\":false} -> CMD_SC_Item_UpdateItems, CMD_SC_Store_Buy", run.WaitForRequest("CMD_CS_Store_Buy {\"GoodsId\":2000005"));
+                run.Send("click ReceiveItemPage(Clone)/OkBtn");
 
                 run.Send("click RdShopPage(Clone)/BackBtn");
                 run.Send("click SelectShopPage(Clone)/LingHunShopBtn");

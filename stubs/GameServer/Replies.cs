@@ -14,7 +14,8 @@ namespace GameServer
     /// with "when": {...} answers only a request whose fields have those values, before the others take their
     /// turn; an HTTP request's query and form fields count as its fields. An entry with "then": { key: {...} } merges that
     /// object, once it has answered, into the entry of that key (into each entry of an array whose "when" is the object's
-    /// own, none: without "when"): the server keeps the change for later answers. With "echo": true
+    /// own, none: without "when"; a list there merges each of its objects so, an empty one nothing): the server keeps
+    /// the change for later answers. With "echo": true
     /// the reply starts from the request's fields (a server that answers with what it saved). Pushes follow the
     /// reply; one with "before": true goes ahead of it (a server that updates the items before it answers).
     /// </summary>
@@ -52,13 +53,14 @@ namespace GameServer
                     }
                 }
                 JObject answer = entry?.DeepClone() as JObject;
-                if (entry?["then"] is JObject then)
+                if (answer?["then"] is JObject then)
                 {
                     foreach (JProperty change in then.Properties())
                     {
                         JToken target = Entry(change.Name);
-                        foreach (JObject kept in target is JArray all ? all.Where(e => JToken.DeepEquals(e["when"], change.Value["when"])) : new[] { target })
-                            kept?.Merge(change.Value, new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
+                        foreach (JToken each in change.Value is JArray several ? several : new JArray(change.Value))
+                            foreach (JObject kept in target is JArray all ? all.Where(e => JToken.DeepEquals(e["when"], each["when"])) : new[] { target })
+                                kept?.Merge(each, new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
                     }
                 }
                 return answer;

@@ -75,9 +75,12 @@ namespace Acme.Tests
                 run.WaitForDump("_LevelText [Text] \"Lv.1\"", "_NameText [Text] \"铸币厂\"");
                 run.Send("click HomeChooseAreaToUpgradePage(Clone)/YesBtn");
                 run.WaitForDump("_NewLevelText [Text] \"Lv.2\"");
-                run.Send("click HomeUpgradePage(Clone)/UpgradeBtn");
-                Assert.Contains("_CoinTransitionNumber [TransitionNumber, Text] \"47000\"", run.WaitForDump("_TitleText [Text] \"铸币厂升到了2级\""));
-                run.WaitForRequest("CMD_CS_Hometown_UpgradeBuilding {\"AreaId\":2,\"IsUseDiamond\":false}");
+                // The gems' quick upgrade first: its own level and price.
+                run.Send("click HomeUpgradePage(Clone)/QuickUpgradeBtn");
+                run.WaitForDump("_DiamondText [Text] \"20\"");
+                run.Send("click TwoTimesConfirmationDiamondBox(Clone)/YesBtn");
+                Assert.Contains("_CurrencyTransitionNumber [TransitionNumber, Text] \"80\"", run.WaitForDump("_TitleText [Text] \"铸币厂升到了2级\""));
+                run.WaitForRequest("CMD_CS_Hometown_UpgradeBuilding {\"AreaId\":2,\"IsUseDiamond\":true}");
 
                 run.Send("click " + Menu + "_LeftBtnGos/_UpgradeBtn");
                 run.Send("click area:2");
@@ -89,8 +92,10 @@ namespace Acme.Tests
                 run.Send("click HomeUpgradePage(Clone)/QuickUpgradeBtn");
                 run.WaitForDump("_DiamondText [Text] \"20\"");
                 run.Send("click TwoTimesConfirmationDiamondBox(Clone)/YesBtn");
-                Assert.Contains("_CurrencyTransitionNumber [TransitionNumber, Text] \"80\"", run.WaitForDump("_TitleText [Text] \"铸币厂升到了3级\""));
-                run.WaitForRequest("CMD_CS_Hometown_UpgradeBuilding {\"AreaId\":2,\"IsUseDiamond\":true}");
+                string lv3 = run.WaitForDump("_TitleText [Text] \"铸币厂升到了3级\"");
+                Assert.Contains("_CurrencyTransitionNumber [TransitionNumber, Text] \"60\"", lv3);
+                Assert.Contains("_CoinTransitionNumber [TransitionNumber, Text] \"50000\"", lv3);
+                Assert.DoesNotContain("\"IsUseDiamond\":false", run.ServerLog);
 
                 run.Send("click " + Menu + "_RightBtnGos/_ExitBtn");
                 run.WaitForDump("scene CmtScene", "DashPage(Clone)");

@@ -62,7 +62,7 @@ namespace Acme.Tests
         }
 
         [Fact]
-        public void LuckDrawDrawsOnceAndTenTimesUntilTheGemsRunOut()
+        public void LuckDrawDrawsTenTimesThenOnceUntilTheGemsRunOut()
         {
             using (var run = new StartRun(Replies))
             {
@@ -72,27 +72,30 @@ namespace Acme.Tests
                 run.WaitForDump("LuckyDrawManualPage(Clone)", "Rate [Text] \"50%\"", "Rate [Text] \"5%\"");
                 run.Send("click LuckyDrawManualPage(Clone)/BackBtn");
 
-                run.Send("click CurrencyOneTimesBtn");
-                run.WaitForDump("LuckDrawShowTimePage(Clone)");
-                run.Send("click LuckDrawShowTimePage(Clone)/SkipBtn");
-                run.WaitForDump("LuckDrawBox(Clone)", "_CntText [Text] \"5\"", "CloseBtn [Button]", "_MoneyCntText [Text] \"90\"");
-                run.Send("click LuckDrawResultPage(Clone)/_ButtonsGameObject/CloseBtn");
-
-                // Ten draws with a rare character among them: skipping opens every box and shows its effect page.
+                // Ten draws first, with a rare character among them: skipping opens every box and shows its effect page.
                 run.Send("click CurrencyTenTimesBtn");
                 run.WaitForDump("LuckDrawShowTimePage(Clone)");
                 run.Send("click LuckDrawShowTimePage(Clone)/SkipBtn");
                 run.WaitForDump("LuckDrawResultPage(Clone)");
                 run.Send("click LuckDrawResultPage(Clone)/_SkipBtn");
-                string ten = run.WaitForDump("ShowSSREffPage(Clone)", "_MoneyCntText [Text] \"0\"");
+                string ten = run.WaitForDump("ShowSSREffPage(Clone)", "_MoneyCntText [Text] \"10\"");
                 Assert.Equal(10, Regex.Matches(ten, "LuckDrawBox\\(Clone\\)").Count);
                 Assert.Equal(9, Regex.Matches(ten, "_CntText \\[Text\\] \"2\"").Count);
+                run.WaitForRequest("CMD_CS_Activity_TanSuo {\"TanSuoId\":3} -> CMD_SC_Activity_TanSuo, CMD_SC_Item_UpdateItems");
                 run.Send("click ShowSSREffPage(Clone)/_OkBtn");
                 run.Send("click LuckDrawResultPage(Clone)/_ButtonsGameObject/CloseBtn");
 
                 run.Send("click CurrencyOneTimesBtn");
+                run.WaitForDump("LuckDrawShowTimePage(Clone)");
+                run.Send("click LuckDrawShowTimePage(Clone)/SkipBtn");
+                string one = run.WaitForDump("LuckDrawBox(Clone)", "_CntText [Text] \"5\"", "CloseBtn [Button]", "_MoneyCntText [Text] \"0\"");
+                Assert.Single(Regex.Matches(one, "LuckDrawBox\\(Clone\\)"));
+                run.Send("click LuckDrawResultPage(Clone)/_ButtonsGameObject/CloseBtn");
+
+                run.Send("click CurrencyOneTimesBtn");
                 run.WaitForDump("_ToastText(Clone) [Text] \"宝石不足\"");
-                Assert.Contains("CMD_CS_Activity_TanSuo {\"TanSuoId\":3}", run.ServerLog);
+                Assert.Equal(2, Regex.Matches(run.ServerLog, "CMD_CS_Activity_TanSuo \\{\"TanSuoId\":2\\} -> CMD_SC_Activity_TanSuo\\b").Count);
+                Assert.Single(Regex.Matches(run.ServerLog, "TanSuo \\{\"TanSuoId\":2\\}.*UpdateItems"));
             }
         }
     }

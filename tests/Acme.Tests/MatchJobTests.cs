@@ -137,7 +137,10 @@ namespace Acme.Tests
                 run.WaitForDump("_Register_RegisteredRoot");
                 run.Send("click GMatchPage(Clone)/BackBtn");
                 run.Send("click _GMatchBtn");
-                run.WaitForDump("_Status [Text] \"正在竞猜中\"", "_RoomName [Text] \"A组\"", "_PlayerName [Text] \"Onyx\"");
+                // The player's own room shows its own vote counts.
+                string own = run.WaitForDump("_Status [Text] \"正在竞猜中\"", "_RoomName [Text] \"A组\"", "_PlayerName [Text] \"Onyx\"", "_VoteCnt [Text] \"21票\"");
+                Assert.Contains("_VoteCnt [Text] \"8票\"", own);
+                run.WaitForRequest("CMD_CS_GMatch_GetRoomVotes {\"RoomId\":1}");
                 run.Send("click _SelectRoomBtn");
                 run.Send("click SelectGMatchRoomItem(Clone)[2]/_Btn");
                 run.WaitForDump("_RoomName [Text] \"B组\"", "_VoteCnt [Text] \"12票\"", "_VoteCnt [Text] \"30票\"");

@@ -150,6 +150,12 @@ namespace Acme.Tests
                 run.Send("click " + page + "_Content/218103810/_DownBtn");
                 run.WaitForDump("AddiPropChangedPage(Clone)", "初始资金 +1000 → +0");
                 run.Send("click AddiPropChangedPage(Clone)/CloseBtn");
+                // The part asked for is worn, whatever was worn before.
+                run.Send("click " + page + "_Content/218103809/_UpBtn");
+                string worn = run.WaitForDump("AddiPropChangedPage(Clone)", "过路费收入 +0% → +5%");
+                Assert.Contains("wp [SkinnedMeshRenderer] \"Wp_MuJian\"", worn);
+                Assert.DoesNotContain("Wp_TieShan", worn);
+                run.Send("click AddiPropChangedPage(Clone)/CloseBtn");
                 run.Send("click " + page + "_DressForAllBtn");
                 run.WaitForDump("\"统一着装成功\"");
 
@@ -157,6 +163,7 @@ namespace Acme.Tests
                 run.WaitForRequest("CMD_CS_Character_SetSmrHideState {\"ChaId\":12,\"Part\":4,\"IsHide\":false}");
                 run.WaitForRequest("CMD_CS_Character_WearPartSmr {\"ChaId\":12,\"PartSmrId\":218103810}");
                 run.WaitForRequest("CMD_CS_Character_UnwearPartSmr {\"ChaId\":12,\"Part\":4}");
+                run.WaitForRequest("CMD_CS_Character_WearPartSmr {\"ChaId\":12,\"PartSmrId\":218103809}");
                 run.WaitForRequest("CMD_CS_Character_CopyPartSmrs {\"ChaId\":12}", "CMD_SC_Character_GetCha");
             }
         }

@@ -6,7 +6,7 @@ namespace Acme.Tests
     /// <summary>
     /// The developers' tool scenes as the README runs them (--scene, the shipped tables and maps under DEV_ROOT):
     /// ToolScene's drop-config editor turns a pasted drop config into rows and back, with a tid count made on
-    /// ToolMakeTidCntPage, and keeps bad JSON in the field; ChaTest shows the character with the typed animation and weapon;
+    /// ToolMakeTidCntPage, and keeps bad JSON in the field; ChaTest shows the character with the typed animation, weapon and crown;
     /// FightTest hurts the defender by a card and puts a buff's effect on and off.
     /// </summary>
     public class DevToolJobTests
@@ -73,10 +73,13 @@ namespace Acme.Tests
                 run.WaitForDump("scene ChaTest", "_ChaId [InputField] \"12\"", "_AnimName [InputField] \"idle1\"");
                 // A halo id with no row is left out; the rest goes on.
                 run.Send("type _Halo 07000009");
-                // A weapon part (木剑) gets its mesh from the scene's AvatarManager, on a renderer of its own.
+                // A weapon part (木剑) gets its mesh from the scene's AvatarManager, on a renderer of its own; the crown (皇冠) goes
+                // into the model's own renderer.
                 run.Send("type _Wp 0D000001");
+                run.Send("type _Hair 0D000003");
                 run.Send("click RefreshBtn");
-                run.WaitForDump("Cha_12(Clone) [ChaFbx, Animator, SkinnedMeshRenderer] \"idle1\"", "ChaEffRoot", "wp [SkinnedMeshRenderer]");
+                run.WaitForDump("Cha_12(Clone) [ChaFbx, Animator, SkinnedMeshRenderer] \"idle1\" \"Hair_HuangGuan\"", "ChaEffRoot", "wp [SkinnedMeshRenderer] \"Wp_MuJian\"");
+                Assert.DoesNotContain("Exception:", run.GameLog);
             }
         }
 

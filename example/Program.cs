@@ -146,7 +146,8 @@ namespace Example
             }
         }
 
-        /// <summary>A left click on the object: the nearest click handler on it or above it takes it; where none does, it is a tap
+        /// <summary>A left click on the object, unless a CanvasGroup on it or above it blocks no raycasts (touch disabled, as
+        /// the lobby is while its opening pop-ups show): the nearest click handler on it or above it takes it; where none does, it is a tap
         /// on the 3D world that rays from the cameras hit in the next frame.</summary>
         private static void Click(string path)
         {
@@ -155,6 +156,15 @@ namespace Example
             {
                 Console.WriteLine("click: no active object at " + path);
                 return;
+            }
+            for (Transform t = go.transform; t != null; t = t.parent)
+            {
+                CanvasGroup group = t.GetComponent<CanvasGroup>();
+                if (group != null && !group.blocksRaycasts)
+                {
+                    Console.WriteLine("click: touch disabled at " + path);
+                    return;
+                }
             }
             var data = new PointerEventData(EventSystem.current);
             for (Transform t = go.transform; t != null; t = t.parent)

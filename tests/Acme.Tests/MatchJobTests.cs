@@ -61,6 +61,7 @@ namespace Acme.Tests
                 run.WaitForDump("TwoTimesConfirmationBox(Clone)");
                 run.Send("click TwoTimesConfirmationBox(Clone)/YesBtn");
                 run.WaitForDump("scene CmtScene", "_PvpBtn");
+                run.WaitForLobbyTouch();
 
                 run.Send("click _PvpBtn");
                 run.Send("click _MatchingBtn");

@@ -226,8 +226,9 @@ namespace Acme.Tests
 
         /// <summary>The README's login from the login page to the lobby: tester's login shows the server list with Example
         /// server, EnterBtn finds the new account without a player, which is created under nickName; the lobby's dump
-        /// (DashPage with the player's name).</summary>
-        public string LogIn(string nickName = "Tester")
+        /// (DashPage with the player's name), returned once the lobby takes touches (at once where its opening pop-ups,
+        /// a new player's notice, wait for the caller's clicks).</summary>
+        public string LogIn(string nickName = "Tester", bool popUpsWait = false)
         {
             const string LoginPage = "UgLoginPage(Clone)/mArea_SelfLogin/";
             WaitForDump("scene LoginScene", "mInput_LoginId");
@@ -239,7 +240,20 @@ namespace Acme.Tests
             WaitForDump("CreatePlayerPage(Clone)");
             Send("type CreatePlayerPage(Clone)/mInput_NickName " + nickName);
             Send("click CreatePlayerPage(Clone)/CreateBtn");
-            return WaitForDump("scene CmtScene", "DashPage(Clone)", "_PlayerNameText [Text] \"" + nickName + "\"");
+            string lobby = WaitForDump("scene CmtScene", "DashPage(Clone)", "_PlayerNameText [Text] \"" + nickName + "\"");
+            if (!popUpsWait) WaitForLobbyTouch();
+            return lobby;
+        }
+
+        /// <summary>Waits until the lobby takes touches: each lobby entry's opening pop-ups (ShowServerNotice first) are
+        /// done (PopFinish), as a player's finger finds it.</summary>
+        public void WaitForLobbyTouch()
+        {
+            DateTime until = DateTime.UtcNow.AddMilliseconds(WaitMs);
+            lock (mLines)
+                while (mLines.Count(l => l == "CmtScene PopPage PopFinish") < mLines.Count(l => l == "CmtScene PopPage ShowServerNotice"))
+                    if (!Monitor.Wait(mLines, Math.Max(1, (int)(until - DateTime.UtcNow).TotalMilliseconds)))
+                        throw new TimeoutException("the lobby's opening pop-ups did not finish:\n" + string.Join("\n", mLines));
         }
 
         public void Dispose()

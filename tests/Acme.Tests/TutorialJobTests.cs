@@ -29,7 +29,7 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(Replies))
             {
-                run.LogIn("Newbie");
+                run.LogIn("Newbie", true);
                 run.WaitForDump("ServerNoticePage(Clone)", "_Text [Text] \"新版本上线\"", "_ContentText [Text] \"新地图已开放，快去试试吧！\"");
                 run.Send("click ServerNoticePage(Clone)/_ToggleContent/ServerNoticeToggleCell(Clone)[2]/_Toggle");
                 run.WaitForDump("_ContentText [Text] \"新玩家登录七日，每日可领宝石。\"");
@@ -68,7 +68,7 @@ namespace Acme.Tests
             const string Guide = "_FightNewGuide/_Guide/";
             using (var run = new StartRun(Replies))
             {
-                run.LogIn("Newbie");
+                run.LogIn("Newbie", true);
                 run.WaitForDump("ServerNoticePage(Clone)");
                 run.Send("click ServerNoticePage(Clone)/CloseBtn");
                 run.Send("click PveBtn");

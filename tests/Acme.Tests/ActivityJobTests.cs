@@ -30,9 +30,9 @@ namespace Acme.Tests
                 run.Send("click ReconnectionPage(Clone)/ConnectObj/ConnectBtn");
                 run.WaitForDump("CheckinPage_NianShou(Clone)", "_DayCountText [Text] \"第1天\"");
                 run.Send("click CheckinPage_NianShou(Clone)/ReceiveBtn");
-                // Day 1 of the new-player check-ins is prized; day 2 is today's.
-                string newPlayer = run.WaitForDump("CheckinPage_NewPlayer(Clone)", "_DayCountText [Text] \"第二天\"");
-                Assert.Contains("_ToastText(Clone) [Text] \"签到成功\"", newPlayer);
+                // Day 1 of the new-player check-ins is prized (the toast lasts two seconds); day 2 is today's.
+                run.WaitForDump("_ToastText(Clone) [Text] \"签到成功\"");
+                run.WaitForDump("CheckinPage_NewPlayer(Clone)", "_DayCountText [Text] \"第二天\"");
                 run.Send("click CheckinPage_NewPlayer(Clone)/ReceiveBtn");
                 // Eight daily check-ins done: the second week shows, day 9 is today's.
                 run.WaitForDump("DailyCheckinPage(Clone)", "Toggle2 [Toggle] \"on\"", "_DayCountText [Text] \"第9天\"");

@@ -31,6 +31,7 @@ class AchievementItemScript : MonoBehaviour
     Transform _ProgressImage;
 
     int _AchievementId;
+    float _ProgressFullWidth = -1f;
     public void SetData(int id)
     {
         _AchievementId = id;
@@ -52,11 +53,15 @@ class AchievementItemScript : MonoBehaviour
         _ProgressText.text = string.Format("{0}/{1}", curVal, cfgVal);
 
         var progressImgSize = _ProgressImage.GetComponent<RectTransform>().sizeDelta;
+        if (_ProgressFullWidth < 0f)
+        {
+            _ProgressFullWidth = progressImgSize.x;
+        }
         // With a width of 200 and progress 3/10 the bar becomes 60 wide; a target of 0 gives NaN.
         var ratio = 1.0f * curVal / cfgVal;
-        var width = progressImgSize.x * ratio;
-        // The width is read from the current size each refresh, so calling Refresh twice shrinks
-        // the bar again.
+        var width = _ProgressFullWidth * ratio;
+        // The full width is taken from the first refresh, so calling Refresh again keeps the bar
+        // in scale.
         _ProgressImage.GetComponent<RectTransform>().sizeDelta = new Vector2(width, progressImgSize.y);
 
         switch (Singleton<ActivitySvc>.Instance.GetAchieveStatus(_AchievementId))

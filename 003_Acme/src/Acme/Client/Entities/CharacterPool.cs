@@ -144,7 +144,10 @@ namespace Acme.Client.Entities
         public CharacterEntity UpdateCha(Character_ChaInfo chaData)
         {
             var chaEntity = GetOrCreatCharacter(chaData.ChaId);
-            chaEntity.Deserialize(chaData);
+            if (chaEntity != null)
+            {
+                chaEntity.Deserialize(chaData);
+            }
             return chaEntity;
         }
 
@@ -159,6 +162,10 @@ namespace Acme.Client.Entities
             foreach (var chaData in data.ChaList)
             {
                 var chaEntity = GetOrCreatCharacter(chaData.ChaId);
+                if (chaEntity == null)
+                {
+                    continue;
+                }
                 chaEntity.Deserialize(chaData);
                 chaEntity.IsOwned = true;
             }

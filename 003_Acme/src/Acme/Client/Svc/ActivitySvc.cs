@@ -533,20 +533,22 @@ namespace Acme.Client.Svc
         /// <summary>
         /// Flags from the previous list are reset before the new list is applied. Characters
         /// dropped from the free rotation therefore lose IsWeekFree. GetOrCreatCharacter creates
-        /// entries for ids not yet in the pool.
+        /// entries for ids not yet in the pool; ids with no config row are skipped.
         /// </summary>
         private void RespGetFreeChaIdList(SocketSvc session, string cmdId, SC_Activity_GetFeeChaIdList protoData)
         {
             foreach (int chaId in mWeekFreeChaIdList)
             {
-                Singleton<ChaSvc>.Instance.ChaPool.GetOrCreatCharacter(chaId).IsWeekFree = false;
+                var cha = Singleton<ChaSvc>.Instance.ChaPool.GetOrCreatCharacter(chaId);
+                if (cha != null) cha.IsWeekFree = false;
             }
 
             mWeekFreeChaIdList.Clear();
             mWeekFreeChaIdList.AddRange(protoData.ChaIdList);
             foreach (int chaId in mWeekFreeChaIdList)
             {
-                Singleton<ChaSvc>.Instance.ChaPool.GetOrCreatCharacter(chaId).IsWeekFree = true;
+                var cha = Singleton<ChaSvc>.Instance.ChaPool.GetOrCreatCharacter(chaId);
+                if (cha != null) cha.IsWeekFree = true;
             }
         }
 #endregion

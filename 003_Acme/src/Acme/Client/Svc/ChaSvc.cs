@@ -418,7 +418,10 @@ namespace Acme.Client.Svc
             foreach (Character_ChaInfo item in protoData.ChaList)
             {
                 var cha = ChaPool.UpdateCha(item);
-                cha.IsOwned = true;
+                if (cha != null)
+                {
+                    cha.IsOwned = true;
+                }
             }
 
             //broadcast

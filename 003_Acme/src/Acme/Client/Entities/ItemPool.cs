@@ -250,9 +250,9 @@ namespace Acme.Client.Entities
         {
             foreach (var pattern in patternList)
             {
-                // Looks up by eid using the pattern's Tid, and a missing item counts as 0.
-                var item = GetItem(pattern.Tid);
-                if (!pattern.Check(item != null ? item.Cnt : 0))
+                // Sums every stack with the pattern's Tid, and a missing item counts as 0.
+                var cnt = GetItemCnt(pattern.Tid);
+                if (!pattern.Check(cnt))
                     return false;
             }
 

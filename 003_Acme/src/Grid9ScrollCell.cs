@@ -83,9 +83,10 @@ public class Grid9ScrollCell : RegisterBehaviour
             temp.SetData(questInfo);
         }
 
-        // Assumes the page held at least GRID9_PERPAGE_QEUSTCNT quests, otherwise mLastQuest is
-        // null and this throws.
-        RefreshLastQuest();
+        // A last page of fewer than GRID9_PERPAGE_QEUSTCNT quests has no last quest, so its drawer
+        // is hidden.
+        if (mLastQuest == null) _LastQuestGo.SetActive(false);
+        else RefreshLastQuest();
 
         // idx is the 1-based page number, so page 2 loads "Textures/UI/Grid9/Grid9_Title_2".
         _TitleImage.sprite = Resources.Load<Sprite>(string.Format(TITLE_PATH, idx));
@@ -193,6 +194,7 @@ public class Grid9ScrollCell : RegisterBehaviour
     /// </summary>
     private void OnGrid9QuestFinished(EventBaseData data)
     {
+        if (mLastQuest == null) return;
         Acme.Client.Entities.QuestEntity st = Singleton<ActivitySvc>.Instance.QuestPool.GetQuest(mLastQuest.Info.Id);
         if (st.IsClosed) return;
         RefreshLastQuest();

@@ -807,12 +807,13 @@ namespace Acme.Client.Svc
             // Rebuilt from QuestPool on every call, so the pages follow the current quest list.
             IEnumerable<QuestEntity> qes = this.QuestPool.GetQuestLists("GRID9", null);
             // Page count rounds up. Example: 20 GRID9 quests give 2 pages and 25 give 3. Each page
-            // then reads exactly GRID9_PERPAGE_QEUSTCNT quests by position.
-            int totalPages = (int)Math.Ceiling(1.0 * qes.Count() / GRID9_PERPAGE_QEUSTCNT);
+            // then reads up to GRID9_PERPAGE_QEUSTCNT quests by position; the last may hold fewer.
+            int qesCnt = qes.Count();
+            int totalPages = (int)Math.Ceiling(1.0 * qesCnt / GRID9_PERPAGE_QEUSTCNT);
             for (int pageIdx = 0; pageIdx < totalPages; pageIdx++)
             {
                 List<QuestEntity> onePageQuestList = new List<QuestEntity>();
-                for (int i = 0; i < ActivitySvc.GRID9_PERPAGE_QEUSTCNT; i++)
+                for (int i = 0; i < ActivitySvc.GRID9_PERPAGE_QEUSTCNT && pageIdx * ActivitySvc.GRID9_PERPAGE_QEUSTCNT + i < qesCnt; i++)
                 {
                     onePageQuestList.Add(qes.ElementAt(pageIdx * ActivitySvc.GRID9_PERPAGE_QEUSTCNT + i));
                 }

@@ -283,7 +283,7 @@ namespace Acme.Client.Svc
         public void ReqGetCarbon(int carbonId, Action<SC_Carbon_GetCarbon> cb)
         {
             mGetCarbonCb = cb;
-            var cs = new CS_Carbon_GetCarbon();
+            var cs = new CS_Carbon_GetCarbon() { CarbonId = carbonId };
             NetSvc.SocketSvcInstance.SendProtoData(CMD_Carbon.CMD_CS_Carbon_GetCarbon, cs);
         }
         void RespGetCarbon(SocketSvc socketSvc, string cmdId, SC_Carbon_GetCarbon protoData)

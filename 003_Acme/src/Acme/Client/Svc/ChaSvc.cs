@@ -624,7 +624,7 @@ namespace Acme.Client.Svc
             if (ErrInfo.CheckIsSucc(protoData.ErrCode))
             {
                 ChaPool.GetOrCreatCharacter(protoData.ChaId).SlotMap[(EChaPart)protoData.Part].IsHide = protoData.IsHide;
-                OnSmrHideStatusChanged(protoData.ChaId, (EChaPart)protoData.Part, protoData.IsHide);
+                RaisePartSmrChangedEvent(protoData.ChaId, (EChaPart)protoData.Part, protoData.IsHide);
             }
 
             if (mSetSmrHideStateCb != null)

@@ -22,9 +22,13 @@ public class RedPoint_Talen : RedPointScript
     {
         var treeData = Acme.Server.Common.Singleton<Acme.Client.Svc.EquipCardSvc>.Instance.GetDefaultEquipCardGroup();
         var totalPoint = Acme.Server.Common.Singleton<Acme.Client.Svc.PlayerSvc>.Instance.Player.TalentPoint;
-        foreach (var item in treeData.Data)
+        // Before the pool reply the default group is absent and no point is spent.
+        if (treeData != null)
         {
-            totalPoint -= item.Lv;
+            foreach (var item in treeData.Data)
+            {
+                totalPoint -= item.Lv;
+            }
         }
         Cnt = totalPoint > 0 ? 1 : 0;
     }

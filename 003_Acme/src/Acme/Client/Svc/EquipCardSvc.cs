@@ -89,9 +89,9 @@ namespace Acme.Client.Svc
                 // result is 1 plus the stored level, or 1 when the card is absent from that group.
                 int lv = 0;
                 // The default group may not be loaded yet, in which case this returns null and the
-                // lookup below dereferences it.
+                // card is treated as absent.
                 EquipCard_EquipCardGroupData group = GetDefaultEquipCardGroup();
-                EquipCardIdLv equipCard = group.Data.FirstOrDefault(x => x.Id == cardTid);
+                EquipCardIdLv equipCard = group != null ? group.Data.FirstOrDefault(x => x.Id == cardTid) : null;
                 if (equipCard != null)
                 {
                     lv = equipCard.Lv;

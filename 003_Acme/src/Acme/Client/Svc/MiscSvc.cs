@@ -6,7 +6,7 @@ namespace Acme.Client.Svc
     internal class MiscSvc : Server.Common.Singleton<MiscSvc>
     {
         private Dictionary<Protoes.Misc_ExtElemKey,String> mMiscMap = new Dictionary<Protoes.Misc_ExtElemKey,String>();
-        private Action<Protoes.SC_Misc_GetExtElem> mGetExtElemCb = null;
+        private Dictionary<Protoes.Misc_ExtElemKey, List<Action<Protoes.SC_Misc_GetExtElem>>> mGetExtElemCbs = new Dictionary<Protoes.Misc_ExtElemKey, List<Action<Protoes.SC_Misc_GetExtElem>>>();
 
         public MiscSvc() { }
 
@@ -51,7 +51,16 @@ namespace Acme.Client.Svc
 
         public void ReqGetExtElem(Protoes.Misc_ExtElemKey key, Action<Protoes.SC_Misc_GetExtElem> cb)
         {
-            this.mGetExtElemCb = cb;
+            if (cb != null)
+            {
+                List<Action<Protoes.SC_Misc_GetExtElem>> cbs;
+                if (!this.mGetExtElemCbs.TryGetValue(key, out cbs))
+                {
+                    cbs = new List<Action<Protoes.SC_Misc_GetExtElem>>();
+                    this.mGetExtElemCbs[key] = cbs;
+                }
+                cbs.Add(cb);
+            }
             Protoes.CS_Misc_GetExtElem proto = new Protoes.CS_Misc_GetExtElem()
             {
                 Key = key,
@@ -65,13 +74,16 @@ namespace Acme.Client.Svc
             // entry.
             this.mMiscMap[protoData.ExtElem.Key] = protoData.ExtElem.Val;
 
-            if (this.mGetExtElemCb != null)
+            List<Action<Protoes.SC_Misc_GetExtElem>> cbs;
+            if (this.mGetExtElemCbs.TryGetValue(protoData.ExtElem.Key, out cbs))
             {
-                Action<Protoes.SC_Misc_GetExtElem> cb = this.mGetExtElemCb;
-                this.mGetExtElemCb = null;
+                this.mGetExtElemCbs.Remove(protoData.ExtElem.Key);
                 // The callback gets the whole reply, so the caller can read both the key and the
                 // value.
-                cb(protoData);
+                foreach (Action<Protoes.SC_Misc_GetExtElem> cb in cbs)
+                {
+                    cb(protoData);
+                }
             }
         }
     }

@@ -147,11 +147,14 @@ namespace Acme.Client.Svc
 		/// key刷新时参照的时间
 		/// </summary>
 		/// <param name="key"></param>
-		private Action<SC_TimeRef_GetTimeRefElem> mTimeRefCb;
+		private Dictionary<int, Action<SC_TimeRef_GetTimeRefElem>> mTimeRefCbDic = new Dictionary<int, Action<SC_TimeRef_GetTimeRefElem>>();
 		public void ReqGetTimeRefElem(int key, Action<SC_TimeRef_GetTimeRefElem> cb)
 		{
 			//保存回调
-			mTimeRefCb = cb;
+			lock (mTimeRefCbDic)
+			{
+				mTimeRefCbDic[key] = cb;
+			}
 			CS_TimeRef_GetTimeRefElem pbData = new CS_TimeRef_GetTimeRefElem();
 			pbData.Id = key;
             NetSvc.SocketSvcInstance.SendProtoData(CMD_TimeRef.CMD_CS_TimeRef_GetTimeRefElem, pbData);
@@ -164,12 +167,19 @@ namespace Acme.Client.Svc
 			if (ErrInfo.CheckIsSucc(protoData.ErrCode))
 			{
 				//呼叫回调
-				if (null != mTimeRefCb)
+				Action<SC_TimeRef_GetTimeRefElem> cb = null;
+				lock (mTimeRefCbDic)
+				{
+					if (mTimeRefCbDic.TryGetValue(protoData.ElemData.Id, out cb))
+					{
+						mTimeRefCbDic.Remove(protoData.ElemData.Id);
+					}
+				}
+				if (null != cb)
 				{
 					// The callback runs before the dictionary update, so it cannot read the new
 					// value through GetTimeRef yet.
-					mTimeRefCb(protoData);
-					mTimeRefCb = null;
+					cb(protoData);
 				}
 
 				if (TimeRefDic.ContainsKey(protoData.ElemData.Id))
@@ -180,9 +190,9 @@ namespace Acme.Client.Svc
 				{
 					TimeRefDic.Add(protoData.ElemData.Id, protoData.ElemData);
 				}
+				//开始自动更新(模拟服务器刷新）	--
+				StartAutoRefreshTask(protoData.ElemData.Id);
 			}
-			//开始自动更新(模拟服务器刷新）	--
-			StartAutoRefreshTask(protoData.ElemData.Id);
 		}
 
 

@@ -70,11 +70,9 @@ namespace Acme.Client.Svc
          public int GetCarbonId()
         {
             var info = TimeLimitActivityCfgCollection.Instance.GetInfoByName("世界BOSS");
-            int startDay = info.StartTime.DayOfYear;
-
-            // Days since the event start by day of year; Math.Abs keeps a year-crossing negative
-            // difference usable as an index, though not as a true day count.
-            int dayCnt = TimeSvc.Instance.Now().DayOfYear - startDay;
+            // Days since the event start by calendar date; Math.Abs keeps a negative difference
+            // usable as an index.
+            int dayCnt = (TimeSvc.Instance.Now().Date - info.StartTime.Date).Days;
             dayCnt = Math.Abs(dayCnt);
             int carbonId = 0;
 

@@ -70,6 +70,7 @@ namespace Acme.Configs.Rich
             // The index runs over the JSON array in order, so element 0 goes to slot 0, element 1
             // to slot 1.
             int i = 0;
+            FingerOffset = new float[Newtonsoft.Json.Linq.Extensions.Value<Newtonsoft.Json.Linq.JArray>(rawData["FingerOffset"]).Count];
             foreach (var offset in Newtonsoft.Json.Linq.Extensions.Value<Newtonsoft.Json.Linq.JArray>(rawData["FingerOffset"]))
             {
                 FingerOffset[i] = Newtonsoft.Json.Linq.Extensions.Value<float>(offset);
@@ -78,6 +79,7 @@ namespace Acme.Configs.Rich
             // The index is reset so TipsOffset fills from slot 0, independent of how many
             // FingerOffset values were read.
             i = 0;
+            TipsOffset = new float[Newtonsoft.Json.Linq.Extensions.Value<Newtonsoft.Json.Linq.JArray>(rawData["TipsOffset"]).Count];
             foreach (var offset in Newtonsoft.Json.Linq.Extensions.Value<Newtonsoft.Json.Linq.JArray>(rawData["TipsOffset"]))
             {
                 TipsOffset[i] = Newtonsoft.Json.Linq.Extensions.Value<float>(offset);

@@ -97,8 +97,8 @@ namespace Acme.Configs.Rich
         }
 
         /// <summary>
-        /// Totals must be computed after both lists are filled. Unlike DropElemList,
-        /// DropLinkElemList is not cleared here, so a second call appends to it.
+        /// Totals must be computed after both lists are filled. Both lists are cleared here,
+        /// so a second call replaces their contents.
         /// </summary>
         public override void Deserialize(JObject rawData)
         {
@@ -109,6 +109,7 @@ namespace Acme.Configs.Rich
             {
                 this.DropElemList.Add(new DropElem(token.Value<JObject>()));
             }
+            this.DropLinkElemList.Clear();
             JArray array2 = rawData["DropLinkElemList"].Value<JArray>();
             foreach (JToken token2 in array2)
             {

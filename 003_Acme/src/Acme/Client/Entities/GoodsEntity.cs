@@ -77,12 +77,12 @@ namespace Acme.Client.Entities
         /// <returns></returns>
         public GoodsNStepInfo GetGoodsNStepInfo()
         {
-            if (GoodsNStepList == null)
+            if (GoodsNStepList == null || GoodsNStepList.Count == 0)
             {
                 return null;
             }
             // Step prices cycle by purchase count. For example, with 3 steps and 4 purchases the
-            // next step is index 1. An empty list would throw on the modulo.
+            // next step is index 1.
             int idx = BuyedCnt % GoodsNStepList.Count;
             return GoodsNStepList[idx];
         }

@@ -102,7 +102,7 @@ namespace Acme.Configs.Rich
         /// </summary>
         public GoodsNStepInfo GetGoodsNStepInfo(int buyedCnt)
         {
-            if (null == mGoodsNStepList)
+            if (null == mGoodsNStepList || mGoodsNStepList.Count == 0)
             {
                 return null;
             }

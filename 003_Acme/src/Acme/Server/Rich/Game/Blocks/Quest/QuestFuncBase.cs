@@ -10,7 +10,7 @@ namespace Acme.Server.Rich.Game.Blocks.Quest
     {
         protected QuestFuncDescription mFuncDescription;
         /// <summary>
-        /// Progress is capped at NeedCnt by IncCurCnt, but the setter bypasses that cap.
+        /// Progress is capped at a positive NeedCnt by IncCurCnt, but the setter bypasses that cap.
         /// </summary>
         protected int mCurCnt;
 
@@ -99,11 +99,11 @@ namespace Acme.Server.Rich.Game.Blocks.Quest
 
         /// <summary>
         /// Clamps to NeedCnt, e.g. 3 of 5 plus 4 stores 5. With a negative or zero NeedCnt the
-        /// result can never rise above it.
+        /// count is not clamped.
         /// </summary>
         public void IncCurCnt(int addCnt)
         {
-            this.mCurCnt = Math.Min(this.mCurCnt + addCnt, NeedCnt);
+            this.mCurCnt = NeedCnt > 0 ? Math.Min(this.mCurCnt + addCnt, NeedCnt) : this.mCurCnt + addCnt;
         }
 
     }

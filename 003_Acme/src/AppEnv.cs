@@ -209,7 +209,7 @@ class AppEnv : MonoBehaviour
     {
         // The socket is closed before the game data is submitted, and submission happens only when
         // the socket was still connected.
-        if (NetSvc.SocketSvcInstance.IsConnected)
+        if (instance == this && NetSvc.SocketSvcInstance.IsConnected)
         {
             NetSvc.SocketSvcInstance.Close();
 
@@ -220,7 +220,7 @@ class AppEnv : MonoBehaviour
             }
         }
 
-        if (NetSvc.NotiSocket.IsConnected)
+        if (instance == this && NetSvc.NotiSocket.IsConnected)
         {
             NetSvc.NotiSocket.Close();
         }

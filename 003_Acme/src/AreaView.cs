@@ -473,9 +473,9 @@ internal class AreaView : RegisterBehaviour
                 dy = 1;
             }
         }
-        // The all-zero quaternion is the starting value here, and the next line's Rotate builds on
+        // The identity rotation is the starting value here, and the next line's Rotate builds on
         // it.
-        go.transform.localRotation = new Quaternion(0, 0, 0, 0);
+        go.transform.localRotation = Quaternion.identity;
         go.transform.Rotate(new Vector3(0, dx, 0));
         go.transform.localPosition = new Vector3(dy, 0, dz);
     }
@@ -853,11 +853,12 @@ internal class AreaView : RegisterBehaviour
     }
 
     /// <summary>
-    /// Each highlight call for a listed tile makes a new frame. Only the last one made is tracked
-    /// for removal.
+    /// Each highlight call for a listed tile replaces any earlier frame with a new one, which is
+    /// tracked for removal.
     /// </summary>
     void CreateAreaFrameEffect()
     {
+        DestroyAreaFrameEffect();
         mAreaFrameEffect = GameObject.Instantiate(_AreaFrameEffectPrefab) as GameObject;
         mAreaFrameEffect.transform.SetParent(this.gameObject.transform, false);
         Singleton<HelpSvc>.Instance.SetLayerWithAllChild(mAreaFrameEffect, FightInteractiveEquipmentLayer);

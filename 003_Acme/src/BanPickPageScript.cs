@@ -92,9 +92,9 @@ class BanPickPageScript : CmtPageBaseScript
             TargetTime = endTime,
             OnTimeUpCb = () =>
             {
-                // When the ban timer runs out, the screen fades and refreshes into the next phase
-                // instead of leaving.
-                if (mCurStatus == BanPickStatus.Ban) DarkRefresh();
+                // When the wait for the ban or the ban timer runs out, the screen fades and
+                // refreshes into the next phase instead of leaving.
+                if (mCurStatus == BanPickStatus.Ban || mCurStatus == BanPickStatus.NotYet) DarkRefresh();
                 else if (mCurStatus >= BanPickStatus.Pick)
                 {
                     // Pick timeout sends the current choice only if it is legal, then leaves the

@@ -96,6 +96,7 @@ public class BattleHpBar : MonoBehaviour
 		}
 		else
 		{
+			iTween.Stop(gameObject);
             // Division by MaxHp assumes MaxHp is non-zero; fill is base health, the shield image
             // covers base plus shield.
             _HpProImage.fillAmount = (model.CurHp - model.AdditionalHp) * 1.0f / model.MaxHp;

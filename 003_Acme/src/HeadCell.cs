@@ -306,6 +306,7 @@ class HeadCell :PageBase
         }
         else
         {
+            iTween.Stop(gameObject);
             HpLb.text = string.Format("{0}{1}", playerModel.CurHp,
                 Singleton<ClientStringCfgCollection>.Instance.GetContentById(ClientStr.HealthUnit));
             float pro2 = 1.0f * playerModel.CurHp / playerModel.MaxHp;

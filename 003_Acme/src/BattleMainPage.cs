@@ -206,6 +206,7 @@ class BattleMainPage : PageBase
     public void OnWaitOptionEvent(EventBaseData data)
     {
         RefreshChangeOperationPlayer();
+        RefreshUseBtn();
     }
 
     /// <summary>

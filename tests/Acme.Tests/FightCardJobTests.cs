@@ -72,6 +72,9 @@ namespace Acme.Tests
                 run.EnterTheFight("_DiceBtn [Button]");
                 run.Send("click " + Hand + "Card_34603027/_Btn");
                 run.Send("click ShowActCardsPage(Clone)/YesBtn");
+                // A card chosen before the duel's first wait option comes can be used once it has come.
+                run.WaitForDump("BattleMainPage(Clone)", "_Name [Text] \"飞刀\"");
+                run.Send("click " + Pk + "_FriendCardContent/Card_17825793/_Btn");
                 run.WaitForDump("BattleMainPage(Clone)", "_OperationRoot", "_Name [Text] \"飞刀\"");
                 run.Send("click " + Pk + "_FriendCardContent/Card_17825793/_Btn");
                 run.Send("click " + Pk + "_UseBtn");

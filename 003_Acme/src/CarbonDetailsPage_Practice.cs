@@ -69,11 +69,15 @@ class CarbonDetailsPage_Practice : CarbonDetailsPageBase
             }
         }
 
-        // The teammate row is only ever hidden here, never re-shown, so once hidden it stays
-        // hidden on later refreshes.
+        // The teammate row is hidden when there are no teammates and shown otherwise, on every
+        // refresh.
         if (teammateCount == 0)
         {
             TeammateRoot.SetActive(false);
+        }
+        else
+        {
+            TeammateRoot.SetActive(true);
         }
         TeammateText.text = teammateText;
         OpponentText.text = opponentText;

@@ -25,6 +25,7 @@ class CarbonSelectPageScript : CmtPageBaseScript {
 
     private Vector2 ShowPos;
     private Vector2 HidePos;
+    private bool _PosInited;
 
     private ECarbonDifficulty _CurDifficulty = ECarbonDifficulty.Easy;
     public override int GetPageId()
@@ -74,10 +75,18 @@ class CarbonSelectPageScript : CmtPageBaseScript {
         base.EnterPage(parent, arg);
 
         CmtSceneScript.Instance.HeadBarIsActive = true;
-        // Show and hide positions are read from the two panels at every entry, so the panels must
-        // sit at those spots when the page enters.
-        ShowPos = (Vector2)_CarbonEasy.transform.localPosition;
-        HidePos = (Vector2)_CarbonHard.transform.localPosition;
+        // The touch mask blocks input while a city owner change is running; the listeners are
+        // removed in ExitPage.
+        CommunityNotificationCenter.Instance.AddListener(ECmtEventId.CityOwnerChangeBegin, OnCityOwnerChangeBegin);
+        CommunityNotificationCenter.Instance.AddListener(ECmtEventId.CityOwnerChangeEnd, OnCityOwnerChangeEnd);
+        // Show and hide positions are read from the two panels at the first entry, so the panels must
+        // sit at those spots when the page first enters.
+        if (!_PosInited)
+        {
+            ShowPos = (Vector2)_CarbonEasy.transform.localPosition;
+            HidePos = (Vector2)_CarbonHard.transform.localPosition;
+            _PosInited = true;
+        }
 
         var CarbonOption = TmpSvc.Instance.GetValueOrCreate<CreateOrJoinDeskOption>();
         bool bHaveHard = CarbonSvc.Instance.CarbonPool.IsHaveHardDifficultyCarbon(CarbonOption.SelectCarbonSessionId);
@@ -114,11 +123,6 @@ class CarbonSelectPageScript : CmtPageBaseScript {
     protected override void Awake()
     {
         base.Awake();
-
-        // The touch mask blocks input while a city owner change is running; the listeners are
-        // removed in ExitPage.
-        CommunityNotificationCenter.Instance.AddListener(ECmtEventId.CityOwnerChangeBegin, OnCityOwnerChangeBegin);
-        CommunityNotificationCenter.Instance.AddListener(ECmtEventId.CityOwnerChangeEnd, OnCityOwnerChangeEnd);
     }
 
     protected override void ExitPage()

@@ -49,6 +49,7 @@ class CardBase : MonoBehaviour
         // Hidden first so a reused view does not keep an old level badge when the new level is 1
         // or less.
         _LevelImage.gameObject.SetActive(false);
+        this._Name.gameObject.SetActive(true);
         switch (this._CardModel.CardCfg.CardType)
         {
             case CardType.FeedCard:

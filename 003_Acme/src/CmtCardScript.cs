@@ -70,10 +70,11 @@ class CmtCardScript : MonoBehaviour
 
     public void Refresh()
     {
-        // Badge and level image start hidden on each refresh so a reused card does not keep the
-        // previous state.
+        // Badge and level image start hidden and the name shown on each refresh so a reused card
+        // does not keep the previous state.
         _ZhuanShuGo.SetActive(false);
         _LevelImage.gameObject.SetActive(false);
+        _Name.gameObject.SetActive(true);
 
         Sprite cardImg = null;
 
@@ -116,8 +117,6 @@ class CmtCardScript : MonoBehaviour
                 _RightText.text = string.Empty;
                 cardImg = Resources.Load<Sprite>(CARD_IMAGE_PATH + CardInfo.Icon);
 
-                // The name is hidden and never made active again by Refresh, so a reused object
-                // keeps it hidden.
                 _Name.gameObject.SetActive(false);
                 _AtkNumBg.gameObject.SetActive(false);
                 _FeedTextBg.gameObject.SetActive(false);

@@ -128,7 +128,7 @@ class ChaDetailPage : CmtPageBaseScript
 	}
 	public void OnPreChaBtnClicked()
 	{
-		if (mCurChaIdx == 0)
+		if (mCurChaIdx <= 0)
 		{
 			return;
 		}

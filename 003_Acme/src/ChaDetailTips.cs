@@ -19,11 +19,11 @@ class ChaDetailTips : PageBase, IDirectedDestroyAble
     }
 
     /// <summary>
-    /// With only an id, mCharacterEntity keeps whatever value it had before. If an entity was set
-    /// earlier, Refresh still draws that entity.
+    /// With only an id, mCharacterEntity is cleared, so Refresh draws from config.
     /// </summary>
     public void SetData(int chaId)
     {
+        mCharacterEntity = null;
         mChaInfo = Acme.Configs.Rich.Mgr.CharacterCfgCollection.Instance.GetCfgRow(chaId);
         Refresh();
     }

@@ -49,6 +49,7 @@ class ChangeSmrPage : CmtPageBaseScript
         // Owned characters sorted by config Order; prev/next buttons walk this list by index.
         mChaList = ChaSvc.Instance.ChaPool.GetNormalChas(x => { return x.IsOwned; }).OrderBy(x => x.ChaInfo.Order).ToList();
         mCurChaIdx = mChaList.IndexOf(mCharacter);
+        mPartSmrItemList.Clear();
         mPartSmrItemList.AddRange(Singleton<ItemSvc>.Instance.ItemPool.GetItemMap(ItemType.PartSmr).Values);
         // Builds the model, slots and item list for the first character.
         ChaChanged();

@@ -96,6 +96,7 @@ public class ChangeTalentPage : MonoBehaviour, IPointerClickHandler
     /// </summary>
     public void OnPointerClick(PointerEventData eventData)
     {
+        if (_CurStatus != EAddRobotStatus.Open) return;
         Close();
     }
 }

@@ -57,8 +57,9 @@ class CharacterCompositeSelectCharacterPage : CmtPageBaseScript
     protected override void EnterPage(Transform parent, object arg)
     {
         base.EnterPage(parent, arg);
-        // Clears old heads before rebuilding. mCharHeadList is not cleared here.
+        // Clears old heads before rebuilding, along with mCharHeadList.
         _Content.DestroyChildren();
+        mCharHeadList.Clear();
 
         var chaEntityList = ChaSvc.Instance.ChaPool.GetNormalChas(x => { return !x.IsOwned; })
             .OrderBy(x => x.ChaInfo.Order);

@@ -46,11 +46,13 @@ public class ChatHisItemScript : MonoBehaviour {
         }
         //打工土豪界面，从CurDeskModel中获取玩家model
         else {
-            // Outside a fight the seater is used without a null check, so an unknown seat id
-            // throws here.
+            // Outside a fight the seater is checked for null, so an unknown seat id
+            // leaves the line empty.
             SeaterModel seaterModel = LobbySvc.Instance.GetSeaterModel(seatId);
-            Acme.Client.Entities.PlayerEntity playerEntity = seaterModel.PlayerEntity;
-            nickName = playerEntity.NickName + "：" + content;
+            if (seaterModel != null) {
+                Acme.Client.Entities.PlayerEntity playerEntity = seaterModel.PlayerEntity;
+                nickName = playerEntity.NickName + "：" + content;
+            }
         }
 
         // In a fight, an unknown seat leaves the line empty rather than showing the content

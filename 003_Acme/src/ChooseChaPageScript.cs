@@ -48,6 +48,9 @@ class ChooseChaPageScript : CmtPageBaseScript
             item.Cb_OnChaChanged = () =>
             {
                 foreach (var i in mItemList) i.RefreshChangeBtn();
+                chaList.Clear();
+                foreach (var i in mItemList) chaList.Add(i.Cha);
+                Singleton<RemoteStorageSvc>.Instance.SaveRankPreSelectChas(chaList);
                 RefreshLeftCnt();
             };
             item.LongPressCb = cCha =>

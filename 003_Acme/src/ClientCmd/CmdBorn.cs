@@ -43,16 +43,26 @@ namespace ClientCmd
 				player.MoveDown(1.6f, areaSurfacePos.y, null);
 				player.SetShadowActive(false);
 			}
-			// Runs even when area is null, which would throw here.
-			area.PlayTranslateDown(delegate()
+			// Runs only when the area exists; otherwise the loop is released immediately.
+			if (area != null)
 			{
-				// Buildings on the spawn tile are hidden once the tile animation ends.
-				map.HideBuildingOrExtendBuilding(model.Loc);
-				player.SetShadowActive(true);
-				// The loop is released only after the tile's translate animation finishes, not
-				// after the piece lands.
+				area.PlayTranslateDown(delegate()
+				{
+					// Buildings on the spawn tile are hidden once the tile animation ends.
+					map.HideBuildingOrExtendBuilding(model.Loc);
+					if (player != null)
+					{
+						player.SetShadowActive(true);
+					}
+					// The loop is released only after the tile's translate animation finishes, not
+					// after the piece lands.
+					FightLoop.Instance.IsExecuting = false;
+				});
+			}
+			else
+			{
 				FightLoop.Instance.IsExecuting = false;
-			});
+			}
 			Singleton<FightNotificationCenter>.Instance.Dispatch(EFightEventId.Born, new BornEventData
 			{
 				SeatId = CommandData.SeatId

@@ -32,10 +32,11 @@ namespace ClientCmd
             mapView.CamreaAimsAtArea(AreaId);
 
             AreaView area = mapView.GetArea(AreaId);
-			// If the area view is missing, the method returns without releasing
-			// FightLoop.IsExecuting.
+			// If the area view is missing, the method releases
+			// FightLoop.IsExecuting and returns.
 			if(null == area)
 			{
+				FightLoop.Instance.IsExecuting = false;
 				return;
 			}
 

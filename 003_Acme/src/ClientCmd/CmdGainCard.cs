@@ -70,8 +70,7 @@ namespace ClientCmd
                     mapView.CamreaAimsAtPlayer(CommandData.SeatId);
 
                     FightPlayerView executePlayer = mapView.GetPlayer(CommandData.SeatId);
-                    // With no player view, the callback never runs and IsExecuting is never
-                    // cleared.
+                    // With no player view, the cards are shown without the player animation.
                     if (executePlayer != null)
                     {
                         executePlayer.GainCard(delegate
@@ -83,6 +82,16 @@ namespace ClientCmd
                                 ExecuteRecord();
                                 FightLoop.Instance.IsExecuting = false;
                             });
+                        });
+                    }
+                    else
+                    {
+                        Display(GainCardsData.EGainCardSource.HeavenBuilding, delegate
+                        {
+                            mapView.CamreaAimsAtPlayer(Singleton<Acme.Client.Svc.FightSvc>.Instance.GetCurWaitOpPlayerSeatId());
+
+                            ExecuteRecord();
+                            FightLoop.Instance.IsExecuting = false;
                         });
                     }
                     break;

@@ -31,7 +31,7 @@ namespace ClientCmd
             MapView mapView = Fight3DWorldMgr.Instance.GetMap();
             mapView.CamreaAimsAtPlayer(mSeatId);
             FightPlayerView player = mapView.GetPlayer(mSeatId);
-            // A missing player view leaves IsExecuting set, so nothing releases the queue.
+            // A missing player view releases the queue at once.
             if (player != null)
             {
                 player.GainBox(mBuildingId, () =>
@@ -39,6 +39,10 @@ namespace ClientCmd
                     player.GainBoxFinished();
                     FightLoop.Instance.IsExecuting = false;
                 });
+            }
+            else
+            {
+                FightLoop.Instance.IsExecuting = false;
             }
         }
     }

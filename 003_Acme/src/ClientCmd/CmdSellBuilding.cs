@@ -29,9 +29,10 @@ namespace ClientCmd
             var mapView = Fight3DWorldMgr.Instance.GetMap();
             mapView.CamreaAimsAtArea(AreaId);
             AreaView targetAreaView = mapView.GetArea(AreaId);
-            // Returning here leaves IsExecuting set, so the loop does not continue on this path.
+            // Without an area view there is nothing to animate, so the loop is released here.
             if (targetAreaView == null)
             {
+                FightLoop.Instance.IsExecuting = false;
                 return;
             }
             mapView.HidePlayerShowBuilding(AreaId);

@@ -28,14 +28,17 @@ namespace ClientCmd
             #region 现在用3D骰子
 
             var diceArea = SceneBaseScript.GetCurScene<HomeScene>().Get3DManager().GetDiceAreaScript();
-            // With no dice area the callback never runs, so IsExecuting stays true and no further
-            // queued command runs.
+            // With no dice area the loop is released at once.
             if (diceArea != null) 
             {
                 diceArea.Roll(mDiceNumList, () =>
                 {
                     HomeLoop.Instance.IsExecuting = false;
                 });
+            }
+            else
+            {
+                HomeLoop.Instance.IsExecuting = false;
             }
 
             #endregion

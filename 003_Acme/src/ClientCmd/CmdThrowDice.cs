@@ -44,8 +44,7 @@ namespace ClientCmd
             FightPlayerView targetPlayerView = mapView.GetPlayer(SeatId);
             targetPlayerView.ExitHeadAnimation();
             DiceAreaScript diceArea = Fight3DWorldMgr.Instance.GetDiceAreaScript();
-            // With no dice area the callback never runs. The loop stays blocked and no record is
-            // written.
+            // With no dice area the record is written at once and the loop is released.
             if (diceArea != null)
             {
                 diceArea.Roll(DiceNumList, delegate
@@ -56,6 +55,11 @@ namespace ClientCmd
                         FightLoop.Instance.IsExecuting = false;
                     }
                     );
+            }
+            else
+            {
+                ExecuteRecord();
+                FightLoop.Instance.IsExecuting = false;
             }
         }
 

@@ -59,7 +59,10 @@ namespace ClientCmd
                     }
                 }, FightPageMgr.EPageContent.Bottom);
                 FightPlayerView player = mapView.GetPlayer(CommandData.SeatId);
-                player.PlaySkillSound(CommandData.SkillId);
+                if (player != null)
+                {
+                    player.PlaySkillSound(CommandData.SkillId);
+                }
 
                 var remoteStorageSvc = RemoteStorageSvc.Instance;
                 //玩家触发技能后首次弹出引导

@@ -47,7 +47,7 @@ namespace ClientCmd
 
             FightPlayerView player = map.GetPlayer(mSeatId);
 
-            // When the seat has no token, nothing releases IsExecuting.
+            // When the seat has no token, IsExecuting is released at once.
             if (player != null)
             {
                 player.GainBox(50331650, ()=> {
@@ -55,6 +55,10 @@ namespace ClientCmd
                     map.CamreaAimsAtPlayer(Singleton<FightSvc>.Instance.GetCurWaitOpPlayerSeatId());
                     FightLoop.Instance.IsExecuting = false;
                 });
+            }
+            else
+            {
+                FightLoop.Instance.IsExecuting = false;
             }
             
         }

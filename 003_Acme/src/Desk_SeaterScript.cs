@@ -245,6 +245,7 @@ internal class Desk_SeaterScript : RectTransformBaseScript
 
         // In matching mode every seat shows the loading head with no level and no title, even when
         // occupied; RefreshPublic runs afterwards and restores these for occupied seats.
+        this._PlayerNameText.text = Singleton<ClientStringCfgCollection>.Instance.GetContentById(ClientStr.PlayerNamePlace);
         this.mHead.SetLoading(true);
         this.mHead.SetLv(null);
         this.RefreshChengHao(0);

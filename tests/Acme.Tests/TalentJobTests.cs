@@ -78,6 +78,13 @@ namespace Acme.Tests
                 run.Send("click TalentBtn3");
                 Assert.Contains("{\"DefaultKey\":\"Group_3\"}", run.WaitForRequest("CMD_CS_EquipCard_SaveDefaultKey "));
                 run.WaitForDump(seatLabel + "\"方案3\"");
+
+                // Dawn leaves the matched desk: seat 2 shows the empty seat's name again.
+                run.SendServer("push CMD_SC_Lobby_ExitDesk {\"SeatId\":2}");
+                const string emptySeat2 = "(?s)Seat2 \\[Desk_SeaterScript\\]((?!Seat3 ).)*_PlayerNameText \\[Text\\] \"等待加入\"";
+                string desk = run.Dump();
+                for (int i = 0; i < 50 && !Regex.IsMatch(desk, emptySeat2); i++) desk = run.Dump();
+                Assert.Matches(emptySeat2, desk);
             }
         }
     }

@@ -21,6 +21,7 @@ class EnterDoorPage : PageBase
 
     public void OnBtnClicked()
     {
+        Btn.gameObject.SetActive(false);
         OpenDoorAnimation();
         StartCoroutine(StartGame());
         AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);

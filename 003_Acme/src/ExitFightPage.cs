@@ -237,12 +237,14 @@ class ExitFightPage : PageBase, IPointerClickHandler
                          }
                          else
                          {
+                             AppEnv.Instance.TopGUI.HideLoading();
                              AppEnv.Instance.TopGUI.ToastMgr.ShowServerError(protoData2.ErrCode);
                          }
                      });
                  }
                  else
                  {
+                     AppEnv.Instance.TopGUI.HideLoading();
                      AppEnv.Instance.TopGUI.ToastMgr.ShowServerError(protoData.ErrCode);
                  }
              });

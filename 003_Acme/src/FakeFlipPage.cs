@@ -66,16 +66,14 @@ public class FakeFlipPage : MonoBehaviour
 
     public void OnLeftBtnClicked()
     {
-        // One page as a fraction of the content width. For example, 440 / 1760 gives 0.25 per
-        // click.
-        float offsetValue = mPerPageSizeX / (_ScrollRect.content.transform as RectTransform).sizeDelta.x;
+        float offsetValue = PageOffset();
         float to = _ScrollRect.horizontalScrollbar.value - offsetValue;
         PlaySlideAnim(_ScrollRect.horizontalScrollbar.value, to);
     }
 
     public void OnRightBtnClicked()
     {
-        float offsetValue = mPerPageSizeX / (_ScrollRect.content.transform as RectTransform).sizeDelta.x;
+        float offsetValue = PageOffset();
          float to = _ScrollRect.horizontalScrollbar.value + offsetValue;
         PlaySlideAnim(_ScrollRect.horizontalScrollbar.value, to);
     }
@@ -116,9 +114,20 @@ public class FakeFlipPage : MonoBehaviour
     /// <param name="index"></param>
     public void GoToPage(int index)
     {
-        float offsetValue = mPerPageSizeX / (_ScrollRect.content.transform as RectTransform).sizeDelta.x;
+        float offsetValue = PageOffset();
         // Jumps with no animation. Index 0 is the first page.
         float to = offsetValue*index;
        _ScrollRect.horizontalScrollbar.value = to;
+    }
+
+    /// <summary>
+    /// One page as a fraction of the scrollable width (content minus viewport). For example,
+    /// 440 / (1760 - 440) gives one third per click; content that fits the viewport gives 0.
+    /// </summary>
+    private float PageOffset()
+    {
+        RectTransform viewport = _ScrollRect.viewport != null ? _ScrollRect.viewport : _ScrollRect.transform as RectTransform;
+        float scrollWidth = (_ScrollRect.content.transform as RectTransform).sizeDelta.x - viewport.rect.width;
+        return scrollWidth > 0 ? mPerPageSizeX / scrollWidth : 0;
     }
 }

@@ -11,6 +11,7 @@ namespace UnityEngine.UI
         private Scrollbar m_HorizontalScrollbar;
 
         public RectTransform content { get { return m_Content; } set { m_Content = value; } }
+        public RectTransform viewport { get; set; }
         public Scrollbar horizontalScrollbar { get { return m_HorizontalScrollbar; } set { m_HorizontalScrollbar = value; } }
         public bool horizontal { get; set; } = true;
         public bool vertical { get; set; } = true;

@@ -244,7 +244,7 @@ class FightPlayerView : RegisterBehaviour {
         CurAreaId = NextAreaId;
 
         // The counters are reset and the callback is cleared before the next move. Clearing cb
-        // after invoking it keeps it one-shot, even if cb starts a new move.
+        // before invoking it keeps it one-shot, even if cb starts a new move.
         if (CurStepNum >= StepNum) {
             if(_WalkAudioSource != null) {
                 _WalkAudioSource.Stop();
@@ -257,8 +257,9 @@ class FightPlayerView : RegisterBehaviour {
             LookAtNextArea();
 
             if (mMoveCb != null) {
-                mMoveCb();
+                Action moveCb = mMoveCb;
                 mMoveCb = null;
+                moveCb();
             }
         } else {
             Move();

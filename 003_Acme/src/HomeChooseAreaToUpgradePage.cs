@@ -45,6 +45,7 @@ internal class HomeChooseAreaToUpgradePage : PageBase
 		// Default texts are shown before any area is chosen so stale details from a previous visit
 		// never appear.
 		Reset();
+		mAreaId = 0;
 		mData = (data as UIData.HomeChooseAreaToUpgradeData);
 		HomeAreaInteractStartEventData boardcast = new HomeAreaInteractStartEventData();
 		boardcast.Reason = EHomeAreaChooseReason.Upgrade;

@@ -83,8 +83,10 @@ namespace Acme.Tests
                 run.WaitForRequest("CMD_CS_Hometown_UpgradeBuilding {\"AreaId\":2,\"IsUseDiamond\":true}");
 
                 run.Send("click " + Menu + "_LeftBtnGos/_UpgradeBtn");
+                // Yes before an area is chosen does nothing, though the last visit chose area 2.
+                run.Send("click HomeChooseAreaToUpgradePage(Clone)/YesBtn");
                 run.Send("click area:2");
-                run.WaitForDump("_LevelText [Text] \"Lv.2\"");
+                Assert.DoesNotContain("HomeUpgradePage(Clone)", run.WaitForDump("_LevelText [Text] \"Lv.2\""));
                 run.Send("click HomeChooseAreaToUpgradePage(Clone)/YesBtn");
                 run.WaitForDump("_NewLevelText [Text] \"Lv.3\"");
                 run.Send("click HomeUpgradePage(Clone)/UpgradeBtn");

@@ -72,6 +72,7 @@ class FightLoop : MonoBehaviour
     public void StopLoop()
     {
         isStart = false;
+        StopAllCoroutines();
     }
 
     public void ExecuteCmd()

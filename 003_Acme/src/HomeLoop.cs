@@ -69,6 +69,7 @@ class HomeLoop : MonoBehaviour
     public void StopLoop()
     {
         isStart = false;
+        StopAllCoroutines();
         Singleton<HelpSvc>.Instance.ResetTimeScale_Normal();
     }
 

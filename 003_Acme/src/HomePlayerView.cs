@@ -310,11 +310,12 @@ class HomePlayerView : RegisterBehaviour
                 _WalkAudioSource.Stop();
             mChaFbx.ModelStopWalk();
             LookAtNextArea();
-            // The callback is cleared after it is invoked, so it fires once per MoveTo.
+            // The callback is cleared before it is invoked, so it fires once per MoveTo.
             if (mMoveCb != null)
             {
-                mMoveCb();
+                System.Action moveCb = mMoveCb;
                 mMoveCb = null;
+                moveCb();
             }
         }
         else
@@ -531,7 +532,8 @@ class HomePlayerView : RegisterBehaviour
     {
         // The head animation ends in BattleCb after the given duration, independent of the attack
         // animation.
-        EnterHeadAnimation(FightPlayerHeadCanvas.MeetStart);
+        if (_FightPlayerHeadCanvas != null)
+            EnterHeadAnimation(FightPlayerHeadCanvas.MeetStart);
         StartCoroutine(BattleCb(duration, cb));
         mChaFbx.ModelNearAtt(delegate ()
         {
@@ -543,7 +545,8 @@ class HomePlayerView : RegisterBehaviour
     private IEnumerator BattleCb(float duration, System.Action cb)
     {
         yield return new WaitForSeconds(duration);
-        ExitHeadAnimation();
+        if (_FightPlayerHeadCanvas != null)
+            ExitHeadAnimation();
         if (cb != null)
         {
             cb();

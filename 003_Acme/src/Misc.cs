@@ -180,6 +180,7 @@ class ChooseOneAreaPage : PageBase
         base.Enter(data);
         mIsShowMainMenu = true;
         mIsAutoClosePage = true;
+        mChooseAreaId = null;
 
         // The 3D world is given this page's outer-edge colliders, so clicks outside the map do not
         // select a tile while the page is open.
@@ -467,6 +468,10 @@ class ChoosePlayerPage : PageBase
         if (PageData.IsMustChoose)
         {
             _CancelBtn.gameObject.SetActive(false);
+        }
+        else
+        {
+            _CancelBtn.gameObject.SetActive(true);
         }
     }
 

@@ -73,7 +73,7 @@ public class PageScrollGridScript : RectTransformBaseScript
 
         var childRect = trans.GetComponent<RectTransform>().rect;
         var rect = mScrollRect.content.rect;
-        if (mScrollRect.vertical)
+        if (mPageScrollScript.IsVertical)
             mContent.SetSizeWithCurrentAnchors(RectTransform.Axis.Vertical, ((float)mContent.childCount) * childRect.height);
         else
             mContent.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, ((float)mContent.childCount) * childRect.width);

@@ -36,8 +36,9 @@ public class PageScrollScript : RectTransformBaseScript, IBeginDragHandler, IEnd
     private int mMaxPageIdx;    // 最大页数
     private bool mIsInited = false;
     private float mBeginDragTime;
+    private bool mIsVertical;
 
-    public bool IsVertical => ScrollRect.vertical;
+    public bool IsVertical => mIsVertical;
 
     public ScrollRect ScrollRect
     {
@@ -86,6 +87,7 @@ public class PageScrollScript : RectTransformBaseScript, IBeginDragHandler, IEnd
     protected override void Awake()
     {
         base.Awake();
+        mIsVertical = ScrollRect.vertical;
 
         if (null != mNextPageBtn)
             mNextPageBtn.onClick.AddListener(ToNextPage);

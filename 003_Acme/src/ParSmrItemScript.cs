@@ -38,6 +38,7 @@ public class ParSmrItemScript : MonoBehaviour
     }
 
     ItemEntity mItemEntity;
+    ItemScript mIcon;
     public ItemEntity ItemEntity
     {
         get
@@ -45,15 +46,18 @@ public class ParSmrItemScript : MonoBehaviour
             return mItemEntity;
         }
 
-        // Each assignment creates a new icon instance under _ItemContent. The object is named by
-        // the item's Tid.
+        // Each assignment replaces the icon under _ItemContent with a new instance. The object is
+        // named by the item's Tid.
         set
         {
             mItemEntity = value;
             gameObject.name = mItemEntity.Tid.ToString();
 
             ItemInfo = mItemEntity.GetItemInfo<PartSmrItemInfo>();
+            if (mIcon != null)
+                UnityEngine.Object.Destroy(mIcon.gameObject);
             var icon = UnityEngine.Object.Instantiate(_ItemPrefab);
+            mIcon = icon;
             icon.transform.SetParent(_ItemContent, false);
             icon.SetData(mItemEntity);
             icon.HideName();

@@ -51,6 +51,16 @@ class RankItemScript : EnhancedScrollerCellView
     /// acc显示值
     /// </summary>
     public Text _Val;
+
+    /// <summary>
+    /// 初始背景图片
+    /// </summary>
+    Sprite _DefaultBg;
+
+    /// <summary>
+    /// 是否已记录初始背景
+    /// </summary>
+    bool _DefaultBgSaved;
     #endregion
 
     #region 公共方法
@@ -120,6 +130,11 @@ class RankItemScript : EnhancedScrollerCellView
         // Ranks 1 to 3 use a medal image and the matching background, Common_ItemBg1 to
         // Common_ItemBg3. Other ranks show plain text. A rank of 0 or below also takes this
         // branch.
+        if (!_DefaultBgSaved)
+        {
+            _DefaultBg = _Bg.sprite;
+            _DefaultBgSaved = true;
+        }
         if (ranking <= 3)
         {
             //前三展示特殊图片
@@ -129,8 +144,9 @@ class RankItemScript : EnhancedScrollerCellView
         }
         else
         {
-            // The background is not reset here, so a cell that was reused after showing a top-3
-            // row keeps that background.
+            // The background is reset to the cell's initial one, so a reused cell drops any top-3
+            // background.
+            _Bg.sprite = _DefaultBg;
             _RankImg.SetEmpty();
             _RankTxt.text = ranking.ToString();
         }

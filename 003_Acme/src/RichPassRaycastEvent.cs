@@ -65,12 +65,20 @@ public class RichPassRaycastEvent : MonoBehaviour, IPointerClickHandler , IPoint
 		GameObject current = data.pointerCurrentRaycast.gameObject;
 		
 		int curCount = 0;
+		List<GameObject> passed = new List<GameObject>();
 		
 		for (int i = 0; i < results.Count; i++)
 		{
 			if (current != results[i].gameObject)
 			{
 				GameObject go = results[i].gameObject;
+				Selectable owner = go.GetComponentInParent<Selectable>();
+				GameObject target = owner != null ? owner.gameObject : go;
+				if(passed.Contains(target))
+				{
+					continue;
+				}
+				passed.Add(target);
 				
 				if(curCount > 1)
 				{

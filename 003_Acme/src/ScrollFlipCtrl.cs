@@ -113,8 +113,8 @@ public class ScrollFlipCtrl : MonoBehaviour, IBeginDragHandler, IEndDragHandler
         }
 
         // Pages sit evenly across 0..1. With 5 children the step is 0.25, so page 3 is at 0.5. One
-        // child divides by zero.
-        float singleSize = 1.0f / (childCnt - 1);
+        // child sits at 0.
+        float singleSize = childCnt > 1 ? 1.0f / (childCnt - 1) : 0f;
         float newHNPos = singleSize * (index - 1);
         if (isImmediately)
         {
@@ -141,7 +141,7 @@ public class ScrollFlipCtrl : MonoBehaviour, IBeginDragHandler, IEndDragHandler
     float CalculateHNPos(float curPos)
     {
         int childCnt = _Content.childCount;
-        float singleSize = 1.0f / (childCnt - 1);
+        float singleSize = childCnt > 1 ? 1.0f / (childCnt - 1) : 0f;
         float mindValue = 1.0f;
         int dstIndex = 0;
         for (int i = 0; i < childCnt; i++)

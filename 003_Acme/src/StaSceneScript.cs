@@ -400,9 +400,9 @@ class StaSceneScript : SceneBaseScript
 
         // 验证版本大于服务器配置
         U8PkgInfo pkgInfo = Singleton<SysSvc>.Instance.PkgInfo;
-        // A client whose version code is at or above the server maximum stops here with the server
+        // A client whose version code is above the server maximum stops here with the server
         // tip and never loads configs.
-        if (pkgInfo.VersionCode >= rst.MaxVersionCode)
+        if (pkgInfo.VersionCode > rst.MaxVersionCode)
         {
             _CheckingText.text = rst.MaxVersionTip;
             return;

@@ -114,7 +114,7 @@ namespace GameServer
             switch (path)
             {
                 case "/VerMgr/CheckVersion":
-                    // SysSvc.VerionCheckResult; the client stops at a MaxVersionCode at or below its own.
+                    // SysSvc.VerionCheckResult; the client stops at a MaxVersionCode below its own.
                     return JObject.FromObject(new
                     {
                         ErrCode = 0, ErrMsg = "", NeedUpdate = false, NewVersionCode = 0, NewVersion = "",

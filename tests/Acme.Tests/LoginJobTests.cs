@@ -36,6 +36,8 @@ namespace Acme.Tests
         {
             using (var run = new StartRun(Replies))
             {
+                // The server's highest allowed version is the client's own (5100): the game goes on to the login.
+                run.WaitForRequest("/VerMgr/CheckVersion", "\"MaxVersionCode\":5100");
                 run.WaitForDump("scene LoginScene", "mInput_LoginId");
                 run.Send("type " + LoginPage + "mInput_LoginId tester");
                 run.Send("click " + LoginPage + "LoginBtn");

@@ -63,16 +63,22 @@ public class WinConditionPage : MonoBehaviour, IPointerClickHandler
             // stars 0 and 2.
             int lightNum = FightSvc.Instance.GetFightConditionStarNum();
             int index = 0;
+            int litCount = 0;
             // _LightStars and _CarbonConditionDesList need at least as many entries as StaCondis,
             // or the indexing throws.
             foreach (QuestFuncDescription des in info.StaCondis)
             {
-                _LightStars[index].gameObject.SetActive(((lightNum >> index) & 1) == 1);
+                bool lit = ((lightNum >> index) & 1) == 1;
+                _LightStars[index].gameObject.SetActive(lit);
+                if (lit)
+                {
+                    litCount++;
+                }
 
                 _CarbonConditionDesList[index].text = des.Desc;
                 index++;
             }
-            _StarNumText.text = lightNum.ToString();
+            _StarNumText.text = litCount.ToString();
         }
     }
 }

@@ -35,6 +35,7 @@ public abstract class WordFilter
             if (key.Length == 0) continue;
 
             bool is_finded = true;
+            int start_index = 0;
 
             // Searches again from the start after each masking, so every occurrence of the word is
             // masked.
@@ -42,7 +43,8 @@ public abstract class WordFilter
             {
                 int? begin_index = null;
 
-                int last_index = -1;
+                int last_index = start_index - 1;
+                bool retry = false;
                 for (int i = 0; i < key.Length; i++)
                 {
                     string check_char = key.Substring(i, 1);
@@ -68,7 +70,8 @@ public abstract class WordFilter
                     // does not.
                     if (i > 0 && finded_index - last_index > (filter_deep + 1))
                     {
-                        is_finded = false;
+                        start_index = begin_index.Value + 1;
+                        retry = true;
                         break;
                     }
 
@@ -78,6 +81,11 @@ public abstract class WordFilter
                     {
                         begin_index = finded_index;
                     }
+                }
+
+                if (retry)
+                {
+                    continue;
                 }
 
                 if (is_finded)
@@ -100,6 +108,7 @@ public abstract class WordFilter
                         }
                         string finded_check_after = check_string.Substring(last_index + 1);
                         check_string = finded_check_before + finded_check_after;
+                        start_index = 0;
                     }
                 }
             }

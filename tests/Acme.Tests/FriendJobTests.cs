@@ -72,6 +72,10 @@ namespace Acme.Tests
                 run.WaitForRequest("CMD_CS_ShortMsg_SendShortMsg {\"Channel\":2,\"ToPlayerId\":\"\",\"Content\":\"Hello world\"");
                 run.Send("click ChatPage(Clone)/_Window/SendBtn");
                 run.WaitForDump("_ToastText(Clone) [Text] \"发送内容不能为空\"");
+                // A masked word (客服) goes out masked, also where its first letter stands earlier alone.
+                run.Send("type ChatPage(Clone)/_Window/_Input 新来的客人请找客服");
+                run.Send("click ChatPage(Clone)/_Window/SendBtn");
+                run.WaitForRequest("CMD_CS_ShortMsg_SendShortMsg", "\"Content\":\"新来的客人请找**\"");
 
                 // Rival's conversation: shown, it is read; the answer the server pushes shows and is read too.
                 run.Send("click ChatPage(Clone)/_Window/_FriendScroller/PersonCellView(Clone)[1]/_Item/ChatBtn");

@@ -1,6 +1,6 @@
 namespace Acme.Client
 {
-	// The Read and Write overloads that the dispatch (PbSerializer.49.cs, .50.cs) and other parts
+	// The Read and Write overloads that the dispatch (PbSerializer.Serialize.cs, .Deserialize.cs) and other parts
 	// call and no other part holds, written from the ProtoMember numbers and types of the 002 classes.
 	// Required fields are always written; optional ones only when not zero, false or null.
 	public sealed partial class PbSerializer : ProtoBuf.Meta.TypeModel

@@ -22,8 +22,7 @@ namespace ClientCmd
 			BarManager barMgr = Singleton<FightSvc>.Instance.GetBarMgr();
 			// If the bar manager is missing, the model is left untouched but the view still
 			// dispatches.
-			bool flag = barMgr != null;
-			if (flag)
+			if (barMgr != null)
 			{
 				barMgr.BarDicePointList = CommandData.BasePoints;
 				// The guessed card's id is formed as "{eid}-0" when it is built into a CardModel.

@@ -19,8 +19,7 @@ namespace ClientCmd
 		public override void ExecuteModel()
 		{
 			BarManager barMgr = Singleton<FightSvc>.Instance.GetBarMgr();
-			bool flag = barMgr != null;
-			if (flag)
+			if (barMgr != null)
 			{
 				// Rolled points replace the base points set when the guess was readied.
 				barMgr.BarDicePointList = CommandData.RollPoints;

@@ -48,8 +48,7 @@ namespace ClientCmd
 			int winnerSeatId = CommandData.WinnerSeatId;
 			string text = string.Empty;
 			FightPlayerModel fightPlayerModel = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(winnerSeatId);
-			bool flag = fightPlayerModel != null;
-			if (flag)
+			if (fightPlayerModel != null)
 			{
 				string c = fightPlayerModel.GetColorfulName();
 				// The log line is prefixed with "name:" only when the winner's model is found.

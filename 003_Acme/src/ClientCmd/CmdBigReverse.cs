@@ -33,8 +33,7 @@ namespace ClientCmd
 		public override void ExecuteModel()
 		{
 			base.ExecuteModel();
-			bool flag = Singleton<FightSvc>.Instance.IsBigReverse(this.mSeatId, this.mAsset);
-			if (flag)
+			if (Singleton<FightSvc>.Instance.IsBigReverse(this.mSeatId, this.mAsset))
 			{
 				Singleton<FightSvc>.Instance.IsPlayBigReverse = true;
 				// mIsPlay carries the model's decision over to ExecuteView.
@@ -64,8 +63,7 @@ namespace ClientCmd
 		{
 			string text = string.Empty;
 			FightPlayerModel fightPlayerModel = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(this.mSeatId);
-			bool flag = fightPlayerModel != null;
-			if (flag)
+			if (fightPlayerModel != null)
 			{
 				string c = fightPlayerModel.GetColorfulName();
 				text = c + ":";

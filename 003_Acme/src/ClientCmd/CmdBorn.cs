@@ -29,8 +29,7 @@ namespace ClientCmd
 			FightPlayerModel model = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(CommandData.SeatId);
 			AreaView area = map.GetArea(model.Loc);
 			FightPlayerView player = map.GetPlayer(CommandData.SeatId);
-			bool flag = player != null && area != null;
-			if (flag)
+			if (player != null && area != null)
 			{
 				Vector3 areaSurfacePos = area.GetAreaSurfacePos();
 				// The piece starts 7 units above the tile surface and then moves down onto it over

@@ -47,8 +47,7 @@ namespace ClientCmd
 			int seatId = CommandData.SeatId;
 			string text = string.Empty;
 			FightPlayerModel fightPlayerModel = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(seatId);
-			bool flag = fightPlayerModel != null;
-			if (flag)
+			if (fightPlayerModel != null)
 			{
 				string c = fightPlayerModel.GetColorfulName();
 				text = c + ":";

@@ -27,8 +27,7 @@ namespace ClientCmd
 				string content = buff.Cfg.OccasionDesc;
 				// Only these two buffs have text that takes the player's name as a format
 				// argument.
-				bool flag = buff.Cfg.CName == "ShanBiBuff" || buff.Cfg.CName == "JiaYiBuff";
-				if (flag)
+				if (buff.Cfg.CName == "ShanBiBuff" || buff.Cfg.CName == "JiaYiBuff")
 				{
 					content = string.Format(content, fightPlayerModel.GetColorfulName());
 				}

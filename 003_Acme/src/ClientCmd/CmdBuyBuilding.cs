@@ -36,8 +36,7 @@ namespace ClientCmd
 			{
 				// Only the first building moves the camera. Its callback releases the loop and
 				// writes the log.
-				bool flag = i == 0;
-				if (flag)
+				if (i == 0)
 				{
 					this.CreateBuildingWithCamrea(this.Op.AreaLocList[i]);
 				}
@@ -52,8 +51,7 @@ namespace ClientCmd
 			int seatId = CommandData.SeatId;
 			string text = string.Empty;
 			FightPlayerModel fightPlayerModel = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(seatId);
-			bool flag = fightPlayerModel != null;
-			if (flag)
+			if (fightPlayerModel != null)
 			{
 				string c = fightPlayerModel.GetColorfulName();
 				text = c + ":";
@@ -63,8 +61,7 @@ namespace ClientCmd
 			Dictionary<int, int> dictionary = new Dictionary<int, int>();
 			foreach (int current in this.Op.BuildingIdList)
 			{
-				bool flag2 = !dictionary.ContainsKey(current);
-				if (flag2)
+				if (!dictionary.ContainsKey(current))
 				{
 					dictionary.Add(current, 1);
 				}
@@ -89,8 +86,7 @@ namespace ClientCmd
 				});
 				num2++;
 				// A comma goes between entries, with none after the last one.
-				bool flag3 = num2 != dictionary.Count;
-				if (flag3)
+				if (num2 != dictionary.Count)
 				{
 					text2 += ",";
 				}

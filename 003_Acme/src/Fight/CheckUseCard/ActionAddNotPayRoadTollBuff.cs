@@ -18,9 +18,8 @@ namespace Fight.CheckUseCard
 		public override int Check()
 		{
 			int num = base.Check();
-			bool flag = num != 0;
 			int result;
-			if (flag)
+			if (num != 0)
 			{
 				result = num;
 			}
@@ -30,8 +29,7 @@ namespace Fight.CheckUseCard
 				FightPlayerModel fightPlayerModel = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(selfSeatId);
 				// A second copy of the same buff is refused on the client with
 				// PayRoadTollBuffRepeat.
-				bool flag2 = fightPlayerModel.BuffMgr.IsHaveBuff(EBuffEffect.NotPayRoadToll);
-				if (flag2)
+				if (fightPlayerModel.BuffMgr.IsHaveBuff(EBuffEffect.NotPayRoadToll))
 				{
 					num = ClientError.PayRoadTollBuffRepeat;
 				}

@@ -15,16 +15,14 @@ namespace Fight.CheckUseCard
 		public override int Check()
 		{
 			int num = base.Check();
-			bool flag = num != 0;
 			int result;
-			if (flag)
+			if (num != 0)
 			{
 				result = num;
 			}
 			else
 			{
-				bool flag2 = !Singleton<FightSvc>.Instance.GetAreaMgr().IsHaveBuilding();
-				if (flag2)
+				if (!Singleton<FightSvc>.Instance.GetAreaMgr().IsHaveBuilding())
 				{
 					// With no building there is nothing to choose, so NoAreaGroupCanChoose is
 					// returned.

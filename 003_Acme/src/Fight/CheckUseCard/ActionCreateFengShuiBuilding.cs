@@ -16,17 +16,15 @@ namespace Fight.CheckUseCard
 		public override int Check()
 		{
 			int num = base.Check();
-			bool flag = num != 0;
 			int result;
-			if (flag)
+			if (num != 0)
 			{
 				result = num;
 			}
 			else
 			{
 				// If no empty area is left, the result is NoFSAreaCanBuilding.
-				bool flag2 = !Singleton<FightSvc>.Instance.GetFSAreaMgr().IsHaveFsEmptyArea();
-				if (flag2)
+				if (!Singleton<FightSvc>.Instance.GetFSAreaMgr().IsHaveFsEmptyArea())
 				{
 					num = ClientError.NoFSAreaCanBuilding;
 				}

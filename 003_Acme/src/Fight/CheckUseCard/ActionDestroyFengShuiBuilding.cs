@@ -16,9 +16,8 @@ namespace Fight.CheckUseCard
 		public override int Check()
 		{
 			int num = base.Check();
-			bool flag = num != 0;
 			int result;
-			if (flag)
+			if (num != 0)
 			{
 				result = num;
 			}
@@ -27,8 +26,7 @@ namespace Fight.CheckUseCard
 				bool flag2 = Singleton<FightSvc>.Instance.GetFSAreaMgr().IsHaveFsBuilding();
 				bool flag3 = Singleton<FightSvc>.Instance.GetAreaMgr().IsHaveExtendBuilding();
 				// Fails only when both kinds are missing; either one alone is enough to pass.
-				bool flag4 = !flag2 && !flag3;
-				if (flag4)
+				if (!flag2 && !flag3)
 				{
 					num = ClientError.NoFSBuildingCanDestroy;
 				}

@@ -16,9 +16,8 @@ namespace Fight.CheckUseCard
 		public override int Check()
 		{
 			int num = base.Check();
-			bool flag = num != 0;
 			int result;
-			if (flag)
+			if (num != 0)
 			{
 				result = num;
 			}
@@ -30,14 +29,12 @@ namespace Fight.CheckUseCard
 				// The local seat is passed in so the candidate list is built for this player.
 				foreach (int current in Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetCanPkPlayerList(selfSeatId))
 				{
-					bool flag2 = Singleton<FightSvc>.Instance.GetAreaMgr().IsPlayerHaveArea(current);
-					if (flag2)
+					if (Singleton<FightSvc>.Instance.GetAreaMgr().IsPlayerHaveArea(current))
 					{
 						num2++;
 					}
 				}
-				bool flag3 = num2 == 0;
-				if (flag3)
+				if (num2 == 0)
 				{
 					num = ClientError.NoAreaCanChoose;
 				}

@@ -16,9 +16,8 @@ namespace Fight.CheckUseCard
 		public override int Check()
 		{
 			int num = base.Check();
-			bool flag = num != 0;
 			int result;
-			if (flag)
+			if (num != 0)
 			{
 				result = num;
 			}
@@ -28,8 +27,7 @@ namespace Fight.CheckUseCard
 				FightPlayerModel fightPlayerModel = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(selfSeatId);
 				// Only the local seat's buffs are checked; other players' buffs do not matter
 				// here.
-				bool flag2 = fightPlayerModel.BuffMgr.IsHaveBuff(EBuffEffect.PoDanNuHou);
-				if (flag2)
+				if (fightPlayerModel.BuffMgr.IsHaveBuff(EBuffEffect.PoDanNuHou))
 				{
 					num = ClientError.PoDanNuHouBuffCanUse;
 				}

@@ -17,9 +17,8 @@ namespace Fight.CheckUseCard
 		public override int Check()
 		{
 			int num = base.Check();
-			bool flag = num != 0;
 			int result;
-			if (flag)
+			if (num != 0)
 			{
 				result = num;
 			}
@@ -27,15 +26,13 @@ namespace Fight.CheckUseCard
 			{
 				int selfSeatId = Singleton<FightSvc>.Instance.GetSelfSeatId();
 				FightPlayerModel fightPlayerModel = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(selfSeatId);
-				bool flag2 = fightPlayerModel.BuffMgr.IsHaveBuff(EBuffEffect.UseOneDice);
-				if (flag2)
+				if (fightPlayerModel.BuffMgr.IsHaveBuff(EBuffEffect.UseOneDice))
 				{
 					num = ClientError.SlowBuffCanUse;
 				}
 				// This check runs second, so when both buffs are present the PoDanNuHou error
 				// overwrites the SlowBuffCanUse one.
-				bool flag3 = fightPlayerModel.BuffMgr.IsHaveBuff(EBuffEffect.PoDanNuHou);
-				if (flag3)
+				if (fightPlayerModel.BuffMgr.IsHaveBuff(EBuffEffect.PoDanNuHou))
 				{
 					num = ClientError.PoDanNuHouBuffCanUse;
 				}

@@ -16,9 +16,8 @@ namespace Fight.CheckUseCard
 		public override int Check()
 		{
 			int num = base.Check();
-			bool flag = num != 0;
 			int result;
-			if (flag)
+			if (num != 0)
 			{
 				result = num;
 			}
@@ -26,8 +25,7 @@ namespace Fight.CheckUseCard
 			{
 				int selfSeatId = Singleton<FightSvc>.Instance.GetSelfSeatId();
 				FightPlayerModel fightPlayerModel = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(selfSeatId);
-				bool flag2 = fightPlayerModel.BuffMgr.IsHaveBuff(EBuffEffect.NotUseActionCard);
-				if (flag2)
+				if (fightPlayerModel.BuffMgr.IsHaveBuff(EBuffEffect.NotUseActionCard))
 				{
 					// This error is returned in place of a generic failure so the player sees
 					// which buff is blocking.

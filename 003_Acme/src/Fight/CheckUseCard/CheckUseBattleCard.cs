@@ -18,17 +18,15 @@ namespace Fight.CheckUseCard
 		public override int Check()
 		{
 			int num = base.Check();
-			bool flag = num != 0;
 			int result;
-			if (flag)
+			if (num != 0)
 			{
 				result = num;
 			}
 			else
 			{
 				BattleManager battleMgr = Singleton<FightSvc>.Instance.GetBattleMgr();
-				bool flag2 = battleMgr == null;
-				if (flag2)
+				if (battleMgr == null)
 				{
 					// With no battle manager there is no duel in progress, so -1 is returned
 					// instead of a ClientError code.
@@ -39,8 +37,7 @@ namespace Fight.CheckUseCard
 					int num2 = 0;
 					num2 = battleMgr.GetEnemySeatId(Singleton<FightSvc>.Instance.GetSelfSeatId());
 					// A seat id of 0 means no opponent was found; this also returns -1.
-					bool flag3 = num2 == 0;
-					if (flag3)
+					if (num2 == 0)
 					{
 						result = -1;
 					}
@@ -48,8 +45,7 @@ namespace Fight.CheckUseCard
 					{
 						List<CardModel> battleCardList = battleMgr.GetBattleCardList(num2);
 						// A hand of 0 or 1 card is refused; at least 2 cards are needed.
-						bool flag4 = battleCardList.Count <= 1;
-						if (flag4)
+						if (battleCardList.Count <= 1)
 						{
 							num = ClientError.NoCardCanBeBroken;
 						}
@@ -69,9 +65,8 @@ namespace Fight.CheckUseCard
 		public override int Check()
 		{
 			int num = base.Check();
-			bool flag = num != 0;
 			int result;
-			if (flag)
+			if (num != 0)
 			{
 				result = num;
 			}
@@ -94,17 +89,15 @@ namespace Fight.CheckUseCard
 		public override int Check()
 		{
 			int num = base.Check();
-			bool flag = num != 0;
 			int result;
-			if (flag)
+			if (num != 0)
 			{
 				result = num;
 			}
 			else
 			{
 				BattleManager battleMgr = Singleton<FightSvc>.Instance.GetBattleMgr();
-				bool flag2 = battleMgr == null;
-				if (flag2)
+				if (battleMgr == null)
 				{
 					result = -1;
 				}
@@ -112,16 +105,14 @@ namespace Fight.CheckUseCard
 				{
 					int num2 = 0;
 					num2 = battleMgr.GetEnemySeatId(Singleton<FightSvc>.Instance.GetSelfSeatId());
-					bool flag3 = num2 == 0;
-					if (flag3)
+					if (num2 == 0)
 					{
 						result = -1;
 					}
 					else
 					{
 						List<CardModel> battleCardList = battleMgr.GetBattleCardList(num2);
-						bool flag4 = battleCardList.Count <= 1;
-						if (flag4)
+						if (battleCardList.Count <= 1)
 						{
 							num = ClientError.NoCardCanBeSteal;
 						}
@@ -144,9 +135,8 @@ namespace Fight.CheckUseCard
 		public override int Check()
 		{
 			int num = base.Check();
-			bool flag = num != 0;
 			int result;
-			if (flag)
+			if (num != 0)
 			{
 				result = num;
 			}

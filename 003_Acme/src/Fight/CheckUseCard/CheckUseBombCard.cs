@@ -16,9 +16,8 @@ namespace Fight.CheckUseCard
 		public override int Check()
 		{
 			int num = base.Check();
-			bool flag = num != 0;
 			int result;
-			if (flag)
+			if (num != 0)
 			{
 				result = num;
 			}

@@ -146,7 +146,7 @@ class CmtCardScript : MonoBehaviour
         }
         else
         {
-            var tipsInst = ((RectTransform)CmtSceneScript.Instance.TopPageRoot).AddChildFromPrefab<CmtCardTips>(_CmtCardTips.gameObject, false);
+            var tipsInst = CmtSceneScript.Instance.TopPageRoot.AddChildFromPrefab<CmtCardTips>(_CmtCardTips.gameObject, false);
             tipsInst.SetSource(this, false);
         }
     }

@@ -179,7 +179,7 @@ class FCamPivotScript : MonoBehaviour
     {
         _Status = CamPatternStatus.UpDownView;
         FightCamScript fcs = Fight3DWorldMgr.Instance.GetCamScript();
-        fcs.GoToPlayer((int)Singleton<FightSvc>.Instance.GetSelfSeatId());
+        fcs.GoToPlayer(Singleton<FightSvc>.Instance.GetSelfSeatId());
     }
 
     protected void LookReal(float duration)

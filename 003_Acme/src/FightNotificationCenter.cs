@@ -119,7 +119,7 @@ internal class FightNotificationCenter : Acme.Server.Common.Singleton<FightNotif
             // The value goes back to null once every listener has been removed, so this guard is
             // still needed after the first subscription.
             if (HandleDic[id] != null)
-                HandleDic[id]((EventBaseData)data);
+                HandleDic[id](data);
         }
     }
 

@@ -98,7 +98,7 @@ public class GroupPlayerCell : RectTransformBaseScript
 
     public void OnInviteBtnClicked()
     {
-        var instance = ((RectTransform)CmtSceneScript.Instance.TopPageRoot).AddChildFromPrefab<InvitePageScript>(_InvitePage.gameObject, false);
+        var instance = CmtSceneScript.Instance.TopPageRoot.AddChildFromPrefab<InvitePageScript>(_InvitePage.gameObject, false);
         instance.SetData(EInviteType.Group);
     }
 

@@ -360,7 +360,7 @@ class HeadCell :PageBase
         UpDataMoneyEventData moneyData = data as UpDataMoneyEventData;
         if (moneyData.SeatId == SeatId)
         {
-			_MoneyTransitionNumber.SetNum((int)(moneyData.Money), true);
+			_MoneyTransitionNumber.SetNum(moneyData.Money, true);
 
         }
     }

@@ -65,7 +65,7 @@ internal class HomeCaptureResultPage : PageBase
 		// The model is created only once per page instance and kept across later Enters.
 		if (mPlayerView == null)
 		{
-			var playerModle = HomeSvc.Instance.GetAtkPlayerModel() as HomePlayerModel;
+			var playerModle = HomeSvc.Instance.GetAtkPlayerModel();
 			if (playerModle != null)
 			{
 				mPlayerView = CreatePlayer(playerModle);

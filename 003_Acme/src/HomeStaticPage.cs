@@ -175,7 +175,7 @@ internal class HomeStaticPage : PageBase
         CollectSucceedAnimationData tmpData = data as CollectSucceedAnimationData;
         foreach(var one in tmpData.BuildingCollectInfoList) {
             Vector2 localPos = Vector2.zero;
-            RectTransformUtility.ScreenPointToLocalPointInRectangle((RectTransform)transform.GetComponent<RectTransform>(), one.SrcPos, mUiCamera.GetComponent<Camera>(), out localPos);
+            RectTransformUtility.ScreenPointToLocalPointInRectangle(transform.GetComponent<RectTransform>(), one.SrcPos, mUiCamera.GetComponent<Camera>(), out localPos);
             Acme.Protoes.TC tc = new Acme.Protoes.TC() {
                 Tid = one.CollectTid,
                 Cnt = one.Cnt
@@ -240,7 +240,7 @@ internal class HomeStaticPage : PageBase
         CaptureFailAnimationEventData tmpData = data as CaptureFailAnimationEventData;
         foreach(CaptureRecord one in tmpData.RecordList) {
             Vector2 localPos = Vector2.zero;
-            RectTransformUtility.ScreenPointToLocalPointInRectangle((RectTransform)transform.GetComponent<RectTransform>(), one.DesPos, mUiCamera.GetComponent<Camera>(), out localPos);
+            RectTransformUtility.ScreenPointToLocalPointInRectangle(transform.GetComponent<RectTransform>(), one.DesPos, mUiCamera.GetComponent<Camera>(), out localPos);
             foreach(Acme.Protoes.TC tc in one.TcList) {
                 ManyItemsFly(tc, GetItemPos(tc), localPos);
             }

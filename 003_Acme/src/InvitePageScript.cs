@@ -63,7 +63,7 @@ internal class InvitePageScript : MonoBehaviour
                 {
                     // Rows are appended under the content. Nothing here removes rows from an
                     // earlier call.
-                    var item = ((RectTransform)_FrientContent).AddChildFromPrefab<InviteItemScript>(_InviteItem_Friend.gameObject);
+                    var item = _FrientContent.AddChildFromPrefab<InviteItemScript>(_InviteItem_Friend.gameObject);
                     item.SetData(friend.PlayerId, friend.NickName, friend.HeadId, friend.PlayerLv, mInviteType);
                     
                 }
@@ -82,7 +82,7 @@ internal class InvitePageScript : MonoBehaviour
 
             foreach (var item in dataList)
             {
-                var _item = ((RectTransform)_NormalContent).AddChildFromPrefab<InviteItemScript>(_InviteItem_Normal.gameObject);
+                var _item = _NormalContent.AddChildFromPrefab<InviteItemScript>(_InviteItem_Normal.gameObject);
                 _item.SetData(item.PlayerId, item.NickName, item.HeadId, item.Level, mInviteType);
             }
             AppEnv.Instance.TopGUI.HideLoading();

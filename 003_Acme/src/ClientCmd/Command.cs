@@ -43,7 +43,7 @@ namespace ClientCmd
             // operation log.
             if (data != null)
             {
-                Singleton<HelpSvc>.Instance.LogExcuteOp((object)data);
+                Singleton<HelpSvc>.Instance.LogExcuteOp(data);
             }
 
             ExecuteModel();

@@ -44,7 +44,7 @@ namespace MiniJSON
                     return list;
                 case JTokenType.Integer:
                     var v = ((JValue)token).Value;
-                    return v is long ? v : (object)token.Value<double>();
+                    return v is long ? v : token.Value<double>();
                 case JTokenType.Float:
                     return token.Value<double>();
                 case JTokenType.Null:

@@ -30,19 +30,19 @@ namespace Acme.Client.Svc
         /// </summary>
         public override void Init()
         {            
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_Checkin>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_Checkin, RespCheckin));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_GetPrizedAchievList>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_GetPrizedAchievList, RespGetPrizedAchievList));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_PrizeAchiev>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_PrizeAchiev, RespPrizeAchiev));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_UseCDKey>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_UseCDKey, RespUseCDKey));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_GetFeeChaIdList>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_GetFeeChaIdList, RespGetFreeChaIdList));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_FinishQuest>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_FinishQuest, RespFinishQuest));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_GetQuests>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_GetQuests, RespGetQuests));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_UpdQuests>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_UpdQuests, RespUpdQuests));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_RefreshQuest>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_RefreshQuest, RespRefreshQuest));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_WheelOfFortune>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_WheelOfFortune, RespWheelOfFortune));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_GetHistoryOfWheelOfFortune>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_GetHistoryOfWheelOfFortune, RespGetHistoryOfWheelOfFortune));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_GetTanSuoDataList>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_GetTanSuoDataList, RespTanSuoDataList));
-            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_TanSuo>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_TanSuo, RespTanSuo));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_Checkin>(Protoes.CMD_Activity.CMD_SC_Activity_Checkin, RespCheckin));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_GetPrizedAchievList>(Protoes.CMD_Activity.CMD_SC_Activity_GetPrizedAchievList, RespGetPrizedAchievList));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_PrizeAchiev>(Protoes.CMD_Activity.CMD_SC_Activity_PrizeAchiev, RespPrizeAchiev));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_UseCDKey>(Protoes.CMD_Activity.CMD_SC_Activity_UseCDKey, RespUseCDKey));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_GetFeeChaIdList>(Protoes.CMD_Activity.CMD_SC_Activity_GetFeeChaIdList, RespGetFreeChaIdList));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_FinishQuest>(Protoes.CMD_Activity.CMD_SC_Activity_FinishQuest, RespFinishQuest));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_GetQuests>(Protoes.CMD_Activity.CMD_SC_Activity_GetQuests, RespGetQuests));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_UpdQuests>(Protoes.CMD_Activity.CMD_SC_Activity_UpdQuests, RespUpdQuests));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_RefreshQuest>(Protoes.CMD_Activity.CMD_SC_Activity_RefreshQuest, RespRefreshQuest));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_WheelOfFortune>(Protoes.CMD_Activity.CMD_SC_Activity_WheelOfFortune, RespWheelOfFortune));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_GetHistoryOfWheelOfFortune>(Protoes.CMD_Activity.CMD_SC_Activity_GetHistoryOfWheelOfFortune, RespGetHistoryOfWheelOfFortune));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_GetTanSuoDataList>(Protoes.CMD_Activity.CMD_SC_Activity_GetTanSuoDataList, RespTanSuoDataList));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<Acme.Protoes.SC_Activity_TanSuo>(Protoes.CMD_Activity.CMD_SC_Activity_TanSuo, RespTanSuo));
 	
             Init_TimeLimit();
         }
@@ -928,7 +928,7 @@ namespace Acme.Client.Svc
         #region 新年活动相关
         private void Init_TimeLimit()
         {
-            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Activity_Checkin_NianShou>((CMD_Activity)Protoes.CMD_Activity.CMD_SC_Activity_Checkin_NianShou, RespCheckin_NianShou));
+            NetSvc.SocketSvcInstance.AddCommand(new Command<SC_Activity_Checkin_NianShou>(Protoes.CMD_Activity.CMD_SC_Activity_Checkin_NianShou, RespCheckin_NianShou));
         }
 
         private void Clear_TimeLimit()

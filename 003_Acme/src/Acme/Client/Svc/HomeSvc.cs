@@ -221,22 +221,22 @@ namespace Acme.Client.Svc
 
 		public override void Init()
 		{
-			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_CreateBuilding>((CMD_Hometown)CMD_Hometown.CMD_SC_Hometown_CreateBuilding, RespCreateBuilding));
-			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_UpgradeBuilding>((CMD_Hometown)CMD_Hometown.CMD_SC_Hometown_UpgradeBuilding, RespUpgradeBuilding));
-			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_GetPlayerHometownData>((CMD_Hometown)CMD_Hometown.CMD_SC_Hometown_GetPlayerHometownData, RespGetPlayerHometownData));
-			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_EnterOther>((CMD_Hometown)CMD_Hometown.CMD_SC_Hometown_EnterOther, RespEnterOtherHome));
-			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_GiveGift>((CMD_Hometown)CMD_Hometown.CMD_SC_Hometown_GiveGift, RespGiveGift));
-			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_Collect>((CMD_Hometown)CMD_Hometown.CMD_SC_Hometown_Collect, RespCollect));
-			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_SetLeague>((CMD_Hometown)CMD_Hometown.CMD_SC_Hometown_SetLeague, RespSetLeague));
-			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_GetRecs>((CMD_Hometown)CMD_Hometown.CMD_SC_Hometown_GetRecs, RespRecords));
-			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_RcvPlunderRec>((CMD_Hometown)CMD_Hometown.CMD_SC_Hometown_RcvPlunderRec, RespPlunderRec));
-			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_RcvGiveGiftRec>((CMD_Hometown)CMD_Hometown.CMD_SC_Hometown_RcvGiveGiftRec, RespGiveGiftRec));
-			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_GetHometownArea>((CMD_Hometown)CMD_Hometown.CMD_SC_Hometown_GetHometownArea, RespGetHometownArea));
+			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_CreateBuilding>(CMD_Hometown.CMD_SC_Hometown_CreateBuilding, RespCreateBuilding));
+			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_UpgradeBuilding>(CMD_Hometown.CMD_SC_Hometown_UpgradeBuilding, RespUpgradeBuilding));
+			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_GetPlayerHometownData>(CMD_Hometown.CMD_SC_Hometown_GetPlayerHometownData, RespGetPlayerHometownData));
+			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_EnterOther>(CMD_Hometown.CMD_SC_Hometown_EnterOther, RespEnterOtherHome));
+			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_GiveGift>(CMD_Hometown.CMD_SC_Hometown_GiveGift, RespGiveGift));
+			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_Collect>(CMD_Hometown.CMD_SC_Hometown_Collect, RespCollect));
+			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_SetLeague>(CMD_Hometown.CMD_SC_Hometown_SetLeague, RespSetLeague));
+			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_GetRecs>(CMD_Hometown.CMD_SC_Hometown_GetRecs, RespRecords));
+			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_RcvPlunderRec>(CMD_Hometown.CMD_SC_Hometown_RcvPlunderRec, RespPlunderRec));
+			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_RcvGiveGiftRec>(CMD_Hometown.CMD_SC_Hometown_RcvGiveGiftRec, RespGiveGiftRec));
+			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_GetHometownArea>(CMD_Hometown.CMD_SC_Hometown_GetHometownArea, RespGetHometownArea));
 
-			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_GetPaiQianChaIdList>((CMD_Hometown)CMD_Hometown.CMD_SC_Hometown_GetPaiQianChaIdList, RespGetPaiQianChaIdList));
-			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_PaiQian>((CMD_Hometown)CMD_Hometown.CMD_SC_Hometown_PaiQian, RespPaiQian));
-			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_SettlePaiQian>((CMD_Hometown)CMD_Hometown.CMD_SC_Hometown_SettlePaiQian, RespSettlePaiQian));
-			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_GetPaiQianData>((CMD_Hometown)CMD_Hometown.CMD_SC_Hometown_GetPaiQianData, RespPaiQianData));
+			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_GetPaiQianChaIdList>(CMD_Hometown.CMD_SC_Hometown_GetPaiQianChaIdList, RespGetPaiQianChaIdList));
+			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_PaiQian>(CMD_Hometown.CMD_SC_Hometown_PaiQian, RespPaiQian));
+			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_SettlePaiQian>(CMD_Hometown.CMD_SC_Hometown_SettlePaiQian, RespSettlePaiQian));
+			NetSvc.SocketSvcInstance.AddCommand(new Net.Command<SC_Hometown_GetPaiQianData>(CMD_Hometown.CMD_SC_Hometown_GetPaiQianData, RespPaiQianData));
 		}
 
 		public void Clear()

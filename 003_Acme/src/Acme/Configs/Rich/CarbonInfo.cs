@@ -252,7 +252,7 @@ namespace Acme.Configs.Rich
             this.MaxTurn = rawData["MaxTurn"].Value<int>();
             // UnlockChaList must exist or the load throws, yet its value is never stored.
             JArray unlockChaJA = rawData["UnlockChaList"].Value<JArray>();
-            JArray unlockCarbonIdJA = ((JObject)rawData)["UnlockCarbonIdList"].Value<JArray>();
+            JArray unlockCarbonIdJA = rawData["UnlockCarbonIdList"].Value<JArray>();
             mUnlockCarbonIdList.Clear();
             mUnlockCarbonIdList.AddRange(unlockCarbonIdJA.Select(x => x.Value<int>()));
 
@@ -280,19 +280,19 @@ namespace Acme.Configs.Rich
             this.CarbonWinCondi = new WinCondi(rawData["WinCondi"].Value<JObject>());
             this.WinCondiDesc = rawData["WinCondiDesc"].Value<string>();
             this.OrgOwnAreas.Clear();
-            this.OrgOwnAreas.AddRange(((JToken)rawData).Value<JArray>("OrgOwnAreas").Select(x => x.Value<String>()));
+            this.OrgOwnAreas.AddRange(rawData.Value<JArray>("OrgOwnAreas").Select(x => x.Value<String>()));
 
-            this.BornHp = ((JToken)rawData).Value<int>("BornHp");
-            this.OrgCash = ((JToken)rawData).Value<int>("OrgCash");
+            this.BornHp = rawData.Value<int>("BornHp");
+            this.OrgCash = rawData.Value<int>("OrgCash");
 
             this.OrgFCardList.Clear();
-            this.OrgFCardList.AddRange(((JToken)rawData).Value<JArray>("OrgFCardList").Select(x => x.Value<int>()));
+            this.OrgFCardList.AddRange(rawData.Value<JArray>("OrgFCardList").Select(x => x.Value<int>()));
 
             this.OrgTCardList.Clear();
-            this.OrgTCardList.AddRange(((JToken)rawData).Value<JArray>("OrgTCardList").Select(x => x.Value<int>()));
+            this.OrgTCardList.AddRange(rawData.Value<JArray>("OrgTCardList").Select(x => x.Value<int>()));
             // StaCondis, SeatRobotDict and SeatGroupDict are appended without clearing, unlike the
             // other lists, so a repeated Deserialize duplicates entries or throws on Add.
-            foreach (JObject item in ((JToken)rawData).Value<JArray>("StaCondis"))
+            foreach (JObject item in rawData.Value<JArray>("StaCondis"))
             {
                 this.StaCondis.Add(new QuestFuncDescription(item));
             }
@@ -302,7 +302,7 @@ namespace Acme.Configs.Rich
             this.CarbonStoryId = rawData["CarbonStoryId"].Value<int>();
             this.EndCarbonStoryId = rawData["EndCarbonStoryId"].Value<int>();
             this.CityOwnerDic.Clear();
-            foreach (JObject item in ((JToken)rawData).Value<JArray>("CityOwnerList"))
+            foreach (JObject item in rawData.Value<JArray>("CityOwnerList"))
             {
                 var cityOwner = new CityOwner(item);
                 // Duplicate CityId values across CityOwnerList throw ArgumentException, because

@@ -59,7 +59,7 @@ namespace Acme.Configs.Rich
             var addiPropsValue = JObjectExtend.GetValue<JObject>(rawData,"AddiProps", null);
             if (addiPropsValue != null)
             {
-                mAddiProps = ((JObject)addiPropsValue);
+                mAddiProps = addiPropsValue;
             }
             // Unlike AddiProps, this read has no fallback, so the field initialiser may be
             // replaced by whatever the read returns for a missing key.

@@ -236,7 +236,7 @@ namespace Acme.Configs.Rich
             var addiPropsValue = JObjectExtend.GetValue<JObject>(rawData,"AddiProps", null);
             if (addiPropsValue != null)
             {
-                mAddiProps = ((JObject)addiPropsValue);
+                mAddiProps = addiPropsValue;
             }
             // This read has no fallback, unlike AddiProps.
             mOrgBufList = JObjectExtend.GetValue<JArray>(rawData,"OrgBufList");

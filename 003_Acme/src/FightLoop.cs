@@ -111,11 +111,11 @@ class FightLoop : MonoBehaviour
 
         if (isClose)
         {
-            AppEnv.Instance.TimeScale = 2f;
+            AppEnv.Instance.TimeScale = HelpSvc.TimeScale_Fight_MultiPlayer_Catch;
         }
         else
         {
-            AppEnv.Instance.TimeScale = 1.8f;
+            AppEnv.Instance.TimeScale = HelpSvc.TimeScale_Fight_MultiPlayer_Base;
         }
     }
 

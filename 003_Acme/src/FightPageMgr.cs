@@ -121,13 +121,13 @@ class FightPageMgr : AcmeFramework.SceneBaseScript
 		base.Start ();
 		if(LobbySvc.Instance.Pattern == Lobby_LobbyPattern.SoloStory)
 		{
-			AppEnv.Instance.TimeScale = 1f;
+			AppEnv.Instance.TimeScale = HelpSvc.TimeScale_Fight_Solo_Base;
 		}
 		else
 		{			
 			// Non-SoloStory matches run the shared time scale faster. SoloStory resets it to normal
 			// speed.
-			AppEnv.Instance.TimeScale = 1.8f;
+			AppEnv.Instance.TimeScale = HelpSvc.TimeScale_Fight_MultiPlayer_Base;
 		}
 
 		Init();

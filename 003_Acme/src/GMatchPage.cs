@@ -427,7 +427,7 @@ public class GMatchRoom : MonoBehaviour
     {
         mRoomData = roomData;
         _RoomName.text = GMatchRoomEntity.GetRoomName(roomData.Data.RoomId);
-        for (var i = 1; i <= 28; ++i)
+        for (var i = 1; i <= GMatchRoomEntity.PLAYERNUM_MAX; ++i)
         {
             var player = roomData.GetPlayersByPlayerNum(i);
             var item = GetItem(i);
@@ -554,7 +554,7 @@ public class GMatchRankingImgGroup : MonoBehaviour
         }
         // Takes the desk-7 players in order and stops at the first one that is missing or
         // unranked.
-        var q7s = roomData.GetPlayersByDeskNumber(7).ToList();
+        var q7s = roomData.GetPlayersByDeskNumber(GMatchRoomEntity.DESK_NUM_FINAL).ToList();
         for (var i = 0; i < q7s.Count; ++i)
         {
             var player = q7s[i];

@@ -60,7 +60,7 @@ class HomeLoop : MonoBehaviour
         yield return new WaitForSeconds(0.5f);
         yield return null;
         isStart = true;
-        AppEnv.Instance.TimeScale = 1.8f;
+        AppEnv.Instance.TimeScale = HelpSvc.TimeScale_Home_Plunder;
     }
 
     /// <summary>

@@ -89,7 +89,7 @@ class PlayerDetailPageScript : CmtPageBaseScript
 			_AddFriendBtn.interactable = false;
 			AppEnv.Instance.TopGUI.HideLoading();
 			// Error code 40960002 is treated as success and shows the sent toast.
-			if (!ErrInfo.CheckIsSucc(protoData.ErrCode) && protoData.ErrCode != 40960002)
+			if (!ErrInfo.CheckIsSucc(protoData.ErrCode) && protoData.ErrCode != (int)ErrInfo.Code.Err_TheirServerOff)
 			{
 				AppEnv.Instance.TopGUI.ToastMgr.ShowServerError(protoData.ErrCode);
 				return;

@@ -310,7 +310,7 @@ namespace Acme.Client.Entities
             }
             if (matchStatus == GMatch_MachStatus.MachStatus_Match_Final)
             {
-                foreach (var player in GetPlayersByDeskNumber(7))
+                foreach (var player in GetPlayersByDeskNumber(DESK_NUM_FINAL))
                 {
                     if (player.DeskRanking_3 == 0)
                     {

@@ -632,7 +632,7 @@ namespace Acme.Client.Svc
 				protobuf.ChaIdList.Add(item);
 			}
 			protobuf.TarPlayerId = tarPlayerId;
-			NetSvc.SocketSvcInstance.SendProtoData((CMD_Hometown)406803, protobuf);
+			NetSvc.SocketSvcInstance.SendProtoData(CMD_Hometown.CMD_CS_Hometown_PaiQian, protobuf);
 		}
 
 		private void RespPaiQian(SocketSvc session, string cmdId, SC_Hometown_PaiQian protoData)
@@ -665,7 +665,7 @@ namespace Acme.Client.Svc
 		{
 			mSettlePaiQianCb = cb;
 			CS_Hometown_SettlePaiQian protobuf = new CS_Hometown_SettlePaiQian();
-			NetSvc.SocketSvcInstance.SendProtoData((CMD_Hometown)406804, protobuf);
+			NetSvc.SocketSvcInstance.SendProtoData(CMD_Hometown.CMD_CS_Hometown_SettlePaiQian, protobuf);
 		}
 
 		private void RespSettlePaiQian(SocketSvc session, string cmdId, SC_Hometown_SettlePaiQian protoData)
@@ -698,7 +698,7 @@ namespace Acme.Client.Svc
 		{
 			mCollectCb = cb;
 			CS_Hometown_Collect protobuf = new CS_Hometown_Collect();
-			NetSvc.SocketSvcInstance.SendProtoData((CMD_Hometown)406789, protobuf);
+			NetSvc.SocketSvcInstance.SendProtoData(CMD_Hometown.CMD_CS_Hometown_Collect, protobuf);
 		}
 
 		private void RespCollect(SocketSvc session, string cmdId, SC_Hometown_Collect protoData)
@@ -736,7 +736,7 @@ namespace Acme.Client.Svc
 			{
 				PlayerId = playerId
 			};
-			NetSvc.SocketSvcInstance.SendProtoData((CMD_Hometown)406785, protobuf);
+			NetSvc.SocketSvcInstance.SendProtoData(CMD_Hometown.CMD_CS_Hometown_GetPlayerHometownData, protobuf);
 		}
 
 		private void RespGetPlayerHometownData(SocketSvc session, string cmdId, SC_Hometown_GetPlayerHometownData protoData)
@@ -854,7 +854,7 @@ namespace Acme.Client.Svc
 			{
 				PlayerId = playerId
 			};
-			NetSvc.SocketSvcInstance.SendProtoData((CMD_Hometown)406786, protobuf);
+			NetSvc.SocketSvcInstance.SendProtoData(CMD_Hometown.CMD_CS_Hometown_EnterOther, protobuf);
 		}
 
 		private void RespEnterOtherHome(SocketSvc session, string cmdId, SC_Hometown_EnterOther protoData)
@@ -1214,7 +1214,7 @@ namespace Acme.Client.Svc
 				AreaId = areaId,
 				BuildingId = buildingId
 			};
-			NetSvc.SocketSvcInstance.SendProtoData((CMD_Hometown)406787, protobuf);
+			NetSvc.SocketSvcInstance.SendProtoData(CMD_Hometown.CMD_CS_Hometown_CreateBuilding, protobuf);
 		}
 
 		private void RespCreateBuilding(SocketSvc session, string cmdId, SC_Hometown_CreateBuilding protoData)
@@ -1263,7 +1263,7 @@ namespace Acme.Client.Svc
 				AreaId = areaId,
 				IsUseDiamond = isUseDiamond
 			};
-			NetSvc.SocketSvcInstance.SendProtoData((CMD_Hometown)406788, protobuf);
+			NetSvc.SocketSvcInstance.SendProtoData(CMD_Hometown.CMD_CS_Hometown_UpgradeBuilding, protobuf);
 		}
 
 		private void RespUpgradeBuilding(SocketSvc session, string cmdId, SC_Hometown_UpgradeBuilding protoData)
@@ -1295,7 +1295,7 @@ namespace Acme.Client.Svc
 				TarPlayerId = playerId,
 				GiveType = giveType
 			};
-			NetSvc.SocketSvcInstance.SendProtoData((CMD_Hometown)406791, protobuf);
+			NetSvc.SocketSvcInstance.SendProtoData(CMD_Hometown.CMD_CS_Hometown_GiveGift, protobuf);
 		}
 
 		private void RespGiveGift(SocketSvc session, string cmdId, SC_Hometown_GiveGift protoData)
@@ -1326,7 +1326,7 @@ namespace Acme.Client.Svc
 			{
 				League = league
 			};
-			NetSvc.SocketSvcInstance.SendProtoData((CMD_Hometown)406792, protobuf);
+			NetSvc.SocketSvcInstance.SendProtoData(CMD_Hometown.CMD_CS_Hometown_SetLeague, protobuf);
 		}
 
 		private void RespSetLeague(SocketSvc session, string cmdId, SC_Hometown_SetLeague protoData)
@@ -1353,7 +1353,7 @@ namespace Acme.Client.Svc
 		public void ReqRecords()
 		{
 			CS_Hometown_GetRecs protobuf = new CS_Hometown_GetRecs();
-			NetSvc.SocketSvcInstance.SendProtoData((CMD_Hometown)406793, protobuf);
+			NetSvc.SocketSvcInstance.SendProtoData(CMD_Hometown.CMD_CS_Hometown_GetRecs, protobuf);
 		}
 
 		private void RespRecords(SocketSvc session, string cmdId, SC_Hometown_GetRecs protoData)

@@ -17,11 +17,11 @@ namespace Fight.CheckUseCard
 
 		public override int Check()
 		{
-			int num = base.Check();
+			int errCode = base.Check();
 			int result;
-			if (num != 0)
+			if (errCode != 0)
 			{
-				result = num;
+				result = errCode;
 			}
 			else
 			{
@@ -31,9 +31,9 @@ namespace Fight.CheckUseCard
 				// PayRoadTollBuffRepeat.
 				if (fightPlayerModel.BuffMgr.IsHaveBuff(EBuffEffect.NotPayRoadToll))
 				{
-					num = ClientError.PayRoadTollBuffRepeat;
+					errCode = ClientError.PayRoadTollBuffRepeat;
 				}
-				result = num;
+				result = errCode;
 			}
 			return result;
 		}

@@ -14,11 +14,11 @@ namespace Fight.CheckUseCard
 
 		public override int Check()
 		{
-			int num = base.Check();
+			int errCode = base.Check();
 			int result;
-			if (num != 0)
+			if (errCode != 0)
 			{
-				result = num;
+				result = errCode;
 			}
 			else
 			{
@@ -26,9 +26,9 @@ namespace Fight.CheckUseCard
 				{
 					// With no building there is nothing to choose, so NoAreaGroupCanChoose is
 					// returned.
-					num = ClientError.NoAreaGroupCanChoose;
+					errCode = ClientError.NoAreaGroupCanChoose;
 				}
-				result = num;
+				result = errCode;
 			}
 			return result;
 		}

@@ -15,20 +15,20 @@ namespace Fight.CheckUseCard
 
 		public override int Check()
 		{
-			int num = base.Check();
+			int errCode = base.Check();
 			int result;
-			if (num != 0)
+			if (errCode != 0)
 			{
-				result = num;
+				result = errCode;
 			}
 			else
 			{
 				// If no empty area is left, the result is NoFSAreaCanBuilding.
 				if (!Singleton<FightSvc>.Instance.GetFSAreaMgr().IsHaveFsEmptyArea())
 				{
-					num = ClientError.NoFSAreaCanBuilding;
+					errCode = ClientError.NoFSAreaCanBuilding;
 				}
-				result = num;
+				result = errCode;
 			}
 			return result;
 		}

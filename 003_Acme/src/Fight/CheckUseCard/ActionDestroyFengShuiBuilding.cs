@@ -15,22 +15,22 @@ namespace Fight.CheckUseCard
 
 		public override int Check()
 		{
-			int num = base.Check();
+			int errCode = base.Check();
 			int result;
-			if (num != 0)
+			if (errCode != 0)
 			{
-				result = num;
+				result = errCode;
 			}
 			else
 			{
-				bool flag2 = Singleton<FightSvc>.Instance.GetFSAreaMgr().IsHaveFsBuilding();
-				bool flag3 = Singleton<FightSvc>.Instance.GetAreaMgr().IsHaveExtendBuilding();
+				bool hasFsBuilding = Singleton<FightSvc>.Instance.GetFSAreaMgr().IsHaveFsBuilding();
+				bool hasExtendBuilding = Singleton<FightSvc>.Instance.GetAreaMgr().IsHaveExtendBuilding();
 				// Fails only when both kinds are missing; either one alone is enough to pass.
-				if (!flag2 && !flag3)
+				if (!hasFsBuilding && !hasExtendBuilding)
 				{
-					num = ClientError.NoFSBuildingCanDestroy;
+					errCode = ClientError.NoFSBuildingCanDestroy;
 				}
-				result = num;
+				result = errCode;
 			}
 			return result;
 		}

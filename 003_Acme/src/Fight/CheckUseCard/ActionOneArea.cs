@@ -15,15 +15,15 @@ namespace Fight.CheckUseCard
 
 		public override int Check()
 		{
-			int num = base.Check();
+			int errCode = base.Check();
 			int result;
-			if (num != 0)
+			if (errCode != 0)
 			{
-				result = num;
+				result = errCode;
 			}
 			else
 			{
-				result = num;
+				result = errCode;
 			}
 			return result;
 		}

@@ -15,30 +15,30 @@ namespace Fight.CheckUseCard
 
 		public override int Check()
 		{
-			int num = base.Check();
+			int errCode = base.Check();
 			int result;
-			if (num != 0)
+			if (errCode != 0)
 			{
-				result = num;
+				result = errCode;
 			}
 			else
 			{
 				// Counts the duel-able players who own an area; a count of zero means no target.
-				int num2 = 0;
+				int areaOwnerCnt = 0;
 				int selfSeatId = Singleton<FightSvc>.Instance.GetSelfSeatId();
 				// The local seat is passed in so the candidate list is built for this player.
 				foreach (int current in Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetCanPkPlayerList(selfSeatId))
 				{
 					if (Singleton<FightSvc>.Instance.GetAreaMgr().IsPlayerHaveArea(current))
 					{
-						num2++;
+						areaOwnerCnt++;
 					}
 				}
-				if (num2 == 0)
+				if (areaOwnerCnt == 0)
 				{
-					num = ClientError.NoAreaCanChoose;
+					errCode = ClientError.NoAreaCanChoose;
 				}
-				result = num;
+				result = errCode;
 			}
 			return result;
 		}

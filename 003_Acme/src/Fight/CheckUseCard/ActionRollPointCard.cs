@@ -15,11 +15,11 @@ namespace Fight.CheckUseCard
 
 		public override int Check()
 		{
-			int num = base.Check();
+			int errCode = base.Check();
 			int result;
-			if (num != 0)
+			if (errCode != 0)
 			{
-				result = num;
+				result = errCode;
 			}
 			else
 			{
@@ -29,9 +29,9 @@ namespace Fight.CheckUseCard
 				// here.
 				if (fightPlayerModel.BuffMgr.IsHaveBuff(EBuffEffect.PoDanNuHou))
 				{
-					num = ClientError.PoDanNuHouBuffCanUse;
+					errCode = ClientError.PoDanNuHouBuffCanUse;
 				}
-				result = num;
+				result = errCode;
 			}
 			return result;
 		}

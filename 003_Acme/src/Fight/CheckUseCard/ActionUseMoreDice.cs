@@ -16,11 +16,11 @@ namespace Fight.CheckUseCard
 
 		public override int Check()
 		{
-			int num = base.Check();
+			int errCode = base.Check();
 			int result;
-			if (num != 0)
+			if (errCode != 0)
 			{
-				result = num;
+				result = errCode;
 			}
 			else
 			{
@@ -28,15 +28,15 @@ namespace Fight.CheckUseCard
 				FightPlayerModel fightPlayerModel = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(selfSeatId);
 				if (fightPlayerModel.BuffMgr.IsHaveBuff(EBuffEffect.UseOneDice))
 				{
-					num = ClientError.SlowBuffCanUse;
+					errCode = ClientError.SlowBuffCanUse;
 				}
 				// This check runs second, so when both buffs are present the PoDanNuHou error
 				// overwrites the SlowBuffCanUse one.
 				if (fightPlayerModel.BuffMgr.IsHaveBuff(EBuffEffect.PoDanNuHou))
 				{
-					num = ClientError.PoDanNuHouBuffCanUse;
+					errCode = ClientError.PoDanNuHouBuffCanUse;
 				}
-				result = num;
+				result = errCode;
 			}
 			return result;
 		}

@@ -15,11 +15,11 @@ namespace Fight.CheckUseCard
 
 		public override int Check()
 		{
-			int num = base.Check();
+			int errCode = base.Check();
 			int result;
-			if (num != 0)
+			if (errCode != 0)
 			{
-				result = num;
+				result = errCode;
 			}
 			else
 			{
@@ -29,9 +29,9 @@ namespace Fight.CheckUseCard
 				{
 					// This error is returned in place of a generic failure so the player sees
 					// which buff is blocking.
-					num = ClientError.Buff_NotUseActionCard_ZhiMang;
+					errCode = ClientError.Buff_NotUseActionCard_ZhiMang;
 				}
-				result = num;
+				result = errCode;
 			}
 			return result;
 		}

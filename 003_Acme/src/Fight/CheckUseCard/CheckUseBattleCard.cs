@@ -17,11 +17,11 @@ namespace Fight.CheckUseCard
 
 		public override int Check()
 		{
-			int num = base.Check();
+			int errCode = base.Check();
 			int result;
-			if (num != 0)
+			if (errCode != 0)
 			{
-				result = num;
+				result = errCode;
 			}
 			else
 			{
@@ -34,22 +34,22 @@ namespace Fight.CheckUseCard
 				}
 				else
 				{
-					int num2 = 0;
-					num2 = battleMgr.GetEnemySeatId(Singleton<FightSvc>.Instance.GetSelfSeatId());
+					int enemySeatId = 0;
+					enemySeatId = battleMgr.GetEnemySeatId(Singleton<FightSvc>.Instance.GetSelfSeatId());
 					// A seat id of 0 means no opponent was found; this also returns -1.
-					if (num2 == 0)
+					if (enemySeatId == 0)
 					{
 						result = -1;
 					}
 					else
 					{
-						List<CardModel> battleCardList = battleMgr.GetBattleCardList(num2);
+						List<CardModel> battleCardList = battleMgr.GetBattleCardList(enemySeatId);
 						// A hand of 0 or 1 card is refused; at least 2 cards are needed.
 						if (battleCardList.Count <= 1)
 						{
-							num = ClientError.NoCardCanBeBroken;
+							errCode = ClientError.NoCardCanBeBroken;
 						}
-						result = num;
+						result = errCode;
 					}
 				}
 			}
@@ -64,15 +64,15 @@ namespace Fight.CheckUseCard
 
 		public override int Check()
 		{
-			int num = base.Check();
+			int errCode = base.Check();
 			int result;
-			if (num != 0)
+			if (errCode != 0)
 			{
-				result = num;
+				result = errCode;
 			}
 			else
 			{
-				result = num;
+				result = errCode;
 			}
 			return result;
 		}
@@ -88,11 +88,11 @@ namespace Fight.CheckUseCard
 
 		public override int Check()
 		{
-			int num = base.Check();
+			int errCode = base.Check();
 			int result;
-			if (num != 0)
+			if (errCode != 0)
 			{
-				result = num;
+				result = errCode;
 			}
 			else
 			{
@@ -103,20 +103,20 @@ namespace Fight.CheckUseCard
 				}
 				else
 				{
-					int num2 = 0;
-					num2 = battleMgr.GetEnemySeatId(Singleton<FightSvc>.Instance.GetSelfSeatId());
-					if (num2 == 0)
+					int enemySeatId = 0;
+					enemySeatId = battleMgr.GetEnemySeatId(Singleton<FightSvc>.Instance.GetSelfSeatId());
+					if (enemySeatId == 0)
 					{
 						result = -1;
 					}
 					else
 					{
-						List<CardModel> battleCardList = battleMgr.GetBattleCardList(num2);
+						List<CardModel> battleCardList = battleMgr.GetBattleCardList(enemySeatId);
 						if (battleCardList.Count <= 1)
 						{
-							num = ClientError.NoCardCanBeSteal;
+							errCode = ClientError.NoCardCanBeSteal;
 						}
-						result = num;
+						result = errCode;
 					}
 				}
 			}
@@ -134,15 +134,15 @@ namespace Fight.CheckUseCard
 
 		public override int Check()
 		{
-			int num = base.Check();
+			int errCode = base.Check();
 			int result;
-			if (num != 0)
+			if (errCode != 0)
 			{
-				result = num;
+				result = errCode;
 			}
 			else
 			{
-				result = num;
+				result = errCode;
 			}
 			return result;
 		}

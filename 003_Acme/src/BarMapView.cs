@@ -40,7 +40,7 @@ class BarMapView : RegisterBehaviour
         BarCamera.SetActive(false);
         DiceCamera.SetActive(false);
         Debug.Log("fightscene is ready ? [BarMap is ready]");
-        Fight3DWorldMgr.Instance.GetReadyStatus(Fight3DWorldMgr.EReadyType.Bar);
+        Fight3DWorldMgr.Instance.SetReadyStatus(Fight3DWorldMgr.EReadyType.Bar);
     }
 
     /// <summary>

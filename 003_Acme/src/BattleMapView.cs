@@ -99,7 +99,7 @@ class BattleMapView : MonoBehaviour
         InitSkyBox();
         InitCameraTransfrom();
         Debug.Log("fightscene is ready ? [BattleMap is ready]");
-        Fight3DWorldMgr.Instance.GetReadyStatus(Fight3DWorldMgr.EReadyType.Battle);
+        Fight3DWorldMgr.Instance.SetReadyStatus(Fight3DWorldMgr.EReadyType.Battle);
     }
 
     void InitCameraTransfrom()

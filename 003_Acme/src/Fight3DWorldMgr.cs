@@ -94,7 +94,7 @@ internal class Fight3DWorldMgr : MonoBehaviour
         }
     }
 
-    public void GetReadyStatus(EReadyType index)
+    public void SetReadyStatus(EReadyType index)
     {
         // Flags only accumulate until ClearReadyStatus runs. After all five are set, each further
         // call starts the mode again.

@@ -122,7 +122,7 @@ class FightLoop : MonoBehaviour
     void Start()
     {
         Debug.Log("fightscene is ready ? [FightLoop is ready]");
-        Fight3DWorldMgr.Instance.GetReadyStatus(Fight3DWorldMgr.EReadyType.FightLoop);
+        Fight3DWorldMgr.Instance.SetReadyStatus(Fight3DWorldMgr.EReadyType.FightLoop);
     }
 
     void Update()

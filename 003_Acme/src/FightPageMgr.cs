@@ -148,7 +148,7 @@ class FightPageMgr : AcmeFramework.SceneBaseScript
 		Debug.Log("fightscene is ready ? [UI is ready]");
 		// Tells the 3D world manager that the UI side is ready, so the listeners above must
 		// already be attached.
-		Fight3DWorldMgr.Instance.GetReadyStatus(Fight3DWorldMgr.EReadyType.Ui);
+		Fight3DWorldMgr.Instance.SetReadyStatus(Fight3DWorldMgr.EReadyType.Ui);
 	}
 
 	public void UnRegister()

@@ -50,7 +50,7 @@ class MainMenuPage : PageBase
         Debug.Log("fightscene is ready ? [MainUi is ready]");
         // Reports this page to the 3D world's readiness check only after every listener is
         // attached, so no fight event reaches it before it can handle it.
-        Fight3DWorldMgr.Instance.GetReadyStatus(Fight3DWorldMgr.EReadyType.MainUi);
+        Fight3DWorldMgr.Instance.SetReadyStatus(Fight3DWorldMgr.EReadyType.MainUi);
       
     }
     public override void UnRegister()

@@ -31,8 +31,7 @@ namespace ClientCmd
 			string format = Singleton<ClientStringCfgCollection>.Instance.GetContentById(ClientStr.NoticeBattleWiner);
 			// If the winner seat is missing this line throws, unlike ExecuteRecord, which checks
 			// for null.
-			string c = fightPlayerModel.GetColorfulName();
-			string content = string.Format(format, c);
+			string content = string.Format(format, fightPlayerModel.GetColorfulName());
 			UIData.LittleGuideData data = new UIData.LittleGuideData(content, delegate()
 			{
 				// The log is written only after the player closes the notice, just before the loop
@@ -50,9 +49,8 @@ namespace ClientCmd
 			FightPlayerModel fightPlayerModel = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(winnerSeatId);
 			if (fightPlayerModel != null)
 			{
-				string c = fightPlayerModel.GetColorfulName();
 				// The log line is prefixed with "name:" only when the winner's model is found.
-				text = c + ":";
+				text = fightPlayerModel.GetColorfulName() + ":";
 			}
 			text += Singleton<ClientFightRecordCollection>.Instance.GetValueByKey("Key_CmdBattleRst");
 			base.DispatchRecord(text, 0);

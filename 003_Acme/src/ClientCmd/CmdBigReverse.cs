@@ -65,8 +65,7 @@ namespace ClientCmd
 			FightPlayerModel fightPlayerModel = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(this.mSeatId);
 			if (fightPlayerModel != null)
 			{
-				string c = fightPlayerModel.GetColorfulName();
-				text = c + ":";
+				text = fightPlayerModel.GetColorfulName() + ":";
 			}
 			text += Singleton<ClientFightRecordCollection>.Instance.GetValueByKey("Key_CmdBigReverse");
 			base.DispatchRecord(text, 0);

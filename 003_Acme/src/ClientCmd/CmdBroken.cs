@@ -66,8 +66,7 @@ namespace ClientCmd
 			FightPlayerModel fightPlayerModel = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(seatId);
 			if (fightPlayerModel != null)
 			{
-				string c = fightPlayerModel.GetColorfulName();
-				text = c + ":";
+				text = fightPlayerModel.GetColorfulName() + ":";
 			}
 			text += Singleton<ClientFightRecordCollection>.Instance.GetValueByKey("Key_CmdBroken");
 			base.DispatchRecord(text, 0);

@@ -49,8 +49,7 @@ namespace ClientCmd
 			FightPlayerModel fightPlayerModel = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(seatId);
 			if (fightPlayerModel != null)
 			{
-				string c = fightPlayerModel.GetColorfulName();
-				text = c + ":";
+				text = fightPlayerModel.GetColorfulName() + ":";
 			}
 			CabalaInfo cfgRow = Singleton<CabalaCfgCollection>.Instance.GetCfgRow(CommandData.BuffId);
 			// The buff name comes from the Cabala config, using the same id as the buff.

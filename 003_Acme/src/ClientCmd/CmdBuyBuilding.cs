@@ -53,8 +53,7 @@ namespace ClientCmd
 			FightPlayerModel fightPlayerModel = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(seatId);
 			if (fightPlayerModel != null)
 			{
-				string c = fightPlayerModel.GetColorfulName();
-				text = c + ":";
+				text = fightPlayerModel.GetColorfulName() + ":";
 			}
 			// Counts each building id. Example: ids [5,5,7] give {5:2,7:1}, shown as
 			// "2个<name5>,1个<name7>".
@@ -67,8 +66,7 @@ namespace ClientCmd
 				}
 				else
 				{
-					int num = dictionary[current];
-					dictionary[current] = num + 1;
+					dictionary[current] = dictionary[current] + 1;
 				}
 			}
 			string text2 = string.Empty;
@@ -76,10 +74,9 @@ namespace ClientCmd
 			foreach (KeyValuePair<int, int> current2 in dictionary)
 			{
 				BuildingInfo cfgRow = Singleton<BuildingCfgCollection>.Instance.GetCfgRow(current2.Key);
-				string text3 = text2;
 				text2 = string.Concat(new object[]
 				{
-					text3,
+					text2,
 					current2.Value,
 					"个",
 					cfgRow.Name

@@ -37,8 +37,8 @@ class QuestItemScript : MonoBehaviour
     }
 
     /// <summary>
-    /// Only the first award is shown. An empty Awards list throws here. Each call adds another item
-    /// view without clearing _ItemContent.
+    /// Only the first award is shown. An empty Awards list throws here. Each call clears _ItemContent
+    /// before adding the item view.
     /// </summary>
     public void Refresh()
     {
@@ -47,6 +47,10 @@ class QuestItemScript : MonoBehaviour
         _TitleText.text = mQuest.Info.Name;
 
         {
+            foreach (Transform child in _ItemContent)
+            {
+                Destroy(child.gameObject);
+            }
             var tidCntFirst = mQuest.Info.Awards[0];
             var itemView = Instantiate(_ItemPrefab);
             var ItemEntity = ItemFactory.CreateItem<ItemEntity>(tidCntFirst.Tid);

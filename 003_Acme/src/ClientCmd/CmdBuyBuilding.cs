@@ -57,38 +57,38 @@ namespace ClientCmd
 			}
 			// Counts each building id. Example: ids [5,5,7] give {5:2,7:1}, shown as
 			// "2个<name5>,1个<name7>".
-			Dictionary<int, int> dictionary = new Dictionary<int, int>();
-			foreach (int current in this.Op.BuildingIdList)
+			Dictionary<int, int> countById = new Dictionary<int, int>();
+			foreach (int buildingId in this.Op.BuildingIdList)
 			{
-				if (!dictionary.ContainsKey(current))
+				if (!countById.ContainsKey(buildingId))
 				{
-					dictionary.Add(current, 1);
+					countById.Add(buildingId, 1);
 				}
 				else
 				{
-					dictionary[current] = dictionary[current] + 1;
+					countById[buildingId] = countById[buildingId] + 1;
 				}
 			}
-			string text2 = string.Empty;
-			int num2 = 0;
-			foreach (KeyValuePair<int, int> current2 in dictionary)
+			string buildingsText = string.Empty;
+			int writtenCount = 0;
+			foreach (KeyValuePair<int, int> entry in countById)
 			{
-				BuildingInfo cfgRow = Singleton<BuildingCfgCollection>.Instance.GetCfgRow(current2.Key);
-				text2 = string.Concat(new object[]
+				BuildingInfo cfgRow = Singleton<BuildingCfgCollection>.Instance.GetCfgRow(entry.Key);
+				buildingsText = string.Concat(new object[]
 				{
-					text2,
-					current2.Value,
+					buildingsText,
+					entry.Value,
 					"个",
 					cfgRow.Name
 				});
-				num2++;
+				writtenCount++;
 				// A comma goes between entries, with none after the last one.
-				if (num2 != dictionary.Count)
+				if (writtenCount != countById.Count)
 				{
-					text2 += ",";
+					buildingsText += ",";
 				}
 			}
-			text += string.Format(Singleton<ClientFightRecordCollection>.Instance.GetValueByKey("Key_CmdBuyBuilding"), text2);
+			text += string.Format(Singleton<ClientFightRecordCollection>.Instance.GetValueByKey("Key_CmdBuyBuilding"), buildingsText);
 			base.DispatchRecord(text, 0);
 		}
 		public void CreateBuildingWithCamrea(string areaId)

@@ -22,8 +22,7 @@ namespace ClientCmd
 		{
 			FightPlayerModel fightPlayerModel = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(CommandData.SeatId);
 			// For an unknown seat the offset stays 0 and the view is still notified.
-			bool flag = fightPlayerModel != null;
-			if (flag)
+			if (fightPlayerModel != null)
 			{
 				// The offset is taken before the overwrite. Example: old 500, new total 800 gives
 				// +300.

@@ -21,7 +21,7 @@ namespace ClientCmd
 		public override void ExecuteModel()
 		{
 			FightPlayerModel fightPlayerModel = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(CommandData.SeatId);
-			List<CardModel> list = new List<CardModel>();
+			List<CardModel> battleCards = new List<CardModel>();
 			foreach (string eid in CommandData.FCardList)
 			{
 				// Every eid must exist in the player's hand, or card is null and the next line
@@ -29,10 +29,9 @@ namespace ClientCmd
 				CardModel card = fightPlayerModel.CardMgr.GetCard(eid);
 				// New CardModel instances are made so the battle list does not share the hand's
 				// objects.
-				CardModel item = new CardModel(card.EntityId, card.Level);
-				list.Add(item);
+				battleCards.Add(new CardModel(card.EntityId, card.Level));
 			}
-			Singleton<FightSvc>.Instance.GetBattleMgr().UpdataPlayerCard(CommandData.SeatId, list);
+			Singleton<FightSvc>.Instance.GetBattleMgr().UpdataPlayerCard(CommandData.SeatId, battleCards);
 		}
 		public override void ExecuteView()
 		{

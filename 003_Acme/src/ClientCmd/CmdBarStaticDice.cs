@@ -29,8 +29,7 @@ namespace ClientCmd
 		public override void ExecuteView()
 		{
 			BarMapView barMap = Fight3DWorldMgr.Instance.GetBarMap();
-			bool isWin = CommandData.IsWin;
-			if (isWin)
+			if (CommandData.IsWin)
 			{
 				barMap.GuessWin();
 			}

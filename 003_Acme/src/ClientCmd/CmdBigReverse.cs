@@ -42,8 +42,7 @@ namespace ClientCmd
 		}
 		public override void ExecuteView()
 		{
-			bool isPlay = this.mIsPlay;
-			if (isPlay)
+			if (this.mIsPlay)
 			{
 				// The record is written before the page opens; the loop is released only when the
 				// page closes.

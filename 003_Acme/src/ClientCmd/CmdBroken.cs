@@ -20,9 +20,8 @@ namespace ClientCmd
 
 		public override void ExecuteModel()
 		{
-			bool isTrueBroken = CommandData.IsTrueBroken;
 			// Model flags are set only for a true broken; otherwise the model is left unchanged.
-			if (isTrueBroken)
+			if (CommandData.IsTrueBroken)
 			{
 				FightPlayerModel fightPlayerModel = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(CommandData.SeatId);
 				fightPlayerModel.IsBroken = true;
@@ -33,8 +32,7 @@ namespace ClientCmd
 		{
 			MapView map = Fight3DWorldMgr.Instance.GetMap();
 			FightPlayerModel fightPlayerModel = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(CommandData.SeatId);
-			bool isTrueBroken = CommandData.IsTrueBroken;
-			if (isTrueBroken)
+			if (CommandData.IsTrueBroken)
 			{
 				// A true broken removes the piece and releases the loop at once, with no log line.
 				map.DestroyPlayer(CommandData.SeatId);

@@ -18,8 +18,7 @@ namespace ClientCmd
 
 		public override void ExecuteView()
 		{
-			bool isTriggered = CommandData.IsTriggered;
-			if (isTriggered)
+			if (CommandData.IsTriggered)
 			{
 				FightPlayerModel fightPlayerModel = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(CommandData.SeatId);
 				// The buff must still be on the player, or buff is null and this throws.

@@ -40,9 +40,9 @@ namespace ClientCmd
 			}
 			else
 			{
-				string x = fightPlayerModel.GetColorfulName();
+				string colorfulName = fightPlayerModel.GetColorfulName();
 				string format = Singleton<ClientStringCfgCollection>.Instance.GetContentById(ClientStr.Broken);
-				string content = string.Format(format, x);
+				string content = string.Format(format, colorfulName);
 				UIData.LittleGuideData data = new UIData.LittleGuideData(content, delegate()
 				{
 					// In the other case the log is written after the notice is dismissed.

@@ -29,13 +29,13 @@ namespace ClientCmd
 		{
 			MapView mapView = Fight3DWorldMgr.Instance.GetMap();
 
-			MapTpl.BuildingAreaGroup g = Singleton<FightSvc>.Instance.GetMapMgr().MapCfg.AreaGroupIdDic[CommandData.GroupId];
-			int listCount = g.AreaIdList.Count;
+			MapTpl.BuildingAreaGroup areaGroup = Singleton<FightSvc>.Instance.GetMapMgr().MapCfg.AreaGroupIdDic[CommandData.GroupId];
+			int listCount = areaGroup.AreaIdList.Count;
 			// For example, with 5 areas the index is 2, so the camera aims at the second area.
 			// With 1 area the index is 0, which never matches, so the camera does not move.
 			int index = listCount / 2;
 			int i = 0;
-			foreach(string areaId in g.AreaIdList)
+			foreach(string areaId in areaGroup.AreaIdList)
 			{
 				++i;
 				if(i == index)

@@ -36,8 +36,8 @@ namespace ClientCmd
 					content += model.GetColorfulName();
 				}
 			}
-            UIData.LittleGuideData data2 = new UIData.LittleGuideData(content, null);
-			FightPageMgr.Instance.Show<LittleGuidePage>(data2, FightPageMgr.EPageContent.Bottom);
+            UIData.LittleGuideData littleGuideData = new UIData.LittleGuideData(content, null);
+			FightPageMgr.Instance.Show<LittleGuidePage>(littleGuideData, FightPageMgr.EPageContent.Bottom);
 			// The notice has no close callback. The loop is released at once and does not wait for
 			// the notice.
 			FightLoop.Instance.IsExecuting = false;

@@ -641,17 +641,17 @@ namespace ClientCmd
 
         public bool IsCanOperationPlayer(int seatId)
         {
-            bool bFlag = false;
+            bool found = false;
             foreach (int seatIdTemp in mOperationSeatIdList)
             {
                 if (seatIdTemp == seatId)
                 {
-                    bFlag = true;
+                    found = true;
                     break;
                 }
             }
 
-            return bFlag;
+            return found;
         }
 
         public bool IsSelfCanOperationPlayer()
@@ -665,32 +665,32 @@ namespace ClientCmd
         /// </summary>
         public bool IsCanPkPlayer(int seatId)
         {
-            bool bFlag = false;
+            bool found = false;
             foreach (int seatIdTemp in mPKParame.PKTarList)
             {
                 if (seatIdTemp == seatId)
                 {
-                    bFlag = true;
+                    found = true;
                     break;
                 }
             }
-            return bFlag;
+            return found;
         }
 
 
 
         public bool IsHasOption(string opName)
         {
-            bool bFlag = false;
+            bool found = false;
             foreach (string opNameTemp in mWaitOpNameList)
             {
                 if (opNameTemp.Equals(opName))
                 {
-                    bFlag = true;
+                    found = true;
                     break;
                 }
             }
-            return bFlag;
+            return found;
         }
 
         /// <summary>

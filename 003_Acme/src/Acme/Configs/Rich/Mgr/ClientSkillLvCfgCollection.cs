@@ -25,8 +25,7 @@ namespace Acme.Configs.Rich.Mgr
         {
             base.LoadCollection(repo, fileName);
             mRepo = repo;
-            var array = mRepo.ReadCfgFile(fileName);
-            foreach (Newtonsoft.Json.Linq.JObject jo in array)
+            foreach (Newtonsoft.Json.Linq.JObject jo in mRepo.ReadCfgFile(fileName))
             {
                 ClientSkillLv ccfg = new ClientSkillLv();
                 ccfg.Deserialize(jo);

@@ -39,8 +39,7 @@ namespace Acme.Configs.Rich.Mgr
         public virtual void LoadCollection(CfgRepo repo, string fileName)
         {
             mRepo = repo;
-            var array = mRepo.ReadCfgFile(fileName);
-            foreach (Newtonsoft.Json.Linq.JObject jo in array)
+            foreach (Newtonsoft.Json.Linq.JObject jo in mRepo.ReadCfgFile(fileName))
             {
                 GoodsInfo ccfg = new GoodsInfo();
                 ccfg.Deserialize(jo);

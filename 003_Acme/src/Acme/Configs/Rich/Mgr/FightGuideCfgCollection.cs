@@ -25,8 +25,7 @@ namespace Acme.Configs.Rich.Mgr
         public virtual void LoadCollection(CfgRepo repo, string fileName)
         {
             mRepo = repo;
-            var array = mRepo.ReadCfgFile(fileName);
-            foreach (Newtonsoft.Json.Linq.JObject jo in array)
+            foreach (Newtonsoft.Json.Linq.JObject jo in mRepo.ReadCfgFile(fileName))
             {
                 FightGuideInfo ccfg = new FightGuideInfo();
                 ccfg.Deserialize(jo);

@@ -52,9 +52,9 @@ namespace Acme.Configs.Rich.Mgr
                     Dictionary<string, List<ClientFightGuideCfg>> dic = mCarbonMap[ccfg.CarbonId];
                     if (!dic.ContainsKey(ccfg.Name))
                     {
-                        List<ClientFightGuideCfg> lst2 = new List<ClientFightGuideCfg>();
-                        lst2.Add(ccfg);
-                        dic.Add(ccfg.Name, lst2);
+                        List<ClientFightGuideCfg> lst = new List<ClientFightGuideCfg>();
+                        lst.Add(ccfg);
+                        dic.Add(ccfg.Name, lst);
                     }
                     else
                     {

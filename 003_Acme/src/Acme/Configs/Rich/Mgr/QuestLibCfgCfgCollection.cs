@@ -53,12 +53,12 @@ namespace Acme.Configs.Rich.Mgr
         {
             // Picks from all loaded quests regardless of tag; null when no quest has NeedLevel at
             // or below lv.
-            var list = mDataMap.Values.Where(x=>lv >= x.NeedLevel).ToList();
+            var candidates = mDataMap.Values.Where(x=>lv >= x.NeedLevel).ToList();
 
-            if(list.Count > 0)
+            if(candidates.Count > 0)
             {
-                int index = RandomInstance.Rd.Next(0,list.Count);
-                return list[index];
+                int index = RandomInstance.Rd.Next(0,candidates.Count);
+                return candidates[index];
             }
 
             return null;

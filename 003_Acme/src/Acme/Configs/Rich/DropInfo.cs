@@ -104,16 +104,16 @@ namespace Acme.Configs.Rich
         {
             this.Id = rawData["Id"].Value<int>();
             this.DropElemList.Clear();
-            JArray arrays = rawData["DropElemList"].Value<JArray>();
-            foreach (JToken token in arrays)
+            JArray rawDropElemList = rawData["DropElemList"].Value<JArray>();
+            foreach (JToken rawElem in rawDropElemList)
             {
-                this.DropElemList.Add(new DropElem(token.Value<JObject>()));
+                this.DropElemList.Add(new DropElem(rawElem.Value<JObject>()));
             }
             this.DropLinkElemList.Clear();
-            JArray array2 = rawData["DropLinkElemList"].Value<JArray>();
-            foreach (JToken token2 in array2)
+            JArray rawDropLinkElemList = rawData["DropLinkElemList"].Value<JArray>();
+            foreach (JToken rawLinkElem in rawDropLinkElemList)
             {
-                this.DropLinkElemList.Add(new DropLinkElem(token2.Value<JObject>()));
+                this.DropLinkElemList.Add(new DropLinkElem(rawLinkElem.Value<JObject>()));
             }
             this.mIsRpDrop = rawData["IsRpDrop"].Value<bool>();
             this.CalcTotalWeight();

@@ -21,8 +21,8 @@ namespace Acme.Configs.Rich
             // Cleared first so calling Deserialize again replaces the ids instead of appending to
             // them.
             this.LinkIdList.Clear();
-            JArray arrays = rawData["LinkIdList"].Value<JArray>();
-            foreach (JToken token in arrays)
+            JArray rawLinkIdList = rawData["LinkIdList"].Value<JArray>();
+            foreach (JToken token in rawLinkIdList)
             {
                 this.LinkIdList.Add(token.Value<int>());
             }

@@ -28,18 +28,18 @@ namespace Acme.Configs.Rich
             this.MinExp = rawData["MinExp"].Value<int>();
             this.MaxExp = rawData["MaxExp"].Value<int>();
             this.FirstAwards.Clear();
-            JArray array = rawData["FirstAwards"].Value<JArray>();
+            JArray rawFirstAwards = rawData["FirstAwards"].Value<JArray>();
             // The foreach casts each element to JObject, so a non-object entry in the array
             // throws.
-            foreach (JObject obj3 in array)
+            foreach (JObject rawAward in rawFirstAwards)
             {
-                this.FirstAwards.Add(new TidCnt(obj3));
+                this.FirstAwards.Add(new TidCnt(rawAward));
             }
             this.SeasonAwards.Clear();
-            JArray array2 = rawData["SeasonAwards"].Value<JArray>();
-            foreach (JObject obj4 in array2)
+            JArray rawSeasonAwards = rawData["SeasonAwards"].Value<JArray>();
+            foreach (JObject rawAward in rawSeasonAwards)
             {
-                this.SeasonAwards.Add(new TidCnt(obj4));
+                this.SeasonAwards.Add(new TidCnt(rawAward));
             }
         }
 

@@ -25,10 +25,10 @@ namespace Acme.Configs.Rich
             // Cleared first so reloading the same row replaces the awards rather than adding to
             // them.
             this.Awards.Clear();
-            JArray array = rawData["Awards"].Value<JArray>();
-            foreach (JObject obj2 in array)
+            JArray rawAwards = rawData["Awards"].Value<JArray>();
+            foreach (JObject rawAward in rawAwards)
             {
-                this.Awards.Add(new TidCnt(obj2));
+                this.Awards.Add(new TidCnt(rawAward));
             }
         }
 

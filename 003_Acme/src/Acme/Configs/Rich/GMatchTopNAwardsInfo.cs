@@ -27,17 +27,17 @@ namespace Acme.Configs.Rich
             this.Id = rawData["Id"].Value<int>();
             this.Name = rawData["Name"].Value<string>();
             this.CycleAwards.Clear();
-            JArray array = rawData["CycleAwards"].Value<JArray>();
+            JArray rawCycleAwards = rawData["CycleAwards"].Value<JArray>();
             // CycleAwards must be an array of arrays of objects; each outer element becomes one
             // inner list, and its order is kept.
-            foreach (JArray array2 in array)
+            foreach (JArray rawCycle in rawCycleAwards)
             {
-                List<TidCnt> list = new List<TidCnt>();
-                foreach (JObject obj2 in array2)
+                List<TidCnt> cycle = new List<TidCnt>();
+                foreach (JObject rawAward in rawCycle)
                 {
-                    list.Add(new TidCnt(obj2));
+                    cycle.Add(new TidCnt(rawAward));
                 }
-                this.CycleAwards.Add(list);
+                this.CycleAwards.Add(cycle);
             }
             this.mMail_Title = rawData["Mail_Title"].Value<string>();
             this.mMail_Content = rawData["Mail_Content"].Value<string>();

@@ -321,11 +321,11 @@ internal class HelpSvc : Singleton<HelpSvc> {
             // Ranks 2 to 26 share a card background per block of five, offset so a rank that is
             // one past a multiple of five stays in the lower block: rank 6 gives (5/5)=1, then
             // 5%5==0 drops it to f_0; rank 7 gives f_1; rank 11 gives f_1; rank 12 gives f_2.
-            var num = (level - 1) / 5;
+            var block = (level - 1) / 5;
             if (((level - 1) % 5) == 0) {
-                num--;
+                block--;
             }
-            index = "f_" + num;
+            index = "f_" + block;
         }
         return Resources.Load<Sprite>("Textures/DuanWei/" + index);
     }
@@ -448,14 +448,14 @@ internal class HelpSvc : Singleton<HelpSvc> {
     /// <param name="timestamp"></param>
     /// <returns></returns>
     public bool IsToday(long timestamp) {
-        var flag = false;
+        var isToday = false;
         // Compares only the day of the year, not the year, so a timestamp from the same calendar
         // day of another year also counts as today. The timestamp is read as DateTime ticks, not
         // Unix seconds.
         if (TimeSvc.Instance.Now().DayOfYear == new System.DateTime(timestamp).DayOfYear) {
-            flag = true;
+            isToday = true;
         }
-        return flag;
+        return isToday;
     }
 
     /// <summary>

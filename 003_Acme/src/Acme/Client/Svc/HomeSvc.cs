@@ -891,11 +891,11 @@ namespace Acme.Client.Svc
 		private void Begin()
 		{
 			// 扣除门票
-			int num = mCaptureProtobuf.MenPiao;
+			int ticketCost = mCaptureProtobuf.MenPiao;
 			TC tcTmp = new TC()
 			{
 				Tid = CertainItemTid.BingLi,
-				Cnt = -num
+				Cnt = -ticketCost
 			};
 
 			mCaptureItemList.Add(tcTmp);
@@ -1131,20 +1131,20 @@ namespace Acme.Client.Svc
 			// 处理设置界面可以跳过的掠夺
 
 			// 扣除门票
-			int num = mCaptureProtobuf.MenPiao;
+			int ticketCost = mCaptureProtobuf.MenPiao;
 			TC tcTmp = new TC()
 			{
 				Tid = CertainItemTid.BingLi,
-				Cnt = -num
+				Cnt = -ticketCost
 			};
 
 			mCaptureItemList.Add(tcTmp);
 
 			foreach (var item in mCaptureProtobuf.RollDataList)
 			{
-				foreach (var item2 in item.WalkDataList)
+				foreach (var walk in item.WalkDataList)
 				{
-					foreach (var tc in item2.TCList)
+					foreach (var tc in walk.TCList)
 					{
 						mCaptureItemList.Add(tc);
 					}
@@ -1170,9 +1170,9 @@ namespace Acme.Client.Svc
 			int stepCnt = 0;
 			foreach (var item in protobuf.RollDataList)
 			{
-				foreach (var item2 in item.WalkDataList)
+				foreach (var walk in item.WalkDataList)
 				{
-					stepCnt += item2.Step;
+					stepCnt += walk.Step;
 					// A total of exactly 20 wraps to area 0. The wrap applies only when the total
 					// hits 20 exactly, so a step that jumps past 20 does not wrap.
 					if (stepCnt == 20)
@@ -1182,7 +1182,7 @@ namespace Acme.Client.Svc
 					CaptureRecord recordTmp = new CaptureRecord()
 					{
 						AreaId = stepCnt,
-						TcList = item2.TCList,
+						TcList = walk.TCList,
 					};
 					recordList.Add(recordTmp);
 				}
@@ -1413,14 +1413,14 @@ namespace Acme.Client.Svc
 				{
 					int level = protoData.AreaData.BuildingData.Level;
 					// 1号门
-					int areaIdTmp = mSelfHomeMapMgr.GetFYS1AreaId();
-					HomeAreaModel model2 = mSelfHomeMapMgr.GetAreaModel(areaIdTmp);
-					model2.SetBuilding(new HomeBuildingModel(HomeBuildingModel.ID_防卫所1号, level, 0));
+					int post1AreaId = mSelfHomeMapMgr.GetFYS1AreaId();
+					HomeAreaModel post1Area = mSelfHomeMapMgr.GetAreaModel(post1AreaId);
+					post1Area.SetBuilding(new HomeBuildingModel(HomeBuildingModel.ID_防卫所1号, level, 0));
 
 					// 2号门
-					int areaIdTmp2 = mSelfHomeMapMgr.GetFYS2AreaId();
-					HomeAreaModel model3 = mSelfHomeMapMgr.GetAreaModel(areaIdTmp2);
-					model3.SetBuilding(new HomeBuildingModel(HomeBuildingModel.ID_防卫所2号, level, 0));
+					int post2AreaId = mSelfHomeMapMgr.GetFYS2AreaId();
+					HomeAreaModel post2Area = mSelfHomeMapMgr.GetAreaModel(post2AreaId);
+					post2Area.SetBuilding(new HomeBuildingModel(HomeBuildingModel.ID_防卫所2号, level, 0));
 				}
 			}
 		}

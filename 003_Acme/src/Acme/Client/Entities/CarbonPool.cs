@@ -84,17 +84,17 @@ namespace Acme.Client.Entities
 		/// <param name="sessionId"></param>
 		public bool IsHaveHardDifficultyCarbon(int sessionId)
 		{
-			bool b = false;
+			bool found = false;
 			foreach (var kv in mCarbonDict)
 			{
 				var carbon = kv.Value;
 				if (carbon.Info.Difficulty == ECarbonDifficulty.Hard && carbon.Info.CarbonSession == sessionId)
 				{
-					b = true;
+					found = true;
 					break;
 				}
 			}
-			return b;
+			return found;
 		}
 
 		/// <summary>
@@ -103,7 +103,7 @@ namespace Acme.Client.Entities
 		/// <param name="sessionId"></param>
 		public bool IsHaveNotPassedCarbon(int sessionId)
 		{
-			bool b = false;
+			bool found = false;
 			foreach (var kv in mCarbonDict)
 			{
 				var carbon = kv.Value;
@@ -111,11 +111,11 @@ namespace Acme.Client.Entities
 				// as "not passed".
 				if (carbon.Info.CarbonSession == sessionId && carbon.Status == Carbon_CarbonStatus.CarbonStatus_Unlocked)
 				{
-					b = true;
+					found = true;
 					break;
 				}
 			}
-			return b;
+			return found;
 		}
 		
 		#region 序列化和反序列化

@@ -110,17 +110,17 @@ namespace Acme.Client.FightModel
         }
         public bool IsPrivateCard()
         {
-            bool flag = false;
+            bool isPrivate = false;
             if (CardCfg.CardType != CardType.EquipCard)
-                return flag;
+                return isPrivate;
             // Assumes every EquipCard config row is an EquipCardInfo; otherwise cfg is null and
             // the next line throws.
             var cfg = CardCfg as EquipCardInfo;
             if (cfg.BelongChaId != 0)
             {
-                flag = true;
+                isPrivate = true;
             }
-            return flag;
+            return isPrivate;
         }
         #endregion
         #endregion

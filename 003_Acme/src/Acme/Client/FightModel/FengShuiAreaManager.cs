@@ -60,42 +60,42 @@ namespace Acme.Client.FightModel
         /// </summary>
         public bool IsHaveFsEmptyArea()
         {
-            bool flag = false;
+            bool found = false;
             foreach (var item in AreaDic)
             {
                 if (item.Value.GetFSBuildingModel() == null)
                 {
-                    flag = true;
+                    found = true;
                     break;
                 }
             }
-            return flag;
+            return found;
         }
         public bool IsHaveFsBuilding()
         {
-            bool flag = false;
+            bool found = false;
             foreach (var item in AreaDic)
             {
                 if (item.Value.GetFSBuildingModel() != null)
                 {
-                    flag = true;
+                    found = true;
                     break;
                 }
             }
-            return flag;
+            return found;
         }
         public bool IsFsAreaHaveFsBuilding(string fsAreaId)
         {
-            bool flag = false;
+            bool hasFsBuilding = false;
             FengShuiAreaModel areaModel = GetArea(fsAreaId);
             if (areaModel != null)
             {
                 if (areaModel.GetFSBuildingModel() != null)
                 {
-                    flag = true;
+                    hasFsBuilding = true;
                 }
             }
-            return flag;
+            return hasFsBuilding;
         }
     }
 }

@@ -182,11 +182,11 @@ namespace Acme.Client.Svc
                     p.EndDateTime = Convert.ToDateTime(dts[i + 1]);
                     mMoWangDateTimeList.Add(p);
 
-                    DateTimeStrPair p2 = new DateTimeStrPair();
+                    DateTimeStrPair strPair = new DateTimeStrPair();
                     // Keeps the raw text alongside the parsed value for display.
-                    p2.BeginStr = Convert.ToString(dts[i]);
-                    p2.EndStr = Convert.ToString(dts[i + 1]);
-                    mMoWangDateTimeStrList.Add(p2);
+                    strPair.BeginStr = Convert.ToString(dts[i]);
+                    strPair.EndStr = Convert.ToString(dts[i + 1]);
+                    mMoWangDateTimeStrList.Add(strPair);
                 }              
             }
         }

@@ -29,12 +29,12 @@ namespace Acme.Client.Svc
             this.mScheduleMgr.TerminateAllTask();
 
             // Checks the notification socket once per second.
-            ExecutionCycSchedule schedule2 = new ExecutionCycSchedule(TimeSpan.FromSeconds(1));
-            ScheduleTask task2 = this.mScheduleMgr.CreateTask(Guid.NewGuid().ToString(), (object param) =>
+            ExecutionCycSchedule schedule = new ExecutionCycSchedule(TimeSpan.FromSeconds(1));
+            ScheduleTask keepConnectTask = this.mScheduleMgr.CreateTask(Guid.NewGuid().ToString(), (object param) =>
             {
                 KeepNotiSocketConnect();
-            }, schedule2, null);
-            task2.Start(null);
+            }, schedule, null);
+            keepConnectTask.Start(null);
         }
 
         public void Clear()

@@ -181,9 +181,7 @@ namespace Acme.Client.Svc
         #region GMatch_Noti
         private void RespNoti(SocketSvc session, string cmdId, SC_GMatch_Noti protoData)
         {
-            var str = protoData.Content;
-
-            AppEnv.Instance.TopGUI.ToastMgr.ShowToast(str);
+            AppEnv.Instance.TopGUI.ToastMgr.ShowToast(protoData.Content);
         }
         #endregion
         //////////////////////////////////////////////////////////////

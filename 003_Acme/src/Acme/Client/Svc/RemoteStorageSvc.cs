@@ -168,11 +168,11 @@ namespace Acme.Client.Svc
         /// <summary> 判断角色是否已经评论 </summary>
         public bool IsChaCommentWritedToday(int chaId)
         {
-            string str = GetRemoteData(GetKey_ChaComment(chaId), string.Empty);
-            if (string.IsNullOrEmpty(str))
+            string savedTicks = GetRemoteData(GetKey_ChaComment(chaId), string.Empty);
+            if (string.IsNullOrEmpty(savedTicks))
                 return false;
             // A stored value that is not a number throws here.
-            DateTime ticks = new DateTime(Convert.ToInt64(str));//当前day
+            DateTime ticks = new DateTime(Convert.ToInt64(savedTicks));//当前day
             // True only when the saved day equals today's date by TimeSvc, so the flag lapses at
             // midnight without any write.
             return ticks.Date == TimeSvc.Instance.Now().Date;
@@ -194,8 +194,7 @@ namespace Acme.Client.Svc
         {
             // A missing key counts as shown; a stored value other than "True"/"False" in any case
             // throws.
-            string str = GetRemoteData(key, "TRUE");
-            return Convert.ToBoolean(str);
+            return Convert.ToBoolean(GetRemoteData(key, "TRUE"));
         }
         /// <summary>
         /// 排行榜 保存最近出战 的 角色

@@ -44,8 +44,8 @@ namespace Acme.Client.Svc
             var info = TimeLimitActivityCfgCollection.Instance.GetInfoByName("世界BOSS");
             // Falls back to "WorldBossPage" when the config has no PageId; Enum.Parse throws if
             // the name is not an EPageId member.
-            var val = info.Para.GetValue<string>("PageId", "WorldBossPage");
-            EPageId pageId = (EPageId)Enum.Parse(typeof(EPageId), val);
+            var pageName = info.Para.GetValue<string>("PageId", "WorldBossPage");
+            EPageId pageId = (EPageId)Enum.Parse(typeof(EPageId), pageName);
             return pageId;
         }
 

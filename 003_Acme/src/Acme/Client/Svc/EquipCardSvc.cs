@@ -175,9 +175,9 @@ namespace Acme.Client.Svc
             {
                 // The callback is cleared before it runs, so it fires once, and a new request made
                 // inside it keeps its own callback.
-                Action temp = mGetEquipCardPoolCb;
+                Action cb = mGetEquipCardPoolCb;
                 mGetEquipCardPoolCb = null;
-                temp();
+                cb();
             }
         }
 
@@ -204,9 +204,9 @@ namespace Acme.Client.Svc
 
             if (mSaveCb != null)
             {
-                Action<SC_EquipCard_Save> temp = mSaveCb;
+                Action<SC_EquipCard_Save> cb = mSaveCb;
                 mSaveCb = null;
-                temp(protoData);
+                cb(protoData);
             }
         }
 
@@ -244,9 +244,9 @@ namespace Acme.Client.Svc
 
             if (mSaveDefaultKeyCb != null)
             {
-                Action<SC_EquipCard_SaveDefaultKey> temp = mSaveDefaultKeyCb;
+                Action<SC_EquipCard_SaveDefaultKey> cb = mSaveDefaultKeyCb;
                 mSaveDefaultKeyCb = null;
-                temp(protoData);
+                cb(protoData);
             }
         }
     }

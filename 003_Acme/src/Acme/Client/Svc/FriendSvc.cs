@@ -145,9 +145,9 @@ namespace Acme.Client.Svc
                 {
                     // The callback is cleared before it runs, so a callback that sends a new
                     // request can store its own callback without it being wiped afterwards.
-                    var d = mGetFriendListCb;
+                    var cb = mGetFriendListCb;
                     mGetFriendListCb = null;
-                    d();
+                    cb();
                 }
             }                
         }
@@ -184,9 +184,9 @@ namespace Acme.Client.Svc
 
             if (mGetFriendCb != null)
             {
-                var d = mGetFriendCb;
+                var cb = mGetFriendCb;
                 mGetFriendCb = null;
-                d();
+                cb();
             }
         }
 
@@ -220,9 +220,9 @@ namespace Acme.Client.Svc
 
             if (mRemoveFriendByDoubleSideCb != null)
             {
-                var d = mRemoveFriendByDoubleSideCb;
+                var cb = mRemoveFriendByDoubleSideCb;
                 mRemoveFriendByDoubleSideCb = null;
-                d();
+                cb();
             }
         }
 
@@ -245,9 +245,9 @@ namespace Acme.Client.Svc
             // the map is not touched here.
             if (mApplyFriendCb != null)
             {
-                var d = mApplyFriendCb;
+                var cb = mApplyFriendCb;
                 mApplyFriendCb = null;
-                d(protoData);
+                cb(protoData);
             }
         }
 
@@ -284,9 +284,9 @@ namespace Acme.Client.Svc
 
             if (mApproveApplyCb != null)
             {
-                var d = mApproveApplyCb;
+                var cb = mApproveApplyCb;
                 mApproveApplyCb = null;
-                d();
+                cb();
             }
         }
 
@@ -323,9 +323,9 @@ namespace Acme.Client.Svc
 
             if (mRefuseApplyCb != null)
             {
-                var d = mRefuseApplyCb;
+                var cb = mRefuseApplyCb;
                 mRefuseApplyCb = null;
-                d();
+                cb();
             }
         }
 
@@ -365,9 +365,9 @@ namespace Acme.Client.Svc
             // The map is left as is; the caller gets the whole reply and handles any error itself.
             if (mGetRecommendFriendsCb != null)
             {
-                var d = mGetRecommendFriendsCb;
+                var cb = mGetRecommendFriendsCb;
                 mGetRecommendFriendsCb = null;
-                d(protoData);
+                cb(protoData);
             }
         }
 
@@ -386,21 +386,21 @@ namespace Acme.Client.Svc
             // callback tells views to refresh.
             foreach(var item in protoData.StatusInfoList)
             {
-                FriendEntity f;
-                if (FriendMap.TryGetValue(item.FriendId, out f))
+                FriendEntity friend;
+                if (FriendMap.TryGetValue(item.FriendId, out friend))
                 {
                     // The existing entity is updated in place, so anyone holding this FriendEntity
                     // sees the new status and desk id.
-                    f.Player.PlayerStatus = item.Status;
-                    f.Player.DeskId = item.DeskId;
+                    friend.Player.PlayerStatus = item.Status;
+                    friend.Player.DeskId = item.DeskId;
                 }
             }
 
             if (mGetFriendsStatusCb != null)
             {
-                var d = mGetFriendsStatusCb;
+                var cb = mGetFriendsStatusCb;
                 mGetFriendsStatusCb = null;
-                d();
+                cb();
             }
         }
     }

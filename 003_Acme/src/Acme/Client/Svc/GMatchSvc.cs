@@ -63,9 +63,9 @@ namespace Acme.Client.Svc
         {
             if (mGetBaseDataCb != null)
             {
-                var tmp = mGetBaseDataCb;
+                var cb = mGetBaseDataCb;
                 mGetBaseDataCb = null;
-                tmp(protoData);
+                cb(protoData);
             }       
         }
         #endregion
@@ -103,9 +103,9 @@ namespace Acme.Client.Svc
 
             if (mGetSelfMatchDataCb != null)
             {
-                var tmp = mGetSelfMatchDataCb;
+                var cb = mGetSelfMatchDataCb;
                 mGetSelfMatchDataCb = null;
-                tmp(protoData);
+                cb(protoData);
             }
         }
         #endregion
@@ -135,9 +135,9 @@ namespace Acme.Client.Svc
 
             if (mRegisterCb != null)
             {
-                var tmp = mRegisterCb;
+                var cb = mRegisterCb;
                 mRegisterCb = null;
-                tmp(ret);
+                cb(ret);
             }
         }
         #endregion
@@ -169,9 +169,9 @@ namespace Acme.Client.Svc
 
             if (mGetRoomDataCb != null)
             {
-                var tmp = mGetRoomDataCb;
+                var cb = mGetRoomDataCb;
                 mGetRoomDataCb = null;
-                tmp(entity);
+                cb(entity);
             }
         }
         #endregion
@@ -208,9 +208,9 @@ namespace Acme.Client.Svc
 
             if (mEnterMyFightingDeskCb != null)
             {
-                var tmp = mEnterMyFightingDeskCb;
+                var cb = mEnterMyFightingDeskCb;
                 mEnterMyFightingDeskCb = null;
-                tmp(protoData);
+                cb(protoData);
             }
         }
         #endregion
@@ -254,9 +254,9 @@ namespace Acme.Client.Svc
 
             if (mVoteCb != null)
             {
-                var tmp = mVoteCb;
+                var cb = mVoteCb;
                 mVoteCb = null;
-                tmp(protoData);
+                cb(protoData);
             }
         }
         #endregion

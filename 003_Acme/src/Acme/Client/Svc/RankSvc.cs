@@ -100,9 +100,9 @@ namespace Acme.Client.Svc
 
                 // The callback is cleared before it runs, so it may start a new request without
                 // that request's callback being wiped.
-                var temp = mGetRankListCb;
+                var cb = mGetRankListCb;
                 mGetRankListCb = null;
-                temp(rl);
+                cb(rl);
             }
         }
         #endregion Method

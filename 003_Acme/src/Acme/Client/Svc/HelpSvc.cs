@@ -905,13 +905,13 @@ internal class HelpSvc : Singleton<HelpSvc> {
 
     public String DevRoot {
         get {
-            var tmp = System.Environment.GetEnvironmentVariable("DEV_ROOT");
+            var devRoot = System.Environment.GetEnvironmentVariable("DEV_ROOT");
             // Falls back to a fixed local path when the DEV_ROOT environment variable is unset or
             // empty.
-            if (String.IsNullOrEmpty(tmp)) {
-                tmp = "D:\\Dev";
+            if (String.IsNullOrEmpty(devRoot)) {
+                devRoot = "D:\\Dev";
             }
-            return tmp;
+            return devRoot;
         }
     }
 }

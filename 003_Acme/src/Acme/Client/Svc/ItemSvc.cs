@@ -231,8 +231,7 @@ namespace Acme.Client.Svc {
             // The random map is always listed first, whether or not the pool holds it.
             var list = new List< MapItemInfo >();
             //默认开放 固定地图
-            MapItemInfo a = Singleton<ItemCfgCollection>.Instance.GetItemInfo< MapItemInfo >( CertainItemTid.RandomMap );
-            list.Add( a );
+            list.Add( Singleton<ItemCfgCollection>.Instance.GetItemInfo< MapItemInfo >( CertainItemTid.RandomMap ) );
 
             //开放具体的
             List< MapItemInfo > lstUnlockedMapInfo = this.ItemPool.GetItemMap( ItemType.Map ).Values.Select( x => x.GetItemInfo() as MapItemInfo ).ToList();

@@ -128,14 +128,14 @@ namespace Acme.Client.Svc
         /// </summary>
         public T GetRemoteJObj<T>(string key)
         {
-            T t = default(T);
+            T result = default(T);
             string jsonStr = GetRemoteData(key, string.Empty);
             if (!string.IsNullOrEmpty(jsonStr))
             {
-                t =JsonConvert.DeserializeObject<T>(jsonStr);
+                result =JsonConvert.DeserializeObject<T>(jsonStr);
             }
 
-            return t;
+            return result;
         }
 
         public void SaveRemoteJObj(string key, object obj)

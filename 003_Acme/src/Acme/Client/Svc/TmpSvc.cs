@@ -42,9 +42,9 @@ namespace Acme.Client.Svc
         /// </summary>
         public TOption GetValue<TOption>(string key) where TOption:TmpOption
         {
-            TmpOption v = null;
-            mDict.TryGetValue(key, out v);
-            return v as TOption;
+            TmpOption option = null;
+            mDict.TryGetValue(key, out option);
+            return option as TOption;
         }
 
         /// <summary>

@@ -76,11 +76,11 @@ namespace Acme.Client.Svc
             dayCnt = Math.Abs(dayCnt);
             int carbonId = 0;
 
-            var temp = info.Para.GetValue<JArray>("CarbonIds", new JArray());
-            if (temp.Count == 0)
+            var carbonIds = info.Para.GetValue<JArray>("CarbonIds", new JArray());
+            if (carbonIds.Count == 0)
                 return carbonId;
             // Cycles through CarbonIds by day, e.g. 3 entries and day 4 gives index 1.
-            var item = temp[dayCnt % temp.Count];
+            var item = carbonIds[dayCnt % carbonIds.Count];
             if (item == null)
                 return carbonId;
             // CurNianShouData is set only by RespGetData, so data must have been fetched before

@@ -64,16 +64,16 @@ namespace Acme.Client.Entities
                 }
                 return true;
             };
-            var v = from x in mCharacterMap.Values where filter(x) select x;
-            return v.ToList();
+            var chas = from x in mCharacterMap.Values where filter(x) select x;
+            return chas.ToList();
         }
 
         public List<CharacterEntity> GetNormalChas(Func<CharacterEntity, bool> filter)
         {
-            var v = from kv in mCharacterMap
+            var chas = from kv in mCharacterMap
                     where Singleton<HelpSvc>.Instance.IsNormalCha(kv.Key) && filter(kv.Value) == true
                     select kv.Value;
-            return v.ToList();
+            return chas.ToList();
         }
 
         /// <summary>
@@ -94,8 +94,8 @@ namespace Acme.Client.Entities
         /// </summary>
         public List<CharacterEntity> GetAllCanUseChas()
         {
-            var v = from x in mCharacterMap where x.Value.IsOwned || x.Value.IsWeekFree select x.Value;
-            return v.ToList();
+            var chas = from x in mCharacterMap where x.Value.IsOwned || x.Value.IsWeekFree select x.Value;
+            return chas.ToList();
         }
 
         public bool IsCanUse(int charId)

@@ -340,14 +340,14 @@ namespace Acme.Client.Entities
 
         public static GMatchRoomEntity GetTestData()
         {
-            GMatchRoomEntity val = new GMatchRoomEntity();
-            val.Data = new GMatch_GetRoomData(){RoomId = 1};
-            val.Players = new GMatch_PbPlayer[PLAYERNUM_MAX];
-            val.Players[0] = new GMatch_PbPlayer(){PlayerData = new Global_SimplePlayerData(){NickName = "0"},DeskRanking_1=1,DeskRanking_2=1,DeskRanking_3=0};
-            val.Players[1] = new GMatch_PbPlayer() {PlayerData = new Global_SimplePlayerData() {NickName = "1"}, DeskRanking_1 = 3, DeskRanking_2 = 0, DeskRanking_3 = 0};
-            val.Players[2] = new GMatch_PbPlayer() {PlayerData = new Global_SimplePlayerData() {NickName = "2"}, DeskRanking_1 = 2, DeskRanking_2 = 2, DeskRanking_3 = 0};
-            val.Players[3] = new GMatch_PbPlayer() {PlayerData = new Global_SimplePlayerData() {NickName = "3"}, DeskRanking_1 = 4, DeskRanking_2 = 0, DeskRanking_3 = 0};
-            return val;
+            GMatchRoomEntity room = new GMatchRoomEntity();
+            room.Data = new GMatch_GetRoomData(){RoomId = 1};
+            room.Players = new GMatch_PbPlayer[PLAYERNUM_MAX];
+            room.Players[0] = new GMatch_PbPlayer(){PlayerData = new Global_SimplePlayerData(){NickName = "0"},DeskRanking_1=1,DeskRanking_2=1,DeskRanking_3=0};
+            room.Players[1] = new GMatch_PbPlayer() {PlayerData = new Global_SimplePlayerData() {NickName = "1"}, DeskRanking_1 = 3, DeskRanking_2 = 0, DeskRanking_3 = 0};
+            room.Players[2] = new GMatch_PbPlayer() {PlayerData = new Global_SimplePlayerData() {NickName = "2"}, DeskRanking_1 = 2, DeskRanking_2 = 2, DeskRanking_3 = 0};
+            room.Players[3] = new GMatch_PbPlayer() {PlayerData = new Global_SimplePlayerData() {NickName = "3"}, DeskRanking_1 = 4, DeskRanking_2 = 0, DeskRanking_3 = 0};
+            return room;
         }
 
         static GMatchRoomEntity()

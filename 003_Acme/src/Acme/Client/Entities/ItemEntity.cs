@@ -93,8 +93,7 @@ namespace Acme.Client.Entities
         public T GetItemInfo<T>() where T : ItemInfo
         {
             // Returns null when the config is not of type T.
-            T val = GetItemInfo() as T;
-            return val;
+            return GetItemInfo() as T;
         }
 
         public virtual void DeserializeExtend(byte[] extend) { }

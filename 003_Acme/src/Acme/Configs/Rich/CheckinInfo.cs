@@ -52,9 +52,9 @@ namespace Acme.Configs.Rich
             Awards.Clear();
             foreach (JToken jToken in jArray)
             {
-                TidCnt t = new TidCnt();
-                t.Deserialize(jToken.Value<JObject>());
-                Awards.Add(t);
+                TidCnt award = new TidCnt();
+                award.Deserialize(jToken.Value<JObject>());
+                Awards.Add(award);
             }
             this.mVipDouble = rawData["VipDouble"].Value<int>();
         }

@@ -118,9 +118,9 @@ namespace Acme.Configs.Rich
             // duplicates them.
             foreach(var tag in splits)
             {
-                var t = tag.Trim();
-                if(!string.IsNullOrEmpty(t))
-                    Tags.Add(t);
+                var trimmed = tag.Trim();
+                if(!string.IsNullOrEmpty(trimmed))
+                    Tags.Add(trimmed);
             }
 
             ToFinishPageName = rawData.Value<string>("ToFinishPageName");

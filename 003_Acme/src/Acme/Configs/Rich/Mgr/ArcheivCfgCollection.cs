@@ -25,10 +25,10 @@ namespace Acme.Configs.Rich.Mgr{
 
             foreach (var achive in this.mGroupAchievDict)
             {
-                List<AcheivInfo> v = achive.Value;
+                List<AcheivInfo> infos = achive.Value;
                 // Each group is sorted by ascending Id, so callers get a stable order. Subtraction
                 // is safe only while Ids stay far from the int limits.
-                v.Sort((x, y) => x.Id - y.Id);
+                infos.Sort((x, y) => x.Id - y.Id);
             }
         }
 

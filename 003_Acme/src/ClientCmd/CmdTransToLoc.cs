@@ -130,7 +130,7 @@ namespace ClientCmd
         /// The destination is named by its building when it has one, otherwise by the tile's config
         /// name; if the tile is missing, only the player prefix is logged.
         /// </summary>
-        private void ExecuteRecord(string str)
+        private void ExecuteRecord(string format)
         {
             string mRecordStr = string.Empty;
             FightPlayerModel mFightPlayerModel = FightSvc.Instance.GetFightPlayerMgr().GetFightPlayerModel(CommandData.SeatId);
@@ -145,11 +145,11 @@ namespace ClientCmd
                 BuildingModel buildModel = mAreaModel.GetBuildingModel();
                 if (buildModel != null)
                 {
-                    mRecordStr += string.Format(str, buildModel.BuildingCfg.Name);
+                    mRecordStr += string.Format(format, buildModel.BuildingCfg.Name);
                 }
                 else
                 {
-                    mRecordStr += string.Format(str, mAreaModel.GetCfg().Name);
+                    mRecordStr += string.Format(format, mAreaModel.GetCfg().Name);
                 }
             }
             DispatchRecord(mRecordStr);

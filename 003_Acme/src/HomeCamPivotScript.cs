@@ -212,20 +212,20 @@ internal class HomeCamPivotScript : MonoBehaviour
         // OnLookDownCompleted runs.
         this._Status = CamPatternStatus.UpDowningView;
 
-        Vector3 vector = this._OrgLocCamRot;  /// 读取镜头初始角度
-        vector.x = this.LookDownAngleX;  /// 俯视角度
-        Vector3 vector2 = base.transform.localPosition;  /// 镜头父物体局部坐标
+        Vector3 camRot = this._OrgLocCamRot;  /// 读取镜头初始角度
+        camRot.x = this.LookDownAngleX;  /// 俯视角度
+        Vector3 pivotPos = base.transform.localPosition;  /// 镜头父物体局部坐标
         // Only the height survives; x and z are zeroed before GoToArea moves the pivot over area
         // 1.
-        vector2.x = vector2.z = 0f;  /// 抹掉x和z
-        Vector3 vector3 = this._OrgLocPivotRot;  /// 读取镜头父物体初始角度
+        pivotPos.x = pivotPos.z = 0f;  /// 抹掉x和z
+        Vector3 pivotRot = this._OrgLocPivotRot;  /// 读取镜头父物体初始角度
         // Clearing yaw lines screen axes with world x and z, which the drag in HomeCamScript
         // relies on.
-        vector3.y = 0f;
+        pivotRot.y = 0f;
 
-        this.mCam.gameObject.transform.localRotation = Quaternion.Euler(vector);  /// 应用：镜头角度
-        base.transform.localPosition = vector2;  /// 应用：镜头父物体坐标
-        base.transform.localRotation = Quaternion.Euler(vector3);  /// 应用：镜头父物体角度
+        this.mCam.gameObject.transform.localRotation = Quaternion.Euler(camRot);  /// 应用：镜头角度
+        base.transform.localPosition = pivotPos;  /// 应用：镜头父物体坐标
+        base.transform.localRotation = Quaternion.Euler(pivotRot);  /// 应用：镜头父物体角度
 
         this.Dark();  //Dark()：添加黑幕并淡入
 
@@ -255,18 +255,18 @@ internal class HomeCamPivotScript : MonoBehaviour
     {
         this._Status = CamPatternStatus.TiltingView;
 
-        Vector3 rot1 = this._OrgLocCamRot;  /// 读取镜头初始角度
+        Vector3 camRot = this._OrgLocCamRot;  /// 读取镜头初始角度
 
-        Vector3 pos2 = base.transform.localPosition;  /// 镜头父物体局部坐标
+        Vector3 pivotPos = base.transform.localPosition;  /// 镜头父物体局部坐标
         // Rebuilds the diagonal tilt position from the current height, matching Zoom's (h, h, -h)
         // rule.
-        pos2.x = pos2.y;  /// 操作x
-        pos2.z = - pos2.y;  /// 操作z
-        Vector3 rot2 = this._OrgLocPivotRot;  /// 读取镜头父物体初始角度
+        pivotPos.x = pivotPos.y;  /// 操作x
+        pivotPos.z = - pivotPos.y;  /// 操作z
+        Vector3 pivotRot = this._OrgLocPivotRot;  /// 读取镜头父物体初始角度
 
-        this.mCam.gameObject.transform.localRotation = Quaternion.Euler(rot1);  /// 应用：镜头角度
-        base.transform.localPosition = pos2;  /// 应用：镜头父物体坐标
-        base.transform.localRotation = Quaternion.Euler(rot2);  /// 应用：镜头父物体角度
+        this.mCam.gameObject.transform.localRotation = Quaternion.Euler(camRot);  /// 应用：镜头角度
+        base.transform.localPosition = pivotPos;  /// 应用：镜头父物体坐标
+        base.transform.localRotation = Quaternion.Euler(pivotRot);  /// 应用：镜头父物体角度
 
         this.Light();  /// Light()：移除黑幕
 
@@ -289,11 +289,11 @@ internal class HomeCamPivotScript : MonoBehaviour
     /// <param name="time">Time.</param> ///持续时间
     protected Hashtable CreateMoveITweenArgs(Vector3 pos, bool isLocal, float time)
     {
-        Hashtable hashtable = new Hashtable();
-        hashtable.Add("position", pos);
-        hashtable.Add("islocal", isLocal);
-        hashtable.Add("time", time);
-        return hashtable;
+        Hashtable args = new Hashtable();
+        args.Add("position", pos);
+        args.Add("islocal", isLocal);
+        args.Add("time", time);
+        return args;
     }
 
     /// <summary>
@@ -305,11 +305,11 @@ internal class HomeCamPivotScript : MonoBehaviour
     /// <param name="time">Time.</param> ///持续时间
     protected Hashtable CreateRotateITweenArgs(Vector3 rotate, bool isLocal, float time)
     {
-        Hashtable hashtable = new Hashtable();
-        hashtable.Add("rotation", rotate);
-        hashtable.Add("islocal", isLocal);
-        hashtable.Add("time", time);
-        return hashtable;
+        Hashtable args = new Hashtable();
+        args.Add("rotation", rotate);
+        args.Add("islocal", isLocal);
+        args.Add("time", time);
+        return args;
     }
     /// <summary>
     /// 添加黑幕并淡入
@@ -319,10 +319,10 @@ internal class HomeCamPivotScript : MonoBehaviour
         // Dark adds a fade texture each time; Light destroys it, so the two must stay paired
         // across switches.
         iTween.CameraFadeAdd(this.BlackScreen);
-        Hashtable hashtable = new Hashtable();
-        hashtable.Add("amount", 0.5f);
-        hashtable.Add("time", 0.2f);
-        iTween.CameraFadeTo(hashtable);
+        Hashtable args = new Hashtable();
+        args.Add("amount", 0.5f);
+        args.Add("time", 0.2f);
+        iTween.CameraFadeTo(args);
     }
     /// <summary>
     /// 移除黑幕
@@ -337,33 +337,33 @@ internal class HomeCamPivotScript : MonoBehaviour
     /// <returns>The normaled director.</returns>
     protected Vector3 GetNormaledDirector()
     {
-        Vector3 vector;
-        vector = new Vector3();
+        Vector3 direction;
+        direction = new Vector3();
 
         /// 镜头父物体绕x轴的角度
-        float num = base.transform.localRotation.eulerAngles.x;
+        float angleX = base.transform.localRotation.eulerAngles.x;
 
         /// 接近垂直向下
-        if (num > 89f)
+        if (angleX > 89f)
         {
-            vector.y = -1f;
+            direction.y = -1f;
         }
         /// 接近水平
-        else if (num < 1f)  
+        else if (angleX < 1f)  
         {
-            vector.z = 1f;
+            direction.z = 1f;
         }
         
         else
         {
             /// 角度化为弧度
             float quatX = base.transform.localRotation.eulerAngles.x / 180f * 3.1415927f;
-            vector.z = Mathf.Cos(quatX);
-            vector.y = -Mathf.Sin(quatX);
+            direction.z = Mathf.Cos(quatX);
+            direction.y = -Mathf.Sin(quatX);
 
         }
         /// 化成单位方向向量
-        return vector.normalized;
+        return direction.normalized;
     }
     #endregion
 

@@ -163,7 +163,7 @@ internal class HomeCamScript : MonoBehaviour
     /// <param name="areaId">区域ID</param>
     public void GoToArea(int areaId)
     {
-        Vector3 vector = Vector3.zero;
+        Vector3 targetPos = Vector3.zero;
 
         // Get3DManager：获得主场景管理器    GetMapView：获得家乡地图视图  GetAreaView：获得区域视图
         HomeMapView mapView = SceneBaseScript.GetCurScene<HomeScene>().Get3DManager().GetMapView();
@@ -173,48 +173,48 @@ internal class HomeCamScript : MonoBehaviour
         if (areaView != null)
         {
             //获取区域视图的局部坐标
-            vector = areaView.transform.localPosition;
+            targetPos = areaView.transform.localPosition;
 
         }
 
         /// 镜头高度
-        vector.y = this._CameraHeight;
+        targetPos.y = this._CameraHeight;
         /// 镜头偏离垂直方向的角度（弧度）
-        var fuck = (90f - this.mCamPivotScript.LookDownAngleX) * 0.017453292f;
+        var tiltRad = (90f - this.mCamPivotScript.LookDownAngleX) * 0.017453292f;
         /// 按倾斜角度后移z，使区域位于画面中央
-        vector.z = vector.z - vector.y * Mathf.Tan(fuck);
+        targetPos.z = targetPos.z - targetPos.y * Mathf.Tan(tiltRad);
         
 
 
         /// 限制x在可活动区域内
-        if (vector.x < this._ScopeLimit_MinX)
+        if (targetPos.x < this._ScopeLimit_MinX)
         {
-            vector.x = this._ScopeLimit_MinX;
+            targetPos.x = this._ScopeLimit_MinX;
         }
-        else if (vector.x > this._ScopeLimit_MaxX)
+        else if (targetPos.x > this._ScopeLimit_MaxX)
         {
-            vector.x = this._ScopeLimit_MaxX;
+            targetPos.x = this._ScopeLimit_MaxX;
         }
         /// 限制z在可活动区域内
-        if (vector.z < this._ScopeLimit_MinZ)
+        if (targetPos.z < this._ScopeLimit_MinZ)
         {
-            vector.z = this._ScopeLimit_MinZ;
+            targetPos.z = this._ScopeLimit_MinZ;
         }
-        else if (vector.z > this._ScopeLimit_MaxZ)
+        else if (targetPos.z > this._ScopeLimit_MaxZ)
         {
-            vector.z = this._ScopeLimit_MaxZ;
+            targetPos.z = this._ScopeLimit_MaxZ;
         }
 
         // iTween移动参数
-        Hashtable hashtable = new Hashtable();
+        Hashtable args = new Hashtable();
         // 目标位置，持续时间为1秒
-        hashtable.Add("position", vector);
+        args.Add("position", targetPos);
         // The 1 second MoveTo does not clamp each frame, so the target is clamped before the tween
         // starts.
-        hashtable.Add("time", 1);
+        args.Add("time", 1);
 
         /// 缓动移动镜头到目标位置
-        iTween.MoveTo(base.transform.gameObject, hashtable);
+        iTween.MoveTo(base.transform.gameObject, args);
     }
 
     /// <summary>
@@ -234,11 +234,11 @@ internal class HomeCamScript : MonoBehaviour
             mapCfg.MaxX,
         });
 
-        var fuck = (90f - this.mCamPivotScript.LookDownAngleX) * 0.017453292f;
+        var tiltRad = (90f - this.mCamPivotScript.LookDownAngleX) * 0.017453292f;
         // Z limits subtract the view offset as GoToArea does, then double and add the border: MinZ
         // -10, offset 3.64, border 0 gives -27.28.
-        this._ScopeLimit_MinZ = (mapCfg.MinZ - this._CameraHeight * Mathf.Tan(fuck)) * 2 + mapCfg.BorderMinZ;
-        this._ScopeLimit_MaxZ = (mapCfg.MaxZ - this._CameraHeight * Mathf.Tan(fuck)) * 2 + mapCfg.BorderMaxZ;
+        this._ScopeLimit_MinZ = (mapCfg.MinZ - this._CameraHeight * Mathf.Tan(tiltRad)) * 2 + mapCfg.BorderMinZ;
+        this._ScopeLimit_MaxZ = (mapCfg.MaxZ - this._CameraHeight * Mathf.Tan(tiltRad)) * 2 + mapCfg.BorderMaxZ;
 
         // X has no tilt offset because the view is pitched only around x; MinX -10 with border 2
         // gives -18.

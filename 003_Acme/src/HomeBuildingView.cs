@@ -110,12 +110,12 @@ internal class HomeBuildingView : MonoBehaviour
     /// </summary>
     public Vector3 GetHeadPos()
     {
-        Vector3 vector = Vector3.zero;
+        Vector3 headPos = Vector3.zero;
         if (this._Head != null)
         {
-            vector = Camera.main.WorldToScreenPoint(this._Head.transform.position);
+            headPos = Camera.main.WorldToScreenPoint(this._Head.transform.position);
         }
-        return vector;
+        return headPos;
     }
     
     /// <summary>
@@ -123,11 +123,11 @@ internal class HomeBuildingView : MonoBehaviour
     /// </summary>
     public void UpgradeImmediate(float scaleFactor)
     {
-        Hashtable hashtable = new Hashtable();
-        hashtable.Add("time", 0.1f);
-        hashtable.Add("easeType", iTween.EaseType.linear);
-        hashtable.Add("scale", new Vector3(scaleFactor, scaleFactor, scaleFactor));
-        iTween.ScaleTo(this._Body.gameObject, hashtable);
+        Hashtable args = new Hashtable();
+        args.Add("time", 0.1f);
+        args.Add("easeType", iTween.EaseType.linear);
+        args.Add("scale", new Vector3(scaleFactor, scaleFactor, scaleFactor));
+        iTween.ScaleTo(this._Body.gameObject, args);
         // Unlike Create, this assumes _Head is set; a building without a head throws here.
         this._Head.transform.localPosition = new Vector3(0f, scaleFactor * this.mHeadOriginalY, 0f);
     }
@@ -145,15 +145,15 @@ internal class HomeBuildingView : MonoBehaviour
         HometownBuildingLvInfo lvInfo = HometownBuildingLvCfgCollection.Instance.GetLvInfo(buildingModel.Cfg.Id, buildingModel.Level);
         float scaleFactor = lvInfo.ScaleFactor;
         this.mBuildingModel = buildingModel;
-        Hashtable hashtable = new Hashtable();
-        hashtable.Add("time", 2);
-        hashtable.Add("easeType", iTween.EaseType.linear);
-        hashtable.Add("scale", new Vector3(scaleFactor, scaleFactor, scaleFactor));
+        Hashtable args = new Hashtable();
+        args.Add("time", 2);
+        args.Add("easeType", iTween.EaseType.linear);
+        args.Add("scale", new Vector3(scaleFactor, scaleFactor, scaleFactor));
         // iTween calls UpgradeComplete by name on this object, so renaming that method breaks the
         // callback silently.
-        hashtable.Add("oncomplete", "UpgradeComplete");
-        hashtable.Add("oncompletetarget", base.gameObject);
-        iTween.ScaleTo(this._Body.gameObject, hashtable);
+        args.Add("oncomplete", "UpgradeComplete");
+        args.Add("oncompletetarget", base.gameObject);
+        iTween.ScaleTo(this._Body.gameObject, args);
         // The head jumps straight to its final height while the body is still tweening over 2
         // seconds.
         this._Head.transform.localPosition = new Vector3(0f, scaleFactor * this.mHeadOriginalY, 0f);
@@ -186,13 +186,13 @@ internal class HomeBuildingView : MonoBehaviour
     /// </summary>
     public void ShowBuilding()
     {
-        Hashtable hashtable = new Hashtable();
-        hashtable.Add("time", 0);
-        hashtable.Add("easeType", iTween.EaseType.linear);
-        hashtable.Add("scale", new Vector3(1f, 1f, 1f));
+        Hashtable args = new Hashtable();
+        args.Add("time", 0);
+        args.Add("easeType", iTween.EaseType.linear);
+        args.Add("scale", new Vector3(1f, 1f, 1f));
         // Scales the whole object, not _Body, so the level scale on _Body is kept when shown
         // again.
-        iTween.ScaleTo(base.gameObject, hashtable);
+        iTween.ScaleTo(base.gameObject, args);
     }
 
     /// <summary>
@@ -200,12 +200,12 @@ internal class HomeBuildingView : MonoBehaviour
     /// </summary>
     public void HideBuilding()
     {
-        Hashtable hashtable = new Hashtable();
-        hashtable.Add("time", 0);
-        hashtable.Add("easeType", iTween.EaseType.linear);
+        Hashtable args = new Hashtable();
+        args.Add("time", 0);
+        args.Add("easeType", iTween.EaseType.linear);
         // Shrunk to 0.01 rather than 0, which keeps the scale non-zero.
-        hashtable.Add("scale", new Vector3(0.01f, 0.01f, 0.01f));
-        iTween.ScaleTo(base.gameObject, hashtable);
+        args.Add("scale", new Vector3(0.01f, 0.01f, 0.01f));
+        iTween.ScaleTo(base.gameObject, args);
     }
     
     /// <summary>

@@ -59,10 +59,10 @@ class FCamPivotScript : MonoBehaviour
 
     void OnAreaInteractFinishEvent(EventBaseData data)
     {
-        AreaInteractFinishEventData d = data as AreaInteractFinishEventData;
+        AreaInteractFinishEventData finishData = data as AreaInteractFinishEventData;
         // The tilted view returns only when the finish event asks for it; the cast assumes this
         // event always carries AreaInteractFinishEventData.
-        if (d.IsRecoveryCamera)
+        if (finishData.IsRecoveryCamera)
         {
             ChangeCamStatus(CamPatternStatus.TiltView, 0);
         }
@@ -258,13 +258,13 @@ class FCamPivotScript : MonoBehaviour
         // A pitch above 89 degrees points straight down, and one below 1 points straight forward;
         // in between, x=30° gives (0, -0.5, 0.866).
         Vector3 dir = new Vector3();
-        float f = this.transform.localRotation.eulerAngles.x;
+        float angleX = this.transform.localRotation.eulerAngles.x;
 
-        if (f > 89)
+        if (angleX > 89)
         {
             dir.y = -1;
         }
-        else if (f < 1)
+        else if (angleX < 1)
         {
             dir.z = 1;
         }

@@ -123,13 +123,12 @@ public class LuckDrawResultPage : MonoBehaviour, IDirectedDestroyAble
     {
         // int.Parse throws if the stored value is not an integer; "0" is used when nothing is
         // stored.
-        int num = int.Parse(RemoteStorageSvc.Instance.GetRemoteData(RemoteStorageSvc.OpenLuckDrawResultPageCnt, "0"));
-        bool flag = PlayerSvc.Instance.Player.PlayerLv <= 2 && num == 0;
-        _FingerGuide.SetActive(flag);
-        if (num <= 1)
+        int openCnt = int.Parse(RemoteStorageSvc.Instance.GetRemoteData(RemoteStorageSvc.OpenLuckDrawResultPageCnt, "0"));
+        _FingerGuide.SetActive(PlayerSvc.Instance.Player.PlayerLv <= 2 && openCnt == 0);
+        if (openCnt <= 1)
         {
-            num++;
-            RemoteStorageSvc.Instance.SaveRemoteJObj(RemoteStorageSvc.OpenLuckDrawResultPageCnt, num);
+            openCnt++;
+            RemoteStorageSvc.Instance.SaveRemoteJObj(RemoteStorageSvc.OpenLuckDrawResultPageCnt, openCnt);
         }
     }
 
@@ -181,8 +180,7 @@ public class LuckDrawResultPage : MonoBehaviour, IDirectedDestroyAble
                     }, TryStartOpening);
                 }
             }
-            int num = i + 1;
-            i = num;
+            i++;
         }
         _SkipBtn.gameObject.SetActive(false);
         _ButtonsGameObject.SetActive(true);
@@ -215,8 +213,7 @@ public class LuckDrawResultPage : MonoBehaviour, IDirectedDestroyAble
         {
             _CurrencyReDo.SetActive(true);
             _CoinReDo.SetActive(false);
-            TanSuoInfo cfgRow = TanSuoCfgCollection.Instance.GetCfgRow(ActivitySvc.BAOSHI_1_TANSUO_ID);
-            _CurrencyCostText.text = cfgRow.Need.Cnt.ToString();
+            _CurrencyCostText.text = TanSuoCfgCollection.Instance.GetCfgRow(ActivitySvc.BAOSHI_1_TANSUO_ID).Need.Cnt.ToString();
             _CurrencyOneTimeName.SetActive(true);
             _CurrencyTenTimeName.SetActive(false);
         }
@@ -224,8 +221,7 @@ public class LuckDrawResultPage : MonoBehaviour, IDirectedDestroyAble
         {
             _CurrencyReDo.SetActive(true);
             _CoinReDo.SetActive(false);
-            TanSuoInfo cfgRow2 = TanSuoCfgCollection.Instance.GetCfgRow(ActivitySvc.BAOSHI_10_TANSUO_ID);
-            _CurrencyCostText.text = cfgRow2.Need.Cnt.ToString();
+            _CurrencyCostText.text = TanSuoCfgCollection.Instance.GetCfgRow(ActivitySvc.BAOSHI_10_TANSUO_ID).Need.Cnt.ToString();
             _CurrencyOneTimeName.SetActive(false);
             _CurrencyTenTimeName.SetActive(true);
         }
@@ -233,8 +229,7 @@ public class LuckDrawResultPage : MonoBehaviour, IDirectedDestroyAble
         {
             _CurrencyReDo.SetActive(true);
             _CoinReDo.SetActive(false);
-            TanSuoInfo cfgRow3 = TanSuoCfgCollection.Instance.GetCfgRow(ActivitySvc.BAOSHI_1_FRAGMENT_TANSUO_ID);
-            _CurrencyCostText.text = cfgRow3.Need.Cnt.ToString();
+            _CurrencyCostText.text = TanSuoCfgCollection.Instance.GetCfgRow(ActivitySvc.BAOSHI_1_FRAGMENT_TANSUO_ID).Need.Cnt.ToString();
             _CurrencyOneTimeName.SetActive(true);
             _CurrencyTenTimeName.SetActive(false);
         }
@@ -242,8 +237,7 @@ public class LuckDrawResultPage : MonoBehaviour, IDirectedDestroyAble
         {
             _CurrencyReDo.SetActive(true);
             _CoinReDo.SetActive(false);
-            TanSuoInfo cfgRow4 = TanSuoCfgCollection.Instance.GetCfgRow(ActivitySvc.BAOSHI_10_FRAGMENT_TANSUO_ID);
-            _CurrencyCostText.text = cfgRow4.Need.Cnt.ToString();
+            _CurrencyCostText.text = TanSuoCfgCollection.Instance.GetCfgRow(ActivitySvc.BAOSHI_10_FRAGMENT_TANSUO_ID).Need.Cnt.ToString();
             _CurrencyOneTimeName.SetActive(false);
             _CurrencyTenTimeName.SetActive(true);
         }
@@ -293,7 +287,7 @@ public class LuckDrawResultPage : MonoBehaviour, IDirectedDestroyAble
     public void OnSkipBtnClicked()
     {
         StopMainCoroutine();
-        List<int> list = new List<int>();
+        List<int> rareChaIds = new List<int>();
         foreach (LuckDrawBox luckDrawBox in _LuckDrawBoxList)
         {
             if (!luckDrawBox.IsOpened)
@@ -302,11 +296,11 @@ public class LuckDrawResultPage : MonoBehaviour, IDirectedDestroyAble
                 ChaItemInfo itemInfo = luckDrawBox.ItemEntity.GetItemInfo<ChaItemInfo>();
                 if (itemInfo != null && (int)itemInfo.Quality >= 4)
                 {
-                    list.Add(itemInfo.ChaId);
+                    rareChaIds.Add(itemInfo.ChaId);
                 }
             }
         }
-        HelpSvc.Instance.ShowSSREff(list, null);
+        HelpSvc.Instance.ShowSSREff(rareChaIds, null);
         ShowGift();
         _SkipBtn.gameObject.SetActive(false);
         _ButtonsGameObject.SetActive(true);

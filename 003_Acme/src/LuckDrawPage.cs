@@ -464,7 +464,7 @@ internal class LuckDrawPage : CmtPageBaseScript {
 
 
     public void InitLottery() {
-        var flag = true;
+        var noLottery = true;
         // Adds one entry for each lottery box the player holds with a count above 0. The "none"
         // text shows only when no entry was added. The cast assumes every Box item's info is a
         // BoxItemInfo.
@@ -476,11 +476,11 @@ internal class LuckDrawPage : CmtPageBaseScript {
 
                 go.SetData(itemEntity, OnUseLottery);
                 _LotteryDict.Add(itemEntity.Eid, go);
-                flag = false;
+                noLottery = false;
             }
         }
 
-        _NullText.SetActive(flag);
+        _NullText.SetActive(noLottery);
     }
 
     public void OnUseLottery(long boxEid, int selectIndex) {

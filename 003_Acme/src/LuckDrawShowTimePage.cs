@@ -115,14 +115,13 @@ public class LuckDrawShowTimePage : MonoBehaviour, IDirectedDestroyAble
         mCb = cb;
         InitList(tcList);
         Animation1();
-        float num = One_Item_Smoke_Duration;
+        float smokeDuration = One_Item_Smoke_Duration;
         if (mList.Count >= Ten_Item_Icon_Cnt)
         {
-            num = Ten_Item_Smoke_Duration;
+            smokeDuration = Ten_Item_Smoke_Duration;
         }
-        float num2 = num / mList.Count;
-        InvokeRepeating("ThrowItem", 1f, num2);
-        StartCoroutine(Animation2(1f + num));
+        InvokeRepeating("ThrowItem", 1f, smokeDuration / mList.Count);
+        StartCoroutine(Animation2(1f + smokeDuration));
     }
 
     private void InitList(List<TC> tcList)
@@ -350,7 +349,7 @@ public class SelectCharacterToDrawPage : MonoBehaviour, IDirectedDestroyAble
 		mCb = cb;
         BoxItemInfo boxItemInfo = (BoxItemInfo)ItemCfgCollection.Instance.GetItemInfo(boxId);
         mDropInfo = DropCfgCollection.Instance.GetCfgRow(boxItemInfo.DropId);
-		int num = 0;
+		int itemIdx = 0;
 		foreach (DropElem dropElem in mDropInfo.DropElemList)
 		{
 			TidCnt tidCnt = dropElem.TCList[0];
@@ -359,8 +358,8 @@ public class SelectCharacterToDrawPage : MonoBehaviour, IDirectedDestroyAble
 			itemScript.SetData(tidCnt.Tid, tidCnt.Cnt);
 			itemScript.HideName();
 			itemScript.SetClickedEvent(OnClickedItem);
-			itemScript.Tag = num;
-			num++;
+			itemScript.Tag = itemIdx;
+			itemIdx++;
 		}
 	}
 

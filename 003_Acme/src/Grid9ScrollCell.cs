@@ -56,15 +56,15 @@ public class Grid9ScrollCell : RegisterBehaviour
 
     public void SetData(IEnumerable<Acme.Client.Entities.QuestEntity> questList, int idx)
     {
-        int num = 0;
+        int questCnt = 0;
         // Every quest from the GRID9_PERPAGE_QEUSTCNT-th one on is treated as the last quest; if
         // more than one reaches that count, the later one overwrites the earlier and adds another
         // award item.
         foreach (var questInfo in questList)
         {
-            num += 1;
+            questCnt += 1;
 
-            if (num >= ActivitySvc.GRID9_PERPAGE_QEUSTCNT)
+            if (questCnt >= ActivitySvc.GRID9_PERPAGE_QEUSTCNT)
             {
                 mLastQuest = questInfo;
                 mCurLastQuestIoClosed = mLastQuest.IsClosed;

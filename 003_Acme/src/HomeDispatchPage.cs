@@ -116,17 +116,17 @@ class HomeDispatchPage : PageBase
     /// </summary>
     private void RefreshBingLi()
     {
-        int num = 0;
+        int totalBingLi = 0;
         foreach (HomeDispatchingCell item in _CellList)
         {
             CharacterEntity entity = item.GetCharEntity();
             if (entity != null)
             {
-                num += entity.CalculateBingLi();
+                totalBingLi += entity.CalculateBingLi();
             }
         }
         var str = Singleton<ClientStringCfgCollection>.Instance.GetContentById(ClientStr.HomeDispatchTotalBingLiStr);
-        String desc = string.Format(str, num);
+        String desc = string.Format(str, totalBingLi);
         _BingLiTotalCntText.text = desc;
     }
     public List<int> GetDispatchingCharList()

@@ -95,13 +95,13 @@ class TabPage_Friend : TabPageScript, IEnhancedScrollerDelegate
         _VScroller.ReloadData();
         _VScroller.ScrollPosition = mTmpPos;
 
-        var num = mFriendList.Count;
+        var friendCnt = mFriendList.Count;
 
-        _NoFriendTxt.SetActive(num == 0);
+        _NoFriendTxt.SetActive(friendCnt == 0);
 
         // The limit comes from the level reached with the current experience item count, e.g.
         // "13/100".
-        FriendNum.text = String.Format("{0}/{1}",num,PlayerLvCfgCollection.Instance.GetPlayerLvInfoByExp(ItemSvc.Instance.ItemPool.ExpItem.Cnt).MaxFriendCnt); 
+        FriendNum.text = String.Format("{0}/{1}",friendCnt,PlayerLvCfgCollection.Instance.GetPlayerLvInfoByExp(ItemSvc.Instance.ItemPool.ExpItem.Cnt).MaxFriendCnt); 
 
 
     }

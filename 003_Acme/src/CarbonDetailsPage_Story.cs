@@ -49,8 +49,7 @@ class CarbonDetailsPage_Story : CarbonDetailsPage_Practice
     public void CheckFingerGo()
     {
         // The hint shows only below player level 5.
-        bool flag = PlayerSvc.Instance.GetPlayerLevelInfo().Level < 5;
-        _FingerGo.SetActive(flag);
+        _FingerGo.SetActive(PlayerSvc.Instance.GetPlayerLevelInfo().Level < 5);
     }
     #endregion
 }

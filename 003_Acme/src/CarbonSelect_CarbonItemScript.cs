@@ -102,14 +102,14 @@ class CarbonSelect_CarbonItemScript : MonoBehaviour
     {
         if (_FingerGo != null)
         {
-            bool flag = PlayerSvc.Instance.GetPlayerLevelInfo().Level < 5;
-            bool flagPassed = false;
+            bool isLowLevel = PlayerSvc.Instance.GetPlayerLevelInfo().Level < 5;
+            bool isNotPassed = false;
             var csLevel = CarbonSvc.Instance.CarbonPool.GetCarbon(mCarbonInfo.CarbonId);
             if (csLevel != null)
             {
-                flagPassed = csLevel.Status != Carbon_CarbonStatus.CarbonStatus_Passed;
+                isNotPassed = csLevel.Status != Carbon_CarbonStatus.CarbonStatus_Passed;
             }
-            _FingerGo.SetActive(flag && flagPassed);
+            _FingerGo.SetActive(isLowLevel && isNotPassed);
         }
     }
 }

@@ -275,8 +275,7 @@ class DashPageScript : CmtPageBaseScript
     /// </summary>
     public void RefreshGrid9Flag()
     {
-        var flag = Singleton<ActivitySvc>.Instance.IsGrid9CanReceiveQuest();
-        _Grid9FlagImage.gameObject.SetActive(flag);
+        _Grid9FlagImage.gameObject.SetActive(Singleton<ActivitySvc>.Instance.IsGrid9CanReceiveQuest());
     }
 
     #region 引导
@@ -370,7 +369,7 @@ class DashPageScript : CmtPageBaseScript
     {
         GameObject loadObj = Resources.Load<GameObject>("Prefabs/CmtScene/SettingPage/SystemSettingPage");
         // A new settings prefab is added on every click. Nothing here checks for one already open.
-        GameObject obj = CmtSceneScript.Instance.TopPageRoot.AddChildFromPrefab(loadObj);
+        CmtSceneScript.Instance.TopPageRoot.AddChildFromPrefab(loadObj);
     }
 
 
@@ -467,8 +466,7 @@ class DashPageScript : CmtPageBaseScript
     public void CheckFingerGo()
     {
         // The guide finger shows only below player level 5, so levels 1 to 4 see it.
-        bool flag = Singleton<PlayerSvc>.Instance.GetPlayerLevelInfo().Level < 5;
-        _FingerGo.SetActive(flag);
+        _FingerGo.SetActive(Singleton<PlayerSvc>.Instance.GetPlayerLevelInfo().Level < 5);
     }
 
 

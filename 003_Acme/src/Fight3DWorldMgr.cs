@@ -99,16 +99,16 @@ internal class Fight3DWorldMgr : MonoBehaviour
         // Flags only accumulate until ClearReadyStatus runs. After all five are set, each further
         // call starts the mode again.
         ReadyArray[(int)index] = true;
-        bool flag = true;
+        bool allReady = true;
         for (int i = 0; i < ReadyArray.Length; i++)
         {
             if (!ReadyArray[i])
             {
-                flag = false;
+                allReady = false;
                 break;
             }
         }
-        if (flag)
+        if (allReady)
         {
             FightSceneIsReadyLetGoGoGo();
         }

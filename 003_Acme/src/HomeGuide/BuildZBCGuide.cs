@@ -18,13 +18,13 @@ namespace HomeGuide
 
         public override bool IsTargger()
         {
-            bool flag = false;
+            bool isTriggered = false;
             if (!Singleton<HomeSvc>.Instance.GetSelfHomeMapMgr().IsHaveZBC())
             {
-                flag = true;
+                isTriggered = true;
             }
 
-            return flag;
+            return isTriggered;
         }
     }
 }

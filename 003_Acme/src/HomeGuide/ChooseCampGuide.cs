@@ -19,13 +19,13 @@ namespace HomeGuide
 
         public override bool IsTargger()
         {
-            bool flag = false;
+            bool isTriggered = false;
             if (Singleton<HomeSvc>.Instance.GetSelfHomeMapMgr().League == E_League.None)
             {
-                flag = true;
+                isTriggered = true;
             }
 
-            return flag;
+            return isTriggered;
         }
     }
 }

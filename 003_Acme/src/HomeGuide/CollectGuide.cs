@@ -19,13 +19,13 @@ namespace HomeGuide
 
         public override bool IsTargger()
         {
-            bool flag = false;
+            bool isTriggered = false;
             if (string.IsNullOrEmpty(Singleton<RemoteStorageSvc>.Instance.GetRemoteData(RemoteStorageSvc.HomeCollect, string.Empty)))
             {
-                flag = true;
+                isTriggered = true;
             }
 
-            return flag;
+            return isTriggered;
         }
     }
 }

@@ -94,8 +94,7 @@ namespace HomeGuide
         /// <returns></returns>
         public virtual bool IsTargger()
         {
-            bool flag = false;
-            return flag;
+            return false;
         }
 
         /// <summary>

@@ -18,13 +18,13 @@ namespace HomeGuide
 
         public override bool IsTargger()
         {
-            bool flag = false;
+            bool isTriggered = false;
             if (string.IsNullOrEmpty(Singleton<LocalSvc>.Instance.GetIsPassPlunderGuide()))
             {
-                flag = true;
+                isTriggered = true;
             }
 
-            return flag;
+            return isTriggered;
         }
 
         public override void SignPass()

@@ -115,11 +115,11 @@ class CharacterLevelUp : CmtPageBaseScript
         RestOrginMaterial(mLeftTc);
         // Calculat subtracts from the array it is given, so it works on a copy and mLeftTc keeps
         // the real held counts for the display.
-        TC[] vs = new TC[3];
+        TC[] leftTcCopy = new TC[3];
         for (int i = 0; i < mLeftTc.Length; i++) {
-            vs[i] = new TC() { Tid = mLeftTc[i].Tid, Cnt = mLeftTc[i].Cnt };
+            leftTcCopy[i] = new TC() { Tid = mLeftTc[i].Tid, Cnt = mLeftTc[i].Cnt };
         }
-        Calculat(mChar.ChaLv, vs);
+        Calculat(mChar.ChaLv, leftTcCopy);
         // Must come after Calculat, since the slider range is taken from the number of levels it
         // found affordable.
         ResetSlider();
@@ -189,8 +189,7 @@ class CharacterLevelUp : CmtPageBaseScript
         mCostTcList.Clear();
         TC[] costTc = new TC[3];
         while (curLevel < CharacterEntity.MAX_LEVEL) {
-            var flag = LevelUp(curLevel, orginLeftTc, out costTc);
-            if(flag == false) {
+            if(LevelUp(curLevel, orginLeftTc, out costTc) == false) {
                 break;
             }
             mCostTcList.Add(costTc);
@@ -208,7 +207,7 @@ class CharacterLevelUp : CmtPageBaseScript
     /// </summary>
     public bool LevelUp(int level, TC[] tc, out TC[] costTc) {
 
-        bool flag = false;
+        bool isCovered = false;
         var charLvInfo = Singleton<CharacterLvCfgCollection>.Instance.GetCha(mChar.ChaId, level);
         var neededCnt = charLvInfo.GetNeedFrag().Cnt;
         TC[] tcs = new TC[tc.Length];
@@ -223,14 +222,13 @@ class CharacterLevelUp : CmtPageBaseScript
                 }
                 neededCnt -= count;
             }
-            TC t = new TC() { Tid = tc[i].Tid, Cnt = count };
-            tcs[i] = t;
+            tcs[i] = new TC() { Tid = tc[i].Tid, Cnt = count };
         }
         costTc = tcs;
         if (neededCnt <= 0) {
-            flag = true;
+            isCovered = true;
         }
-        return flag;
+        return isCovered;
     }
 
     void RestOrginMaterial(TC[] leftTc)
@@ -260,8 +258,8 @@ class CharacterLevelUp : CmtPageBaseScript
         _ProgressText.text = string.Format("{0}/{1}", mLeftTc[0].Cnt, neededCnt);
         // Capped at 1 so holding more than needed never stretches the bar past its width measured
         // in Awake.
-        var tf =  Math.Min((float)mLeftTc[0].Cnt / neededCnt, 1f);
-        _ProgressImage.GetComponent<RectTransform>().sizeDelta = new Vector2(mProMaxRect.x * tf, mProMaxRect.y);
+        var fillRate =  Math.Min((float)mLeftTc[0].Cnt / neededCnt, 1f);
+        _ProgressImage.GetComponent<RectTransform>().sizeDelta = new Vector2(mProMaxRect.x * fillRate, mProMaxRect.y);
     }
 
     void RefreshLevelUpDescText()
@@ -326,10 +324,10 @@ class CharacterLevelUp : CmtPageBaseScript
         var desc = string.Empty;
 
         foreach (var item in dict) {
-            string temp = Singleton<ClientCharLevelUpDescCollection>.Instance.GetDesc(item.Key);
+            string descFormat = Singleton<ClientCharLevelUpDescCollection>.Instance.GetDesc(item.Key);
             // Keys without a description template are dropped from the text.
-            if (temp != null) {
-                desc += String.Format(temp, item.Value) +'\n';
+            if (descFormat != null) {
+                desc += String.Format(descFormat, item.Value) +'\n';
             }
         }
         _LevelUpDescText.text = desc;
@@ -487,15 +485,15 @@ class CharacterLevelUp : CmtPageBaseScript
         // Splits a level into full rows of HUABAN_CNT petals plus a remainder, e.g. level 12 fills
         // two rows and shows 2 petals in the third. Six rows are drawn, so levels up to 30 fit.
         Action<int,bool> action = (lv,isTrue) => {
-            int x = lv / CharLevelUpHuaBanCell.HUABAN_CNT;
-            int y = lv % CharLevelUpHuaBanCell.HUABAN_CNT;
+            int fullRows = lv / CharLevelUpHuaBanCell.HUABAN_CNT;
+            int lastRowCnt = lv % CharLevelUpHuaBanCell.HUABAN_CNT;
 
             for (int i = 1; i <= 6; i++) {
                 var cell = _HuaBanContent[i-1];
-                if (i <= x) {
+                if (i <= fullRows) {
                     cell.SetNum(CharLevelUpHuaBanCell.HUABAN_CNT,isTrue);
-                } else if (i == x + 1) {
-                    cell.SetNum(y,isTrue);
+                } else if (i == fullRows + 1) {
+                    cell.SetNum(lastRowCnt,isTrue);
                 } else {
                     cell.SetNum(0,isTrue);
                 }

@@ -14,16 +14,16 @@ class GMPage : MonoBehaviour
     {
         AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
         string gmString = GmInputField.text;
-        string[] array = gmString.Split(' ');
-        // The Length check makes array[1] safe. array[0] always exists, because Split returns at
+        string[] gmArgs = gmString.Split(' ');
+        // The Length check makes gmArgs[1] safe. gmArgs[0] always exists, because Split returns at
         // least one element even for empty input.
-        if (array[0] == "test" && array.Length > 1)
+        if (gmArgs[0] == "test" && gmArgs.Length > 1)
         {
-            if (array[1] == "kongtou")
+            if (gmArgs[1] == "kongtou")
             {
                 KongTouTest();
             }
-            else if(array[1] == "getkongtou")
+            else if(gmArgs[1] == "getkongtou")
             {
                 GetKongTouTest();
             }

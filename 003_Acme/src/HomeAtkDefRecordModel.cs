@@ -19,10 +19,10 @@ public class HomeAtkDefRecordModel : HomeRecordModel
         mToPlayer = new SimplePlayerData(protoData.ToPlayerData);
         // PlundItemArray is a JSON array of {Tid, Cnt} objects; a null parse result leaves the
         // list empty. A non-object element or a non-integer value throws.
-        object obj = MiniJSON.Json.Deserialize(protoData.PlundItemArray);
-        if (obj != null)
+        object parsedItems = MiniJSON.Json.Deserialize(protoData.PlundItemArray);
+        if (parsedItems != null)
         {
-            List<object> itemList = obj as List<object>;
+            List<object> itemList = parsedItems as List<object>;
             foreach(Dictionary<string,object> dict in itemList)
             {
                 mTCList.Add(new TC() { Tid = int.Parse(dict["Tid"].ToString()), Cnt = int.Parse(dict["Cnt"].ToString()) });

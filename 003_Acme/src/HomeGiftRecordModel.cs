@@ -19,10 +19,10 @@ public class HomeGiftRecordModel : HomeRecordModel {
         mFromPlayer = new SimplePlayerData(protoData.FromPlayerData);
         // GiveItemArray uses the same {Tid, Cnt} JSON array format as plunder records; null gives
         // an empty list.
-        object obj = MiniJSON.Json.Deserialize(protoData.GiveItemArray);
-        if (obj != null)
+        object parsedItems = MiniJSON.Json.Deserialize(protoData.GiveItemArray);
+        if (parsedItems != null)
         {
-            List<object> itemList = obj as List<object>;
+            List<object> itemList = parsedItems as List<object>;
             foreach (Dictionary<string, object> dict in itemList)
             {
                 mTCList.Add(new TC() { Tid = int.Parse(dict["Tid"].ToString()), Cnt = int.Parse(dict["Cnt"].ToString()) });

@@ -45,12 +45,11 @@ class ServerNoticePage : PageBase, IDirectedDestroyAble
 
         mCb = cb;
 
-        var jsonData = jsonStr;
-        JArray array = JsonConvert.DeserializeObject<JArray>(jsonData);
+        JArray notices = JsonConvert.DeserializeObject<JArray>(jsonStr);
         mList.Clear();
-        for (int i = 0; i < array.Count; i++)
+        for (int i = 0; i < notices.Count; i++)
         {
-            var item = new ServerNoticeElem((JObject)array[i]);
+            var item = new ServerNoticeElem((JObject)notices[i]);
             mList.Add(item);
         }
 

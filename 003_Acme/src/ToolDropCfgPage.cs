@@ -105,17 +105,17 @@ public class ToolDropCfgPage : MonoBehaviour {
     /// Re-serializes the text with the given formatting and an indent of 4 spaces; text that parses
     /// to null is returned unchanged.
     /// </summary>
-    private string ConvertJsonString(string str, Formatting format )
+    private string ConvertJsonString(string json, Formatting format )
     {
 
         JsonSerializer serializer = new JsonSerializer();
-        TextReader tr = new StringReader(str);
+        TextReader tr = new StringReader(json);
 
         JsonTextReader reader = new JsonTextReader(tr);
 
-        object obj = serializer.Deserialize(reader);
+        object parsed = serializer.Deserialize(reader);
 
-        if( obj!=null )
+        if( parsed!=null )
         {
 
             StringWriter textWriter = new StringWriter();
@@ -131,7 +131,7 @@ public class ToolDropCfgPage : MonoBehaviour {
 
             };
 
-            serializer.Serialize( jsonWriter, obj );
+            serializer.Serialize( jsonWriter, parsed );
 
             return textWriter.ToString();
 
@@ -140,7 +140,7 @@ public class ToolDropCfgPage : MonoBehaviour {
         else
         {
 
-            return str;
+            return json;
         }
     }
 }

@@ -184,11 +184,11 @@ class AudioManager : MonoBehaviour
     public AudioSource PlayLoop(AudioClip clip, Transform emitter)
     {
         // Adds a source to the emitter without calling Play; the caller starts it and removes it.
-        AudioSource s = emitter.gameObject.AddComponent<AudioSource>();
-        s.clip = clip;
-        s.loop = true;
-        s.volume = mSoundVolume;
-        return s;
+        AudioSource source = emitter.gameObject.AddComponent<AudioSource>();
+        source.clip = clip;
+        source.loop = true;
+        source.volume = mSoundVolume;
+        return source;
     }
     #endregion
 

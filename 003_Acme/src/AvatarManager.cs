@@ -40,11 +40,11 @@ class AvatarManager : MonoBehaviour
 
         foreach (GameObject go in gos)
         {
-            SkinnedMeshRenderer[] ss = go.GetComponentsInChildren<SkinnedMeshRenderer>();
+            SkinnedMeshRenderer[] smrs = go.GetComponentsInChildren<SkinnedMeshRenderer>();
 
-            foreach (SkinnedMeshRenderer s in ss)
+            foreach (SkinnedMeshRenderer smr in smrs)
             {
-                mSmrMap.Add(s.name, s);
+                mSmrMap.Add(smr.name, smr);
             }
         }
 
@@ -61,16 +61,16 @@ class AvatarManager : MonoBehaviour
     /// </summary>
     public SkinnedMeshRenderer GetMesh(string smrName)
     {
-        SkinnedMeshRenderer s = null;
+        SkinnedMeshRenderer smr = null;
 
-        mSmrMap.TryGetValue(smrName, out s);
+        mSmrMap.TryGetValue(smrName, out smr);
 
-        if (s == null)
+        if (smr == null)
         {
             throw new Exception(string.Format("{0}  角色模型找不到", smrName));
         }
 
-        return s;
+        return smr;
     }
 
     public Material GetMaterial(string materialName)

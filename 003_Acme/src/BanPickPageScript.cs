@@ -119,9 +119,9 @@ class BanPickPageScript : CmtPageBaseScript
 
     private void AnimationUpdate(float val)
     {
-        var c = _Mask.color;
-        c.a = val;
-        _Mask.color = c;
+        var color = _Mask.color;
+        color.a = val;
+        _Mask.color = color;
     }
 
     /// <summary>

@@ -104,26 +104,26 @@ using UnityEngine.UI;
         }
         float IEnhancedScrollerDelegate.GetCellViewSize(EnhancedScroller scroller, int dataIndex)
         {
-            var c = GetComment(dataIndex);
+            var comment = GetComment(dataIndex);
 
-            if(c == null)
+            if(comment == null)
             {
                 // A null comment means the separator cell, which has a fixed height of 30.
                 return 30;
             }
 
-            return _CommentCell.GetHight(c.Content);
+            return _CommentCell.GetHight(comment.Content);
         }
         EnhancedScrollerCellView IEnhancedScrollerDelegate.GetCellView(EnhancedScroller scroller, int dataIndex, int cellIndex)
         {
-            var c = GetComment(dataIndex);
-            if (null == c)
+            var comment = GetComment(dataIndex);
+            if (null == comment)
             {
                 return scroller.GetCellView(_MoreRecentCell);
             }
 
             ChaCommentCell cell = scroller.GetCellView(_CommentCell) as ChaCommentCell;
-            cell.SetData(c, _VScroller);
+            cell.SetData(comment, _VScroller);
             cell.SetTop(dataIndex < mData.TopComments.Count);
             return cell;
         }

@@ -71,11 +71,11 @@ public class CityMapPage : MonoBehaviour
     }
     private void OnCityMapMoveEvent(EventBaseData data)
     {
-        CityMapMoveData d = data as CityMapMoveData;
-        Cb = d.Cb;
+        CityMapMoveData moveData = data as CityMapMoveData;
+        Cb = moveData.Cb;
         // Pans at a fixed speed of 200 local units per second.
-        float time = GetMoveTime(d.CityId, 200);
-        MoveToCity(d.CityId, time,"OnTapMoveComplete");
+        float time = GetMoveTime(moveData.CityId, 200);
+        MoveToCity(moveData.CityId, time,"OnTapMoveComplete");
     }
 
 	void Start () {

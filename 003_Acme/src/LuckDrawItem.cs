@@ -32,9 +32,9 @@ public class LuckDrawItem : MonoBehaviour
     {
         // The integer overload excludes its upper bound, so the launch angle is 60 to 119 degrees,
         // always upward.
-        int a = UnityEngine.Random.RandomRange(60, 120);
-        // For example, a = 90 gives (0, 5, 0), straight up at Power 5.
-        MoveSpeed = Quaternion.Euler(new Vector3(0, 0, a)) * Vector3.right * Power;
+        int angle = UnityEngine.Random.RandomRange(60, 120);
+        // For example, angle = 90 gives (0, 5, 0), straight up at Power 5.
+        MoveSpeed = Quaternion.Euler(new Vector3(0, 0, angle)) * Vector3.right * Power;
         currentAngle = Vector3.zero;
         AudioManager.Instance.PlaySound("item_drop", transform);
     }

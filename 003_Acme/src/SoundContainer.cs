@@ -14,8 +14,7 @@ public class SoundContainer : MonoBehaviour
         // and unsubscribe stay matched only while the clip is unchanged.
         if (null != _OnClickSound)
         {
-            EventTriggerListener t = GetComponent<EventTriggerListener>();
-            t.On_Click += PlayOnClickSound;
+            GetComponent<EventTriggerListener>().On_Click += PlayOnClickSound;
         }
     }
 
@@ -23,8 +22,7 @@ public class SoundContainer : MonoBehaviour
     {
         if (null != _OnClickSound)
         {
-            EventTriggerListener t = GetComponent<EventTriggerListener>();
-            t.On_Click -= PlayOnClickSound;
+            GetComponent<EventTriggerListener>().On_Click -= PlayOnClickSound;
         }
     }
 

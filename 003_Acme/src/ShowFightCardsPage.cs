@@ -76,12 +76,12 @@ internal class ShowFightCardsPage : PageBase
         int i = 1;
         foreach (CardModel card in cardList)
         {
-            NormalCard c = Instantiate<NormalCard>(_CardPrefab);
+            NormalCard cardView = Instantiate<NormalCard>(_CardPrefab);
 
-            c.SetData(card);
-            c.SetGroup(CardGroup);
-            c.SetClickedCallBack(OnClickCardEvent);
-            c.transform.SetParent(Content.transform, false);
+            cardView.SetData(card);
+            cardView.SetGroup(CardGroup);
+            cardView.SetClickedCallBack(OnClickCardEvent);
+            cardView.transform.SetParent(Content.transform, false);
 
             int addiAtk = 0;
             // Only private cards receive the seat's extra private-weapon attack; every other card
@@ -91,15 +91,15 @@ internal class ShowFightCardsPage : PageBase
                 int addiPropVal = (int)FightSvc.Instance.GetAddiPropsByPartSmrs(model, EAddiProe.Addi_PrivateWeapon_Atk);
                 addiAtk += addiPropVal;
             }
-            c.ResetEquipCardAtk(addiAtk);
+            cardView.ResetEquipCardAtk(addiAtk);
             
             // The last card built is remembered so it can be selected once the row is laid out.
             if (i == cardList.Count)
-                lastCard = c;
+                lastCard = cardView;
             i++;
 
             // EntityId must be unique in the list; Add throws on a duplicate.
-            CardsDic.Add(card.EntityId , c.gameObject);
+            CardsDic.Add(card.EntityId , cardView.gameObject);
         }
 
         // The row is sized for at least MaxActionCard slots, so fewer cards keep the same size and
@@ -146,7 +146,7 @@ internal class ShowFightCardsPage : PageBase
         // Null for non-equipment cards; only read inside the equipment branch.
         EquipCardLvInfo lvInfo = model.GetLvInfo() as EquipCardLvInfo;
 
-        string str = string.Empty;
+        string desc = string.Empty;
 
         if (info.CardType == CardType.EquipCard)
         {
@@ -156,23 +156,23 @@ internal class ShowFightCardsPage : PageBase
             // argument.
             if (equipInfo.Desc != string.Empty)
             {
-                str = string.Format(ClientStringCfgCollection.Instance.GetContentById(ClientStr.EquipCardDescWithIntroduce),
+                desc = string.Format(ClientStringCfgCollection.Instance.GetContentById(ClientStr.EquipCardDescWithIntroduce),
                 equipInfo.Desc2, lvInfo.EquipAbility.Att, equipInfo.Speed, equipInfo.Desc);
             }
             else
-                str = string.Format(ClientStringCfgCollection.Instance.GetContentById(ClientStr.EquipCardDesc),
+                desc = string.Format(ClientStringCfgCollection.Instance.GetContentById(ClientStr.EquipCardDesc),
                               equipInfo.Desc2, lvInfo.EquipAbility.Att, equipInfo.Speed);
 
         }
         else if (info.CardType == CardType.FeedCard)
         {
             FeedCardInfo feedInfo = (FeedCardInfo)info;
-            str = string.Format(ClientStringCfgCollection.Instance.GetContentById(ClientStr.FeedCardDesc),
+            desc = string.Format(ClientStringCfgCollection.Instance.GetContentById(ClientStr.FeedCardDesc),
                              feedInfo.Desc2,feedInfo.Speed,feedInfo.Desc);
         }
 
         // Card types other than equipment and feed show an empty string.
-        Guide.Say(str);
+        Guide.Say(desc);
     }
 
     public override void Exit()

@@ -13,16 +13,16 @@ public class AssetChangeItem : MonoBehaviour
 
     public void SetData(int num)
     {
-        string str = string.Empty;
+        string numStr = string.Empty;
         // Zero counts as a gain and shows as "+0". Only losses recolour the text, so a reused
         // label would keep that colour.
         if (num >= 0)
         {
-            str = "+" + num.ToString();
+            numStr = "+" + num.ToString();
         }
         else
         {
-            str = num.ToString();
+            numStr = num.ToString();
             _NumText.color = new Color(232.0f / 255, 85.0f / 255, 56.0f / 255);
         }
 
@@ -53,7 +53,7 @@ public class AssetChangeItem : MonoBehaviour
         }
         _NumText.fontSize = fontsize;
 
-        _NumText.text = str;
+        _NumText.text = numStr;
 
         StartCoroutine(DelayDestroy());
     }

@@ -47,12 +47,12 @@ class BuyBuildingPage : PageBase
 		this._CancelBtn.interactable = true;
 		for (int i = 0; i < mInfos.Count; i++)
 		{
-			string str = string.Empty;
+			string priceLabel = string.Empty;
 			if (PlayerSvc.Instance.GetPlayerLevelInfo().Level >= 30)
 			{
-				str = string.Format(RichString.地价X, mInfos[i].BuildPricePercentage);
+				priceLabel = string.Format(RichString.地价X, mInfos[i].BuildPricePercentage);
 			}
-			_LabelList[i].text = str;
+			_LabelList[i].text = priceLabel;
 		}
 	}
 

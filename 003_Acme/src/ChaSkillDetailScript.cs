@@ -41,7 +41,7 @@ class ChaSkillDetailScript : RectTransformBaseScript
         }
         #endregion
 
-        string str = string.Empty;
+        string levelAddDesc = string.Empty;
         if (chaId != 100)
         {
             float roadTollAdd = Singleton<ChaSvc>.Instance.GetChaAttribute(chaId, chaLv, CharacterEntity.ROAD_TOLL_ADD);
@@ -56,20 +56,20 @@ class ChaSkillDetailScript : RectTransformBaseScript
             #region TripEquip 路障卡附体，通行费 +10%
             roadTollAdd += GetAddiPropsByPartSmrs(cha, EAddiProe.Addi_RoadTollPercent);
             #endregion
-            str += (string.Format(tmpRoadToll, roadTollAdd) + '\n');
+            levelAddDesc += (string.Format(tmpRoadToll, roadTollAdd) + '\n');
 
             // The variable names are swapped but the key pairs match: the building-minus template
             // formats buildingMinus, and the self-equip template formats selfEquipAdd.
             string tmpSelfEquip = Singleton<ClientCharLevelUpDescCollection>.Instance.GetDesc(CharacterEntity.CREATE_BUILDING_MINUS);
             buildingMinus /= Singleton<ClientCharLevelUpDescCollection>.Instance.GetRatio(CharacterEntity.CREATE_BUILDING_MINUS);
-            str += (string.Format(tmpSelfEquip, buildingMinus) + '\n');
+            levelAddDesc += (string.Format(tmpSelfEquip, buildingMinus) + '\n');
 
             string tmpBuildingMinus = Singleton<ClientCharLevelUpDescCollection>.Instance.GetDesc(CharacterEntity.SELF_EQUIP_ADD);
             selfEquipAdd /= Singleton<ClientCharLevelUpDescCollection>.Instance.GetRatio(CharacterEntity.SELF_EQUIP_ADD);
-            str += (string.Format(tmpBuildingMinus, selfEquipAdd) + '\n');
+            levelAddDesc += (string.Format(tmpBuildingMinus, selfEquipAdd) + '\n');
 
         }
-        _LevelAddText.text = str;
+        _LevelAddText.text = levelAddDesc;
 
         _EquipTypeGroup.SetData(cha.ChaInfo.EquipType);
     }

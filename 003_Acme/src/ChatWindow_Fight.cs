@@ -52,7 +52,7 @@ class ChatWindow_Fight : RectTransformBaseScript
     private void OnBubbleChatEvent(EventBaseData data)
     {
         ChatEventData chatEvent = data as ChatEventData;
-        string str = string.Empty;
+        string chatLine = string.Empty;
         // Seats up to 4 are match players with colored names; higher seats are looked up as desk
         // seaters, shown in white.
         if (chatEvent.SeatId <= 4)
@@ -60,7 +60,7 @@ class ChatWindow_Fight : RectTransformBaseScript
             FightPlayerModel pm = Singleton<FightSvc>.Instance.GetFightPlayerMgr().GetFightPlayerModel(chatEvent.SeatId);
             if (null != pm)
             {
-                str = pm.GetColorfulName() + "：" + chatEvent.Content;
+                chatLine = pm.GetColorfulName() + "：" + chatEvent.Content;
             }
         }
         else
@@ -69,10 +69,10 @@ class ChatWindow_Fight : RectTransformBaseScript
             if (null != sm)
             {
                 string seatName = string.Format("<color=#FFFFFFFF>{0}</color>", sm.PlayerEntity.NickName);
-                str = string.Format("{0}：{1}", seatName, chatEvent.Content);
+                chatLine = string.Format("{0}：{1}", seatName, chatEvent.Content);
             }
         }
         // An empty string is still shown when no player or seater is found for the seat.
-        AddChat(str);
+        AddChat(chatLine);
     }
 }

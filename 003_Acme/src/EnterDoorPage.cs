@@ -31,7 +31,7 @@ class EnterDoorPage : PageBase
     {
         base.Enter(data);
         mIsAutoClosePage = true;
-        var str = string.Empty;
+        var tips = string.Empty;
 
         // SoloStory reads the story text through the current carbon's story row; other modes use
         // the stored tip index.
@@ -41,16 +41,16 @@ class EnterDoorPage : PageBase
             var info = Singleton<CarbonCfgCollection>.Instance.GetCfgRow(carbonId);
             var storyInfo = Singleton<ClientCarbonStoryCfgCollection>.Instance.GetCfgRow(info.CarbonStoryId);
 
-            str = storyInfo.Desc;
+            tips = storyInfo.Desc;
             _TitleText.text = info.Name;
         }
         else
         {
             var option = Singleton<TmpSvc>.Instance.GetValueOrCreate<LoadingTipsOption>();
-            str = Singleton<ClientTipsCfgCollection>.Instance.GetCfgRow(option.Index).Desc;
+            tips = Singleton<ClientTipsCfgCollection>.Instance.GetCfgRow(option.Index).Desc;
             _TitleText.text = Singleton<ClientStringCfgCollection>.Instance.GetContentById(ClientStr.LoadingTips);
         }
-        _TipsText.text = str;
+        _TipsText.text = tips;
 
         // Only a fresh campaign fight waits for the button; every other case opens the door and
         // starts at once.

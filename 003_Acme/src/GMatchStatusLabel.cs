@@ -61,21 +61,21 @@ public class GMatchStatusLabel : MonoBehaviour
         
         
         GMatch_MachStatus status = data.GMatchStatus;
-        string str = string.Empty;
+        string statusFormat = string.Empty;
         if (status == GMatch_MachStatus.MachStatus_Register || status == GMatch_MachStatus.MachStatus_Bet)
         {
             // "{0}" is appended so AnimStr can fill in the cycling dots. The in-progress text gets
             // no placeholder, so it stays static.
-            str = data.GetStatusStr() + "{0}";
+            statusFormat = data.GetStatusStr() + "{0}";
         }
         else if (data.IsStarting())
         {
-            str = RichString.比赛中;
+            statusFormat = RichString.比赛中;
         }
         
-        if (!string.IsNullOrEmpty(str))
+        if (!string.IsNullOrEmpty(statusFormat))
         {
-            StartCoroutine(AnimStr(str));
+            StartCoroutine(AnimStr(statusFormat));
             _Root.gameObject.SetActive(true);
             return;
         }

@@ -77,9 +77,9 @@ class ActivityShopPageScript : ItemShopPageScript
     /// <summary>
     /// Only a change to the shop currency tid refreshes the count; other item changes are ignored.
     /// </summary>
-    void Instance_ItemChangeEvent(ItemEntity obj)
+    void Instance_ItemChangeEvent(ItemEntity item)
     {
-        if (obj.Tid == mMoneyTid)
+        if (item.Tid == mMoneyTid)
         {
             RefreshCnt();
         }

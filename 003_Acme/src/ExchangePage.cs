@@ -92,11 +92,11 @@ internal class ExchangePage : CmtPageBaseScript
         Refresh();
     }
 
-    private void Instance_ItemChangeEvent(ItemEntity obj)
+    private void Instance_ItemChangeEvent(ItemEntity item)
     {
         // Only soul-currency changes matter here; other item changes are left to the exchange
         // event.
-        if (obj.Tid == CertainItemTid.LingHunBi)
+        if (item.Tid == CertainItemTid.LingHunBi)
         {
             RefreshCnt();
         }

@@ -106,9 +106,9 @@ class LingHunShopPageScript : ItemShopPageScript
         });
     }
 
-    private void Instance_ItemChangeEvent(ItemEntity obj)
+    private void Instance_ItemChangeEvent(ItemEntity item)
     {
-        if (obj.Tid == CertainItemTid.LingHunBi)
+        if (item.Tid == CertainItemTid.LingHunBi)
         {
             RefreshCnt();
         }

@@ -19,11 +19,11 @@ public class RedPoint_AchievTotalCharge : RedPointScript
     {
         Refresh();
     }
-    private void Instance_ItemChangeEvent(ItemEntity obj)
+    private void Instance_ItemChangeEvent(ItemEntity item)
     {
         // Only achievement-type item changes can alter the claimable count, so other item changes
         // skip the refresh.
-        if (obj.GetItemInfo().ItemType == ItemType.Acheiv)
+        if (item.GetItemInfo().ItemType == ItemType.Acheiv)
         {
             Refresh();
         }

@@ -72,10 +72,10 @@ class SellItemPageScript : CmtPageBaseScript
         });
     }
 
-    private void Instance_ItemChangeEvent(ItemEntity obj)
+    private void Instance_ItemChangeEvent(ItemEntity item)
     {
         // Matched by entity id so only changes to this stack refresh the page.
-        if(obj.Eid == mItem.Eid)
+        if(item.Eid == mItem.Eid)
         {
             Refresh();
         }

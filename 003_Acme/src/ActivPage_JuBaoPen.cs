@@ -103,9 +103,9 @@ class ActivPage_JuBaoPen : CmtPageBaseScript
         });
     }
 
-    private void Instance_Event_JuBaoPenDataChanged(Acme.Protoes.SC_JuBaoPen_GetData obj)
+    private void Instance_Event_JuBaoPenDataChanged(Acme.Protoes.SC_JuBaoPen_GetData protoData)
     {
-        Refresh(obj);
+        Refresh(protoData);
     }
 
     public override int GetPageId()

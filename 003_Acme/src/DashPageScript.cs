@@ -470,20 +470,20 @@ class DashPageScript : CmtPageBaseScript
     }
 
 
-    private void Instance_Event_FinishQuest(SC_Activity_FinishQuest obj)
+    private void Instance_Event_FinishQuest(SC_Activity_FinishQuest protoData)
     {
         // Only GRID9-tagged quests affect the nine-grid button and badge. Any other tag is
         // ignored.
-        if(obj.QuestTag=="GRID9")
+        if(protoData.QuestTag=="GRID9")
         {
             RefreshGrid9Flag();
             RefreshGrid9Btn();
         }
     }
 
-    private void Instance_Event_RefreshQuest(SC_Activity_RefreshQuest obj)
+    private void Instance_Event_RefreshQuest(SC_Activity_RefreshQuest protoData)
     {
-        if (obj.QeustTag == "GRID9")
+        if (protoData.QeustTag == "GRID9")
         {
             RefreshGrid9Flag();
             RefreshGrid9Btn();

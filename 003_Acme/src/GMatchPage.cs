@@ -445,18 +445,18 @@ public class GMatchRoom : MonoBehaviour
             Singleton<GMatchSvc>.Instance.ReqGetRoomVotes(mRoomData.Data.RoomId);
     }
 
-    private void Instance_Event_GetRoomVotesSucc(SC_GMatch_GetRoomVotes obj)
+    private void Instance_Event_GetRoomVotesSucc(SC_GMatch_GetRoomVotes protoData)
     {
         // Replies for any room other than the one shown are ignored, since a reply can arrive
         // after the shown room has changed.
-        if (obj.RoomId != mRoomData.Data.RoomId)
+        if (protoData.RoomId != mRoomData.Data.RoomId)
             return;
-        if (obj.VoteNumDataList.Count == 0)
+        if (protoData.VoteNumDataList.Count == 0)
             return;
         // OrderBy is a stable sort, so on a tie the first entry in the reply gets the top-vote
         // highlight.
-        var maxBeVotePlayerId = obj.VoteNumDataList.OrderBy(x => -x.VoteNum).First().GetPlayerId();
-        foreach (var item in obj.VoteNumDataList)
+        var maxBeVotePlayerId = protoData.VoteNumDataList.OrderBy(x => -x.VoteNum).First().GetPlayerId();
+        foreach (var item in protoData.VoteNumDataList)
         {
             var playerId = item.GetPlayerId();
             if (!string.IsNullOrEmpty(playerId))

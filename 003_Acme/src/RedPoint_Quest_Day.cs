@@ -24,9 +24,9 @@ public class RedPoint_Quest_Day : RedPointScript
     /// <summary>
     /// Events for other tags are ignored, so each badge only recounts for its own quest pool.
     /// </summary>
-    private void Instance_Event_FinishQuest(Acme.Protoes.SC_Activity_FinishQuest obj)
+    private void Instance_Event_FinishQuest(Acme.Protoes.SC_Activity_FinishQuest protoData)
     {
-        if (obj.QuestTag == GetQuestTag())
+        if (protoData.QuestTag == GetQuestTag())
         {
             Refresh();
         }
@@ -36,9 +36,9 @@ public class RedPoint_Quest_Day : RedPointScript
     /// The refresh message names its tag field QeustTag, not QuestTag; compare that field as it
     /// stands.
     /// </summary>
-    private void Instance_Event_RefreshQuest(Acme.Protoes.SC_Activity_RefreshQuest obj)
+    private void Instance_Event_RefreshQuest(Acme.Protoes.SC_Activity_RefreshQuest protoData)
     {
-        if (obj.QeustTag == GetQuestTag())
+        if (protoData.QeustTag == GetQuestTag())
         {
             Refresh();
         }

@@ -36,18 +36,18 @@ class TabPage_Quest_Day : TabPageScript
         base.ExitPage();
     }
 
-    private void Instance_Event_FinishQuest(SC_Activity_FinishQuest obj)
+    private void Instance_Event_FinishQuest(SC_Activity_FinishQuest protoData)
     {
         // Events for other tags are ignored, so only the matching tab rebuilds.
-        if (obj.QuestTag == GetQuestTag())
+        if (protoData.QuestTag == GetQuestTag())
         {
             Refresh();
         }
     }
 
-    private void Instance_Event_RefreshQuest(SC_Activity_RefreshQuest obj)
+    private void Instance_Event_RefreshQuest(SC_Activity_RefreshQuest protoData)
     {
-        if(obj.QeustTag == GetQuestTag())
+        if(protoData.QeustTag == GetQuestTag())
         {
             Refresh();
         }

@@ -34,11 +34,11 @@ class WorldBossPageScript : CmtPageBaseScript
         WorldBossSvc.Instance.Event_NianShouDataChanged -= Instance_Event_NianShouDataChanged;
         base.ExitPage();
     }
-    void Instance_Event_NianShouDataChanged(SC_GNianShou_GetData obj)
+    void Instance_Event_NianShouDataChanged(SC_GNianShou_GetData protoData)
     {
-        _Rank.SetData(obj.Data.HurterRank);
+        _Rank.SetData(protoData.Data.HurterRank);
 
-        GNianShou_Data_Extension.NianShouStatus ns = obj.Data.GetStatus();
+        GNianShou_Data_Extension.NianShouStatus ns = protoData.Data.GetStatus();
         int carbonId = WorldBossSvc.Instance.GetCarbonId();
         _AtkBtn.gameObject.SetActive(ns == GNianShou_Data_Extension.NianShouStatus.NianShou_Alive && carbonId > 0);
         // The attack button shows only while the boss is alive, the other button in any other
@@ -47,18 +47,18 @@ class WorldBossPageScript : CmtPageBaseScript
 
         // Old entries are cleared only when new data exists, so earlier results stay when
         // yesterday has none.
-        if (null != obj.Data.BigHurter_Yestoday)
+        if (null != protoData.Data.BigHurter_Yestoday)
         {
             _BestKillerContent.DestroyChildren();
             PlayerItem_WorldBoss playerInst = _BestKillerContent.AddChildFromPrefab<PlayerItem_WorldBoss>(_PlayerItem_NianShou.gameObject);
-            playerInst.SetData(obj.Data.BigHurter_Yestoday.PlayerData);
-            playerInst.SetHurt(obj.Data.BigHurter_Yestoday.HurtNum);
+            playerInst.SetData(protoData.Data.BigHurter_Yestoday.PlayerData);
+            playerInst.SetHurt(protoData.Data.BigHurter_Yestoday.HurtNum);
         }
 
-        if (obj.Data.Killers_Yestoday.Count > 0)
+        if (protoData.Data.Killers_Yestoday.Count > 0)
         {
             _KillTeamContent.DestroyChildren();
-            foreach (var one in obj.Data.Killers_Yestoday)
+            foreach (var one in protoData.Data.Killers_Yestoday)
             {
                 PlayerItemScript playerInst = _KillTeamContent.AddChildFromPrefab<PlayerItemScript>(_PlayerItem.gameObject);
                 playerInst.SetData(one);

@@ -154,15 +154,15 @@ class ChaDetailPage : CmtPageBaseScript
 	}
 
 
-	void Instance_CompSucceed(int obj)
+	void Instance_CompSucceed(int chaId)
 	{
-		if (mCharacterEntity.ChaId == obj){
+		if (mCharacterEntity.ChaId == chaId){
 			Refresh();
 		}
 	}
-	void Instance_UpgradeSucceed(int obj)
+	void Instance_UpgradeSucceed(int chaId)
 	{
-		if (mCharacterEntity.ChaId == obj){
+		if (mCharacterEntity.ChaId == chaId){
 			Refresh();
 		}
 	}
@@ -171,17 +171,17 @@ class ChaDetailPage : CmtPageBaseScript
 	/// <summary>
 	/// Only the first element of the array is compared as the character id.
 	/// </summary>
-	void Instance_OnPartSmrChanged(int[] obj)
+	void Instance_OnPartSmrChanged(int[] args)
 	{
-		if (mCharacterEntity.ChaId == obj[0])
+		if (mCharacterEntity.ChaId == args[0])
 		{
 			Refresh();
 		}
 	}
 
-	void Instance_OnSmrHideStatusChanged (int arg1, EChaPart arg2, bool arg3)
+	void Instance_OnSmrHideStatusChanged (int chaId, EChaPart arg2, bool arg3)
 {
-		if (mCharacterEntity.ChaId == arg1)
+		if (mCharacterEntity.ChaId == chaId)
 		{
 			Refresh();
 		}
@@ -195,17 +195,17 @@ class ChaDetailPage : CmtPageBaseScript
 {
 	Refresh();
 }
-	void Instance_GetCha_Event (SC_Character_GetCha obj)
+	void Instance_GetCha_Event (SC_Character_GetCha protoData)
 {
-		if (mCharacterEntity.ChaId == obj.Cha.ChaId)
+		if (mCharacterEntity.ChaId == protoData.Cha.ChaId)
 		{
 			Refresh();
 		}
 	}
-	void Instance_NewUnlockChas_Event (SC_Character_NewChas obj)
+	void Instance_NewUnlockChas_Event (SC_Character_NewChas protoData)
 {
 		// Refreshes if any newly unlocked character in the message is the one shown.
-		if (obj.ChaList.Select(x=>x.ChaId).Contains(mCharacterEntity.ChaId))
+		if (protoData.ChaList.Select(x=>x.ChaId).Contains(mCharacterEntity.ChaId))
 		{
 			Refresh();
 		}

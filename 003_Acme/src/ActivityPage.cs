@@ -117,10 +117,10 @@ class ActivityPage : CmtTabParentPage
     //</editor-fold>
 
     #region 私有方法
-    bool IsGiftTabBtn(GameObject obj) {
+    bool IsGiftTabBtn(GameObject tabBtn) {
         // Gift tabs are recognised only by "_Set_" in the GameObject name, so renaming a tab moves
         // it between groups.
-        return obj.name.Contains("_Set_");
+        return tabBtn.name.Contains("_Set_");
     }
 
     protected override TabPageScript GetTabPage(string tag) {

@@ -42,10 +42,10 @@ class MailItemScript : MonoBehaviour
         Singleton<MailSvc>.Instance.Event_MailDataChanged -= Instance_Event_MailDataChanged;
     }
 
-    void Instance_Event_MailDataChanged(MailEntity obj)
+    void Instance_Event_MailDataChanged(MailEntity mail)
     {
         // Changes to other mails are ignored; every row receives every event.
-        if (MailEntity != null && MailEntity.MailId == obj.MailId)
+        if (MailEntity != null && MailEntity.MailId == mail.MailId)
         {
             Refresh();
         }

@@ -320,9 +320,9 @@ class ChooseOneCardPage : PageBase
         _GuideScrpit.Say(mData.Desc);
     }
 
-    private void OnClickCardEvent(NormalCard obj)
+    private void OnClickCardEvent(NormalCard clickedCard)
     {
-        NormalCard card = obj.GetComponent<NormalCard>();
+        NormalCard card = clickedCard.GetComponent<NormalCard>();
         InvokeCallback(card.GetCardModel().EntityId);
         Exit();
     }

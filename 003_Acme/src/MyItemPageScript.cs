@@ -42,9 +42,9 @@ class MyItemPageScript : CmtPageBaseScript
     }
 
 
-    void _TabGroup_TabButtonSelectedEvent(TabButtonScript obj)
+    void _TabGroup_TabButtonSelectedEvent(TabButtonScript tabBtn)
     {
-        Refresh(obj.Tag);
+        Refresh(tabBtn.Tag);
     }
 
     void Instance_ItemsChangedEvent()

@@ -67,9 +67,9 @@ class PlayerDetailPageScript : CmtPageBaseScript
 
 	#region Call Back
 
-	void Instance_PlayerIsReported(Acme.Client.Entities.PlayerEntity obj)
+	void Instance_PlayerIsReported(Acme.Client.Entities.PlayerEntity player)
 	{
-		if (mPlayerId == obj.PlayerId)
+		if (mPlayerId == player.PlayerId)
 		{
 			//已经被举报过了，就禁止按钮
 			_ReportBtn.interactable = false;

@@ -161,9 +161,9 @@ class SearchPageScript : CmtPageBaseScript
     /// Choosing any tab but the password tab clears the stored password, so the following Refresh
     /// searches by mode again.
     /// </summary>
-    private void _TabGroup_TabButtonSelectedEvent(TabButtonScript obj)
+    private void _TabGroup_TabButtonSelectedEvent(TabButtonScript tabBtn)
     {
-        var tag = obj.Tag;
+        var tag = tabBtn.Tag;
         if (tag != "PwdSearch")
         {
             mParam.TmpPwd = string.Empty;

@@ -134,13 +134,13 @@ class ShowActCardsPage : PageBase
 
     }
 
-    private void OnClickCardEvent(NormalCard obj)
+    private void OnClickCardEvent(NormalCard card)
     {
         // Clicking the already-selected card again skips the description refresh.
-        if (CurCard != null && CurCard.GetCardModel().EntityId == obj.GetCardModel().EntityId)
+        if (CurCard != null && CurCard.GetCardModel().EntityId == card.GetCardModel().EntityId)
             return;
 
-        CurCard = obj;
+        CurCard = card;
         RefreshDescPanel();
     }
 

@@ -127,13 +127,13 @@ internal class ShowFightCardsPage : PageBase
         Exit();
     }
 
-    void OnClickCardEvent(NormalCard obj)
+    void OnClickCardEvent(NormalCard card)
     {
         // Clicking the card already shown does nothing, avoiding a repeated guide line.
-        if (CurCard!=null && CurCard.GetCardModel().EntityId == obj.GetCardModel().EntityId)
+        if (CurCard!=null && CurCard.GetCardModel().EntityId == card.GetCardModel().EntityId)
             return;
 
-        CurCard = obj;
+        CurCard = card;
         RefreshDescPanel();
     }
 

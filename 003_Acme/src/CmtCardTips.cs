@@ -63,13 +63,11 @@ class CmtCardTips : PageBase, IDirectedDestroyAble
                 // Cards with an extra description use the format that has a sixth argument, Desc.
                 if (equipConfigInfo.Desc != string.Empty )
                 {
-                    string temp = RichString.卡片描述展示1;
-                    cardDesc = string.Format(temp, equipConfigInfo.Desc2, equipLvInfo.EquipAbility.Att, equipConfigInfo.Speed, equipLvInfo.CritPercentage, equipLvInfo.CritAttPercentage, equipConfigInfo.Desc);
+                    cardDesc = string.Format(RichString.卡片描述展示1, equipConfigInfo.Desc2, equipLvInfo.EquipAbility.Att, equipConfigInfo.Speed, equipLvInfo.CritPercentage, equipLvInfo.CritAttPercentage, equipConfigInfo.Desc);
                 }
                 else
                 {
-                    string temp = RichString.卡片描述展示2;
-                    cardDesc = string.Format(temp, equipConfigInfo.Desc2, equipLvInfo.EquipAbility.Att, equipConfigInfo.Speed, equipLvInfo.CritPercentage, equipLvInfo.CritAttPercentage);
+                    cardDesc = string.Format(RichString.卡片描述展示2, equipConfigInfo.Desc2, equipLvInfo.EquipAbility.Att, equipConfigInfo.Speed, equipLvInfo.CritPercentage, equipLvInfo.CritAttPercentage);
                 }
 
 

@@ -78,9 +78,9 @@ public class Grid9ScrollCell : RegisterBehaviour
                 continue;
             }
 
-            var temp = GameObject.Instantiate<Grid9Cell>(_Grid9Cell);
-            temp.transform.SetParent(_Content, false);
-            temp.SetData(questInfo);
+            var cell = GameObject.Instantiate<Grid9Cell>(_Grid9Cell);
+            cell.transform.SetParent(_Content, false);
+            cell.SetData(questInfo);
         }
 
         // A last page of fewer than GRID9_PERPAGE_QEUSTCNT quests has no last quest, so its drawer

@@ -41,9 +41,9 @@ public class Grid9_Flip : MonoBehaviour
         int idx = 1;
         foreach (var pageData in pageDataList)
         {
-            var temp = GameObject.Instantiate<Grid9ScrollCell>(_ScrollCell);
-            temp.transform.SetParent(_Content.transform, false);
-            temp.SetData(pageData, idx);
+            var cell = GameObject.Instantiate<Grid9ScrollCell>(_ScrollCell);
+            cell.transform.SetParent(_Content.transform, false);
+            cell.SetData(pageData, idx);
             idx++;
         }
         _ScrollQuickJumpCtl.SetData(mCurPageCnt);
@@ -56,9 +56,9 @@ public class Grid9_Flip : MonoBehaviour
     {
         // Incremented before use so the new page gets the next 1-based index and title image.
         mCurPageCnt++;
-        var temp = GameObject.Instantiate<Grid9ScrollCell>(_ScrollCell);
-        temp.transform.SetParent(_Content.transform, false);
-        temp.SetData(pageData, mCurPageCnt);
+        var cell = GameObject.Instantiate<Grid9ScrollCell>(_ScrollCell);
+        cell.transform.SetParent(_Content.transform, false);
+        cell.SetData(pageData, mCurPageCnt);
         _ScrollQuickJumpCtl.SetData(mCurPageCnt);
         _ScrollQuickJumpCtl.Default(mCurPageCnt);
         // Unlike SetData, the footer text is not set again here.

@@ -317,8 +317,8 @@ class FightPageMgr : AcmeFramework.SceneBaseScript
 			return;
 		}
 
-		GameObject obj = Resources.Load<GameObject>("Prefabs/Pub/TwoTimesConfirmationBox");
-		GameObject go = Instantiate(obj) as GameObject;
+		GameObject prefab = Resources.Load<GameObject>("Prefabs/Pub/TwoTimesConfirmationBox");
+		GameObject go = Instantiate(prefab);
 		go.transform.SetParent(parent, false);	
 
 		TwoTimesConfirmationBox twoTimesConfirmationBox = go.GetComponent<TwoTimesConfirmationBox>();

@@ -558,10 +558,10 @@ class HomePlayerView : RegisterBehaviour
     /// </summary>
     private void LookAtPosition(Vector3 vct)
     {
-        Vector3 temp = vct;
+        Vector3 target = vct;
         // Keeps the figure's current height so it turns only around the vertical axis.
-        temp.y = transform.position.y;
-        _Root.transform.LookAt(temp);
+        target.y = transform.position.y;
+        _Root.transform.LookAt(target);
     }
 
     /// <summary>

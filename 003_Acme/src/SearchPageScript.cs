@@ -130,8 +130,8 @@ class SearchPageScript : CmtPageBaseScript
     public void OnCreateDeskBtnClicked()
     {
         AudioManager.Instance.PlayClickBtnSound(BtnType.Yes);
-        var obj = Resources.Load<GameObject>("Prefabs/CmtScene/ChaSelectPage/DeskRuleSettingPage");
-        var page = CmtSceneScript.Instance.TopPageRoot.AddChildFromPrefab<DeskRuleSettingPage>(obj);
+        var prefab = Resources.Load<GameObject>("Prefabs/CmtScene/ChaSelectPage/DeskRuleSettingPage");
+        var page = CmtSceneScript.Instance.TopPageRoot.AddChildFromPrefab<DeskRuleSettingPage>(prefab);
         page.Init();
     }
 

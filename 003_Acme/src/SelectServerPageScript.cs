@@ -102,8 +102,8 @@ internal class SelectServerPageScript : PageBaseScript
             {
                 continue;
             }
-            var obj = Resources.Load("Prefabs/Login/ServerToggle");
-            var imgObj = Instantiate(obj) as GameObject;
+            var prefab = Resources.Load("Prefabs/Login/ServerToggle");
+            var imgObj = Instantiate(prefab) as GameObject;
             imgObj.transform.SetParent(Content.transform, false);
             var scrpt = imgObj.GetComponent<ServerToggleScript>();
             scrpt.SetData(svr);

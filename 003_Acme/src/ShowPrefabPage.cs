@@ -18,8 +18,7 @@ internal class ShowPrefabPage : PageBase
 
         UIData.ShowPrefabData tData = data as UIData.ShowPrefabData;
 
-        GameObject obj = Resources.Load<GameObject>(tData.Path);
-        transform.AddChildFromPrefab(obj);
+        transform.AddChildFromPrefab(Resources.Load<GameObject>(tData.Path));
 
         // A WaitTime of zero or less never closes on its own; something else must call Exit.
         if (tData.WaitTime > 0)

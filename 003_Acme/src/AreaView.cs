@@ -173,11 +173,11 @@ internal class AreaView : RegisterBehaviour
         GameObject tGo = null;
         if (mAreaModel.GetCfg().IsUnTradable)
         {
-            tGo = GameObject.Instantiate(_BuildingShadowPrefab) as GameObject;
+            tGo = GameObject.Instantiate(_BuildingShadowPrefab);
         }
         else
         {
-            tGo = GameObject.Instantiate(_AreaShadowPrefab) as GameObject;
+            tGo = GameObject.Instantiate(_AreaShadowPrefab);
         }
         tGo.transform.SetParent(this.transform, false);
     }
@@ -248,7 +248,7 @@ internal class AreaView : RegisterBehaviour
         if (tInfo.BuildingType == BuildingType.UnTradableBuilding)
         {
             GameObject buildingPrefab = Resources.Load<GameObject>("Prefabs/Building/" + buildingModel.BuildingCfg.ClassName);
-            var goBuilding = GameObject.Instantiate(buildingPrefab) as GameObject;
+            var goBuilding = GameObject.Instantiate(buildingPrefab);
 
             buildingView = goBuilding.GetComponent<BuildingView>();
             buildingView.Create(buildingModel, cb);
@@ -789,7 +789,7 @@ internal class AreaView : RegisterBehaviour
     {
         if (mArrowBlueGo == null)
         {
-            mArrowBlueGo = GameObject.Instantiate(_ArrowBluePerfab) as GameObject;
+            mArrowBlueGo = GameObject.Instantiate(_ArrowBluePerfab);
             mArrowBlueGo.transform.SetParent(this.gameObject.transform);
             mArrowBlueGo.transform.localPosition = new Vector3(0.05f, 2.8f, 0f);
             Singleton<HelpSvc>.Instance.SetLayerWithAllChild(mArrowBlueGo, FightInteractiveEquipmentLayer);
@@ -813,7 +813,7 @@ internal class AreaView : RegisterBehaviour
     {
         if (mArrowYellowGo == null)
         {
-            mArrowYellowGo = GameObject.Instantiate(_ArrowYellowPerfab) as GameObject;
+            mArrowYellowGo = GameObject.Instantiate(_ArrowYellowPerfab);
             mArrowYellowGo.transform.SetParent(this.gameObject.transform);
             mArrowYellowGo.transform.localPosition = new Vector3(-0.05f, 2.5f, 0.3f);
             Singleton<HelpSvc>.Instance.SetLayerWithAllChild(mArrowYellowGo, FightInteractiveEquipmentLayer);
@@ -838,7 +838,7 @@ internal class AreaView : RegisterBehaviour
     /// </summary>
     void CreateAreaFinger()
     {
-        mAreaFinger = GameObject.Instantiate(_AreaFingerPrefab) as GameObject;
+        mAreaFinger = GameObject.Instantiate(_AreaFingerPrefab);
         mAreaFinger.transform.SetParent(this.gameObject.transform, false);
         Singleton<HelpSvc>.Instance.SetLayerWithAllChild(mAreaFinger, FightInteractiveEquipmentLayer);
     }
@@ -859,7 +859,7 @@ internal class AreaView : RegisterBehaviour
     void CreateAreaFrameEffect()
     {
         DestroyAreaFrameEffect();
-        mAreaFrameEffect = GameObject.Instantiate(_AreaFrameEffectPrefab) as GameObject;
+        mAreaFrameEffect = GameObject.Instantiate(_AreaFrameEffectPrefab);
         mAreaFrameEffect.transform.SetParent(this.gameObject.transform, false);
         Singleton<HelpSvc>.Instance.SetLayerWithAllChild(mAreaFrameEffect, FightInteractiveEquipmentLayer);
     }

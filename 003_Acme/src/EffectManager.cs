@@ -40,7 +40,7 @@ class EffectManager : MonoBehaviour
             return null;
         }
 
-        GameObject _effect = GameObject.Instantiate(_effectPrebab) as GameObject;
+        GameObject _effect = GameObject.Instantiate(_effectPrebab);
         _effect.name = effectName;
         // Passing false keeps the prefab's local transform, so pos is relative to parent.
         _effect.transform.SetParent(parent, false);

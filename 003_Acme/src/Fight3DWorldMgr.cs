@@ -202,7 +202,7 @@ internal class Fight3DWorldMgr : MonoBehaviour
         MapItemInfo mapInfo = Singleton<FightSvc>.Instance.GetMapMgr().ExclCfg;
         string path = string.Format("FBX_Maps/{0}/Prefabs/{1}", mapInfo.MapPrefabs, mapInfo.MapPrefabs);
         GameObject mapBoard = Resources.Load<GameObject>(path);
-        GameObject mapBoardGo = Instantiate(mapBoard) as GameObject;
+        GameObject mapBoardGo = Instantiate(mapBoard);
         mapBoardGo.transform.SetParent(gameObject.transform, false);
         Debug.LogFormat("CreateMapFoundation succeed:{0}", path);
     }
@@ -311,7 +311,7 @@ internal class Fight3DWorldMgr : MonoBehaviour
         Material skyBoxMaterial = Resources.Load<Material>(skyBoxPath);
         // One instanced material is shared by both cameras, so the loaded asset itself is not
         // modified.
-        Material skyBoxMaterialIns = Instantiate(skyBoxMaterial) as Material;
+        Material skyBoxMaterialIns = Instantiate(skyBoxMaterial);
         _MainCamera.GetComponent<Skybox>().material = skyBoxMaterialIns;
         _StoryCamera.GetComponent<Skybox>().material = skyBoxMaterialIns;
         Debug.LogFormat("CreateSkyBox succeed:{0}", skyBoxPath);

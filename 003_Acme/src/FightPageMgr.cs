@@ -465,7 +465,7 @@ class FightPageMgr : AcmeFramework.SceneBaseScript
 			return null;
 		}
 		GameObject objPage = Resources.Load<GameObject>(pageName);
-		GameObject objPageIns = Instantiate(objPage) as GameObject;
+		GameObject objPageIns = Instantiate(objPage);
 		T go = objPageIns.GetComponent<T>();
 
 		return go;

@@ -138,7 +138,7 @@ class FightPlayerView : RegisterBehaviour {
             GameObject orgEffect = Resources.Load<GameObject>(fbxPath);
             // Kept until GainBoxFinished destroys it. A second GainBox before that replaces the
             // reference, and the first instance stays in the scene.
-            mBoxEffect = GameObject.Instantiate(orgEffect) as GameObject;
+            mBoxEffect = GameObject.Instantiate(orgEffect);
             mBoxEffect.transform.SetParent(transform, false);
         }
 
@@ -320,7 +320,7 @@ class FightPlayerView : RegisterBehaviour {
     {
         ModleBeHurt(mDefEffArgs.PlayBeHurtSound, mModleBeHurtFinished);
 
-        GameObject prefab = GameObject.Instantiate(Resources.Load<GameObject>("Prefabs/Fight/UI/BeHurtView")) as GameObject;
+        GameObject prefab = GameObject.Instantiate(Resources.Load<GameObject>("Prefabs/Fight/UI/BeHurtView"));
         var beHurtView = _FightPlayerHeadCanvas.transform.AddChildFromPrefab<BeHurtView>(prefab);
         beHurtView.SetData(GetHurtNum(), true);
 
@@ -354,7 +354,7 @@ class FightPlayerView : RegisterBehaviour {
             isRedColor = !isRedColor;
         }
 
-        GameObject prefab = GameObject.Instantiate(Resources.Load<GameObject>("Prefabs/Fight/UI/BeHurtView")) as GameObject;
+        GameObject prefab = GameObject.Instantiate(Resources.Load<GameObject>("Prefabs/Fight/UI/BeHurtView"));
         var beHurtView = _FightPlayerHeadCanvas.transform.AddChildFromPrefab<BeHurtView>(prefab);
         beHurtView.SetData(GetHurtNum(), isRedColor);
 

@@ -91,7 +91,7 @@ class Home3DManager : MonoBehaviour
     {
         string filename = string.Format("FBX_Maps/{0}/Prefabs/{1}", "axx", "Homeaxx");
         GameObject mapFoundationRes = Resources.Load<GameObject>(filename);
-        GameObject mapFoundationGo = GameObject.Instantiate(mapFoundationRes) as GameObject;
+        GameObject mapFoundationGo = GameObject.Instantiate(mapFoundationRes);
         mapFoundationGo.transform.SetParent(gameObject.transform, false);
         Debug.LogFormat("CreateMapFoundation succeed:{0}", filename);
     }

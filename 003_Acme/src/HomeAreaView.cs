@@ -70,11 +70,11 @@ class HomeAreaView : RegisterBehaviour
         // shadow.
         if (mAreaModel.Cfg.SystemBuildingId != 0)
         {
-            shadowGo = UnityEngine.Object.Instantiate(_BuildingShadowPrefab) as GameObject;
+            shadowGo = UnityEngine.Object.Instantiate(_BuildingShadowPrefab);
         }
         else
         {
-            shadowGo = UnityEngine.Object.Instantiate(_AreaShadowPrefab) as GameObject;
+            shadowGo = UnityEngine.Object.Instantiate(_AreaShadowPrefab);
         }
         shadowGo.transform.SetParent(this.transform, false);
     }
@@ -105,7 +105,7 @@ class HomeAreaView : RegisterBehaviour
             HometownBuildingLvCfgCollection buildingLvCfgCollection = Singleton<HometownBuildingLvCfgCollection>.Instance;
             HometownBuildingLvInfo buildingLvInfo = buildingLvCfgCollection.GetLvInfo(bcfg.Id, 1);
             GameObject buildingRes = Resources.Load(BUILDING_PREFAB + buildingLvInfo.PrefabName) as GameObject;
-            GameObject buildingGo = GameObject.Instantiate(buildingRes) as GameObject;
+            GameObject buildingGo = GameObject.Instantiate(buildingRes);
             mBuildingView = buildingGo.GetComponent<HomeBuildingView>();
             mBuildingView.Create(buildingModel, isDoCreate, cb, mIsCheckCollect);
             // The localPosition set here is kept, because SetParent is called with
@@ -119,7 +119,7 @@ class HomeAreaView : RegisterBehaviour
             var buildingLvCfgCollection = Singleton<HometownBuildingLvCfgCollection>.Instance;
             var buildingLvInfo = buildingLvCfgCollection.GetLvInfo(bcfg.Id, buildingModel.Level);
             var buildingRes = Resources.Load(BUILDING_PREFAB + buildingLvInfo.PrefabName) as GameObject;
-            var buildingGo = GameObject.Instantiate(buildingRes) as GameObject;
+            var buildingGo = GameObject.Instantiate(buildingRes);
             mBuildingView = buildingGo.GetComponent<HomeBuildingView>();
             mBuildingView.Create(buildingModel, isDoCreate, cb, mIsCheckCollect);
             mBuildingView.transform.localPosition = new Vector3(0, mAreaModel.AreaGoOffset2Surface(), 0);
@@ -172,7 +172,7 @@ class HomeAreaView : RegisterBehaviour
         HometownBuildingLvCfgCollection buildingLvCfgCollection = Singleton<HometownBuildingLvCfgCollection>.Instance;
         HometownBuildingLvInfo buildingLvInfo = buildingLvCfgCollection.GetLvInfo(buildingModel.Cfg.Id, buildingModel.Level);
         GameObject buildingRes = Resources.Load(BUILDING_PREFAB + buildingLvInfo.PrefabName) as GameObject;
-        GameObject buildingGo = GameObject.Instantiate(buildingRes) as GameObject;
+        GameObject buildingGo = GameObject.Instantiate(buildingRes);
         mBuildingView = buildingGo.GetComponent<HomeBuildingView>();
         mBuildingView.Create(buildingModel, true, cb, true);
         mBuildingView.transform.localPosition = new Vector3(0, mAreaModel.AreaGoOffset2Surface(), 0);
@@ -339,7 +339,7 @@ class HomeAreaView : RegisterBehaviour
     {
         if (mArrowBlueGo == null)
         {
-            mArrowBlueGo = UnityEngine.Object.Instantiate(_ArrowBluePerfab) as GameObject;
+            mArrowBlueGo = UnityEngine.Object.Instantiate(_ArrowBluePerfab);
             mArrowBlueGo.transform.SetParent(this.gameObject.transform);
             mArrowBlueGo.transform.localPosition = new Vector3(0.05f, 2.8f, 0);
             Singleton<HelpSvc>.Instance.SetLayerWithAllChild(mArrowBlueGo, 20);
@@ -361,7 +361,7 @@ class HomeAreaView : RegisterBehaviour
     {
         if (mArrowYellowGo == null)
         {
-            mArrowYellowGo = UnityEngine.Object.Instantiate(_ArrowYellowPerfab) as GameObject;
+            mArrowYellowGo = UnityEngine.Object.Instantiate(_ArrowYellowPerfab);
             mArrowYellowGo.transform.SetParent(this.gameObject.transform);
             mArrowYellowGo.transform.localPosition = new Vector3(-0.05f, 2.5f, 0.3f);
             Singleton<HelpSvc>.Instance.SetLayerWithAllChild(mArrowYellowGo, 20);
@@ -381,7 +381,7 @@ class HomeAreaView : RegisterBehaviour
 
     private void CreateAreaFinger()
     {
-        mAreaFinger = UnityEngine.Object.Instantiate(_AreaFingerPrefab) as GameObject;
+        mAreaFinger = UnityEngine.Object.Instantiate(_AreaFingerPrefab);
         mAreaFinger.transform.SetParent(this.gameObject.transform, false);
         Singleton<HelpSvc>.Instance.SetLayerWithAllChild(mAreaFinger, 20);
     }

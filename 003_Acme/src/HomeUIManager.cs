@@ -262,7 +262,7 @@ class HomeUIManager : MonoBehaviour {
             return null;
         }
         GameObject pageSource = Resources.Load<GameObject>(pageSourceName);
-        GameObject go = Instantiate(pageSource) as GameObject;
+        GameObject go = Instantiate(pageSource);
         T page = go.GetComponent<T>();
 
         return page;
@@ -318,7 +318,7 @@ class HomeUIManager : MonoBehaviour {
     {
         if (_ReconnectPageGo == null)
         {
-            _ReconnectPageGo = Instantiate(_ReconnectionPagePrefab) as ReconnectionPage;
+            _ReconnectPageGo = Instantiate(_ReconnectionPagePrefab);
             _ReconnectPageGo.transform.SetParent(_TopPageContent.transform, false);
             // The page and all of its children are put on the MainMenu layer so they render with
             // the top UI.
@@ -347,7 +347,7 @@ class HomeUIManager : MonoBehaviour {
         }
 
         GameObject prefab = Resources.Load<GameObject>("Prefabs/Pub/TwoTimesConfirmationBox");
-        GameObject instance = Instantiate(prefab) as GameObject;
+        GameObject instance = Instantiate(prefab);
         instance.transform.SetParent(parent, false);
         instance.GetComponent<TwoTimesConfirmationBox>().SetData(twoTimesInfo.Desc, yesCb, cancelCb, twoTimesInfo.Title, twoTimesInfo.YesDesc, twoTimesInfo.CancelDesc);
     }
@@ -355,7 +355,7 @@ class HomeUIManager : MonoBehaviour {
     public void OperationConfirmBox(string dsc, System.Action yesCb, System.Action cancelCb, Transform parent, string title, string okStr, string cancelStr)
     {
         GameObject prefab = Resources.Load<GameObject>("Prefabs/Pub/TwoTimesConfirmationBox");
-        GameObject instance = Instantiate(prefab) as GameObject;
+        GameObject instance = Instantiate(prefab);
         instance.transform.SetParent(parent, false);
         instance.GetComponent<TwoTimesConfirmationBox>().SetData(dsc, yesCb, cancelCb, title, okStr, cancelStr);
     }
@@ -369,7 +369,7 @@ class HomeUIManager : MonoBehaviour {
         }
 
         GameObject prefab = Resources.Load<GameObject>("Prefabs/Pub/TwoTimesConfirmationDiamondBox");
-        GameObject instance = Instantiate(prefab) as GameObject;
+        GameObject instance = Instantiate(prefab);
         instance.transform.SetParent(parent, false);
         instance.GetComponent<TwoTimesConfirmationDiamondBox>().SetData(deamondCnt, twoTimesInfo.Desc, yesCb, cancelCb, twoTimesInfo.Title, twoTimesInfo.YesDesc, twoTimesInfo.CancelDesc);
     }

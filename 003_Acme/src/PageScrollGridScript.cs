@@ -74,9 +74,9 @@ public class PageScrollGridScript : RectTransformBaseScript
         var childRect = trans.GetComponent<RectTransform>().rect;
         var rect = mScrollRect.content.rect;
         if (mPageScrollScript.IsVertical)
-            mContent.SetSizeWithCurrentAnchors(RectTransform.Axis.Vertical, ((float)mContent.childCount) * childRect.height);
+            mContent.SetSizeWithCurrentAnchors(RectTransform.Axis.Vertical, mContent.childCount * childRect.height);
         else
-            mContent.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, ((float)mContent.childCount) * childRect.width);
+            mContent.SetSizeWithCurrentAnchors(RectTransform.Axis.Horizontal, mContent.childCount * childRect.width);
 
         mPageScrollScript.RefreshMaxPageCnt();
     }

@@ -379,7 +379,6 @@ class HomeMainMenuPage : PageBase
 
     void OnCreateBuildingAnimation(EventBaseData data)
     {
-        var createData = data as CreateBuildingAnimationEventData;
         // A new building may trigger the next tutorial guide, so the check runs again after the
         // build animation.
         Singleton<HomeGuideSvc>.Instance.CheckAndStartGuide();

@@ -41,13 +41,11 @@ class HomeOtherMainMenuPage : PageBase
 
     private void OnGuideStart(EventBaseData data)
     {
-        HomeGuideEventData _data = data as HomeGuideEventData;
         Singleton<HelpSvc>.Instance.SetBtnInteractable(_MapInfoBtn, false);
     }
 
     private void OnGuideFinish(EventBaseData data)
     {
-        HomeGuideEventData _data = data as HomeGuideEventData;
         Singleton<HelpSvc>.Instance.SetBtnInteractable(_MapInfoBtn, true);
     }
     #endregion

@@ -52,7 +52,6 @@ class HomeShowGetItemPage : PageBase
 
     private void OnUpDateItem(EventBaseData data)
     {
-        GetItemsEventData mdata = data as GetItemsEventData;
     }
 
     private void OnHomeInit(EventBaseData data)

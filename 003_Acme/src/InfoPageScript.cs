@@ -106,7 +106,7 @@ class InfoPageScript : CmtPageBaseScript
 	#region Button Click
 	public void OnChangeHeadBtnClicked()
 	{
-		var headPage = CmtSceneScript.Instance.TopPageRoot.AddChildFromPrefab<HeadSelectPageScript>(_HeadSelectPageScript.gameObject);
+		CmtSceneScript.Instance.TopPageRoot.AddChildFromPrefab<HeadSelectPageScript>(_HeadSelectPageScript.gameObject);
 	}
 
 	public void OnChangeNickNameBtnClicked()
@@ -137,7 +137,7 @@ class InfoPageScript : CmtPageBaseScript
 
 	public void OnChangeChengHaoBtnClicked()
 	{
-		var page = CmtSceneScript.Instance.TopPageRoot.AddChildFromPrefab<ChengHaoPage>(_ChengHaoPage.gameObject);
+		CmtSceneScript.Instance.TopPageRoot.AddChildFromPrefab<ChengHaoPage>(_ChengHaoPage.gameObject);
 	}
 
 	public void OnVipBtnClicked()

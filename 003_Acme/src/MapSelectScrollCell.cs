@@ -37,7 +37,6 @@ public class MapSelectScrollCell : MonoBehaviour
     {
         MapSelect_MapItemScript mapItem = GameObject.Instantiate(_MapCellPerfab);
         mapItem.transform.SetParent(this.transform, false);
-        Toggle toggle = mapItem.transform.GetComponent<Toggle>();
         return mapItem;
     }
 

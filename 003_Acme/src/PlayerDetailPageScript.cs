@@ -105,7 +105,6 @@ class PlayerDetailPageScript : CmtPageBaseScript
 		{
 			return;
 		}
-		var go = CmtSceneScript.Instance.TopPageRoot;
 		CmtSceneScript.Instance.PageContainer.ShowPage((int)EPageId.ReportPlayerPage, _PlayerInfoPage.Player, CmtSceneScript.Instance.TopPageRoot);
 	}
 	#endregion

@@ -162,7 +162,6 @@ partial class CmtSceneScript
         get
         {
             RectTransform rt = _HeadBar.transform as RectTransform;
-            var rtPos = rt.anchoredPosition;
             // Visible means y is exactly 0. Any other offset, not only 200, counts as hidden.
             return rt.anchoredPosition.y == 0;
         }

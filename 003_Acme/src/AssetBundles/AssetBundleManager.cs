@@ -275,9 +275,8 @@ namespace AssetBundles
             mLocalDic.Clear();
 
             string path = Path.Combine(Application.streamingAssetsPath, "menifest.json");
-            string str = File.ReadAllText(path);
 
-            JObject menifest = JsonConvert.DeserializeObject<JObject>(str);
+            JObject menifest = JsonConvert.DeserializeObject<JObject>(File.ReadAllText(path));
 
             JArray tData = menifest["Body"].Value<JArray>();
             foreach (var item in tData)
@@ -298,8 +297,7 @@ namespace AssetBundles
             {
                 Debug.Log("assetbundle is exists");
 
-                string str = File.ReadAllText(path);
-                JObject menifest = JsonConvert.DeserializeObject<JObject>(str);
+                JObject menifest = JsonConvert.DeserializeObject<JObject>(File.ReadAllText(path));
                 JArray tData = menifest["Body"].Value<JArray>();
 
                 foreach (var item in tData)

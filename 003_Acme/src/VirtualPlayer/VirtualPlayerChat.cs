@@ -75,25 +75,25 @@ namespace VirtualPlayer
         /// <returns></returns>
         private static int GetRandNum(Dictionary<int, float> setting)
         {
-            float halfProb = 0;
+            float probSum = 0;
 
             foreach (int key in setting.Keys)
             {
-                halfProb += setting[key];
+                probSum += setting[key];
             }
 
             // A fresh Random is made on each call, so calls made close together may draw the same
             // value.
             System.Random random = new System.Random();
-            float ran = (float)random.NextDouble() * halfProb;
+            float ran = (float)random.NextDouble() * probSum;
 
             Debug.Log(string.Format("+++++++++++++++++Randon : {0}", ran));
 
-            halfProb = 0;
+            probSum = 0;
             foreach (int key in setting.Keys)
             {
-                halfProb += setting[key];
-                if (halfProb > ran)
+                probSum += setting[key];
+                if (probSum > ran)
                 {
                     return key;
                 }

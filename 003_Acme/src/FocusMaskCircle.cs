@@ -138,18 +138,18 @@ public class FocusMaskCircle : MonoBehaviour {
 			}
 
 			//取对象的当前坐标，并转到用于Shader的坐标系
-			Vector2 r = WordToCanvasPos(mTarget.transform.position);
-			_material.SetVector("_Center", r);
+			Vector2 targetPos = WordToCanvasPos(mTarget.transform.position);
+			_material.SetVector("_Center", targetPos);
 
-			_PassRaycast.transform.localPosition = r;
+			_PassRaycast.transform.localPosition = targetPos;
 		}
     }
 
 	private Vector2 WordToCanvasPos(Vector3 world)
     {
-		Vector2 r = Vector2.zero;
+		Vector2 canvasPos = Vector2.zero;
 		RectTransformUtility.ScreenPointToLocalPointInRectangle
-					(_canvas.transform as RectTransform, world, _camera, out r);
-		return r;
+					(_canvas.transform as RectTransform, world, _camera, out canvasPos);
+		return canvasPos;
 	}
 }

@@ -112,8 +112,6 @@ public class FocusMaskRectangle : MonoBehaviour {
 				_material.SetVector("_TopRight", new Vector4(mCenter.x + mRectWidth * mScaleFactor, mCenter.y + mRectHeight * mScaleFactor));
 				_material.SetVector("_BottomRight", new Vector4(mCenter.x + mRectWidth * mScaleFactor, mCenter.y - mRectHeight * mScaleFactor));
 
-				Vector2 r = Vector2.zero;
-
 				// The new center is read after the corners are written, so the hole uses the
 				// previous frame's center.
 				mCenter = WordToCanvasPos(mTarget.transform.position);
@@ -124,9 +122,9 @@ public class FocusMaskRectangle : MonoBehaviour {
 
 	private Vector2 WordToCanvasPos(Vector3 world)
     {
-		Vector2 r = Vector2.zero;
+		Vector2 canvasPos = Vector2.zero;
 		RectTransformUtility.ScreenPointToLocalPointInRectangle
-					(_canvas.transform as RectTransform, world, _camera, out r);
-		return r;
+					(_canvas.transform as RectTransform, world, _camera, out canvasPos);
+		return canvasPos;
 	}
 }

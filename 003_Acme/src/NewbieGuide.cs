@@ -135,15 +135,14 @@ public class FocusMask : MonoBehaviour
         Vector3[] worlds = new Vector3[4];
         rect.GetWorldCorners(worlds);
 
-        float widthHalf = worlds[0].x + (worlds[3].x - worlds[0].x) / 2;
-        float heightHalf = worlds[0].y + (worlds[1].y - worlds[0].y) / 2;
+        float centerX = worlds[0].x + (worlds[3].x - worlds[0].x) / 2;
+        float centerY = worlds[0].y + (worlds[1].y - worlds[0].y) / 2;
 
-        Vector3 worldCenter = new Vector3(widthHalf, heightHalf, 0);
-        Vector2 temp = Vector2.zero;
+        Vector3 worldCenter = new Vector3(centerX, centerY, 0);
+        Vector2 canvasPos = Vector2.zero;
 
-        RectTransformUtility.ScreenPointToLocalPointInRectangle(mCanvas.transform as RectTransform, worldCenter, mCamera, out temp);
-        var result = new Vector3(temp.x, temp.y, 0);
-        return result;
+        RectTransformUtility.ScreenPointToLocalPointInRectangle(mCanvas.transform as RectTransform, worldCenter, mCamera, out canvasPos);
+        return new Vector3(canvasPos.x, canvasPos.y, 0);
     }
 }
 
@@ -172,15 +171,15 @@ public class PassRaycastEvent : MonoBehaviour, IPointerClickHandler
     void PassEvent<T>(PointerEventData data, ExecuteEvents.EventFunction<T> function)
         where T : IEventSystemHandler
     {
-        var list = new System.Collections.Generic.List<RaycastResult>();
+        var results = new System.Collections.Generic.List<RaycastResult>();
 
-        EventSystem.current.RaycastAll(data, list);
+        EventSystem.current.RaycastAll(data, results);
 
         var current = data.pointerCurrentRaycast.gameObject;
 
-        for (int i = 0; i < list.Count; i++)
+        for (int i = 0; i < results.Count; i++)
         {
-            var go = list[i].gameObject;
+            var go = results[i].gameObject;
             if(go.GetComponent<PassRaycastEvent>()==null && go.GetComponent<FocusMask>() == null)
             {
                 var selectable = go.GetComponentInParent<Selectable>();

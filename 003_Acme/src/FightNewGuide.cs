@@ -180,8 +180,7 @@ public class FightNewGuide : MonoBehaviour
     {
         bool result = false;
         // Any non-empty saved value counts as passed.
-        string str = Singleton<LocalSvc>.Instance.GetNewFightGuide(guideName);
-        if (!string.IsNullOrEmpty(str))
+        if (!string.IsNullOrEmpty(Singleton<LocalSvc>.Instance.GetNewFightGuide(guideName)))
         {
             result = true;
         }

@@ -256,33 +256,33 @@ class HeadCell :PageBase
     /// </summary>
     private void RefreshPlayerStatus(Acme.Protoes.Fight_SeaterLineState eStatus)
     {
-        string text = "";
+        string statusText = "";
         switch (eStatus)
         {
             case Acme.Protoes.Fight_SeaterLineState.LineState_Normal:
             {
-                text = "";
+                statusText = "";
             }
             break;
             case Acme.Protoes.Fight_SeaterLineState.LineState_OffLine:
             {
-                text = RichString.离线;
+                statusText = RichString.离线;
             }
             break;
             case Acme.Protoes.Fight_SeaterLineState.LineState_Surrender:
             {
-                text = RichString.投降;
+                statusText = RichString.投降;
             }
             break;
             case Acme.Protoes.Fight_SeaterLineState.LineState_IsEscape:
             {
-                text = RichString.逃跑;
+                statusText = RichString.逃跑;
             }
             break;
             default:
             break;
         }
-        _StatusText.text = text;
+        _StatusText.text = statusText;
     }
     /// <summary>
     /// Gains count up over 1.5 seconds; losses and no change update at once. CurHp is stored as the

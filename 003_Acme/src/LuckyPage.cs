@@ -31,7 +31,7 @@ class LuckyPage : PageBase
         var skillCfg = Singleton<Acme.Configs.Rich.Mgr.CabalaCfgCollection>
             .Instance.GetCfgRow(mPageData.SkillId);
 
-        var str = player.GetColorfulName() + skillCfg.LuckyDescFormat;
+        var desc = player.GetColorfulName() + skillCfg.LuckyDescFormat;
 
         if (mPageData.SkillId == Acme.Client.Rich.Def.ClientSkill.ShenTouSkill ||
             mPageData.SkillId == Acme.Client.Rich.Def.ClientSkill.QZQN_ShenTouSkill ||
@@ -42,7 +42,7 @@ class LuckyPage : PageBase
             // uses the remaining placeholders.
             if (mPageData.Params[0] != null)
             {
-                str = string.Format(str, mPageData.Params[0]);
+                desc = string.Format(desc, mPageData.Params[0]);
             }
         }
 
@@ -64,13 +64,13 @@ class LuckyPage : PageBase
             valueList.Add(Math.Abs(value/ratio));
         }
 
-        var f = valueList.ToArray();
-        var args = new object[f.Length];
+        var values = valueList.ToArray();
+        var args = new object[values.Length];
         // Copying into object[] makes each float a separate format argument.
-        f.CopyTo(args, 0);
-        str = string.Format(str, args);
+        values.CopyTo(args, 0);
+        desc = string.Format(desc, args);
 
-        var littleGuideData = new UIData.LittleGuideData(str, null);
+        var littleGuideData = new UIData.LittleGuideData(desc, null);
         FightPageMgr.Instance.Show<LittleGuidePage>(littleGuideData, FightPageMgr.EPageContent.Bottom);
     }
 

@@ -691,9 +691,9 @@ internal class AreaView : RegisterBehaviour
         }
         if (Input.GetMouseButtonDown(0))
         {
-            Ray r = UICamera.ScreenPointToRay(Input.mousePosition);
+            Ray uiRay = UICamera.ScreenPointToRay(Input.mousePosition);
             RaycastHit hitUI;
-            if (Physics.Raycast(r, out hitUI) && Fight3DWorldMgr.Instance.BoxColliderUI != null)
+            if (Physics.Raycast(uiRay, out hitUI) && Fight3DWorldMgr.Instance.BoxColliderUI != null)
             {
                 foreach (GameObject boxUI in Fight3DWorldMgr.Instance.BoxColliderUI)
                 {

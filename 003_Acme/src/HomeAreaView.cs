@@ -297,13 +297,12 @@ class HomeAreaView : RegisterBehaviour
             return;
         if (Input.GetMouseButtonDown(0))
         {
-            Ray ray = UICamera.ScreenPointToRay(Input.mousePosition);
+            Ray uiRay = UICamera.ScreenPointToRay(Input.mousePosition);
+            Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             RaycastHit hitInfo;
-            Ray ray1 = Camera.main.ScreenPointToRay(Input.mousePosition);
-            RaycastHit hitInfo1;
-            if (Physics.Raycast(ray1, out hitInfo1))
+            if (Physics.Raycast(ray, out hitInfo))
             {
-                if (hitInfo1.transform.gameObject == this.gameObject)
+                if (hitInfo.transform.gameObject == this.gameObject)
                 {
                     OnAreaClicked();
                 }

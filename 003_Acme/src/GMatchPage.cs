@@ -489,9 +489,9 @@ public class GMatchRoom : MonoBehaviour
                 mItemDic[item.PlayerNum] = item;
             }
         }
-        GMatchItemScript scrip = null;
-        mItemDic.TryGetValue(playerNum, out scrip);
-        return scrip;
+        GMatchItemScript itemScript = null;
+        mItemDic.TryGetValue(playerNum, out itemScript);
+        return itemScript;
     }
 
     private GMatchItemScript GetItem(string playerId)

@@ -320,36 +320,36 @@ class HomeMapView : RegisterBehaviour
     /// </summary>
     public HomePlayerView CreatePlayerView(HomePlayerModel model, bool isLookNext)
     {
-        HomePlayerView ret = null;
+        HomePlayerView playerView = null;
         string assetPath = "FBX_Chas/HomePlayerView";
 
-        GameObject gameObejct = Resources.Load<GameObject>(assetPath);
-        GameObject gO = GameObject.Instantiate<GameObject>(gameObejct);
-        ret = gO.GetComponent<HomePlayerView>();
-        ret.name = model.Name;
-        ret.transform.SetParent(gameObject.transform, false);
+        GameObject prefab = Resources.Load<GameObject>(assetPath);
+        GameObject playerGo = GameObject.Instantiate<GameObject>(prefab);
+        playerView = playerGo.GetComponent<HomePlayerView>();
+        playerView.name = model.Name;
+        playerView.transform.SetParent(gameObject.transform, false);
 
         // The model's Loc must be an area id present in the map, or the lookup throws.
         var area = mHomeMapMgr.GetHomeAreaDic()[model.Loc];
 
         // The current scene must be a home scene for the camera lookup to work.
-        GameObject camear = AcmeFramework.SceneBaseScript.GetCurScene<HomeScene>().Get3DManager().GetMainCamera();
+        GameObject mainCamera = AcmeFramework.SceneBaseScript.GetCurScene<HomeScene>().Get3DManager().GetMainCamera();
 
 
 
-        ret.Init(mHomeMapMgr, model, area.AreaSurfacePos2World(), camear.transform);
+        playerView.Init(mHomeMapMgr, model, area.AreaSurfacePos2World(), mainCamera.transform);
         // Weapons start hidden for every player view made here.
-        ret.SetWeaponActive(false);
+        playerView.SetWeaponActive(false);
         if (isLookNext)
         {
-            ret.LookAtNextArea();
+            playerView.LookAtNextArea();
         }
         else
         {
-            ret.LookAtPreviousArea();
+            playerView.LookAtPreviousArea();
         }
 
-        return ret;
+        return playerView;
     }
 
     public GameObject CreateBuilding(int areaId, HomeBuildingModel buildingModel, Action cb)

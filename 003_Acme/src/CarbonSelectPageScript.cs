@@ -120,11 +120,6 @@ class CarbonSelectPageScript : CmtPageBaseScript {
             );
     }
 
-    protected override void Awake()
-    {
-        base.Awake();
-    }
-
     protected override void ExitPage()
     {
         CommunityNotificationCenter.Instance.RemoveListener(ECmtEventId.CityOwnerChangeBegin, OnCityOwnerChangeBegin);

@@ -58,6 +58,30 @@ namespace Acme.Tests
         }
 
         /// <summary>
+        /// A kept 6 walks Tester into the bar; a heal the server pushes there leaves the fight's commands running:
+        /// the big guess then wins 法杖.
+        /// </summary>
+        [Fact]
+        public void AHealInTheBarLetsTheGuessPlayOn()
+        {
+            using (var run = new StartRun(ProfileJobTests.Replies))
+            {
+                run.LogIn();
+                run.EnterTheFight("_DiceBtn [Button]");
+                run.Send("click " + Hand + "Card_34603028/_Btn");
+                run.Send("click ShowActCardsPage(Clone)/YesBtn");
+                run.WaitForDump("AskForAssignRollPage(Clone)");
+                run.Send("click AskForAssignRollPage(Clone)/Dice6");
+                run.WaitForDump("AskForRerollPage(Clone)");
+                run.Send("click AskForRerollPage(Clone)/CancelBtn");
+                run.WaitForDump("BarBigOrSmallPage(Clone)");
+                run.SendServer("push CMD_FC_Fight_HpChanged {\"SeatId\":1,\"PreHp\":90,\"CurHp\":100,\"MaxHp\":100}");
+                run.Send("click BarBigOrSmallPage(Clone)/_BigBtn");
+                run.WaitForDump("获得<color=#ffa200>法杖</color>", "BarContinuePage(Clone)");
+            }
+        }
+
+        /// <summary>
         /// In the duel the feed card 飞刀 (CF_Fight_HandFCard) meets the robot's 金疮药 (BattleHandFeedCardPage); a second
         /// feed card in the round is refused and not sent. With 西市 bought, 急行卡's assigned 5 stops on the robot's 兵营:
         /// the move takes it to 西市 (CF_Fight_AnsForOp_MoveBuilding; 玄武街, which has no building, cannot be picked), and

@@ -50,8 +50,6 @@ namespace ClientCmd
 					// difference means damage, and zero only refreshes.
 					if (CommandData.PreHp - CommandData.CurHp < 0)
 					{//加血
-						// In a status other than MapRoom or PKRoom this branch never clears
-						// IsExecuting.
 						if(Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == Fight_RoomType.MapRoom)
 						{
 							map.CamreaAimsAtPlayer(CommandData.SeatId);
@@ -63,6 +61,10 @@ namespace ClientCmd
 									FightLoop.Instance.IsExecuting = false;
 								});
 							}
+							else
+							{
+								FightLoop.Instance.IsExecuting = false;
+							}
 						}
 						else if (Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == Fight_RoomType.PKRoom)
 						{
@@ -70,6 +72,10 @@ namespace ClientCmd
 						    {
 						        FightLoop.Instance.IsExecuting = false;
 						    });
+						}
+						else
+						{
+							FightLoop.Instance.IsExecuting = false;
 						}
 					}
 					else if(CommandData.PreHp - CommandData.CurHp > 0)
@@ -86,6 +92,10 @@ namespace ClientCmd
 									FightLoop.Instance.IsExecuting = false;
 								});
 							}
+							else
+							{
+								FightLoop.Instance.IsExecuting = false;
+							}
 						}
 						else if (Singleton<Acme.Client.Svc.FightSvc>.Instance.GameStatus == Fight_RoomType.PKRoom)
 						{
@@ -96,6 +106,10 @@ namespace ClientCmd
 						    {
 						        FightLoop.Instance.IsExecuting = false;
 						    });
+						}
+						else
+						{
+							FightLoop.Instance.IsExecuting = false;
 						}
 					}
 					else
@@ -122,12 +136,14 @@ namespace ClientCmd
 							map.CamreaAimsAtPlayer(Singleton<Acme.Client.Svc.FightSvc>.Instance.GetCurWaitOpPlayerSeatId());
 							FightLoop.Instance.IsExecuting = false;
 						});
+						AreaView area = map.GetArea(playerView.GetFightPlayerModel().Loc);
+						BuildingView building  = area.GetBuilding();
+						building.Work();
 					}
-                    // Runs even when playerView is null, and also queries the building on the
-                    // player's area, apart from the hurt animation.
-                    AreaView area = map.GetArea(playerView.GetFightPlayerModel().Loc);
-					BuildingView building  = area.GetBuilding();
-					building.Work();
+					else
+					{
+						FightLoop.Instance.IsExecuting = false;
+					}
 					break;
 				case Acme.Protoes.FC_Fight_HpChanged.Fight_HpChangedReason.ResetHp:
 					map.CamreaAimsAtPlayer(CommandData.SeatId);
@@ -163,6 +179,10 @@ namespace ClientCmd
                             Path = "Effects/Prefab/ZhouyuSkill",
                             WaitTime = 2
                         }, FightPageMgr.EPageContent.Top);
+				    }
+				    else
+				    {
+				        FightLoop.Instance.IsExecuting = false;
 				    }
                     break;
 				default:

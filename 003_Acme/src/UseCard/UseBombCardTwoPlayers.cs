@@ -25,7 +25,7 @@ namespace UseCard
                     return;
                 }
                 Dictionary<string, string> dic = new Dictionary<string, string>();
-                dic.Add("SeatId", chooseList.IndexOf(0).ToString());
+                dic.Add("SeatId", chooseList[0].ToString());
                 FightSvc.Instance.ReqHandActionCard(cardModel.EntityId, dic);
             }));
         }

@@ -22,15 +22,14 @@ namespace ClientCmd
         public override void ExecuteView()
         {
             HomeMapView homeMapView = AcmeFramework.SceneBaseScript.GetCurScene<HomeScene>().Get3DManager().GetMapView();
-            homeMapView.CamreaAimsAtPlayer();
             HomePlayerView playerView = homeMapView.GetAtkPlayer();
-            // Activated before the null check below; a missing view fails here.
-            playerView.gameObject.SetActive(true);
             var playerModel = Singleton<Acme.Client.Svc.HomeSvc>.Instance.GetAtkPlayerModel();
             int areaId = playerModel.Loc;
             HomeAreaModel homeAreaModel = Singleton<Acme.Client.Svc.HomeSvc>.Instance.GetOtherHomeMapMgr().GetAreaModel(areaId);
             if (playerView != null)
             {
+                homeMapView.CamreaAimsAtPlayer();
+                playerView.gameObject.SetActive(true);
                 UnityEngine.Vector3 pos = homeAreaModel.AreaSurfacePos2World();
                 // Starts 7 units above the square, shrunk to zero, then falls to the surface while
                 // scaling back to full size over 1.6 seconds.
@@ -48,7 +47,10 @@ namespace ClientCmd
             HomeAreaView areaView = homeMapView.GetAreaView(areaId);
             areaView.PlayTranslateDown(delegate ()
             {
-                playerView.SetShadowActive(true);
+                if (playerView != null)
+                {
+                    playerView.SetShadowActive(true);
+                }
                 // The step finishes on the area animation, not on the player's drop.
                 HomeLoop.Instance.IsExecuting = false;
             });
